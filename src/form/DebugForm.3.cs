@@ -1,15 +1,11 @@
 namespace form
 {
 	using java.lang;
-	using bririlin.unity.form;
-	using bririlin.unity.game.animation;
-	using bririlin.unity.ui;
-	using util;
+	using kairo.unity.form;
+	using kairo.unity.ui;
 	using game;
 	using data;
 	using main;
-	using data.chara;
-	using data.chara.tp.bonus;
 	public partial class DebugForm : MyFormBase
 	{
 		/// <summary>

@@ -1,23 +1,17 @@
-using UnityEngine;
 using System;
 using System.Linq;
 
 
-using bririlin;
-using bririlin.unity;
-using bririlin.unity.util;
-using bririlin.util;
-using bririlin.form;
+using kairo;
+using kairo.unity;
+using kairo.unity.util;
 
 using game;
 using main;
 using data;
-using soundmessage;
-using bgm;
 
 
 
-using java = bririlin.java;
 
 namespace form {
 	//______________________________________________________________________
@@ -30,7 +24,7 @@ namespace form {
 			
 			// Each talk entry is tab-separated; only its first field is shown as the preview
 			// label.
-			string[] valueL = bririlin.unity.util.StringUtil.Split( AppData.talks_[ ch_talks ], "\t" );
+			string[] valueL = kairo.unity.util.StringUtil.Split( AppData.talks_[ ch_talks ], "\t" );
 			string talksValue = valueL[ 0 ];
 			
 			int state_max = 2;

@@ -1,8 +1,6 @@
 using game;
 using kairo;
-using kairo.core;
 using main;
-using UnityEngine;
 
 /// <summary>デバック用画面</summary>
 namespace form{

@@ -7,17 +7,12 @@ using java.util;
 using kairo.unity;
 using kairo.unity.graph;
 using kairo.unity.form;
-using kairo.unity.task;
 using kairo.unity.util;
 using kairo.unity.ui;
-using kairo.unity.common;
-using kairo.unity.device;
-using kairo.unity.shape;
 
 using data;
 using surface;
 using form;
-using form.parts;
 
 namespace form
 {

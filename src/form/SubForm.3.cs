@@ -2,10 +2,7 @@ using System;
 using kairo.unity;
 using kairo.unity.form;
 using kairo.unity.util;
-using kairo.unity.audio;
-using kairo.unity.data;
 
-using ConstParam = game.ConstParam;
 using AppData = main.AppData;
 using FormUtil = kairo.unity.util.FormUtil;
 using java.util;
@@ -918,7 +915,7 @@ namespace form
 				for(int i=0; i<apdat_.actChara_.Length; i++) {
 					data.ActChara ac = apdat_.actChara_[i];
 					//しかるべきキャラ、もしくは全員
-					if(ac.state_ == 1 || cfg.MyConfig.DEBUG_NEWGAME_BATTLECHARA) {
+					if(ac.state_ == 1 || kairo.common.cfg.Config.DEBUG_NEWGAME_BATTLECHARA) {
 						ary2.Add(ac);
 						//主人公が使ってたキャラ
 						if(ac.id_ == heroData.tmUseChara_) {

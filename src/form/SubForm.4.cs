@@ -2,7 +2,6 @@ using System;
 using kairo.unity.form;
 using kairo.unity.surface;
 using kairo.unity.ui;
-using kairo.util;
 using game;
 using main;
 using data;
@@ -16,7 +15,7 @@ namespace form
   {
     /// <summary>
     /// Draws the sub-form for the current type_. Each branch draws its window and registers its own
-    /// touch areas on this.surface.GameView. Types not handled here go to _draw2.
+    /// touch areas on surface.GameView. Types not handled here go to _draw2.
     /// </summary>
     private void _draw(Graphics g)
     {
@@ -130,7 +129,7 @@ namespace form
             // The touch area is the highlight box grown by touch_px and touch_py and centred on
             // it. The low bits of the id carry the button index, which is combined with the 131072
             // flag.
-            this.surface.GameView.AddTouch(g, 3, 
+            surface.GameView.AddTouch(g, 3, 
               td_sx - touch_px/2, WORLDMAP_CENTER_PX - touch_py/2, touch_px + td_w, touch_py + td_h, 131072 | sel_idx);
           }
         }
@@ -141,42 +140,42 @@ namespace form
         // Type 2 passes 0 to DrawMenu2, while types 3–7, 17 and 18 pass 1. All of them register
         // the same touch areas.
         DrawMenu2(g, 0);
-        this.surface.GameView.AddTouch(4, 22, TouchOption.Create(2));
+        surface.GameView.AddTouch(4, 22, TouchOption.Create(2));
       }
       else if( this.type_ == 3 )
       {
         DrawMenu2(g, 1);
-        this.surface.GameView.AddTouch(4, 22, TouchOption.Create(2));
+        surface.GameView.AddTouch(4, 22, TouchOption.Create(2));
       }
       else if( this.type_ == 4 )
       {
         DrawMenu2(g, 1);
-        this.surface.GameView.AddTouch(4, 22, TouchOption.Create(2));
+        surface.GameView.AddTouch(4, 22, TouchOption.Create(2));
       }
       else if( this.type_ == 5 )
       {
         DrawMenu2(g, 1);
-        this.surface.GameView.AddTouch(4, 22, TouchOption.Create(2));
+        surface.GameView.AddTouch(4, 22, TouchOption.Create(2));
       }
       else if( this.type_ == 6 )
       {
         DrawMenu2(g, 1);
-        this.surface.GameView.AddTouch(4, 22, TouchOption.Create(2));
+        surface.GameView.AddTouch(4, 22, TouchOption.Create(2));
       }
       else if( this.type_ == 7 )
       {
         DrawMenu2(g, 1);
-        this.surface.GameView.AddTouch(4, 22, TouchOption.Create(2));
+        surface.GameView.AddTouch(4, 22, TouchOption.Create(2));
       }
       else if( type_ == 17 )
       {
         DrawMenu2(g, 1);
-        this.surface.GameView.AddTouch(4, 22, TouchOption.Create(2));
+        surface.GameView.AddTouch(4, 22, TouchOption.Create(2));
       }
       else if( type_ == 18 )
       {
         DrawMenu2(g, 1);
-        this.surface.GameView.AddTouch(4, 22, TouchOption.Create(2));
+        surface.GameView.AddTouch(4, 22, TouchOption.Create(2));
       }
       else if( this.type_ == 0 )
       {
@@ -276,7 +275,7 @@ namespace form
         }
         
         // Any touch moves the conversation on.
-        this.surface.GameView.AddTouch(2);
+        surface.GameView.AddTouch(2);
       }
       else if( this.type_ == 8 )
       {
@@ -355,7 +354,7 @@ namespace form
         }
         
         g.PopClip();
-        this.surface.GameView.AddTouch(2, TouchOption.Create(2) );
+        surface.GameView.AddTouch(2, TouchOption.Create(2) );
       }
       else if( this.type_ == 9 )
       {
@@ -379,8 +378,8 @@ namespace form
         // about page and has no text.
         this.apdat_.DrawWindow( g, MAKERAREA_ONE_W, 166, direct2, str + " " + (this.page_ + 1) + "/" + (this.apdat_.manualTexts_.Length+1)  );
         // The arrows pulse 0–3 pixels outward as frame_%20/5 cycles every 20 frames.
-        this.surface.GameView.AddTouch(g, 1, 44 -this.frame_%20/5 - ps/2, TYPE_DEVEL_NV_NEWGAME, this.apdat_.resCom_.seb[3], 3, 16 );
-        this.surface.GameView.AddTouch(g, 1, 193 +this.frame_%20/5 + ps/2, TYPE_DEVEL_NV_NEWGAME, this.apdat_.resCom_.seb[3], 0, 18 );
+        surface.GameView.AddTouch(g, 1, 44 -this.frame_%20/5 - ps/2, TYPE_DEVEL_NV_NEWGAME, this.apdat_.resCom_.seb[3], 3, 16 );
+        surface.GameView.AddTouch(g, 1, 193 +this.frame_%20/5 + ps/2, TYPE_DEVEL_NV_NEWGAME, this.apdat_.resCom_.seb[3], 0, 18 );
         
         this.apdat_.DrawBox( g, 37, TYPE_DEVEL_NV_LOCATIONTEST, 203, 197 );
         
@@ -444,7 +443,7 @@ namespace form
           textLay_.Draw( g, 47, 80 );
         }
         
-        this.surface.GameView.AddTouch(2, TouchOption.Create(2) );
+        surface.GameView.AddTouch(2, TouchOption.Create(2) );
       }
       else if( this.type_ == 12 )
       {
@@ -456,14 +455,14 @@ namespace form
         // The page arrows appear only when there is more than one page.
         if( this.pagesNum_ > 1 )
         {
-          this.surface.GameView.AddTouch( g, 1, TYPE_DEVEL_NV_TOP - this.frame_%20/5, 46, apdat_.resCom_.seb[3], 3, 16 );
-          this.surface.GameView.AddTouch( g, 1, 188 + this.frame_%20/5, 46, apdat_.resCom_.seb[3], 0, 18 );
+          surface.GameView.AddTouch( g, 1, TYPE_DEVEL_NV_TOP - this.frame_%20/5, 46, apdat_.resCom_.seb[3], 3, 16 );
+          surface.GameView.AddTouch( g, 1, 188 + this.frame_%20/5, 46, apdat_.resCom_.seb[3], 0, 18 );
         }
         
         this.apdat_.DrawBox( g, 31, TYPE_GETGUEST_CAP_FINISH, 210, 209 );
         // Each page scrolls the text by 18*6 pixels.
         this.textLay_.Draw( g, 41, 106, page_ * 18 * 6 );
-        this.surface.GameView.AddTouch(2, TouchOption.Create(2) );
+        surface.GameView.AddTouch(2, TouchOption.Create(2) );
       }
       else if( this.type_ == 13 )
       {

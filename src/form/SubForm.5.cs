@@ -1,22 +1,9 @@
 using System;
-using accessor;
-using selnevo.network.send;
-using data.script;
 using java.util;
-using kairo.common.util;
-using kairo.common.value;
-using kairo.kfw.game;
-using kairo.kfw.sql;
 using kairo.unity;
-using kairo.unity.file;
-using kairo.unity.file.wrap;
 using kairo.unity.form;
-using kairo.unity.sound;
-using kairo.unity.sql;
-using kairo.unity.value;
 using main;
-using panel;
-using UnityEngine;
+using kfw.panel;
 using game;
 using data;
 

@@ -2,7 +2,6 @@ using kairo.unity.ui;
 using java.util;
 using kairo.unity.form;
 using kairo.unity.util;
-using _type;
 using main;
 using data;
 using kairo.unity;
@@ -10,127 +9,10 @@ using System;
 using kairo.unity.surface;
 using kairo.common.cfg;
 using game;
-using kairo.unity.text;
-using kairo.unity.wrap;
-using kairo.common.buf;
-using kairo.common.tempo;
-using structure;
-using com.alvofen.share;
-using _string;
 using kairo.common;
-using network;
 
 namespace form {
-	public class SubForm : MyFormBase {
-		/// <summary>
-		/// ゲーム開発途中の画面です
-		/// </summary>
-		public const int TYPE_DEVEL_NV_TOP = 49;
-		/// <summary>
-		/// ゲーム開発(ゲームを選ぶ)です
-		/// </summary>
-		public const int TYPE_DEVEL_NV_SELE_GAME = 51;
-		/// <summary>
-		/// ゲーム開発(道具を選ぶ)です
-		/// </summary>
-		public const int TYPE_DEVEL_NV_SELE_ITEM = 52;
-		/// <summary>
-		/// ゲーム開発(アニメ確認)です
-		/// </summary>
-		public const int TYPE_DEVEL_NV_ANIME_STUDY = 55;
-		/// <summary>
-		/// 有名大学合格した時の画面です
-		/// </summary>
-		public const int TYPE_APLAN_TOP_FINISH = 64;
-		/// <summary>
-		/// 部活動（チャレンジ・アニメ再生）です
-		/// </summary>
-		public const int TYPE_ASSO_CHALLENGE_ANIME_NEWVER = 70;
-		/// <summary>
-		/// 街ランクアップのアニメを再生です
-		/// </summary>
-		public const int TYPE_AS_RANKUP_TOWN_ANIME = 74;
-		/// <summary>
-		/// ゲームセンター2(ゲームを選ぶ)です
-		/// </summary>
-		public const int TYPE_GAMEROOM2_SELE_GAME = 76;
-		/// <summary>
-		/// 「ある女の子」道具所持別割り込みです
-		/// </summary>
-		public const int TYPE_CHARA_INFO_ITEMSELECT = 85;
-		/// <summary>
-		/// [ある女の子」UFOゲット道具所持別 割り込みです
-		/// </summary>
-		public const int TYPE_CHARA_INFO_ITEMSELECT_UFO = 86;
-		/// <summary>
-		/// テナント設備情報のゲームです
-		/// </summary>
-		public const int TYPE_TENANT_INFO_NEWVER = 93;
-		/// <summary>
-		/// テナントインフォメーション道具所持別割り込みです
-		/// </summary>
-		public const int TYPE_TENANT_INFO_ITEMSELECT = 94;
-		/// <summary>
-		/// テナントインフォメーション用UFOゲット道具所持別割り込み
-		/// </summary>
-		public const int TYPE_TENANT_INFO_ITEMSELECT_UFO = 95;
-		/// <summary>
-		/// テナントインフォ用　道具アニメ再生画面
-		/// </summary>
-		public const int TYPE_TENANT_ITEM_ANIME = 96;
-		/// <summary>
-		/// 商品の開発ジャンルを切り替えアニメ画面
-		/// </summary>
-		public const int TYPE_TENANT_SETUP_CHANGE = 97;
-		/// <summary>
-		/// 街ショッピング
-		/// </summary>
-		public const int TYPE_SHOPPING_TOP = 98;
-		/// <summary>
-		/// 虹メロ
-		/// </summary>
-		public const int TYPE_GET_OBJ = 102;
-		/// <summary>
-		/// 虹メロ
-		/// </summary>
-		public const int TYPE_GET_OBJ_FROM_TMAWARD = 106;
-		/// <summary>
-		/// DEF_WSIZE_H1
-		/// </summary>
-		public const int DEF_WSIZE_H1 = 168;
-		/** UserData */
-		private UserData udat_;
-		/** 種類 */
-		public int type_;
-		private int scrollValue_;
-		/** 選択 */
-		public int select_;
-		/** 昔の選択 */
-		public int oldSelect_;
-		/** フレーム */
-		public int frame_;
-		/** 名前 */
-		private string name_;
-		/** ページ */
-		public int page_;
-		/** 割り込み */
-		private SubForm subForm_;
-		/** ゲストデータ */
-		public GuestData guestData_;
-		/** ゲームインジェクター */
-		public GameMachine gameMachine_;
-		/** ゲームマスターデータ */
-		public BaseGameData baseGameData_;
-		/** ゲームデータ */
-		public GameData gameData_;
-		/** 道具データ */
-		public ItemData itemData_;
-		/** 配列1 */
-		public java.util.Vector ary1;
-		/** 配列2 */
-		public java.util.Vector ary2;
-		/** 確認する */
-		public bool isConfirm_;
+	public partial class SubForm : MyFormBase {
 		/** リザルト */
 		public int result_;
 		/// <summary>

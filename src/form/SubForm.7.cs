@@ -1,16 +1,11 @@
 using kairo.unity;
-using kairo.unity.anim;
-using kairo.unity.data;
 using kairo.unity.form;
-using kairo.unity.snd;
-using kairo.unity.sp;
 using kairo.unity.util;
 using main;
 using form;
 using data;
 using java.lang;
 using Object = java.lang.Object;
-using kairo.unity.input;
 
 namespace form
 {

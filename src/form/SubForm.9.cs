@@ -1,4 +1,3 @@
-using kairo.unity.common;
 using kairo.unity.ui;
 using System;
 using data;

@@ -1,12 +1,10 @@
 namespace form
 {
-    using effect;
     using game;
     using kairo;
     using kairo.unity;
     using kairo.unity.m3d4.util3d;
     using kairo.unity.ui;
-    using UnityEngine;
 
     public partial class SubForm : MyFormBase
     {

@@ -2,7 +2,7 @@ using System;
 
 using kairo.common.cfg;
 
-using panel;
+using kfw.panel;
 
 using main;
 

@@ -2,8 +2,6 @@ namespace main {
     using form;
     using game;
     using data;
-    using assist;
-    using common;
     using kairo.unity.ui;
     using kairo.unity.util;
     public partial class AppData {

@@ -1,0 +1,7 @@
+namespace data
+{
+	public class AttackData
+	{
+		public int[] atk_range_;
+	}
+}

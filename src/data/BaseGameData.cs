@@ -1,0 +1,135 @@
+using game;
+using kairo.unity.ui;
+
+namespace data
+{
+	public class BaseGameData
+	{
+		public static string[] DATA_NAME = { "开发费\0" };
+		/// <summary>
+		/// Names of the five game params 0..4; param 3 is the play price and param 4 the running
+		/// cost.
+		/// </summary>
+		public static string[] PARAM_NAME = { "人气\0", "趣味\0", "难度\0", "价格\0", "维护费\0" };
+		/// <summary>
+		/// { icon type, icon index } of each game param.
+		/// </summary>
+		public static int[][] PARAM_ICON_DATA = new int[][] {
+			new int[] { 18, 6 },
+			new int[] { 18, 5 },
+			new int[] { 18, 4 },
+			new int[] { 31, 0 },
+			new int[] { 18, 8 },
+		};
+		public static int[] PARAM_MAXVALUE = { 999, 999, 999, 9999, 9999 };
+		/// <summary>
+		/// Setting names of each info type (rows of INFO_DIFFICULTSTR4), five levels each.
+		/// </summary>
+		public static string[] INFO_DIFFICULTSTR4 = { "难度\0", "赔率\0" };
+		public static string[][] INFO_DIFFICULTSTR3 = new string[][] {
+			new string[] { "非常简单", "简单", "普通", "困难", "非常困难" },
+			new string[] { "非常低", "低", "普通", "高", "非常高" },
+		};
+
+		/// <summary>
+		/// Set before Build is called: the game data to build, its index in the game data list,
+		/// and the mapchip frame to place it with.
+		/// </summary>
+		public static int buildGameDataIndex;
+		public static GameData buildGameData;
+		public static int buildMapchipFrame;
+
+		/// <summary>
+		/// The base games that other code picks out by kind; set by the table loader.
+		/// </summary>
+		public static BaseGameData gameData_drive;
+		public static BaseGameData gameData_race;
+		public static BaseGameData gameData_shoting;
+		public static BaseGameData gameData_tmUse;
+		public static BaseGameData gameData_ufo;
+
+		public int id_;
+		public string name_;
+		public string nameInitSet_;
+		public int icon_;
+		public int mapchipDataId_;
+		public int state_;
+		public int flag_;
+		public int playHow_;
+		public int playInfo_;
+		public int buildType_;
+		public int buildTabType_;
+		public int preparation_;
+		public int develNum_;
+		public int hscNeedParamId_;
+		public int[] gameRoomUpValue_;
+		public int[] param_;
+		public int[] dataParam_;
+		public int[] generationPopular_;
+
+		public static GameMachine Build(int[] pos, GameData gameData, int mapchipFrame, bool b1, bool b2)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public static void Draw_explain(Graphics g, int y, GameMachine gm, GameData gameData)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public static GameData GetGame(int id)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public static void Update_gameDevelItemList(GameData gameData)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void AddParam(int index, int value)
+		{
+			param_[index] += value;
+		}
+
+		public void ChangeState(int state)
+		{
+			state_ = state;
+		}
+
+		public int GetDataParam(int index)
+		{
+			return dataParam_[index];
+		}
+
+		public int GetParam(int index)
+		{
+			return param_[index];
+		}
+
+		public int GetGenerationPopular(int generation)
+		{
+			return generationPopular_[generation];
+		}
+
+		public int GetHscNeedParamId()
+		{
+			return hscNeedParamId_;
+		}
+
+		public int GetInfoType()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public int GetInfoTypeIndex()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public MapchipData GetMapchipData()
+		{
+			return UserData.apdat_.mapchipData_[mapchipDataId_];
+		}
+	}
+}

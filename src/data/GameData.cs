@@ -1,0 +1,127 @@
+using game;
+
+namespace data
+{
+	public class GameData
+	{
+		/// <summary>
+		/// Copy of the game data under development, kept for the development panels.
+		/// </summary>
+		private static GameData develGameData_;
+
+		public int uid_;
+		public string name_;
+		public int baseGameDataId_;
+		public int setInfo_;
+		public int num_;
+		public int[] param_;
+		public int[] generationPopular_;
+		public int[] genderPopular_;
+
+		public GameData(BaseGameData baseGameData)
+		{
+			baseGameDataId_ = baseGameData.id_;
+			name_ = baseGameData.name_;
+			param_ = (int[])baseGameData.param_.Clone();
+			generationPopular_ = (int[])baseGameData.generationPopular_.Clone();
+			genderPopular_ = new int[GuestData.GENDER_STR.Length];
+		}
+
+		public static void Copy_develGameData(GameData gameData)
+		{
+			GameData d = (GameData)gameData.MemberwiseClone();
+			d.param_ = (int[])gameData.param_.Clone();
+			d.generationPopular_ = (int[])gameData.generationPopular_.Clone();
+			d.genderPopular_ = (int[])gameData.genderPopular_.Clone();
+			develGameData_ = d;
+		}
+
+		public static GameData Get_develGameData()
+		{
+			return develGameData_;
+		}
+
+		/// <summary>
+		/// A fresh game data of the base game id, as it is before any play or development.
+		/// </summary>
+		public static GameData GetPlainGameData(int baseGameDataId)
+		{
+			return new GameData(UserData.apdat_.baseGameData_[baseGameDataId]);
+		}
+
+		public BaseGameData GetBaseGameData()
+		{
+			return UserData.apdat_.baseGameData_[baseGameDataId_];
+		}
+
+		public int GetParam(int index)
+		{
+			return param_[index];
+		}
+
+		public void AddParam(int index, int value)
+		{
+			param_[index] += value;
+		}
+
+		public int GetGenerationPopular(int generation)
+		{
+			return generationPopular_[generation];
+		}
+
+		public void AddGenerationPopuar(int generation, int value)
+		{
+			generationPopular_[generation] += value;
+		}
+
+		public int GetGenderPopular(int gender)
+		{
+			return genderPopular_[gender];
+		}
+
+		public void AddGenderPopuar(int gender, int value)
+		{
+			genderPopular_[gender] += value;
+		}
+
+		public void AddNum(int num)
+		{
+			num_ += num;
+		}
+
+		public int GetPopular()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public int GetActivityJoinCost()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public int GetDevelCapacity()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public int GetDevelItemNum()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public int GetGameRecycleGenrePoint(bool b)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public bool IsDevelopGameData()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public bool IsLocationTestGameData()
+		{
+			throw new System.NotImplementedException();
+		}
+	}
+}

@@ -1,0 +1,975 @@
+using System;
+using java.util;
+using kairo.unity.form;
+using kairo.unity.surface;
+using kairo.unity.ui;
+using main;
+using data;
+using game;
+
+namespace form
+{
+	public partial class SubForm : MyFormBase
+	{
+		/// <summary>
+		/// Soft-label pairs per panel type 0 to 117: { left label, right label }, both indices into
+		/// AppData.softLabels_. Label 0 is the empty label, 3 is back (やめる). A type gets a label on
+		/// a side only where its Update checks apdat_.IsPushSoftLabel for it; Init may replace the
+		/// pair later (type 38 in debug, 84/90/92 without chase, 93 while developing or confirming),
+		/// and 26, 95 and 99 switch the left one with the highlighted item.
+		/// </summary>
+		static SubForm()
+		{
+			SC_WINDOW_BLACK = Graphics.GetColorOfRGB(30, 30, 30);
+			SC_WINDOW_SELECT = Graphics.GetColorOfRGB(255, 228, 150);
+			SC_WINDOW_GRAY = Graphics.GetColorOfRGB(150, 150, 150);
+			softLabels_ = new int[][] {
+				new int[] { 0, 0 },	// 0
+				new int[] { 0, 0 },	// 1
+				new int[] { 0, 0 },	// 2
+				new int[] { 0, 0 },	// 3
+				new int[] { 0, 0 },	// 4
+				new int[] { 0, 0 },	// 5
+				new int[] { 0, 0 },	// 6
+				new int[] { 0, 0 },	// 7
+				new int[] { 0, 0 },	// 8
+				new int[] { 0, 0 },	// 9
+				new int[] { 0, 0 },	// 10
+				new int[] { 0, 0 },	// 11
+				new int[] { 0, 0 },	// 12
+				new int[] { 0, 0 },	// 13
+				new int[] { 0, 0 },	// 14
+				new int[] { 0, 0 },	// 15
+				new int[] { 0, 0 },	// 16
+				new int[] { 0, 0 },	// 17
+				new int[] { 0, 0 },	// 18
+				new int[] { 0, 0 },	// 19
+				new int[] { 0, 0 },	// 20
+				new int[] { 0, 0 },	// 21
+				new int[] { 0, 0 },	// 22
+				new int[] { 0, 3 },	// 23
+				new int[] { 0, 3 },	// 24
+				new int[] { 0, 3 },	// 25
+				new int[] { 55, 3 },	// 26
+				new int[] { 58, 3 },	// 27
+				new int[] { 51, 3 },	// 28
+				new int[] { 1, 3 },	// 29
+				new int[] { 0, 3 },	// 30
+				new int[] { 0, 3 },	// 31
+				new int[] { 0, 3 },	// 32
+				new int[] { 0, 3 },	// 33
+				new int[] { 49, 3 },	// 34
+				new int[] { 0, 0 },	// 35
+				new int[] { 0, 0 },	// 36
+				new int[] { 0, 0 },	// 37
+				new int[] { 0, 3 },	// 38
+				new int[] { 0, 0 },	// 39
+				new int[] { 0, 0 },	// 40
+				new int[] { 0, 3 },	// 41
+				new int[] { 0, 0 },	// 42
+				new int[] { 54, 3 },	// 43
+				new int[] { 21, 3 },	// 44
+				new int[] { 19, 3 },	// 45
+				new int[] { 21, 3 },	// 46
+				new int[] { 0, 0 },	// 47
+				new int[] { 0, 3 },	// 48
+				new int[] { 19, 3 },	// 49
+				new int[] { 0, 3 },	// 50
+				new int[] { 21, 3 },	// 51
+				new int[] { 1, 3 },	// 52
+				new int[] { 0, 0 },	// 53
+				new int[] { 0, 0 },	// 54
+				new int[] { 0, 0 },	// 55
+				new int[] { 0, 3 },	// 56
+				new int[] { 0, 0 },	// 57
+				new int[] { 0, 0 },	// 58
+				new int[] { 0, 0 },	// 59
+				new int[] { 0, 0 },	// 60
+				new int[] { 0, 0 },	// 61
+				new int[] { 0, 0 },	// 62
+				new int[] { 0, 0 },	// 63
+				new int[] { 0, 0 },	// 64
+				new int[] { 0, 0 },	// 65
+				new int[] { 0, 0 },	// 66
+				new int[] { 0, 0 },	// 67
+				new int[] { 0, 0 },	// 68
+				new int[] { 0, 3 },	// 69
+				new int[] { 0, 0 },	// 70
+				new int[] { 0, 0 },	// 71
+				new int[] { 0, 3 },	// 72
+				new int[] { 0, 3 },	// 73
+				new int[] { 0, 0 },	// 74
+				new int[] { 54, 3 },	// 75
+				new int[] { 21, 3 },	// 76
+				new int[] { 19, 3 },	// 77
+				new int[] { 21, 3 },	// 78
+				new int[] { 0, 0 },	// 79
+				new int[] { 0, 3 },	// 80
+				new int[] { 0, 0 },	// 81
+				new int[] { 0, 0 },	// 82
+				new int[] { 0, 0 },	// 83
+				new int[] { 0, 3 },	// 84
+				new int[] { 0, 3 },	// 85
+				new int[] { 0, 3 },	// 86
+				new int[] { 0, 3 },	// 87
+				new int[] { 0, 3 },	// 88
+				new int[] { 0, 3 },	// 89
+				new int[] { 0, 3 },	// 90
+				new int[] { 53, 3 },	// 91
+				new int[] { 53, 3 },	// 92
+				new int[] { 47, 3 },	// 93
+				new int[] { 0, 3 },	// 94
+				new int[] { 55, 3 },	// 95
+				new int[] { 0, 0 },	// 96
+				new int[] { 1, 3 },	// 97
+				new int[] { 0, 3 },	// 98
+				new int[] { 55, 3 },	// 99
+				new int[] { 0, 3 },	// 100
+				new int[] { 0, 3 },	// 101
+				new int[] { 0, 0 },	// 102
+				new int[] { 0, 0 },	// 103
+				new int[] { 0, 0 },	// 104
+				new int[] { 0, 0 },	// 105
+				new int[] { 0, 0 },	// 106
+				new int[] { 0, 0 },	// 107
+				new int[] { 0, 0 },	// 108
+				new int[] { 0, 0 },	// 109
+				new int[] { 0, 0 },	// 110
+				new int[] { 0, 0 },	// 111
+				new int[] { 0, 0 },	// 112
+				new int[] { 0, 0 },	// 113
+				new int[] { 0, 0 },	// 114
+				new int[] { 0, 0 },	// 115
+				new int[] { 0, 0 },	// 116
+				new int[] { 0, 3 },	// 117
+			};
+		}
+
+		/// <summary>
+		/// Window colours beside SC_WINDOW_BLACK, _SELECT and _GRAY. BLUE and NEW_BLUE are the
+		/// blues of the "&lt;co=0064FF&gt;" and "&lt;co=0065FF&gt;" text tags, WHITE the light text
+		/// of the system dialog (241, 241, 241), NEW_BLACK the dark frame colour (43, 37, 32).
+		/// </summary>
+		public static readonly int SC_WINDOW_WHITE = Graphics.GetColorOfRGB(241, 241, 241);
+		public static readonly int SC_WINDOW_BLUE = Graphics.GetColorOfRGB(0, 100, 255);
+		public static readonly int SC_WINDOW_RED = Graphics.GetColorOfRGB(255, 40, 40);
+		public static readonly int SC_WINDOW_NEW_BLACK = Graphics.GetColorOfRGB(43, 37, 32);
+		public static readonly int SC_WINDOW_NEW_BLUE = Graphics.GetColorOfRGB(0, 101, 255);
+
+		/// <summary>
+		/// workI_ slots of the development result screens (TYPE_DEVEL_NV_PARAMUP, _PARAMUP2,
+		/// _NEWGAME). FINISHANIME is 1 once the result animation has been shown.
+		/// </summary>
+		public const int WORKI_DEVEL_PARAMUP_FINISHANIME = 0;
+		public const int WORKI_DEVEL_PARAMUP_MAX = 1;
+		/// <summary>
+		/// workI_ slots of TYPE_NEWGAME: the face entry (index into ary1) and the battle chara
+		/// (index into ary2).
+		/// </summary>
+		public const int WORKI_NEWGAME_FACEINDEX = 0;
+		public const int WORKI_NEWGAME_BCHARAINDEX = 1;
+		public const int WORKI_NEWGAME_MAX = 2;
+		/// <summary>
+		/// workI_ slots of the setting screens (types 29 and TYPE_TENANT_SETUP_CHANGE): the value,
+		/// its value on opening, and the screen centres of the left and right arrows, which the
+		/// draw stores for the touch effects of the update.
+		/// </summary>
+		public const int WORKI_SETTING_VALUE = 0;
+		public const int WORKI_SETTING_VALUE_INIT = 1;
+		public const int WORKI_SETTING_ARROW1_X = 2;
+		public const int WORKI_SETTING_ARROW1_Y = 3;
+		public const int WORKI_SETTING_ARROW2_X = 4;
+		public const int WORKI_SETTING_ARROW2_Y = 5;
+		public const int WORKI_SETTING_MAX = 6;
+
+		/// <summary>
+		/// First and last page of manualTexts_ that are tournament hints; the manual opened from the
+		/// tournament (value1_ 1) starts at the first.
+		/// </summary>
+		public static readonly int[] MANUAL_HINT_PAGE = { 3, 4 };
+		/// <summary>Labels of the rows of the town information page 0 (guests, machines, clerks, tournament wins, challenges achieved).</summary>
+		public static readonly string[] INFOTOWN_STR_FRONT = { "来客数", "游戏机数", "店员数", "大赛优胜数", "挑战达成数" };
+		/// <summary>Rows of the lower part of town information page 0: store popularity and activity meter.</summary>
+		public static readonly string[] INFOTOWN_STR_FRONT2 = { "店铺的人气", "活动点数" };
+		/// <summary>Vertical offsets of the happy event animation, one per two frames; the last is held.</summary>
+		public static readonly int[] EVENT_HAPPY_ANIME_OY = { 0, -4, -7, -9, -10, -9, -7, -4, 0, -2, -3, -2, 0 };
+		/// <summary>Vertical offsets of the sad event animation, one per two frames; the last is held.</summary>
+		public static readonly int[] EVENT_SAD_ANIME_OY = { 0, 1, 2, 3, 4, 5, 5, 6 };
+		/// <summary>
+		/// Ascending frame limits of the speech-bubble cycle; the last is the cycle length. The slot
+		/// a frame falls in picks which bubble shows (slots 1 and 3 show one).
+		/// </summary>
+		public static readonly int[] ANIMESTATE_ACTBEFRIEND_FUKIDASHITIME = { 30, 60, 90, 120 };
+		/// <summary>
+		/// Frame marks of the recycle animation (ANIME_RECYCLE_P00 to _P04): smoke starts at [0],
+		/// the chip is gone at [1], the last is the end of the animation.
+		/// </summary>
+		public static readonly int[] ANIME_RECYCLE = { 10, 30, 40, 60, 70 };
+		/// <summary>Frame of the bonus sound and, last, the end of the tournament bonus animation.</summary>
+		public static readonly int[] ANIME_TMBONUS = { 30, 60 };
+		/// <summary>
+		/// Frame length of each page of the battle result (ANIME_TM_BATTLE_RESULT_00 to _99). -1
+		/// means the page ends by its own condition (the three adds and the exp animation). The
+		/// last page ends at once, so confirm can close it.
+		/// </summary>
+		public static readonly int[] ANIME_TM_BATTLE_RESULT_DATA = { 20, -1, -1, -1, 20, 20, 10, -1, 20, 30, 0 };
+		/// <summary>Frame lengths of the development animation states ANIMEDEVEL_STATE00 to 04.</summary>
+		public static readonly int[] ANIME_DEVEL = { 20, 60, 20, 40, 30 };
+		/// <summary>
+		/// Frame marks of the development result (ANMEDEVELRESULT_00 to _05); confirm skips to [1],
+		/// then [3], then the last.
+		/// </summary>
+		public readonly int[] ANIME_DEVEL_RESULT = { 10, 20, 30, 40, 70, 80 };
+		/// <summary>
+		/// Frame marks of the three pages of the town rank-up animation. The last of each page ends
+		/// it; [1][0] is the frame of the rank-up jingle.
+		/// </summary>
+		public readonly int[][] TOWNRANKUP_ANIME_ALL = { new int[] { 20, 60 }, new int[] { 10, 80 }, new int[] { 40 } };
+		/// <summary>Frame marks of the many-guests animation; confirm closes after the last.</summary>
+		public static readonly int[] MANYHUMAN_ANIME = { 20, 40, 60 };
+		/// <summary>Frame each befriend page (PAGE_BEFRIEND_START to _END) skips to on confirm.</summary>
+		public static readonly int[] BEFRIEND_ANIME = { 40, 40, 40, 40, 40, 40, 40 };
+		/// <summary>Jump of a campaign member: starts at [0], lands at [1], done at the last.</summary>
+		public static readonly int[] CAP_JAMP_TIME = { 5, 15, 20 };
+		/// <summary>Frame the game room special bonus appears at, then its end.</summary>
+		public static readonly int[] ANIME_GAMEROOM_SPBONUS_ONE = { 10, 40 };
+		/// <summary>Frame lengths of the states ANIMESTATE_GAMESTREN_0 to _2.</summary>
+		public static readonly int[] ANIME_GAMESTREN = { 10, 20, 10 };
+		/// <summary>Frame lengths of the states ANIMESTATE_ACTBEFRIEND_0 to _6.</summary>
+		public static readonly int[] ANIME_ACTLVUP_BEFRIEND = { 10, 20, 10, 30, 10, 30, 10 };
+		/// <summary>
+		/// Frame lengths of the states ANIMESTATE_HSC2_0 to _40: each player plays HSC_PLAYTIME,
+		/// shows the result, then waits.
+		/// </summary>
+		public static readonly int[] ANIME_HIGHSCORE_CHALLENGE_NEWVER = { 20, HSC_PLAYTIME, 20, 40, HSC_PLAYTIME, 20, 40, HSC_PLAYTIME, 20, 40, 20 };
+		/// <summary>X of the three challenge cabinets, centred on 120.</summary>
+		public static readonly int[] HSCPOS_X = { 60, 120, 180 };
+		/// <summary>Opening boasts of the challengers, indexed by hscValue_[n][3].</summary>
+		public static readonly string[] HSCFUKIDASHI_STR = { "看我的!", "要加油!", "没问题!" };
+		/// <summary>Closing remarks, indexed by hscValue_[n][4] (0 good, 1 bad) and [n][5].</summary>
+		public static readonly string[][] HSCFUKIDASHI_END_STR = {
+			new string[] { "太好了!", "还行吧!" },
+			new string[] { "可惜!", "不甘心!" },
+		};
+		/// <summary>
+		/// { inner, outer } x of the left and right ends of a row of guests; the row widens from
+		/// inner to outer with the head count.
+		/// </summary>
+		public static readonly int[] YOKOLINE_POS_L = { 90, 30 };
+		public static readonly int[] YOKOLINE_POS_R = { 150, 210 };
+		public static readonly int[] YOKOLINE_POS_L2 = { 80, 30 };
+		public static readonly int[] YOKOLINE_POS_R2 = { 160, 210 };
+		/// <summary>
+		/// Stand positions of the rank-up picture: { x, y, -, -, direction }; slots 2 and 3 take
+		/// the guest id and a counter. TROLDER2 is the order they are filled in.
+		/// </summary>
+		public static readonly int[][] TORUNRANKUP_POS2 = {
+			new int[] { 40, 150, 0, 0, 0 },
+			new int[] { 80, 140, 0, 0, 0 },
+			new int[] { 120, 155, 0, 0, 1 },
+			new int[] { 160, 140, 0, 0, 1 },
+			new int[] { 200, 150, 0, 0, 1 },
+			new int[] { 60, 170, 0, 0, 0 },
+			new int[] { 100, 175, 0, 0, 0 },
+			new int[] { 180, 170, 0, 0, 1 },
+		};
+		public static readonly int[] TROLDER2 = { 2, 0, 4, 6, 1, 3, 7, 5 };
+		/// <summary>
+		/// Display flags handed to MapchipData.Draw_mapchip: [0] flag bits, [1] display type,
+		/// [2] chara frame. Shared, reset before each use.
+		/// </summary>
+		public static int[] gameDisplayParam = new int[3];
+		/// <summary>The shop's pending help message, shown while shopMode_helpMsgCnt is above 0.</summary>
+		public static string shopMode_helpMsg;
+
+		/// <summary>Get-object panel types the debug menu can open.</summary>
+		public static readonly int[] CH_TYPE_GET = {
+			TYPE_GET_OBJ, TYPE_GET_OBJ_FROM_CHARA, TYPE_GET_OBJ_FROM_AWARD, TYPE_GET_OBJ_FROM_AWARD_MANY,
+			TYPE_GET_OBJ_FROM_TMAWARD, TYPE_GET_OBJ_FROM_HSC, TYPE_GET_OBJ_TOGATHER, TYPE_GET_OBJ_KUMAX, TYPE_GET_OBJ_WIN,
+		};
+		public static readonly string[] CH_TYPE_GET_NAME = {
+			"獲得", "ｷｬﾗから", "協議会から", "協議会から(複数)",
+			"大会賞", "ﾊｲｽｺｱ", "一緒に", "ｸﾏｯｸｽ", "勝利",
+		};
+		/// <summary>Debug names and values of the ITEMGETTYPE_ kinds 0 to 12 (value: amount or data id; value2: count).</summary>
+		public static readonly string[] ITEMGETTYPE_NAME = {
+			"ｵｶﾈ", "ｹﾞｽﾄ", "ｸﾗｰｸ", "ｹﾞｰﾑ機", "ｱｲﾃﾑ", "開発ｷｯﾄ", "ｹﾞｰﾑ機移動",
+			"人気", "ﾊｰﾄ", "開発", "活動", "制服", "特設ｺｰﾅｰ",
+		};
+		public static readonly int[] ITEMGETTYPE_VALUE = { 10000, 0, 0, 0, 0, 0, 0, 10, 10, 10, 0, 0, 0 };
+		public static readonly int[] ITEMGETTYPE_VALUE2 = { 0, 0, 0, 0, 1, 1, 0, 0, 0, 0, 0, 0, 0 };
+
+		/// <summary>Where Init/Update last were, for error reports.</summary>
+		private string err_method;
+		/// <summary>What a yes/no dialog asks, so its opener can tell the answers apart.</summary>
+		public int dialogId_;
+		/// <summary>Soft labels shown: left, right and the two extra ones SetSoftLabel takes.</summary>
+		private string[] softLabel_ = new string[4];
+
+		public SubForm(int type)
+		{
+			id_ = AppData.FORMID_SUB;
+			type_ = type;
+		}
+
+		/// <summary>
+		/// One frame of the panel: it shows from now on, waits out wait_, advances the frame
+		/// counters and runs the per-type update (Update2, which hands the rest to Update3).
+		/// </summary>
+		public override bool Update()
+		{
+			err_method = "_update()";
+			untilActiveHide_ = false;
+			if (wait_ > 0) {
+				wait_--;
+				return true;
+			}
+			frame_++;
+			frame2_++;
+			return Update2();
+		}
+
+		public override void Draw(Graphics g)
+		{
+			_draw(g);
+		}
+
+		/// <summary>
+		/// Draws the types _draw leaves: the game, base-game, guest, event and item select commons
+		/// for the types that have no branch of their own, and hands the rest to _draw4. Types 94,
+		/// 95, 96 and 114 reach their commons through _draw4.
+		/// </summary>
+		private void _draw2(Graphics g)
+		{
+			if (type_ == 44 || type_ == TYPE_DEVEL_NV_SELE_GAME || type_ == TYPE_GAMEROOM2_SELE_GAME) {
+				Draw_gameSelectCommon(g, type_);
+			}
+			else if (type_ == TYPE_CHARA_INFO_FAVORGAME_LIST) {
+				Draw_baseGameSelectCommon(g, type_);
+			}
+			else if (type_ == 45 || type_ == 46 || type_ == 48 || type_ == 50
+				|| type_ == TYPE_ASSO_CHALLENGE_SELE_G || type_ == 77 || type_ == TYPE_GAMEROOM2_SELE_GUESTADD
+				|| type_ == 80 || type_ == TYPE_CHARA_INFO_GOODFRIEND_LIST || type_ == TYPE_CLERK_MANAGE) {
+				Draw_guestSelectCommon(g, type_);
+			}
+			else if (type_ == 37 || type_ == 47 || type_ == TYPE_DEVEL_NV_ANIME || type_ == TYPE_DEVEL_NV_ANIME_ITEM
+				|| type_ == TYPE_DEVEL_NV_ANIME_STUDY || type_ == 57 || type_ == TYPE_APLAN_TOP_NEWVER_P2
+				|| type_ == TYPE_ASSO_CHALLENGE || type_ == TYPE_ASSO_CHALLENGE_ANIME_NEWVER
+				|| type_ == TYPE_ASSO_CHALLENGE_BONUS || type_ == TYPE_GAMEROOM2_FINISH) {
+				Draw_eventCommon(g, type_);
+			}
+			else if (type_ == TYPE_DEVEL_NV_SELE_ITEM || type_ == TYPE_CHARA_INFO_ITEMSELECT || type_ == TYPE_CHARA_INFO_ITEMSELECT_UFO) {
+				Draw_itemSelectCommon(g, type_);
+			}
+			else {
+				_draw4(g);
+			}
+		}
+
+		/// <summary>Adds a menu row { MENU_ id, state } to menus_.</summary>
+		public void AddMenu(int menuId, int state)
+		{
+			int len = menus_ == null ? 0 : menus_.Length;
+			int[][] work = new int[len + 1][];
+			for (int i = 0; i < len; i++) {
+				work[i] = menus_[i];
+			}
+			work[len] = new int[] { menuId, state };
+			menus_ = work;
+		}
+
+		/// <summary>Whether this panel is one of the menus (the types drawn by DrawMenu2).</summary>
+		public bool IsMenu()
+		{
+			return type_ == TYPE_MAIN_MENU || type_ == TYPE_GAME_MENU || type_ == TYPE_ACT_MENU
+				|| type_ == TYPE_SETTING_MENU || type_ == TYPE_INFO_MENU || type_ == TYPE_SYSTEM_MENU
+				|| type_ == TYPE_SAVE_MENU || type_ == TYPE_MATCH_MENU;
+		}
+
+		/// <summary>
+		/// Whether the window stays drawn when another form is above it: while a dialog this panel
+		/// opened waits for its answer, the panel it asks about stays in view.
+		/// </summary>
+		public bool IsDrawWindow()
+		{
+			return dialog_ != null;
+		}
+
+		public void SetSoftLabel(string left, string right, string left2, string right2)
+		{
+			softLabel_[0] = left;
+			softLabel_[1] = right;
+			softLabel_[2] = left2;
+			softLabel_[3] = right2;
+		}
+
+		public string GetLeftSoftLabel()
+		{
+			return softLabel_[0];
+		}
+
+		public string GetRightSoftLabel()
+		{
+			return softLabel_[1];
+		}
+
+		/// <summary>A yes/no dialog (TYPE_DIALOG) with the message.</summary>
+		public SubForm MakeDialog(string msg)
+		{
+			return MakeDialog(msg, BUTTONSTR_HAI_IIE);
+		}
+
+		/// <summary>A dialog (TYPE_DIALOG) with the message and the tab-separated button labels.</summary>
+		public SubForm MakeDialog(string msg, string buttons)
+		{
+			SubForm form = new SubForm(TYPE_DIALOG);
+			form.InitDialog(msg, buttons);
+			return form;
+		}
+
+		/// <summary>Sets the message and the buttons (tab-separated labels; empty for none).</summary>
+		public void InitDialog(string msg, string buttons)
+		{
+			text_ = msg;
+			if (buttons == null || buttons.Length == 0) {
+				selectButtons_ = null;
+			}
+			else {
+				selectButtons_ = buttons.Split('\t');
+			}
+		}
+
+		public static SubForm MakeNews(int newsId, string arg)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public static SubForm MakeTalkForm(int talkId, string arg)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		// ---- Text entry answers, new game, shop help ----
+
+		/// <summary>Name typed for the new store; an empty text keeps the old one.</summary>
+		public void OnFinishMethod_SetNewGameName(string text)
+		{
+			if (text == null || text.Length == 0) {
+				return;
+			}
+			apdat_.frmTitle_.newGameName_ = text;
+		}
+
+		/// <summary>Name typed for the hero; an empty text keeps the old one.</summary>
+		public void OnFinishMethod_SetCharaName(string text)
+		{
+			if (text == null || text.Length == 0) {
+				return;
+			}
+			GuestData.GetHeroData(0).name_ = text;
+		}
+
+		/// <summary>Name typed for the newly developed game (gameData_); an empty text keeps the old one.</summary>
+		public void SetGameDataName1_onFinishMethod(string text)
+		{
+			if (text == null || text.Length == 0) {
+				return;
+			}
+			gameData_.name_ = text;
+		}
+
+		/// <summary>Name typed for the game shown in the machine information; an empty text keeps the old one.</summary>
+		public void SetGameDataName2_onFinishMethod(string text)
+		{
+			if (text == null || text.Length == 0) {
+				return;
+			}
+			GameData gameData = gameMachine_ != null ? gameMachine_.GetGameData() : gameData_;
+			gameData.name_ = text;
+		}
+
+		/// <summary>Sets the hero's name (null keeps it), face, gender and battle chara.</summary>
+		public void SetNewGameCharaInfo(string name, int faceImg, int faceIndex, int gender, int tmUseChara)
+		{
+			GuestData hero = GuestData.GetHeroData(0);
+			if (name != null) {
+				hero.name_ = name;
+			}
+			hero.faceImg_ = faceImg;
+			hero.faceIndex_ = faceIndex;
+			hero.gender_ = gender;
+			hero.tmUseChara_ = tmUseChara;
+		}
+
+		/// <summary>The shop opens with its welcome and no pending help message.</summary>
+		public void SetHelpMsgInit(int mode)
+		{
+			shopMode_helpMsg = TBMODE_HELPMSG_WELCOME;
+			shopMode_helpMsgCnt = 0;
+		}
+
+		/// <summary>Counts the shown help message down until it gives way to the explanation again.</summary>
+		public void UpdateHelpMsg(int mode)
+		{
+			if (shopMode_helpMsgCnt > 0) {
+				shopMode_helpMsgCnt--;
+			}
+		}
+
+		/// <summary>Moves the animation to a new state and restarts its count.</summary>
+		public void ChangeAnimeState(int state)
+		{
+			animeData_[ANIME_STATE] = state;
+			animeData_[ANIME_STATECNT] = 0;
+		}
+
+		// ---- Small drawing parts ----
+
+		/// <summary>The blinking "next" cursor at the bottom right of a window.</summary>
+		public void Draw_btmCursor(Graphics g)
+		{
+			Draw_btmCursor(g, 213, DEF_WSIZE_H3, frame_);
+		}
+
+		public void Draw_btmCursor(Graphics g, int frame)
+		{
+			Draw_btmCursor(g, 213, DEF_WSIZE_H3, frame);
+		}
+
+		public void Draw_btmCursor(Graphics g, int x, int y)
+		{
+			Draw_btmCursor(g, x, y, frame_);
+		}
+
+		/// <summary>Shown for the first 20 of every 40 frames, counted from frame.</summary>
+		public void Draw_btmCursor(Graphics g, int x, int y, int frame)
+		{
+			if (frame < 0) {
+				return;
+			}
+			if (frame % 40 < 20) {
+				apdat_.DrawSeb(g, x, y, apdat_.resCom_.seb[2], apdat_.resCom_.img[72], 0);
+			}
+		}
+
+		/// <summary>
+		/// The left and right page arrows beside the title of a window of w by h centred on the
+		/// screen, pulsing outward like the manual's; they send left and right.
+		/// </summary>
+		public void Draw_titleBarArrow(Graphics g, int w, int h)
+		{
+			int y = 120 - h / 2 + 19;
+			surface.GameView.AddTouch(g, 1, 120 - w / 2 + 14 - frame_ % 20 / 5, y, apdat_.resCom_.seb[3], 3, 16);
+			surface.GameView.AddTouch(g, 1, 120 + w / 2 - 17 + frame_ % 20 / 5, y, apdat_.resCom_.seb[3], 0, 18);
+		}
+
+		public void Draw_blackBack(Graphics g, int x, int y, int w, int h)
+		{
+			g.SetColor(Graphics.GetColorOfRGB(0, 0, 0));
+			g.FillRect(x, y, w, h);
+		}
+
+		public void Draw_star(Graphics g, int x, int y, int num, int max, int anchor)
+		{
+			apdat_.Draw_star(g, x, y, num, max, anchor);
+		}
+
+		// ---- Panel set-up (game logic, filled by later issues) ----
+
+		public void CreateBuldList()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Init_tmSelectCommon(int type)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Init_eventCommon(int type)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void SetTwoFaceChara(int mode)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void SetGenerationGuestAry()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Init_itemSelectCommon(int type)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Init_develItem()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void InitDevelRoadItem()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Init_devel()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public int GetDevelParamUpValue()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Init_effValue(int type, int[][] values, string[] labels)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Init_locationTest()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Init_activitySelectCommon(int type)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Init_vacationEventSelectCommon(int type)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Init_hscTopSelectCommon(int type)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void SetHscGuestFavorList(Vector guestList, HscData hscData)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Init_hscValue()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Init_anime(int type)
+		{
+			throw new System.NotImplementedException();
+		}
+
+
+		// ---- Panel updates (game logic, filled by later issues) ----
+
+		public void AddEffectAnime(int effectId, int x, int y, int value1, int value2)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void AddEffectVStop(int effectId, int x, int y, int value1, int value2, int speed, int wait)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Proc_activityCapListSuffle()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Proc_changeBuildState(GameData gameData, int uid)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public bool Update_anime(int type)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Update_devel()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Update_locationTest()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Update_activitySelectCommon(int type)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Update_eventCommon(int type)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Update_vacationEventSelectCommon(int type)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Update_hscTopSelectCommon(int type)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Update_3GuestSelectCommon(int type)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Update_popularGuestList(int select, Vector guestList)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public bool Update_effValue(int type)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void UpdateDevelRoadItem()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Add_develItem(GameData gameData, ItemData itemData)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Add_DevelRoadItem(ItemData itemData)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void RemoveDevelRoadItem()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Remove_develItem()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void UpdateDevelList()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public bool IsAchieveHighScore(HscData hscData)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public bool IsFinishGRSimpleAnime()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public bool IsDevelItemCombGood(ItemData itemData)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public int GetGameRoomSpBonusAnimeIndex()
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public int GetGameRoomSpBonusAnimeCnt()
+		{
+			throw new System.NotImplementedException();
+		}
+
+
+		// ---- Panel drawing (game scenes, filled by later issues) ----
+
+		/// <summary>
+		/// The tournament's backdrop behind a panel. Nothing is drawn while no tournament is under
+		/// way; the backdrop itself is the tournament's.
+		/// </summary>
+		public void Draw_tm_back(Graphics g)
+		{
+			if (udat_.tm_[UserData.TM_STATE] == UserData.TMSTATE_NONE) {
+				return;
+			}
+			throw new System.NotImplementedException();
+		}
+
+		/// <summary>Menu item names, by MENU_* id.</summary>
+		private static readonly string[] MENU_NAME = {
+			"建设", "大赛", "游戏", "行动", "客人", "开发", "厂商", "活动计划", "协会", "信息",
+			"系统", "大赛排名", "游戏机", "游戏机设置", "游戏开发", "发明", "游戏日", "游戏厅",
+			"升级", "装备", "挑战", "对手", "活动计划", "购物", "协会", "店员", "开发", "大赛",
+			"活动", "更改设置", "商店", "大赛", "城镇", "游戏列表", "收入", "道具列表", "店员列表",
+			"客人列表", "专门区", "保存", "设置", "说明", "排行", "结束", "继续", "新游戏", "删除",
+			"胜利", "失败",
+		};
+
+		/// <summary>
+		/// Draws the menu: a row for each item added by AddMenu, with the cursor on select_. Mode 0
+		/// is the main menu at the top left, mode 1 a sub-menu in the middle of the screen. Each row
+		/// registers a touch area that sends the 131072 flag with its index.
+		/// </summary>
+		public void DrawMenu2(Graphics g, int mode)
+		{
+			if (menus_ == null) {
+				return;
+			}
+			const int rowH = 20;
+			const int w = 120;
+			int h = 8 + menus_.Length * rowH;
+			int px = mode == 0 ? 4 : 120 - w / 2;
+			int py = mode == 0 ? 24 : 120 - h / 2;
+			apdat_.DrawBox(g, px, py, px + w, py + h, 1);
+			for (int i = 0; i < menus_.Length; i++) {
+				int y = py + 4 + i * rowH;
+				if (i == select_) {
+					g.SetColor(SC_WINDOW_SELECT);
+					g.FillRect(px + 4, y, w - 8, rowH - 2);
+				}
+				g.SetColor(menus_[i][1] != 0 ? SC_WINDOW_BLACK : SC_WINDOW_GRAY);
+				g.DrawString(MENU_NAME[menus_[i][0]], px + w / 2, y + 3, Graphics.HCENTER);
+				surface.GameView.AddTouch(g, 3, px + 4, y, w - 8, rowH - 2, 131072 | i);
+			}
+		}
+
+		public void DrawConfig(Graphics g)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_clearPoint(Graphics g)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_buildWindow(Graphics g)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_incomeWindow(Graphics g, int index, int anchor)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_yearIncome(Graphics g, int x1, int x2, int y, GameMachine gameMachine)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_gameDevelInfoInBody(Graphics g, int type, int mode, GameData gameData)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_effValue(Graphics g, int type)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_gameRoomSpBonus(Graphics g, int y, int[] bonusData)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void DrawDevelRoadItem(Graphics g, int y)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_icon(Graphics g, int x, int y, int iconType)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_icon(Graphics g, int x, int y, int iconType, int index)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_eventChara(Graphics g, int x, int y, int charaId, int animeState, int layer, int frame)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_eventCharaFrame(Graphics g, int x, int y, int charaId, int animeState, int layer, int frame)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_eventCharaClip(Graphics g, int x, int y, int charaId, int animeState, int w, int h)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_spChara(Graphics g, int x, int y, int spCharaId, int animeState, int layer, int frame)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_charaBackRect(Graphics g, int x, int y, int w, int h)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_charaClip(Graphics g, int x, int y, int faceImg, int bodyImg, int mode, int w, int h)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_twoFaceCharaIcon_president(Graphics g, int x1, int x2, int y)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_miniRectWindow(Graphics g, int x, int y, int w, int h, int colorMode)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_tmParamMeter(Graphics g, int x, int y, int value)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_tmParamMeter(Graphics g, int x, int y, int value, bool isDispValue, int w)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, int touchNo)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int touchNo)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int color, int touchNo)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int color, int touchNo, TouchOption option)
+		{
+			throw new System.NotImplementedException();
+		}
+	}
+}
