@@ -54,6 +54,7 @@ namespace main
 			canvas_.SetKeys(keys);
 			formMan_.Update();
 			graphics_.Clear();
+			surface.GameView.GetInstance().ClearTouch();
 			formMan_.DrawAllForms();
 		}
 	}

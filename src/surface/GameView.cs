@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using kairo.unity.ui;
 using kairo.unity.surface;
+using kairo.unity.form;
 
 namespace surface
 {
@@ -110,9 +111,15 @@ namespace surface
 			Add(type, x, y, 0, 0, seb, sebFrame, key, option);
 		}
 
+		/// <summary>Forgets the last frame's touch areas, before the forms draw the next.</summary>
+		public void ClearTouch()
+		{
+			touches_.Clear();
+		}
+
 		public TouchEffect AddEffect(int type, int x, int y, int time, int[] arg)
 		{
-			throw new System.NotImplementedException();
+			return TouchEffectManager.GetInstance().Add(new TouchEffect(type, x, y, time, arg));
 		}
 	}
 }
