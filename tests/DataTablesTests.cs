@@ -48,9 +48,11 @@ namespace tests
 			Assert.Equal(g[12].Split(',').Select(int.Parse).ToArray(), guest.param_);
 			Assert.Equal(apdat.baseGameData_.Length, guest.gameFavor_.Length);
 
-			// The talk keeps its fields tab-separated.
+			// The talk keeps its fields tab-separated, an empty second page left out.
 			string[] t = Rows(dir, "talks.txt")[0];
-			Assert.Equal(t[0] + "\t" + t[1], main.AppData.talks_[0]);
+			Assert.Equal(t[0] + "\t" + t[1] + "\t" + t[2], main.AppData.talks_[0]);
+			t = Rows(dir, "talks.txt")[7];
+			Assert.Equal(t[0] + "\t" + t[1], main.AppData.talks_[7]);
 			Assert.NotNull(data.BaseGameData.gameData_ufo);
 			Assert.Equal(4, data.BaseGameData.gameData_ufo.playHow_);
 		}

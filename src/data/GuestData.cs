@@ -71,9 +71,15 @@ namespace data
 		public string execsScript_goodFriend2_;
 		public string execsScript_goodFriend3_;
 
+		/// <summary>The index-th hero (charaType_ 2, the store manager) in the guest table.</summary>
 		public static GuestData GetHeroData(int index)
 		{
-			throw new System.NotImplementedException();
+			foreach (GuestData guestData in game.UserData.apdat_.guestData_) {
+				if (guestData.charaType_ == 2 && index-- == 0) {
+					return guestData;
+				}
+			}
+			return null;
 		}
 
 		public static int GetGoodFriendBonusHeart(GuestData guestData1, GuestData guestData2)

@@ -26,12 +26,12 @@ namespace form
 			softLabels_ = new int[][] {
 				new int[] { 0, 0 },	// 0
 				new int[] { 0, 0 },	// 1
-				new int[] { 0, 0 },	// 2
-				new int[] { 0, 0 },	// 3
-				new int[] { 0, 0 },	// 4
-				new int[] { 0, 0 },	// 5
-				new int[] { 0, 0 },	// 6
-				new int[] { 0, 0 },	// 7
+				new int[] { 0, 3 },	// 2
+				new int[] { 0, 3 },	// 3
+				new int[] { 0, 3 },	// 4
+				new int[] { 0, 3 },	// 5
+				new int[] { 0, 3 },	// 6
+				new int[] { 0, 3 },	// 7
 				new int[] { 0, 0 },	// 8
 				new int[] { 0, 0 },	// 9
 				new int[] { 0, 0 },	// 10
@@ -41,8 +41,8 @@ namespace form
 				new int[] { 0, 0 },	// 14
 				new int[] { 0, 0 },	// 15
 				new int[] { 0, 0 },	// 16
-				new int[] { 0, 0 },	// 17
-				new int[] { 0, 0 },	// 18
+				new int[] { 0, 3 },	// 17
+				new int[] { 0, 3 },	// 18
 				new int[] { 0, 0 },	// 19
 				new int[] { 0, 0 },	// 20
 				new int[] { 0, 0 },	// 21
@@ -444,9 +444,165 @@ namespace form
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>
+		/// A talk window (TYPE_TALK) of the talk talkId: its first field is the speaker (a
+		/// humanCharaIndex_ of the people's talks, -1 the secretary), the others its pages. Each
+		/// "&lt;x&gt;" in the text takes the next tab-separated value of arg.
+		/// </summary>
 		public static SubForm MakeTalkForm(int talkId, string arg)
 		{
-			throw new System.NotImplementedException();
+			string[] fields = AppData.talks_[talkId].Split('\t');
+			string[] args = arg == null ? new string[0] : arg.Split('\t');
+			SubForm form = new SubForm(TYPE_TALK);
+			form.humanCharaType_ = 0;
+			form.humanCharaIndex_ = int.Parse(fields[0]);
+			form.textAry_ = new string[fields.Length - 1];
+			for (int i = 0; i < form.textAry_.Length; i++) {
+				string text = fields[i + 1];
+				for (int a = 0, at = text.IndexOf("<x>"); a < args.Length && at >= 0; at = text.IndexOf("<x>", at + args[a++].Length)) {
+					text = text.Substring(0, at) + args[a] + text.Substring(at + 3);
+				}
+				form.textAry_[i] = text;
+			}
+			form.talkArg_ = arg;
+			form.SetTalkPage(0);
+			return form;
+		}
+
+		/// <summary>Shows page index of the talk's textAry_.</summary>
+		private void SetTalkPage(int index)
+		{
+			textIdx_ = index;
+			textLay_ = new TextLayout();
+			textLay_.SetSize(170f, 54f);
+			textLay_.SetLineSpace(4);
+			textLay_.SetColor(SC_WINDOW_BLACK);
+			textLay_.SetText(textAry_[index]);
+			textLay_.Flush();
+		}
+
+		// ---- Menus, talks, dialogs and the wait ----
+
+		/// <summary>
+		/// The talk: confirm shows the next page, and closes the window after the last one.
+		/// </summary>
+		private bool Update_talk()
+		{
+			if (canvas_.CheckKeyPulse(canvas_.B_B)) {
+				if (textIdx_ + 1 < textAry_.Length) {
+					SetTalkPage(textIdx_ + 1);
+					return true;
+				}
+				return Pop();
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// The dialogs (TYPE_DIALOG, TYPE_NO_MYMENU, TYPE_DIALOG_SYSTEM): left and right move over
+		/// the buttons, confirm closes with the chosen button in result_ (0 for a dialog without
+		/// buttons), which the panel that opened it reads in dialog_.
+		/// </summary>
+		private bool Update_dialog()
+		{
+			int size = selectButtons_ == null ? 0 : selectButtons_.Length;
+			if (size > 1) {
+				if (canvas_.CheckKeyRepeat(canvas_.B_LEFT)) {
+					select_ = (select_ - 1 + size) % size;
+				}
+				if (canvas_.CheckKeyRepeat(canvas_.B_RIGHT)) {
+					select_ = (select_ + 1) % size;
+				}
+			}
+			if (canvas_.CheckKeyPulse(canvas_.B_B)) {
+				result_ = size == 0 ? 0 : select_;
+				return Pop();
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// The menus: up and down move over the items AddMenu added, confirm runs the item when its
+		/// state is not 0, back closes the menu. A menu whose Init added no items says so
+		/// (TYPE_NO_MYMENU) and closes.
+		/// </summary>
+		private bool Update_menu()
+		{
+			if (subForm_ != null) {
+				SubForm child = subForm_;
+				subForm_ = null;
+				if (child.type_ == TYPE_NEWGAME && child.result_ == 1) {
+					Start_newGame();
+					return formMan_.ChangeCurrentForm(apdat_.frmGame_);
+				}
+			}
+			int size = menus_ == null ? 0 : menus_.Length;
+			if (size == 0) {
+				Pop();
+				SubForm form = new SubForm(TYPE_NO_MYMENU);
+				form.InitDialog("没有可以选择的项目\0", "确定");
+				return Push(form);
+			}
+			if (canvas_.CheckKeyRepeat(canvas_.B_UP)) {
+				select_ = (select_ - 1 + size) % size;
+			}
+			if (canvas_.CheckKeyRepeat(canvas_.B_DOWN)) {
+				select_ = (select_ + 1) % size;
+			}
+			if (canvas_.CheckKeyPulse(canvas_.B_B)) {
+				if (menus_[select_][1] == 0) {
+					return true;
+				}
+				return ExecMenu(menus_[select_][0]);
+			}
+			if (apdat_.IsPushSoftLabel(3)) {
+				return Pop();
+			}
+			return true;
+		}
+
+		/// <summary>The panel each MENU_ id opens, or -1 for the ids that act instead.</summary>
+		private static readonly int[] MENU_PANEL = {
+			TYPE_BUILD, TYPE_TM_TOP, TYPE_GAME_MENU, TYPE_ACT_MENU, TYPE_INFO_GUESTLIST,
+			TYPE_DEVEL_NV_TOP, -1, TYPE_APLAN_TOP_NEWVER, TYPE_ASSO_CHALLENGE_TOP, TYPE_INFO_MENU,
+			TYPE_SYSTEM_MENU, -1, TYPE_INFO_GAMELIST, TYPE_INFO_GAMEMACHINE_SETUP, TYPE_DEVEL_NV_TOP,
+			-1, -1, TYPE_GAMEROOM2_TOP, -1, -1,
+			TYPE_TM_TOP, -1, TYPE_APLAN_TOP_NEWVER, TYPE_SHOPPING_TOP, TYPE_ASSO_CHALLENGE_TOP,
+			TYPE_CLERK_MANAGE, TYPE_DEVEL_NV_TOP, TYPE_TM_TOP, TYPE_VACATION_TOP, TYPE_SETTING_MENU,
+			TYPE_SHOPPING_TOP, TYPE_TM_TOP, TYPE_INFO_TOWN, TYPE_INFO_GAMELIST, TYPE_INFO_INCOME,
+			TYPE_INFO_ITEM, TYPE_CLERK_MANAGE, TYPE_INFO_GUESTLIST, TYPE_INFO_SPCORNER_TOP, TYPE_SAVE,
+			TYPE_CONFIG, TYPE_MANUAL, TYPE_CLEARPOINT, -1, -1,
+			-1, -1, -1, -1,
+		};
+
+		/// <summary>Runs the menu item: opens its panel, or does what its MENU_ id says.</summary>
+		private bool ExecMenu(int menuId)
+		{
+			if (menuId == MENU_EXIT) {
+				return formMan_.ChangeCurrentForm(apdat_.frmTitle_);
+			}
+			if (menuId == MENU_NEWGAME) {
+				subForm_ = new SubForm(TYPE_NEWGAME);
+				return Push(subForm_);
+			}
+			if (MENU_PANEL[menuId] < 0) {
+				return true;
+			}
+			return Push(new SubForm(MENU_PANEL[menuId]));
+		}
+
+		/// <summary>
+		/// A new game: the data tables and the save start afresh, the store takes the name typed on
+		/// the title, and the store's starting money comes from the new-game table.
+		/// </summary>
+		private void Start_newGame()
+		{
+			apdat_.LoadTables(System.IO.Path.Combine(System.AppContext.BaseDirectory, "res"));
+			apdat_.save_ = new kairo.unity.util.Property(AppData.SAVEI_END, AppData.SAVEL_END, AppData.SAVES_END, AppData.SAVEB_END);
+			apdat_.save_.strs[AppData.SAVES_NAME] = apdat_.frmTitle_.newGameName_;
+			apdat_.save_.lngs[AppData.SAVEL_MONEY] = AppData.newGameMoney_;
+			apdat_.eventNum_ = new int[AppData.EVENT_NUM];
+			UserData.NewGame();
 		}
 
 		// ---- Text entry answers, new game, shop help ----
@@ -894,22 +1050,32 @@ namespace form
 
 		public void Draw_icon(Graphics g, int x, int y, int iconType)
 		{
-			throw new System.NotImplementedException();
+			Draw_icon(g, x, y, iconType, 0);
 		}
 
+		/// <summary>Draws the icon of the kind iconType: frame iconType of the menu-icon sequence, its part index.</summary>
 		public void Draw_icon(Graphics g, int x, int y, int iconType, int index)
 		{
-			throw new System.NotImplementedException();
+			apdat_.resCom_.seb[AppData.RESCOM_SEB_WND_MENUICON].DrawFrame(g, x, y, apdat_.resCom_.img, iconType, index);
 		}
 
+		/// <summary>Frames of the event charas' sequences each picture of an animation is held.</summary>
+		private const int EVENTCHARA_ANIME_TIME = 6;
+
+		/// <summary>
+		/// Draws event chara charaId (0 president, 1 secretary, 2 association, ...) in animation
+		/// animeState (RESCOM_SEB_EVENTCHARA_MOVE00 on), running from frame.
+		/// </summary>
 		public void Draw_eventChara(Graphics g, int x, int y, int charaId, int animeState, int layer, int frame)
 		{
-			throw new System.NotImplementedException();
+			Draw_eventCharaFrame(g, x, y, charaId, animeState, layer, frame < 0 ? 0 : frame / EVENTCHARA_ANIME_TIME);
 		}
 
+		/// <summary>Draws frame `frame` of event chara charaId's animation animeState.</summary>
 		public void Draw_eventCharaFrame(Graphics g, int x, int y, int charaId, int animeState, int layer, int frame)
 		{
-			throw new System.NotImplementedException();
+			apdat_.DrawSeb(g, x, y, apdat_.resCom_.seb[AppData.RESCOM_SEB_EVENTCHARA_MOVE00 + animeState],
+				apdat_.resCom_.img[AppData.RESCOM_IMG_EVENTCHARA_PRESIDENT + charaId], frame);
 		}
 
 		public void Draw_eventCharaClip(Graphics g, int x, int y, int charaId, int animeState, int w, int h)

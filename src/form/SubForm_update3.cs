@@ -1386,8 +1386,8 @@ namespace form
 						return true;
 					}
 					
-					/* 四角ライン数 */
-					const int lineNum = 4;
+					/* 四角ライン数: the four boxes and the start button (select_ 4) */
+					const int lineNum = 5;
 					
 					/* 入力受付防ぎ */
 					if (canvas_.CheckKeyPulse(2) || canvas_.CheckKeyPulse(8) || canvas_.CheckKeyPulse(128) || canvas_.CheckKeyPulse(512)){
@@ -1844,6 +1844,19 @@ namespace form
 								return Pop();
 							}
 						}
+					}
+					else if (IsMenu()){
+						return Update_menu();
+					}
+					else if (type_ == TYPE_TALK){
+						return Update_talk();
+					}
+					else if (type_ == TYPE_DIALOG || type_ == TYPE_NO_MYMENU || type_ == TYPE_DIALOG_SYSTEM){
+						return Update_dialog();
+					}
+					/* 待ち: wait_ has run out */
+					else if (type_ == TYPE_WAIT){
+						return Pop();
 					}
 				}
 				

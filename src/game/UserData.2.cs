@@ -41,6 +41,11 @@ public partial class UserData {
 	/// <summary>The guests' comments, indexed by the ACTCAPCOMMENT_* pools.</summary>
 	public static string[][] ACTCAPCOMMENT;
 
+	/// <summary>A new game: the user data start afresh.</summary>
+	public static void NewGame(){
+		instance = new UserData();
+	}
+
 	public static UserData GetInstance(){
 		if (instance == null) {
 			instance = new UserData();
@@ -225,16 +230,28 @@ public partial class UserData {
 		throw new System.NotImplementedException();
 	}
 
+	/// <summary>The character DrawDispPlayer shows, and its {anime mode, anime index, layer, frame}.</summary>
+	private static GuestData dispGuestData_;
+	private static int[] dispParam_ = new int[4];
+
+	/// <summary>Sets the character that DrawDispPlayer draws, and how.</summary>
 	public static void SetDispPlayerData(int animeMode, GuestData guestData, int animeIndex, int layer, int frame){
-		throw new System.NotImplementedException();
+		dispGuestData_ = guestData;
+		dispParam_ = new int[]{ animeMode, animeIndex, layer, frame };
 	}
 
 	public static void DrawDispPlayer(Graphics g, int x, int y){
-		throw new System.NotImplementedException();
+		DrawDispPlayer(g, x, y, 0, dispParam_[1]);
 	}
 
+	/// <summary>
+	/// Draws the character SetDispPlayerData set, from the set of its gender: the body, then the
+	/// face over it, in the frame of animeIndex's sequence.
+	/// </summary>
 	public static void DrawDispPlayer(Graphics g, int x, int y, int option, int animeIndex){
-		throw new System.NotImplementedException();
+		ResourceManager res = dispGuestData_.gender_ == 0 ? apdat_.resHumanWoman_ : apdat_.resHuman_;
+		apdat_.DrawSeb(g, x, y, res.seb[animeIndex], res.img[dispGuestData_.bodyImg_], dispParam_[3]);
+		apdat_.DrawSeb(g, x, y, res.seb[animeIndex], res.img[dispGuestData_.faceImg_], dispParam_[3]);
 	}
 
 	////////////////////////////
@@ -256,9 +273,23 @@ public partial class UserData {
 		throw new System.NotImplementedException();
 	}
 
+	/// <summary>
+	/// 建設ユーザデータを更新: the build lists, one a build tab, of the base games that can be built
+	/// (state_ 1).
+	/// </summary>
 	public void SetIsExistBuildNew(){
-		throw new System.NotImplementedException();
+		buildList = new Vector[BUILDTAB_NUM];
+		for (int i = 0; i < buildList.Length; i++) {
+			buildList[i] = new Vector();
+		}
+		foreach (BaseGameData baseGameData in apdat_.baseGameData_) {
+			if (baseGameData.state_ == 1) {
+				buildList[baseGameData.buildTabType_].AddElement(baseGameData);
+			}
+		}
 	}
+	/// <summary>The build tabs (BaseGameData.buildTabType_ 0 to 2).</summary>
+	private const int BUILDTAB_NUM = 3;
 
 	public void RefreshNewGuest(){
 		throw new System.NotImplementedException();

@@ -250,12 +250,19 @@ namespace main {
                 spCornerData_[i] = d;
             }
 
-            // A talk is its fields joined by tabs, as the talk code splits it.
+            // A talk is its fields joined by tabs, as the talk code splits it: the speaker, then
+            // a page a field (text2 is the second page, left empty for a one-page talk). Row i is
+            // the talk of event i.
             rows = ReadTable(dir, "talks.txt");
             talks_ = new string[rows.Count];
             for (int i = 0; i < rows.Count; i++) {
                 talks_[i] = rows[i]["speaker"] + "\t" + rows[i]["text"];
+                if (rows[i]["text2"].Length > 0) {
+                    talks_[i] += "\t" + rows[i]["text2"];
+                }
             }
+
+            newGameMoney_ = TableInt(ReadTable(dir, "newgame.txt")[0], "money");
 
             rows = ReadTable(dir, "news.txt");
             newsTypes_ = new int[rows.Count];

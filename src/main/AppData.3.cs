@@ -5,6 +5,10 @@ namespace main {
     using kairo.unity.ui;
     using kairo.unity.util;
     public partial class AppData {
+        /// <summary>Event ids run to EVENT_NEWS_INIT_HSC; eventNum_ counts each one's runs.</summary>
+        public const int EVENT_NUM = EVENT_NEWS_INIT_HSC + 1;
+        /// <summary>The store's money at the start of a new game (res/newgame.txt).</summary>
+        public static long newGameMoney_;
         /// <summary>
         /// Soft-key label strings, indexed by the SOFT_* ids 0 to 58. SOFT_NONE is the empty
         /// label, so a side without a label still compares as a string.
@@ -288,7 +292,12 @@ namespace main {
         /// the form it opens.
         /// </summary>
         public SubForm ExecEvent(int id, string param, string param2) {
-            throw new System.NotImplementedException();
+            eventNum_[id]++;
+            SubForm form = id >= EVENT_NEWS_OPEN
+                ? SubForm.MakeNews(id - EVENT_NEWS_OPEN, param)
+                : SubForm.MakeTalkForm(id, param);
+            Push(form);
+            return form;
         }
 
         public void ExecuteScript(string script, bool push, string name, string param, int x, int y, int index) {

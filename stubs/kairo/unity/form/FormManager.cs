@@ -36,6 +36,15 @@ namespace kairo.unity.form
 			}
 			return true;
 		}
+		/// <summary>
+		/// Takes f off the stack wherever it stands, so a form that pushed another before it closes
+		/// leaves that one on top; true.
+		/// </summary>
+		public bool Pop(FormBase f)
+		{
+			forms_.Remove(f);
+			return true;
+		}
 		public FormBase GetTopForm()
 		{
 			return forms_.Count > 0 ? forms_[forms_.Count - 1] : null;
