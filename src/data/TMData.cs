@@ -47,19 +47,25 @@ namespace data
 			return ntmGuestData_.Length;
 		}
 
+		/// <summary>The trophy of this tournament, tm_[5]: 0 none yet, 1 on entry, 4 on a victory.</summary>
 		public void ChangeTrophy(int trophy)
 		{
-			throw new System.NotImplementedException();
+			tm_[5] = trophy;
 		}
 
 		public int GetTMLv(int index)
 		{
-			throw new System.NotImplementedException();
+			return GetTMLv(index, true);
 		}
 
-		public int GetTMLv(int index, bool b)
+		/// <summary>
+		/// The level of member index: its guest's tournament evaluation, plus, when isLvUp, the
+		/// level-ups this tournament has gathered on revenge matches (tm_[9]).
+		/// </summary>
+		public int GetTMLv(int index, bool isLvUp)
 		{
-			throw new System.NotImplementedException();
+			int lv = game.UserData.apdat_.guestData_[ntmGuestData_[index]].GetTmCharaEva();
+			return isLvUp ? lv + tm_[9] : lv;
 		}
 
 		public int GetTMLvUpAddValue()
