@@ -187,6 +187,14 @@ namespace form
 		/// tournament (value1_ 1) starts at the first.
 		/// </summary>
 		public static readonly int[] MANUAL_HINT_PAGE = { 3, 4 };
+		/// <summary>
+		/// Rows of the config window, the system-save ints they set and the sound channel each
+		/// level drives (its index). A level runs 0 (mute) to CONFIG_LEVEL_MAX, the volume is
+		/// level * 51, as the debug menu sets it.
+		/// </summary>
+		public static readonly string[] CONFIG_NAME = { "BGM音量", "SE音量" };
+		public static readonly int[] CONFIG_SAVEI = { AppData.SYSSAVEI_BGM_LEVEL, AppData.SYSSAVEI_SE_LEVEL };
+		public const int CONFIG_LEVEL_MAX = 5;
 		/// <summary>Labels of the rows of the town information page 0 (guests, machines, clerks, tournament wins, challenges achieved).</summary>
 		public static readonly string[] INFOTOWN_STR_FRONT = { "来客数", "游戏机数", "店员数", "大赛优胜数", "挑战达成数" };
 		/// <summary>Rows of the lower part of town information page 0: store popularity and activity meter.</summary>
@@ -847,9 +855,30 @@ namespace form
 			}
 		}
 
+		/// <summary>
+		/// Draws the config window: a row for the BGM and for the SE volume (0 to 5, kept in the
+		/// system save), with the cursor on select_ and arrows on the row being changed.
+		/// </summary>
 		public void DrawConfig(Graphics g)
 		{
-			throw new System.NotImplementedException();
+			const int rowH = 24;
+			apdat_.DrawWindow(g, DEF_WSIZE_W1, DEF_WSIZE_H2, 0, MENU_NAME[MENU_CONFIG]);
+			apdat_.DrawBox(g, 20, 104, 220, 104 + CONFIG_NAME.Length * rowH + 4);
+			for (int i = 0; i < CONFIG_NAME.Length; i++) {
+				int y = 108 + i * rowH;
+				if (i == select_) {
+					g.SetColor(SC_WINDOW_SELECT);
+					g.FillRect(24, y, 192, rowH - 2);
+				}
+				g.SetColor(SC_WINDOW_BLACK);
+				g.DrawString(CONFIG_NAME[i], 30, y + 5);
+				g.DrawString("" + apdat_.sysSave_.ints[CONFIG_SAVEI[i]], 180, y + 5, Graphics.HCENTER);
+				if (i == select_) {
+					g.DrawString(AppData.softLabels_[14], 160, y + 5, Graphics.HCENTER);
+					g.DrawString(AppData.softLabels_[15], 200, y + 5, Graphics.HCENTER);
+				}
+				surface.GameView.AddTouch(g, 3, 24, y, 192, rowH - 2, 131072 | i);
+			}
 		}
 
 		public void Draw_clearPoint(Graphics g)

@@ -1845,6 +1845,35 @@ namespace form
 							}
 						}
 					}
+					/* 設定 */
+					else if (type_ == TYPE_CONFIG){
+						int size1 = CONFIG_NAME.Length;
+						if (canvas_.CheckKeyRepeat(canvas_.B_UP)){
+							select_ = (select_-1+size1)%size1;
+						}
+						if (canvas_.CheckKeyRepeat(canvas_.B_DOWN)){
+							select_ = (select_+1)%size1;
+						}
+						int level = apdat_.sysSave_.ints[CONFIG_SAVEI[select_]];
+						int old = level;
+						if (canvas_.CheckKeyRepeat(canvas_.B_LEFT)){
+							level = AppData.ClampMin(level-1, 0);
+						}
+						if (canvas_.CheckKeyRepeat(canvas_.B_RIGHT)){
+							level = AppData.ClampMax(level+1, CONFIG_LEVEL_MAX);
+						}
+						if (level != old){
+							apdat_.sysSave_.ints[CONFIG_SAVEI[select_]] = level;
+							kairo.unity.ui.SoundPlayer.GetInstance().SetVolume(select_, level*51);
+							kairo.unity.ui.SoundPlayer.GetInstance().SetMute(select_, level == 0);
+							apdat_.PlaySe(20);
+						}
+						/* 決定で保存して閉じる */
+						if (canvas_.CheckKeyPulse(canvas_.B_B)){
+							apdat_.sysSave_.Save(AppData.RS_SYSTEM, AppData.RSSYS_SYSSAVE);
+							return Pop();
+						}
+					}
 				}
 				
 				err_method = "_update()_end";
