@@ -54,5 +54,62 @@ namespace tests
 			Assert.True(saved.Load(main.AppData.RS_SYSTEM, main.AppData.RSSYS_SYSSAVE));
 			Assert.Equal(2, saved.ints[main.AppData.SYSSAVEI_BGM_LEVEL]);
 		}
+
+		[Fact]
+		public void SavePanelWritesTheSlotAndLoadReadsItBackAndDeleteClearsIt()
+		{
+			var app = Start();
+			var apdat = app.apdat_;
+			var udat = game.UserData.GetInstance();
+			apdat.eventNum_ = new int[300];
+			apdat.eventNum_[7] = 2;
+			apdat.save_.strs[main.AppData.SAVES_NAME] = "Arcade";
+			apdat.save_.lngs[main.AppData.SAVEL_MONEY] = 12345;
+			apdat.save_.ints[main.AppData.SAVEI_YEAR] = 1;
+			apdat.itemData_[3].haveNum_ = 9;
+			var gameData = data.GameData.GetPlainGameData(2);
+			gameData.uid_ = 77;
+			udat.gameDataList_.AddElement(gameData);
+			udat.heartNum_ = 42;
+			main.AppData.currentSaveSlot_ = main.AppData.RSSYS_SAVE2;
+
+			var form = Open(app, new SubForm(SubForm.TYPE_SAVE));
+			Frames(app, "2");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 游戏已保存"));
+			Frames(app, "A");
+			Assert.NotSame(form, app.formMan_.GetTopForm());
+			Assert.Equal(20101, apdat.sysSave_.ints[main.AppData.SYSSAVEI_SAVE2_DATE]);
+			Assert.Equal("Arcade", apdat.sysSave_.strs[main.AppData.SYSSAVES_SAVE2_NAME]);
+			Assert.Equal("12,345", apdat.sysSave_.strs[main.AppData.SYSSAVES_SAVE2_MONEY]);
+
+			apdat.save_.lngs[main.AppData.SAVEL_MONEY] = 1;
+			apdat.itemData_[3].haveNum_ = 0;
+			apdat.eventNum_ = new int[300];
+			udat.gameDataList_.RemoveAllElements();
+			udat.heartNum_ = 0;
+			Assert.True(apdat.LoadData(main.AppData.RSSYS_SAVE2));
+			Assert.Equal(12345, apdat.save_.lngs[main.AppData.SAVEL_MONEY]);
+			Assert.Equal(9, apdat.itemData_[3].haveNum_);
+			Assert.Equal(2, apdat.eventNum_[7]);
+			Assert.Equal(42, udat.heartNum_);
+			Assert.Equal(77, ((data.GameData)udat.gameDataList_.ElementAt(0)).uid_);
+
+			Assert.True(apdat.DeleteData(main.AppData.RSSYS_SAVE2));
+			Assert.False(apdat.IsExistSaveData(main.AppData.RSSYS_SAVE2));
+			Assert.False(apdat.LoadData(main.AppData.RSSYS_SAVE2));
+		}
+
+		[Fact]
+		public void SavingWithNoSlotChosenFailsAndLeavesTheSystemSave()
+		{
+			var app = Start();
+			main.AppData.currentSaveSlot_ = main.AppData.RSSYS_SYSSAVE;
+			app.apdat_.sysSave_.ints[main.AppData.SYSSAVEI_BGM_LEVEL] = 3;
+			Open(app, new SubForm(SubForm.TYPE_SAVE));
+			Frames(app, "2");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 保存失败"));
+			Assert.False(app.apdat_.sysSave_.Load(main.AppData.RS_SYSTEM, main.AppData.RSSYS_SYSSAVE));
+			Assert.False(app.apdat_.LoadData(main.AppData.RSSYS_AUTO1));
+		}
 	}
 }

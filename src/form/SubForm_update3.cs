@@ -1845,6 +1845,21 @@ namespace form
 							}
 						}
 					}
+					/* セーブ: 保存中を一度見せてから保存し、結果を確認で閉じる */
+					else if (type_ == TYPE_SAVE){
+						if (saveState_ == 0){
+							saveState_ = 1;
+						}
+						else if (saveState_ == 1){
+							bool saved = apdat_.SaveData(AppData.currentSaveSlot_);
+							InitDialog(saved ? "游戏已保存" : "保存失败", AppData.softLabels_[6]);
+							select_ = 0;
+							saveState_ = 2;
+						}
+						else if (canvas_.CheckKeyPulse(canvas_.B_B)){
+							return Pop();
+						}
+					}
 					/* 設定 */
 					else if (type_ == TYPE_CONFIG){
 						int size1 = CONFIG_NAME.Length;

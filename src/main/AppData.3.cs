@@ -277,6 +277,161 @@ namespace main {
         }
 
         /// <summary>
+        /// The system save's entries of the save records RSSYS_SAVE1, _SAVE2, _AUTO1 and _AUTO2 (index
+        /// record - RSSYS_SAVE1): the date, the store name and the money shown for the slot.
+        /// </summary>
+        public static readonly int[] SAVESLOT_SYSSAVEI_DATE = { SYSSAVEI_SAVE1_DATE, SYSSAVEI_SAVE2_DATE, SYSSAVEI_AUTO1_DATE, SYSSAVEI_AUTO2_DATE };
+        public static readonly int[] SAVESLOT_SYSSAVES_NAME = { SYSSAVES_SAVE1_NAME, SYSSAVES_SAVE2_NAME, SYSSAVES_AUTO1_NAME, SYSSAVES_AUTO2_NAME };
+        public static readonly int[] SAVESLOT_SYSSAVES_MONEY = { SYSSAVES_SAVE1_MONEY, SYSSAVES_SAVE2_MONEY, SYSSAVES_AUTO1_MONEY, SYSSAVES_AUTO2_MONEY };
+
+        /// <summary>Whether record is one of the game save records RSSYS_SAVE1 to RSSYS_AUTO2.</summary>
+        public static bool IsSaveRecord(int record) {
+            return record >= RSSYS_SAVE1 && record <= RSSYS_AUTO2;
+        }
+
+        /// <summary>
+        /// Whether the save record holds a game: its date in the system save is set. The date is
+        /// the game's, (year + 1) * 10000 + (month + 1) * 100 + week + 1, so never 0 for a game.
+        /// </summary>
+        public bool IsExistSaveData(int record) {
+            return IsSaveRecord(record) && sysSave_.ints[SAVESLOT_SYSSAVEI_DATE[record - RSSYS_SAVE1]] != 0;
+        }
+
+        /// <summary>
+        /// Saves the game to the save record: save_ with its byte blocks filled from the game's
+        /// data, then the slot's date, name and money and the current slot in the system save.
+        /// False when record is no save record or a record cannot be written.
+        /// </summary>
+        public bool SaveData(int record) {
+            if (!IsSaveRecord(record)) {
+                return false;
+            }
+            UserData udat = UserData.GetInstance();
+            save_.bytes[SAVEB_ACTCHARADATA] = TableBlock(actChara_);
+            save_.bytes[SAVEB_ACTIVITYDATA] = TableBlock(activityData_);
+            save_.bytes[SAVEB_BASEGAMEDATA] = TableBlock(baseGameData_);
+            save_.bytes[SAVEB_GUESTDATA] = TableBlock(guestData_);
+            save_.bytes[SAVEB_HSCDATA] = TableBlock(hscData_);
+            save_.bytes[SAVEB_ITEMDATA] = TableBlock(itemData_);
+            save_.bytes[SAVEB_TMDATA] = TableBlock(tmData_);
+            save_.bytes[SAVEB_TMBONUSDATA] = TableBlock(tmBonusData_);
+            save_.bytes[SAVEB_SPCORNERDATA] = TableBlock(spCornerData_);
+            save_.bytes[SAVEB_GENERATIONDATA] = TableBlock(generationData_);
+            SaveBlock block = new SaveBlock();
+            block.WriteValue(typeof(int[]), eventNum_);
+            block.WriteValue(typeof(int[]), UserData.storePopularData_);
+            block.WriteObject(udat);
+            save_.bytes[SAVEB_USERDATA] = block.ToBytes();
+            block = new SaveBlock();
+            block.WriteValue(typeof(int), udat.gameDataList_.Size());
+            for (int i = 0; i < udat.gameDataList_.Size(); i++) {
+                GameData gameData = (GameData)udat.gameDataList_.ElementAt(i);
+                block.WriteValue(typeof(int), gameData.baseGameDataId_);
+                block.WriteObject(gameData);
+            }
+            save_.bytes[SAVEB_GAMEDATA] = block.ToBytes();
+            block = new SaveBlock();
+            block.WriteValue(typeof(int), udat.gameMachineList_.Size());
+            for (int i = 0; i < udat.gameMachineList_.Size(); i++) {
+                block.WriteObject(udat.gameMachineList_.ElementAt(i));
+            }
+            save_.bytes[SAVEB_GAMEMACHINE] = block.ToBytes();
+            if (!save_.Save(RS_SYSTEM, record)) {
+                return false;
+            }
+            int slot = record - RSSYS_SAVE1;
+            sysSave_.ints[SAVESLOT_SYSSAVEI_DATE[slot]] = (save_.ints[SAVEI_YEAR] + 1) * 10000 + (save_.ints[SAVEI_MONTH] + 1) * 100 + save_.ints[SAVEI_WEEK] + 1;
+            sysSave_.strs[SAVESLOT_SYSSAVES_NAME[slot]] = save_.strs[SAVES_NAME];
+            sysSave_.strs[SAVESLOT_SYSSAVES_MONEY[slot]] = CommaSeparate(save_.lngs[SAVEL_MONEY]);
+            sysSave_.ints[SYSSAVEI_CURRENT_SAVE] = record;
+            currentSaveSlot_ = record;
+            return sysSave_.Save(RS_SYSTEM, RSSYS_SYSSAVE);
+        }
+
+        /// <summary>
+        /// Loads the game of the save record back into save_ and the game's data, and makes it the
+        /// current slot. False, with nothing changed, when the record holds no game or cannot be
+        /// read.
+        /// </summary>
+        public bool LoadData(int record) {
+            if (!IsExistSaveData(record)) {
+                return false;
+            }
+            Property save = new Property(SAVEI_END, SAVEL_END, SAVES_END, SAVEB_END);
+            if (!save.Load(RS_SYSTEM, record)) {
+                return false;
+            }
+            save_ = save;
+            UserData udat = UserData.GetInstance();
+            SaveBlock block = new SaveBlock(save_.bytes[SAVEB_GAMEDATA]);
+            udat.gameDataList_ = new java.util.Vector();
+            for (int n = block.IsEnd() ? 0 : (int)block.ReadValue(typeof(int)); n > 0; n--) {
+                GameData gameData = GameData.GetPlainGameData((int)block.ReadValue(typeof(int)));
+                block.ReadObject(gameData);
+                udat.gameDataList_.AddElement(gameData);
+            }
+            ReadTableBlock(SAVEB_ACTCHARADATA, actChara_);
+            ReadTableBlock(SAVEB_ACTIVITYDATA, activityData_);
+            ReadTableBlock(SAVEB_BASEGAMEDATA, baseGameData_);
+            ReadTableBlock(SAVEB_GUESTDATA, guestData_);
+            ReadTableBlock(SAVEB_HSCDATA, hscData_);
+            ReadTableBlock(SAVEB_ITEMDATA, itemData_);
+            ReadTableBlock(SAVEB_TMDATA, tmData_);
+            ReadTableBlock(SAVEB_TMBONUSDATA, tmBonusData_);
+            ReadTableBlock(SAVEB_SPCORNERDATA, spCornerData_);
+            ReadTableBlock(SAVEB_GENERATIONDATA, generationData_);
+            block = new SaveBlock(save_.bytes[SAVEB_USERDATA]);
+            if (!block.IsEnd()) {
+                eventNum_ = (int[])block.ReadValue(typeof(int[]));
+                int[] popular = (int[])block.ReadValue(typeof(int[]));
+                System.Array.Copy(popular, UserData.storePopularData_, System.Math.Min(popular.Length, UserData.storePopularData_.Length));
+                block.ReadObject(udat);
+            }
+            block = new SaveBlock(save_.bytes[SAVEB_GAMEMACHINE]);
+            udat.gameMachineList_ = new java.util.Vector();
+            for (int n = block.IsEnd() ? 0 : (int)block.ReadValue(typeof(int)); n > 0; n--) {
+                GameMachine gameMachine = new GameMachine();
+                block.ReadObject(gameMachine);
+                udat.gameMachineList_.AddElement(gameMachine);
+            }
+            sysSave_.ints[SYSSAVEI_CURRENT_SAVE] = record;
+            currentSaveSlot_ = record;
+            return true;
+        }
+
+        /// <summary>
+        /// Deletes the game of the save record: the record is emptied and its date, name and money
+        /// are cleared from the system save. False when record is no save record or cannot be
+        /// written.
+        /// </summary>
+        public bool DeleteData(int record) {
+            if (!IsSaveRecord(record)) {
+                return false;
+            }
+            if (!new Property(SAVEI_END, SAVEL_END, SAVES_END, SAVEB_END).Save(RS_SYSTEM, record)) {
+                return false;
+            }
+            int slot = record - RSSYS_SAVE1;
+            sysSave_.ints[SAVESLOT_SYSSAVEI_DATE[slot]] = 0;
+            sysSave_.strs[SAVESLOT_SYSSAVES_NAME[slot]] = "";
+            sysSave_.strs[SAVESLOT_SYSSAVES_MONEY[slot]] = "";
+            return sysSave_.Save(RS_SYSTEM, RSSYS_SYSSAVE);
+        }
+
+        private static byte[] TableBlock(object[] table) {
+            SaveBlock block = new SaveBlock();
+            block.WriteAll(table);
+            return block.ToBytes();
+        }
+
+        private void ReadTableBlock(int section, object[] table) {
+            SaveBlock block = new SaveBlock(save_.bytes[section]);
+            if (!block.IsEnd()) {
+                block.ReadAll(table);
+            }
+        }
+
+        /// <summary>
         /// Whether the event has already run at least once.
         /// </summary>
         public bool CheckAlreadyEvent(int id) {
