@@ -111,5 +111,47 @@ namespace tests
 			Assert.False(app.apdat_.sysSave_.Load(main.AppData.RS_SYSTEM, main.AppData.RSSYS_SYSSAVE));
 			Assert.False(app.apdat_.LoadData(main.AppData.RSSYS_AUTO1));
 		}
+
+		[Fact]
+		public void ManualPagesThroughItsTextsAndConfirmCloses()
+		{
+			var app = Start();
+			var form = Open(app, new SubForm(SubForm.TYPE_MANUAL));
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 教学 1/6"));
+			Frames(app, "RIGHT");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 【大赛】"));
+			Frames(app, "RIGHT RIGHT RIGHT LEFT");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 大赛决斗提示 4/6"));
+			Frames(app, "A");
+			Assert.NotSame(form, app.formMan_.GetTopForm());
+		}
+
+		[Fact]
+		public void NewsShowsItsTitleAndTextWithTheArgumentAndClosesOnConfirm()
+		{
+			var app = Start();
+			app.apdat_.newsTexts_[1] = "<x>赢了<x>。";
+			var form = Open(app, SubForm.MakeNews(1, "小明\t新人杯"));
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 大赛公告"));
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 小明赢了新人杯。"));
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 娱乐通信 1/1"));
+			Frames(app, "A");
+			Assert.NotSame(form, app.formMan_.GetTopForm());
+		}
+
+		[Fact]
+		public void EventRevealsItsTextThenConfirmCloses()
+		{
+			var app = Start();
+			var form = new SubForm(SubForm.TYPE_EVENT);
+			form.eventId_ = 1;
+			form.value1_ = SubForm.EVENT_UNHAPPY;
+			Open(app, form);
+			Frames(app, "A");
+			Assert.Same(form, app.formMan_.GetTopForm());
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 游戏机坏了。"));
+			Frames(app, "A");
+			Assert.NotSame(form, app.formMan_.GetTopForm());
+		}
 	}
 }

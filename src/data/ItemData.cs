@@ -39,9 +39,20 @@ namespace data
 		public int ufoItemType_;
 		public int[] ufoParam_;
 
+		/// <summary>
+		/// The items the shop sells now, in id order: those with a shop rank (rankShop_ -1 is not
+		/// sold) the store's rank has reached.
+		/// </summary>
 		public static java.util.Vector GetShopItemList()
 		{
-			throw new System.NotImplementedException();
+			java.util.Vector list = new java.util.Vector();
+			int nowRank = game.UserData.GetInstance().nowRank_;
+			foreach (ItemData itemData in game.UserData.apdat_.itemData_) {
+				if (itemData.rankShop_ != -1 && itemData.rankShop_ <= nowRank) {
+					list.AddElement(itemData);
+				}
+			}
+			return list;
 		}
 
 		public void AddItem()
@@ -64,14 +75,19 @@ namespace data
 			return price_[index];
 		}
 
+		/// <summary>
+		/// Whether the item can be set to restock by itself: a UFO catcher prize (ufoItemType_ not
+		/// -1) that the shop sells.
+		/// </summary>
 		public bool IsAutoStockChangeAble()
 		{
-			throw new System.NotImplementedException();
+			return ufoItemType_ != -1 && rankShop_ != -1;
 		}
 
+		/// <summary>The item's icon with its top left at (x, y); mode 0 is the list icon at every caller.</summary>
 		public void Draw_icon(Graphics g, int x, int y, int mode)
 		{
-			throw new System.NotImplementedException();
+			g.DrawImage(game.UserData.apdat_.resCom_.img[main.AppData.RESCOM_IMG_TREASUREICON00], x, y);
 		}
 
 		public void Draw_winBtmExplain(Graphics g, int x, int y, int anchor)
@@ -79,9 +95,13 @@ namespace data
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>The line under a list of items: the item's icon and name, centred on x.</summary>
 		public void Draw_winBtmExplain2(Graphics g, int x, int y)
 		{
-			throw new System.NotImplementedException();
+			int w = 18 + g.GetFont(null).StringWidth(name_);
+			Draw_icon(g, x - w / 2, y - 2, 0);
+			g.SetColor(form.SubForm.SC_WINDOW_BLACK);
+			g.DrawString(name_, x + w / 2, y, Graphics.RIGHT);
 		}
 	}
 }

@@ -195,6 +195,13 @@ namespace form
 		public static readonly string[] CONFIG_NAME = { "BGM音量", "SE音量" };
 		public static readonly int[] CONFIG_SAVEI = { AppData.SYSSAVEI_BGM_LEVEL, AppData.SYSSAVEI_SE_LEVEL };
 		public const int CONFIG_LEVEL_MAX = 5;
+		/// <summary>
+		/// The news text: where a value of the news' argument goes, the width of its box (31 to
+		/// 210, less the margins) and the height of a line, 18 as the draw scrolls a page by 18 * 6.
+		/// </summary>
+		public const string NEWS_ARG = "<x>";
+		public const int NEWS_W = 160;
+		public const int NEWS_LINE_H = 18;
 		/// <summary>Labels of the rows of the town information page 0 (guests, machines, clerks, tournament wins, challenges achieved).</summary>
 		public static readonly string[] INFOTOWN_STR_FRONT = { "来客数", "游戏机数", "店员数", "大赛优胜数", "挑战达成数" };
 		/// <summary>Rows of the lower part of town information page 0: store popularity and activity meter.</summary>
@@ -447,9 +454,35 @@ namespace form
 			}
 		}
 
+		/// <summary>
+		/// The news panel (TYPE_NEWS) of the news table's row: its title, and its text with each
+		/// "&lt;x&gt;" in turn given the next of arg's tab-separated values, in pages of NEWS_LINES
+		/// lines.
+		/// </summary>
 		public static SubForm MakeNews(int newsId, string arg)
 		{
-			throw new System.NotImplementedException();
+			AppData apdat = UserData.apdat_;
+			SubForm form = new SubForm(TYPE_NEWS);
+			form.name_ = apdat.newsTitles_[newsId];
+			string text = apdat.newsTexts_[newsId];
+			if (arg != null) {
+				foreach (string value in arg.Split('\t')) {
+					int index = text.IndexOf(NEWS_ARG);
+					if (index < 0) {
+						break;
+					}
+					text = text.Substring(0, index) + value + text.Substring(index + NEWS_ARG.Length);
+				}
+			}
+			form.textLay_ = new TextLayout();
+			form.textLay_.SetSize(NEWS_W, NEWS_LINES * NEWS_LINE_H);
+			form.textLay_.SetLineSpace(NEWS_LINE_H - Font.DEFAULT_SIZE);
+			form.textLay_.SetColor(SC_WINDOW_BLACK);
+			form.textLay_.SetText(text);
+			form.textLay_.Flush();
+			int lines = TextLayout.Wrap(new Font(Font.DEFAULT_SIZE), text, NEWS_W).Count;
+			form.pagesNum_ = AppData.ClampMin((lines + NEWS_LINES - 1) / NEWS_LINES, 1);
+			return form;
 		}
 
 		public static SubForm MakeTalkForm(int talkId, string arg)
@@ -941,9 +974,12 @@ namespace form
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>The event chara (EVENTCHARA_ID_*) in the animation state, cut to the w by h box at (x, y).</summary>
 		public void Draw_eventCharaClip(Graphics g, int x, int y, int charaId, int animeState, int w, int h)
 		{
-			throw new System.NotImplementedException();
+			g.ClipRect(x, y, w, h, true);
+			Draw_eventChara(g, x, y, charaId, animeState, 0, frame_);
+			g.PopClip();
 		}
 
 		public void Draw_spChara(Graphics g, int x, int y, int spCharaId, int animeState, int layer, int frame)
@@ -981,24 +1017,38 @@ namespace form
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>A selected, active button with the message in black.</summary>
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, int touchNo)
 		{
-			throw new System.NotImplementedException();
+			Draw_btmMsg_touch(g, msg, x, y, true, true, SC_WINDOW_BLACK, touchNo, null);
 		}
 
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int touchNo)
 		{
-			throw new System.NotImplementedException();
+			Draw_btmMsg_touch(g, msg, x, y, isSelect, isActive, SC_WINDOW_BLACK, touchNo, null);
 		}
 
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int color, int touchNo)
 		{
-			throw new System.NotImplementedException();
+			Draw_btmMsg_touch(g, msg, x, y, isSelect, isActive, color, touchNo, null);
 		}
 
+		/// <summary>
+		/// A button along the bottom of a window: the message centred on x with its top at y,
+		/// highlighted when selected and grey when not active. Its touch area sends the 131072 flag
+		/// with touchNo, like the dialog buttons.
+		/// </summary>
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int color, int touchNo, TouchOption option)
 		{
-			throw new System.NotImplementedException();
+			int w = g.GetFont(null).StringWidth(msg) + 12;
+			const int h = 17;
+			if (isSelect) {
+				g.SetColor(SC_WINDOW_SELECT);
+				g.FillRect(x - w / 2, y - 3, w, h);
+			}
+			g.SetColor(isActive ? color : SC_WINDOW_GRAY);
+			g.DrawString(msg, x, y, Graphics.HCENTER);
+			surface.GameView.AddTouch(g, 3, x - w / 2, y - 3, w, h, 131072 | touchNo, option);
 		}
 	}
 }

@@ -111,6 +111,11 @@ namespace form
 				AddMenu(43, 1);
 
 			}
+			else if (type_ == 8) {
+				// 出来事: eventId_ の文、value1_ が良し悪し (EVENT_HAPPY / EVENT_UNHAPPY)
+				eventIds_ = new int[] { value1_ };
+				eventTexts_ = new string[] { apdat_.eventMsgs_[eventId_] };
+			}
 			else if (type_ == 10) {
 				page_ = value1_ != 1
 					? 0

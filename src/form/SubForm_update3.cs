@@ -1860,6 +1860,59 @@ namespace form
 							return Pop();
 						}
 					}
+					/* 出来事: 文を出し切ってから決定で次のページ、最後で閉じる */
+					else if (type_ == TYPE_EVENT){
+						if (frame_ == 1){
+							apdat_.PlaySe(eventIds_[page_] == EVENT_HAPPY ? AppData.RESSOUND_SND_SE_YOROKOBI : AppData.RESSOUND_SND_SE_KANASHIMI);
+						}
+						if (canvas_.CheckKeyPulse(canvas_.B_B)){
+							if (frame_ < EVENTMSG_ANIME_TIME){
+								frame_ = EVENTMSG_ANIME_TIME;
+							}
+							else if (page_ < eventTexts_.Length-1){
+								page_++;
+								frame_ = 0;
+							}
+							else {
+								return Pop();
+							}
+						}
+					}
+					/* 説明書: 左右でページ (最後は本作について)、決定で閉じる */
+					else if (type_ == TYPE_MANUAL){
+						int size1 = apdat_.manualTexts_.Length+1;
+						int oldPage = page_;
+						if (canvas_.CheckKeyRepeat(canvas_.B_LEFT)){
+							page_ = (page_-1+size1)%size1;
+						}
+						if (canvas_.CheckKeyRepeat(canvas_.B_RIGHT)){
+							page_ = (page_+1)%size1;
+						}
+						if (page_ != oldPage && page_ < apdat_.manualTexts_.Length){
+							textLay_.SetText(apdat_.manualTexts_[page_]);
+							textLay_.Flush();
+						}
+						if (canvas_.CheckKeyPulse(canvas_.B_B)){
+							return Pop();
+						}
+					}
+					/* ニュース: 左右でページ、決定で次のページ、最後で閉じる */
+					else if (type_ == TYPE_NEWS){
+						if (canvas_.CheckKeyRepeat(canvas_.B_LEFT)){
+							page_ = (page_-1+pagesNum_)%pagesNum_;
+						}
+						if (canvas_.CheckKeyRepeat(canvas_.B_RIGHT)){
+							page_ = (page_+1)%pagesNum_;
+						}
+						if (canvas_.CheckKeyPulse(canvas_.B_B)){
+							if (page_ < pagesNum_-1){
+								page_++;
+							}
+							else {
+								return Pop();
+							}
+						}
+					}
 					/* 設定 */
 					else if (type_ == TYPE_CONFIG){
 						int size1 = CONFIG_NAME.Length;

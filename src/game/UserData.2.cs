@@ -15,6 +15,8 @@ public partial class UserData {
 	public static int DEBUG_DISP_SELECTRATE = 0;
 	public static int DEBUG_DISP_SELECTRATE_UPDATE = 0;
 	public static int DEBUG_USEOBJ = 0;
+	/// <summary>Frames the shop shows its thanks for a deal before the explanation comes back.</summary>
+	public const int SHOP_HELPMSG_TIME = 60;
 	/// <summary>When 1, the terms of a rank-up count as met.</summary>
 	public static int rankup_ok = 0;
 
@@ -240,20 +242,48 @@ public partial class UserData {
 	////////////////////////////
 	//お店
 	////////////////////////////
+	/// <summary>
+	/// Buys num of the item at its buy price (price 0): the money is paid, the item is held and
+	/// seen, and the shop thanks with the deal (item, unit price, count) as its help message.
+	/// </summary>
 	public void BuyItem2(ItemData itemData, int num){
-		throw new System.NotImplementedException();
+		apdat_.SubMoney((long)itemData.GetPrice(0) * num, 4);
+		itemData.AddItem(num);
+		itemData.isShopSee_ = true;
+		SetShopHelpMsg(itemData, itemData.GetPrice(0), num);
 	}
 
+	/// <summary>
+	/// Sells num of the item at its sell price (price 1): the money comes in, the held count goes
+	/// down, and the shop thanks with the deal as its help message.
+	/// </summary>
 	public void SellItem2(ItemData itemData, int num){
-		throw new System.NotImplementedException();
+		apdat_.AddMoney((long)itemData.GetPrice(1) * num, 4);
+		itemData.haveNum_ -= num;
+		SetShopHelpMsg(itemData, itemData.GetPrice(1), num);
+	}
+
+	private static void SetShopHelpMsg(ItemData itemData, int price, int num){
+		form.SubForm.shopMode_helpMsg = form.SubForm.TBMODE_HELPMSG_ALLWAYS;
+		form.SubForm.shopMode_helpMsg_itemId = itemData.id_;
+		form.SubForm.shopMode_helpMsg_price = price;
+		form.SubForm.shopMode_helpMsg_num = num;
+		form.SubForm.shopMode_helpMsgCnt = SHOP_HELPMSG_TIME;
 	}
 
 	public void StockShopItem(){
 		throw new System.NotImplementedException();
 	}
 
+	/// <summary>Whether the shop sells an item the player has not yet seen there.</summary>
 	public bool IsExistShopSeeItem(){
-		throw new System.NotImplementedException();
+		Vector list = ItemData.GetShopItemList();
+		for (int i = 0; i < list.Size(); i++) {
+			if (!((ItemData)list.ElementAt(i)).isShopSee_) {
+				return true;
+			}
+		}
+		return false;
 	}
 
 	public void SetIsExistBuildNew(){
@@ -268,8 +298,13 @@ public partial class UserData {
 		throw new System.NotImplementedException();
 	}
 
+	/// <summary>Marks new each item the shop sells that the player has not yet seen there.</summary>
 	public void RefreshNew_item(){
-		throw new System.NotImplementedException();
+		Vector list = ItemData.GetShopItemList();
+		for (int i = 0; i < list.Size(); i++) {
+			ItemData itemData = (ItemData)list.ElementAt(i);
+			itemData.new_ = !itemData.isShopSee_;
+		}
 	}
 
 	public void RefreshNew_spCornerData(){

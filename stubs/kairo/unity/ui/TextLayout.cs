@@ -4,7 +4,7 @@ namespace kairo.unity.ui
 {
 	using System.Collections.Generic;
 	/// <summary>
-	/// A text broken into lines: at each '\n' and wherever the next character would pass the width.
+	/// A text broken into lines: at each '\n' or "&lt;br&gt;" and wherever the next character would pass the width.
 	/// A line takes the font size plus the line space.
 	/// </summary>
 	public class TextLayout
@@ -33,7 +33,7 @@ namespace kairo.unity.ui
 		public static List<string> Wrap(Font font, string text, int width)
 		{
 			List<string> lines = new List<string>();
-			foreach (string para in text.Split('\n')) {
+			foreach (string para in text.Replace("<br>", "\n").Split('\n')) {
 				int start = 0, w = 0;
 				for (int i = 0; i < para.Length; i++) {
 					int cw = font.CharWidth(para[i]);
