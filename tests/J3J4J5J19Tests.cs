@@ -153,5 +153,42 @@ namespace tests
 			Frames(app, "A");
 			Assert.NotSame(form, app.formMan_.GetTopForm());
 		}
+
+		[Fact]
+		public void ClearPointAddsTheWeightedPointsAndKeepsANewHighScore()
+		{
+			var app = Start();
+			var udat = game.UserData.GetInstance();
+			app.apdat_.save_.strs[main.AppData.SAVES_NAME] = "Arcade";
+			app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY] = 200000;
+			udat.hscAchieveNum_ = 2;
+			udat.tmTotalData_[game.UserData.TTD_NUM_VICTORY] = 1;
+			var form = Open(app, new SubForm(SubForm.TYPE_CLEARPOINT));
+			Assert.Equal(1000, udat.clear_point[game.UserData.CP_MONEY][1]);
+			Assert.Equal(200, udat.clear_point[game.UserData.CP_HSC_WINNUM][1]);
+			Assert.Equal(100, udat.clear_point[game.UserData.CP_TM_WINNUM][1]);
+			long sum = 0;
+			foreach (long[] cp in udat.clear_point) sum += cp[1];
+			Assert.Equal(sum, udat.ranking_point);
+			Frames(app, "200");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 挑战达成数"));
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 新纪录!"));
+			Assert.Equal(udat.ranking_point, app.apdat_.sysSave_.lngs[main.AppData.SYSSAVEL_HIGHSCORE]);
+			Assert.Equal("Arcade", app.apdat_.sysSave_.strs[main.AppData.SYSSAVES_HIGHSCORE_NAME]);
+			Frames(app, "A");
+			Assert.NotSame(form, app.formMan_.GetTopForm());
+		}
+
+		[Fact]
+		public void ClearPointBelowTheHighScoreLeavesItAndConfirmSkipsTheCount()
+		{
+			var app = Start();
+			app.apdat_.sysSave_.lngs[main.AppData.SYSSAVEL_HIGHSCORE] = 99999999;
+			Open(app, new SubForm(SubForm.TYPE_CLEARPOINT));
+			Frames(app, "A");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 99,999,999"));
+			Assert.DoesNotContain(app.graphics_.texts_, s => s.EndsWith(" 新纪录!"));
+			Assert.Equal(99999999, app.apdat_.sysSave_.lngs[main.AppData.SYSSAVEL_HIGHSCORE]);
+		}
 	}
 }

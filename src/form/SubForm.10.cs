@@ -200,6 +200,8 @@ namespace form
 		/// 210, less the margins) and the height of a line, 18 as the draw scrolls a page by 18 * 6.
 		/// </summary>
 		public const string NEWS_ARG = "<x>";
+		/// <summary>Rows of the clear point window, one for each UserData.CP_* in its order.</summary>
+		public static readonly string[] CLEARPOINT_NAME = { "资金", "店铺的人气", "活动等级", "客人等级合计", "好友数", "游戏发现数", "大赛优胜数", "挑战达成数" };
 		public const int NEWS_W = 160;
 		public const int NEWS_LINE_H = 18;
 		/// <summary>Labels of the rows of the town information page 0 (guests, machines, clerks, tournament wins, challenges achieved).</summary>
@@ -914,9 +916,39 @@ namespace form
 			}
 		}
 
+		/// <summary>
+		/// Draws the clear point window as far as clearPoint_mode has come: the store name, the
+		/// CP_* rows added so far (amount and points), the total, the high score (with the new
+		/// record marked), and the cursor once it waits for confirm.
+		/// </summary>
 		public void Draw_clearPoint(Graphics g)
 		{
-			throw new System.NotImplementedException();
+			apdat_.DrawWindow(g, DEF_WSIZE_W3, DEF_WSIZE_H3, 0, "通关点数");
+			if (clearPoint_mode >= CLEARPOINT_MODE_NAME) {
+				g.SetColor(SC_WINDOW_BLUE);
+				g.DrawString(apdat_.save_.strs[AppData.SAVES_NAME], 120, 42, Graphics.HCENTER);
+			}
+			g.SetColor(SC_WINDOW_BLACK);
+			for (int i = 0; i < clearPoint_index && i < UserData.CP_MAX; i++) {
+				int y = 60 + i * 15;
+				g.DrawString(CLEARPOINT_NAME[i], 16, y);
+				g.DrawString(AppData.CommaSeparate(udat_.clear_point[i][0]), 160, y, Graphics.RIGHT);
+				g.DrawString(AppData.CommaSeparate(udat_.clear_point[i][1]), 224, y, Graphics.RIGHT);
+			}
+			if (clearPoint_mode >= CLEARPOINT_MODE_SCORE) {
+				g.DrawString("总分", 16, 182);
+				g.DrawString(AppData.CommaSeparate(clearPoint_score), 224, 182, Graphics.RIGHT);
+			}
+			if (clearPoint_mode >= CLEARPOINT_MODE_NEXT) {
+				g.DrawString("最高分", 16, 200);
+				g.DrawString(AppData.CommaSeparate(clearPoint_highScore_disp), 224, 200, Graphics.RIGHT);
+				if (udat_.ranking_point > clearPoint_highScore) {
+					g.SetColor(SC_WINDOW_RED);
+					g.DrawString("新纪录!", 120, 200, Graphics.HCENTER);
+				}
+				Draw_btmCursor(g);
+			}
+			surface.GameView.AddTouch(2, TouchOption.Create(2));
 		}
 
 		public void Draw_buildWindow(Graphics g)

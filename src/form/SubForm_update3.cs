@@ -1913,6 +1913,75 @@ namespace form
 							}
 						}
 					}
+					/* クリアポイント: 店名、各ポイントを順に足して総合点、ハイスコアなら記録、決定で閉じる */
+					else if (type_ == TYPE_CLEARPOINT){
+						clearPoint_cnt++;
+						bool push = canvas_.CheckKeyPulse(canvas_.B_B);
+						if (push && clearPoint_mode < CLEARPOINT_MODE_HIGHSCORE){
+							/* 決定で集計を飛ばす */
+							clearPoint_index = UserData.CP_MAX;
+							clearPoint_score = udat_.ranking_point;
+							clearPoint_mode = CLEARPOINT_MODE_HIGHSCORE;
+							push = false;
+						}
+						if (clearPoint_mode == CLEARPOINT_MODE_INIT || clearPoint_mode == CLEARPOINT_MODE_NAME || clearPoint_mode == CLEARPOINT_MODE_SCORE){
+							if (clearPoint_cnt >= C_WAIT){
+								clearPoint_mode++;
+								clearPoint_cnt = 0;
+							}
+						}
+						else if (clearPoint_mode == CLEARPOINT_MODE_CPOINT){
+							if (clearPoint_cnt >= C_WAIT){
+								clearPoint_cnt = 0;
+								clearPoint_score += udat_.clear_point[clearPoint_index][1];
+								clearPoint_index++;
+								if (clearPoint_index >= UserData.CP_MAX){
+									clearPoint_mode = CLEARPOINT_MODE_SCORE;
+								}
+							}
+						}
+						else if (clearPoint_mode == CLEARPOINT_MODE_HIGHSCORE){
+							/* ハイスコア更新 */
+							if (udat_.ranking_point > clearPoint_highScore){
+								apdat_.sysSave_.lngs[AppData.SYSSAVEL_HIGHSCORE] = udat_.ranking_point;
+								apdat_.sysSave_.strs[AppData.SYSSAVES_HIGHSCORE_NAME] = apdat_.save_.strs[AppData.SAVES_NAME];
+								apdat_.sysSave_.Save(AppData.RS_SYSTEM, AppData.RSSYS_SYSSAVE);
+								clearPoint_highScore_disp = udat_.ranking_point;
+								apdat_.PlaySe(AppData.RESSOUND_SND_SE_KIRAN1);
+							}
+							clearPoint_mode = CLEARPOINT_MODE_NEXT;
+							clearPoint_cnt = 0;
+						}
+						else if (clearPoint_mode == CLEARPOINT_MODE_NEXT){
+							if (push){
+								clearPoint_mode = CLEARPOINT_MODE_END;
+								return Pop();
+							}
+						}
+					}
+					/* エンディング: 話、クリアポイント、ハイスコアの話、最後の話の順に出して閉じる */
+					else if (type_ == TYPE_ENDING){
+						string name = apdat_.save_.strs[AppData.SAVES_NAME];
+						page_++;
+						if (page_ == 1){
+							clearPoint_highScore = apdat_.GetHighScore();
+							apdat_.ExecEvent(AppData.EVENT_ED_1, name, null);
+						}
+						else if (page_ == 2){
+							return Push(new SubForm(TYPE_CLEARPOINT));
+						}
+						else if (page_ == 3){
+							bool isHighScore = apdat_.GetHighScore() > clearPoint_highScore;
+							apdat_.ExecEvent(isHighScore ? AppData.EVENT_ED_HIGHSCORE_1 : AppData.EVENT_ED_HIGHSCORE_2, name+"\t"+AppData.CommaSeparate(udat_.ranking_point), null);
+						}
+						else if (page_ == 4){
+							apdat_.ExecEvent(AppData.EVENT_ED_2, name, null);
+						}
+						else {
+							apdat_.save_.ints[AppData.SAVEI_ENDING] = 1;
+							return Pop();
+						}
+					}
 					/* 設定 */
 					else if (type_ == TYPE_CONFIG){
 						int size1 = CONFIG_NAME.Length;

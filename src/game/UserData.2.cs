@@ -127,12 +127,65 @@ public partial class UserData {
 		throw new System.NotImplementedException();
 	}
 
+	/// <summary>
+	/// Counts the store's popularity again into storePopularData_: the placed machines'
+	/// popularity, the activity bonus, and the machines' games' popularity with each generation
+	/// and gender. Returns the store's popularity, machines plus activity bonus.
+	/// </summary>
 	public int GetStorePopular(){
-		throw new System.NotImplementedException();
+		for (int i = 0; i < STOREPOPULAR_MAX; i++) {
+			storePopularData_[i] = 0;
+		}
+		for (int i = 0; i < gameMachineList_.Size(); i++) {
+			GameMachine gameMachine = (GameMachine)gameMachineList_.ElementAt(i);
+			GameData gameData = gameMachine.GetGameData();
+			storePopularData_[STOREPOPULAR_GAMEMACHINE] += gameMachine.GetPopular();
+			for (int j = 0; j < gameData.generationPopular_.Length; j++) {
+				storePopularData_[STOREPOPULAR_GENE00 + j] += gameData.GetGenerationPopular(j);
+			}
+			for (int j = 0; j < gameData.genderPopular_.Length; j++) {
+				storePopularData_[STOREPOPULAR_GENDER00 + j] += gameData.GetGenderPopular(j);
+			}
+		}
+		storePopularData_[STOREPOPULAR_ACTBONUS] = popularActBonus_;
+		return storePopularData_[STOREPOPULAR_GAMEMACHINE] + storePopularData_[STOREPOPULAR_ACTBONUS];
 	}
 
+	/// <summary>
+	/// Counts the clear point: for each CP_* the amount reached ([0]) and its points, the amount
+	/// times its W_* weight ([1]); ranking_point is the sum of the points.
+	/// </summary>
 	public void SetClearPoint(){
-		throw new System.NotImplementedException();
+		long[] value = new long[CP_MAX];
+		value[CP_MONEY] = apdat_.save_.lngs[AppData.SAVEL_MONEY];
+		value[CP_STOREPOPULAR] = GetStorePopular();
+		value[CP_ACTIVITYLV] = actMeter_[ACTM_LV];
+		for (int i = 0; i < apdat_.guestData_.Length; i++) {
+			GuestData guestData = apdat_.guestData_[i];
+			if (guestData.state_ != 1 || guestData.charaType_ != 0) {
+				continue;
+			}
+			value[CP_GUEST_LVSUM] += guestData.gameLv_;
+			for (int j = 0; j < guestData.goodFriend_.Length; j++) {
+				if (guestData.goodFriend_[j] > 0) {
+					value[CP_GUEST_GOODFRIENDNUM]++;
+				}
+			}
+		}
+		for (int i = 0; i < apdat_.baseGameData_.Length; i++) {
+			if (apdat_.baseGameData_[i].state_ != 0) {
+				value[CP_GAME_DISCOVER]++;
+			}
+		}
+		value[CP_TM_WINNUM] = tmTotalData_[TTD_NUM_VICTORY];
+		value[CP_HSC_WINNUM] = hscAchieveNum_;
+		float[] weight = { W_MONEY, W_STOREPOPULAR, W_ACTIVITYLV, W_GUEST_LVSUM, W_GUEST_GOODFRIENDNUM, W_GAME_DISCOVER, W_TM_WINNUM, W_HSC_WINNUM };
+		ranking_point = 0;
+		for (int i = 0; i < CP_MAX; i++) {
+			clear_point[i][0] = value[i];
+			clear_point[i][1] = (long)(value[i] * weight[i]);
+			ranking_point += clear_point[i][1];
+		}
 	}
 
 	////////////////////////////
