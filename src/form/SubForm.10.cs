@@ -1034,9 +1034,10 @@ namespace form
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>A small w by h frame at (x, y), in the box colours of colorMode (0 grey, 1 dark).</summary>
 		public void Draw_miniRectWindow(Graphics g, int x, int y, int w, int h, int colorMode)
 		{
-			throw new System.NotImplementedException();
+			apdat_.DrawBox(g, x, y, x + w, y + h, colorMode);
 		}
 
 		public void Draw_tmParamMeter(Graphics g, int x, int y, int value)
