@@ -69,7 +69,31 @@ namespace data
 
 		public static GameMachine Build(int[] pos, GameData gameData, int mapchipFrame, bool b1, bool b2)
 		{
-			throw new System.NotImplementedException();
+			// Sets a machine of the game on the square at pos { row, column } of the map
+			// (mapchip_[column][row]). With b1 the machine is paid for: from the stock of the game
+			// (GameData.num_) while there is one, else with its price; with b2 the first build tells
+			// its event. The price is the base game's param 3.
+			UserData udat = UserData.GetInstance();
+			GameMachine gameMachine = new GameMachine(gameData);
+			for (int i = 0; i < udat.gameMachineList_.Size(); i++) {
+				gameMachine.uid_ = System.Math.Max(gameMachine.uid_, ((GameMachine)udat.gameMachineList_.ElementAt(i)).uid_ + 1);
+			}
+			gameMachine.frame_ = mapchipFrame;
+			UserData.apdat_.mapchip_[pos[1]][pos[0]].SetGameMachine(gameMachine);
+			udat.gameMachineList_.AddElement(gameMachine);
+			if (b1) {
+				if (gameData.num_ > 0) {
+					gameData.AddNum(-1);
+				}
+				else {
+					UserData.apdat_.SubMoney(gameData.GetBaseGameData().GetParam(3), UserData.RECORD_ID_GAMEMACHINE);
+				}
+				udat.buildNum_++;
+			}
+			if (b2 && !UserData.apdat_.CheckAlreadyEvent(main.AppData.EVENT_LOCATE_BUILD)) {
+				UserData.apdat_.ExecEvent(main.AppData.EVENT_LOCATE_BUILD, gameData.name_, null);
+			}
+			return gameMachine;
 		}
 
 		public static void Draw_explain(Graphics g, int y, GameMachine gm, GameData gameData)
@@ -79,7 +103,20 @@ namespace data
 
 		public static GameData GetGame(int id)
 		{
-			throw new System.NotImplementedException();
+			// The store's game data of the base game id; the first time, a plain one joins the list.
+			UserData udat = UserData.GetInstance();
+			int uid = 0;
+			for (int i = 0; i < udat.gameDataList_.Size(); i++) {
+				GameData gameData = (GameData)udat.gameDataList_.ElementAt(i);
+				if (gameData.baseGameDataId_ == id) {
+					return gameData;
+				}
+				uid = System.Math.Max(uid, gameData.uid_ + 1);
+			}
+			GameData newGameData = GameData.GetPlainGameData(id);
+			newGameData.uid_ = uid;
+			udat.gameDataList_.AddElement(newGameData);
+			return newGameData;
 		}
 
 		public static void Update_gameDevelItemList(GameData gameData)

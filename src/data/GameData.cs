@@ -89,9 +89,10 @@ namespace data
 			num_ += num;
 		}
 
+		/// <summary>The game's popularity: its param 0 (BaseGameData.PARAM_NAME).</summary>
 		public int GetPopular()
 		{
-			throw new System.NotImplementedException();
+			return param_[0];
 		}
 
 		public int GetActivityJoinCost()
@@ -109,9 +110,22 @@ namespace data
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>
+		/// The genre points the game gives back when it is recycled: what its development added to
+		/// the popularity, fun and difficulty of its base game. With b they go to the base game's
+		/// development points (data param 0).
+		/// </summary>
 		public int GetGameRecycleGenrePoint(bool b)
 		{
-			throw new System.NotImplementedException();
+			BaseGameData baseGameData = GetBaseGameData();
+			int point = 0;
+			for (int i = 0; i < 3; i++) {
+				point += System.Math.Max(0, param_[i] - baseGameData.GetParam(i));
+			}
+			if (b) {
+				baseGameData.dataParam_[0] += point;
+			}
+			return point;
 		}
 
 		public bool IsDevelopGameData()

@@ -66,12 +66,16 @@ namespace data
 
 		public bool IsAutoStockChangeAble()
 		{
-			throw new System.NotImplementedException();
+			// Items the shop sells (rankShop_ not -1) that are not one-off (flag bit 4) can be
+			// restocked by themselves.
+			return rankShop_ != -1 && !kairo.unity.util.BitUtil.Check(flag_, 4);
 		}
 
 		public void Draw_icon(Graphics g, int x, int y, int mode)
 		{
-			throw new System.NotImplementedException();
+			// The item art is missing: a blank 16 by 16 frame stands for the icon.
+			g.SetColor(Graphics.GetColorOfRGB(160, 160, 160));
+			g.DrawRect(x, y, 15, 15);
 		}
 
 		public void Draw_winBtmExplain(Graphics g, int x, int y, int anchor)

@@ -44,9 +44,9 @@ namespace form
 				new int[] { 0, 0 },	// 17
 				new int[] { 0, 0 },	// 18
 				new int[] { 0, 0 },	// 19
-				new int[] { 0, 0 },	// 20
+				new int[] { 0, 3 },	// 20
 				new int[] { 0, 0 },	// 21
-				new int[] { 0, 0 },	// 22
+				new int[] { 0, 3 },	// 22
 				new int[] { 0, 3 },	// 23
 				new int[] { 0, 3 },	// 24
 				new int[] { 0, 3 },	// 25
@@ -578,7 +578,26 @@ namespace form
 
 		public void CreateBuldList()
 		{
-			throw new System.NotImplementedException();
+			// One tab a BaseGameData.buildTabType_ (machines, then the rest); each lists the game
+			// data of the open base games (state_ 1) of that tab, in base-game order.
+			int tabNum = 1;
+			for (int i = 0; i < apdat_.baseGameData_.Length; i++) {
+				tabNum = Math.Max(tabNum, apdat_.baseGameData_[i].buildTabType_ + 1);
+			}
+			buildList_ = new Vector[tabNum];
+			for (int i = 0; i < tabNum; i++) {
+				buildList_[i] = new Vector();
+			}
+			for (int i = 0; i < apdat_.baseGameData_.Length; i++) {
+				BaseGameData bgd = apdat_.baseGameData_[i];
+				if (bgd.state_ != 1) {
+					continue;
+				}
+				buildList_[bgd.buildTabType_].AddElement(BaseGameData.GetGame(bgd.id_));
+			}
+			page_ = 0;
+			select_ = 0;
+			scrollValue_ = 0;
 		}
 
 		public void Init_tmSelectCommon(int type)
@@ -686,7 +705,27 @@ namespace form
 
 		public void Proc_changeBuildState(GameData gameData, int uid)
 		{
-			throw new System.NotImplementedException();
+			// The game data goes up for building and its machine is set on the first free build
+			// square of the store (buildAreaInfo_ 0, no machine); then the store shows it.
+			BaseGameData.buildGameData = gameData;
+			BaseGameData.buildGameDataIndex = udat_.gameDataList_.IndexOf(gameData);
+			Mapchip[][] map = apdat_.mapchip_;
+			for (int x = 0; map != null && x < map.Length; x++) {
+				for (int y = 0; y < map[x].Length; y++) {
+					Mapchip m = map[x][y];
+					if (m.GetGameMachine() != null || m.GetMapchipData().buildAreaInfo_ != 0) {
+						continue;
+					}
+					BaseGameData.buildMapchipFrame = SpCornerData.GetSetMathDirectInfo(m);
+					GameMachine gameMachine = BaseGameData.Build(new int[] { y, x }, gameData, BaseGameData.buildMapchipFrame, true, true);
+					formMan_.ChangeCurrentForm(apdat_.frmGame_);
+					apdat_.frmGame_.ChangeState(4);
+					apdat_.camera.subGameMachine_ = gameMachine;
+					apdat_.camera.ChangeState(0);
+					return;
+				}
+			}
+			apdat_.ExecEvent(AppData.EVENT_BUILDSPACE_NONE, gameData.name_, null);
 		}
 
 		public bool Update_anime(int type)
@@ -859,12 +898,66 @@ namespace form
 
 		public void Draw_buildWindow(Graphics g)
 		{
-			throw new System.NotImplementedException();
+			// Tabs of buildList_ (page_), five rows from scrollValue_, each the game's name, the
+			// machines in stock and the price; the money held below.
+			Vector list = buildList_[page_];
+			apdat_.DrawWindow(g, 220, DEF_WSIZE_H1, 0, "建设 " + (page_ + 1) + "/" + buildList_.Length);
+			apdat_.DrawBox(g, 17, 74, 219, 184);
+			Draw_titleBarArrow(g, 220, DEF_WSIZE_H1);
+			int py = 78;
+			g.SetColor(SC_WINDOW_BLACK);
+			g.DrawString("名称", 30, py);
+			g.DrawString("库存", 150, py, 4);
+			g.DrawString(BaseGameData.PARAM_NAME[3], 210, py, 4);
+			if (list.Size() == 0) {
+				g.DrawString("没有可以建设的游戏机", 120, 110, 2);
+			}
+			for (int i = scrollValue_; i < list.Size() && i - scrollValue_ < 5; i++) {
+				GameData gameData = (GameData)list.ElementAt(i);
+				int y = 97 + (i - scrollValue_) * 17;
+				if (i == select_) {
+					g.SetColor(SC_WINDOW_SELECT);
+					g.FillRect(23, y - 2, 191, 16);
+				}
+				surface.GameView.AddTouch(g, list.Size() <= 5 ? 10 : 11, 23, y - 2, 191, 16, 131072 | i);
+				int price = gameData.GetBaseGameData().GetParam(3);
+				g.SetColor(gameData.num_ > 0 || apdat_.ChPayMoney(price) ? SC_WINDOW_BLACK : SC_WINDOW_GRAY);
+				g.DrawString(gameData.name_, 30, y);
+				apdat_.DrawNumImage(g, 11, gameData.num_, 150, y + 1, 0, 4);
+				apdat_.Draw_money(g, 210, y + 1, price, apdat_.ChPayMoney(price) ? 11 : 14, 4);
+			}
+			g.SetColor(SC_WINDOW_BLACK);
+			g.DrawString("资金", 30, 188);
+			apdat_.Draw_money(g, 210, 188, apdat_.save_.lngs[AppData.SAVEL_MONEY], 11, 4);
 		}
 
 		public void Draw_incomeWindow(Graphics g, int index, int anchor)
 		{
-			throw new System.NotImplementedException();
+			// Index 0 is this month's money by what it came from or went on (UserData.records_),
+			// index 1 the sum of the year's months; the amounts are drawn by the anchor at x 210.
+			int month = apdat_.save_.ints[AppData.SAVEI_MONTH] % udat_.records_.Length;
+			int py = 88;
+			g.SetColor(SC_WINDOW_BLUE);
+			g.DrawString(index == 0 ? "本月收支" : "本年收支", 30, py);
+			long sum = 0;
+			for (int kind = 0; kind < UserData.RECORD_ID_END; kind++) {
+				long value = 0;
+				for (int m = 0; m < udat_.records_.Length; m++) {
+					if (index == 1 || m == month) {
+						value += udat_.records_[m][kind][0];
+					}
+				}
+				sum += value;
+				int y = py + 18 + kind * 16;
+				g.SetColor(SC_WINDOW_BLACK);
+				g.DrawString(UserData.RECORD_NAME[kind], 30, y);
+				Draw_signedMoney(g, 210, y + 1, value, anchor);
+			}
+			int sy = py + 18 + UserData.RECORD_ID_END * 16 + 4;
+			g.SetColor(SC_WINDOW_BLACK);
+			g.FillRect(28, sy - 3, 184, 1);
+			g.DrawString("合计", 30, sy);
+			Draw_signedMoney(g, 210, sy + 1, sum, anchor);
 		}
 
 		public void Draw_yearIncome(Graphics g, int x1, int x2, int y, GameMachine gameMachine)
@@ -874,7 +967,32 @@ namespace form
 
 		public void Draw_gameDevelInfoInBody(Graphics g, int type, int mode, GameData gameData)
 		{
-			throw new System.NotImplementedException();
+			// Mode 1 draws the popularity of each generation, mode 2 of each gender: the game's own
+			// when gameData is given, else the whole store's (UserData.storePopularData_ as
+			// GetStorePopular last counted it).
+			int num = mode == 1 ? apdat_.generationData_.Length : GuestData.GENDER_STR2.Length;
+			int top = 0;
+			int[] values = new int[num];
+			for (int i = 0; i < num; i++) {
+				if (gameData != null) {
+					values[i] = mode == 1 ? gameData.GetGenerationPopular(i) : gameData.GetGenderPopular(i);
+				}
+				else {
+					values[i] = UserData.storePopularData_[(mode == 1 ? UserData.STOREPOPULAR_GENE00 : UserData.STOREPOPULAR_GENDER00) + i];
+				}
+				top = Math.Max(top, values[i]);
+			}
+			int py = 92;
+			for (int i = 0; i < num; i++) {
+				int y = py + i * 15;
+				g.SetColor(SC_WINDOW_BLACK);
+				g.DrawString(mode == 1 ? apdat_.generationData_[i].name_ : GuestData.GENDER_STR2[i], 30, y);
+				int barW = top > 0 ? 100 * values[i] / top : 0;
+				g.SetColor(SC_WINDOW_BLUE);
+				g.FillRect(80, y + 2, barW, 8);
+				g.SetColor(SC_WINDOW_BLACK);
+				apdat_.DrawNumImage(g, 9, values[i], 210, y, 0, 4);
+			}
 		}
 
 		public void Draw_effValue(Graphics g, int type)
@@ -954,22 +1072,43 @@ namespace form
 
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, int touchNo)
 		{
-			throw new System.NotImplementedException();
+			Draw_btmMsg_touch(g, msg, x, y, true, true, touchNo);
 		}
 
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int touchNo)
 		{
-			throw new System.NotImplementedException();
+			Draw_btmMsg_touch(g, msg, x, y, isSelect, isActive, SC_WINDOW_BLACK, touchNo);
 		}
 
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int color, int touchNo)
 		{
-			throw new System.NotImplementedException();
+			Draw_btmMsg_touch(g, msg, x, y, isSelect, isActive, color, touchNo, null);
 		}
 
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int color, int touchNo, TouchOption option)
 		{
-			throw new System.NotImplementedException();
+			// A button at the bottom of a window, centred on x with its top at y: highlighted while
+			// selected, its text grey while not active; a touch on it sends 131072 with touchNo.
+			int w = g.GetFont(null).StringWidth(msg) + 16;
+			int h = 17;
+			if (isSelect) {
+				g.SetColor(SC_WINDOW_SELECT);
+				g.FillRect(x - w / 2, y, w, h);
+			}
+			g.SetColor(isActive ? color : SC_WINDOW_GRAY);
+			g.DrawString(msg, x, y + 2, Graphics.HCENTER);
+			surface.GameView.AddTouch(g, 3, x - w / 2, y, w, h, 131072 | touchNo, option);
+		}
+
+		/// <summary>An amount of money by the anchor: a loss as its size in colour 14.</summary>
+		private void Draw_signedMoney(Graphics g, int x, int y, long value, int anchor)
+		{
+			if (value >= 0) {
+				apdat_.Draw_money(g, x, y, value, 9, anchor);
+			}
+			else {
+				apdat_.Draw_minusMoney(g, x, y, -value, 14, anchor);
+			}
 		}
 	}
 }

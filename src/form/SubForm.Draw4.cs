@@ -1896,6 +1896,185 @@ public partial class SubForm:MyFormBase {
 				Draw_btmCursor(g,209,174,frame_-10);
 			}
 			surface.GameView.AddTouch(2,TouchOption.Create(2));
+		} else if( type_ == 24 ) {
+			// The guests of the town, with how much each likes the game of the page (ary2).
+			// A game not yet open shows no name.
+			BaseGameData bgd = (BaseGameData)ary2.ElementAt( page_ );
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "游戏列表 "+(page_+1)+"/"+ary2.Size() );
+			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
+			Draw_titleBarArrow( g , 220 , DEF_WSIZE_H1 );
+			posY = 78;
+			g.SetColor( SC_WINDOW_BLUE );
+			g.DrawString( bgd.state_ == 1 ? bgd.name_ : "？？？" , 30 , posY );
+			g.SetColor( SC_WINDOW_BLACK );
+			g.DrawString( "喜好" , 210 , posY , 4 );
+			posY = 97;
+			for( int i = scrollValue_ ; i < ary1.Size() && i-scrollValue_ < 5 ; i++ ) {
+				GuestData gd = (GuestData)ary1.ElementAt(i);
+				tmpValY = posY + (i-scrollValue_)*17;
+				if( i == select_ ) {
+					g.SetColor( SC_WINDOW_SELECT );
+					g.FillRect( 23 , tmpValY-2 , 191 , 16 );
+				}
+				surface.GameView.AddTouch( g , ary1.Size() <= 5 ? 10 : 11 , 23 , tmpValY-2 , 191 , 16 , 131072|i );
+				if( gd.new_ ) {
+					g.DrawImage( apdat_.resCom_.img[147] , 10 , tmpValY+2 );
+				}
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( gd.name_ , 30 , tmpValY );
+				if( bgd.state_ == 1 ) {
+					apdat_.DrawNumImage( g , 11 , gd.gameFavor_[bgd.id_] , 210 , tmpValY+1 , 0 , 4 );
+				} else {
+					g.DrawString( "-" , 210 , tmpValY , 4 );
+				}
+			}
+		} else if( type_ == 25 ) {
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "收入 "+(page_+1)+"/2" );
+			apdat_.DrawBox( g , 17 , 74 , 219 , 190 );
+			Draw_titleBarArrow( g , 220 , DEF_WSIZE_H1 );
+			Draw_incomeWindow( g , page_ , 4 );
+		} else if( type_ == 26 ) {
+			// The items held, five rows from scrollValue_: name, number held and whether the
+			// shop restocks it by itself.
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "道具列表" );
+			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
+			posY = 78;
+			g.SetColor( SC_WINDOW_BLACK );
+			g.DrawString( "名称" , 30 , posY );
+			g.DrawString( "所持" , 210 , posY , 4 );
+			posY = 97;
+			for( int i = scrollValue_ ; i < ary1.Size() && i-scrollValue_ < 5 ; i++ ) {
+				ItemData itemData = (ItemData)ary1.ElementAt(i);
+				tmpValY = posY + (i-scrollValue_)*17;
+				if( i == select_ ) {
+					g.SetColor( SC_WINDOW_SELECT );
+					g.FillRect( 23 , tmpValY-2 , 191 , 16 );
+				}
+				surface.GameView.AddTouch( g , ary1.Size() <= 5 ? 10 : 11 , 23 , tmpValY-2 , 191 , 16 , 131072|i );
+				if( itemData.new_ ) {
+					g.DrawImage( apdat_.resCom_.img[147] , 10 , tmpValY+2 );
+				}
+				itemData.Draw_icon( g , 30 , tmpValY-2 , 0 );
+				if( itemData.IsAutoStockChangeAble() ) {
+					apdat_.DrawSeb( g , 29 , tmpValY-6 , apdat_.resCom_.seb[TYPE_TENANT_SETUP_CHANGE] , apdat_.resCom_.img[381] , itemData.isAutoStock_ ? 0 : 1 );
+				}
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( itemData.name_ , 50 , tmpValY );
+				apdat_.DrawNumImage( g , 11 , itemData.haveNum_ , 210 , tmpValY+1 , 0 , 4 );
+			}
+		} else if( type_ == 27 ) {
+			// The machines of the store, one tab a kind (arys[page_]), with their difficulty and
+			// popularity.
+			java.util.Vector list = arys[page_];
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "游戏机 "+(page_+1)+"/"+arys.Length );
+			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
+			Draw_titleBarArrow( g , 220 , DEF_WSIZE_H1 );
+			posY = 78;
+			g.SetColor( SC_WINDOW_BLACK );
+			g.DrawString( "名称" , 30 , posY );
+			g.DrawString( BaseGameData.INFO_DIFFICULTSTR4[0] , 150 , posY , 4 );
+			g.DrawString( BaseGameData.PARAM_NAME[0] , 210 , posY , 4 );
+			if( list.Size() == 0 ) {
+				g.DrawString( "没有游戏机\0\0\0\0\0\0" , 120 , 110 , 2 );
+			}
+			posY = 97;
+			for( int i = scrollValue_ ; i < list.Size() && i-scrollValue_ < 5 ; i++ ) {
+				GameMachine gm = (GameMachine)list.ElementAt(i);
+				tmpValY = posY + (i-scrollValue_)*17;
+				if( i == select_ ) {
+					g.SetColor( SC_WINDOW_SELECT );
+					g.FillRect( 23 , tmpValY-2 , 191 , 16 );
+				}
+				surface.GameView.AddTouch( g , list.Size() <= 5 ? 10 : 11 , 23 , tmpValY-2 , 191 , 16 , 131072|i );
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( gm.GetGameData().name_ , 30 , tmpValY );
+				g.DrawString( BaseGameData.INFO_DIFFICULTSTR3[0][gm.gameDifficult_] , 150 , tmpValY , 4 );
+				apdat_.DrawNumImage( g , 11 , gm.GetPopular() , 210 , tmpValY+1 , 0 , 4 );
+			}
+		} else if( type_ == 28 ) {
+			// The machines whose difficulty can be set; left and right change the one under the
+			// cursor (value1_).
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "游戏机设置" );
+			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
+			posY = 78;
+			g.SetColor( SC_WINDOW_BLACK );
+			g.DrawString( "名称" , 30 , posY );
+			g.DrawString( BaseGameData.INFO_DIFFICULTSTR4[0] , 190 , posY , 2 );
+			posY = 97;
+			for( int i = scrollValue_ ; i < ary1.Size() && i-scrollValue_ < 5 ; i++ ) {
+				GameMachine gm = (GameMachine)ary1.ElementAt(i);
+				tmpValY = posY + (i-scrollValue_)*17;
+				if( i == select_ ) {
+					g.SetColor( SC_WINDOW_SELECT );
+					g.FillRect( 23 , tmpValY-2 , 191 , 16 );
+				}
+				surface.GameView.AddTouch( g , ary1.Size() <= 5 ? 10 : 11 , 23 , tmpValY-2 , 191 , 16 , 131072|i );
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( gm.GetGameData().name_ , 30 , tmpValY );
+				string str = BaseGameData.INFO_DIFFICULTSTR3[0][ i == select_ ? value1_ : gm.gameDifficult_ ];
+				g.DrawString( i == select_ ? "< "+str+" >" : str , 190 , tmpValY , 2 );
+			}
+		} else if( type_ == 29 ) {
+			// One difficulty for every machine: row 0 the setting with its arrows (their places
+			// go to workI_ for the arrow effect), row 1 the request.
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H2+40 , 0 , "全部设置" );
+			posY = 92;
+			if( select_ == 0 ) {
+				g.SetColor( SC_WINDOW_SELECT );
+				g.FillRect( 23 , posY-2 , 191 , 16 );
+			}
+			g.SetColor( SC_WINDOW_BLACK );
+			g.DrawString( BaseGameData.INFO_DIFFICULTSTR4[0] , 30 , posY );
+			g.DrawString( BaseGameData.INFO_DIFFICULTSTR3[0][workI_[WORKI_SETTING_VALUE]] , 160 , posY , 2 );
+			workI_[WORKI_SETTING_ARROW1_X] = 110;
+			workI_[WORKI_SETTING_ARROW1_Y] = posY+6;
+			workI_[WORKI_SETTING_ARROW2_X] = 210;
+			workI_[WORKI_SETTING_ARROW2_Y] = posY+6;
+			g.DrawString( "<" , workI_[WORKI_SETTING_ARROW1_X] , posY , 2 );
+			g.DrawString( ">" , workI_[WORKI_SETTING_ARROW2_X] , posY , 2 );
+			surface.GameView.AddTouch( g , 3 , 23 , posY-2 , 191 , 16 , 131072|0 );
+			Draw_btmMsg_touch( g , "拜托了" , 120 , 130 , select_ == 1 , true , 1 );
+		} else if( type_ == 30 ) {
+			// The special corners the store has, with what each adds to popularity and money.
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "专门区 "+SpCornerData.spFloorNum_ );
+			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
+			posY = 97;
+			for( int i = scrollValue_ ; i < ary1.Size() && i-scrollValue_ < 5 ; i++ ) {
+				SpCornerData d = (SpCornerData)ary1.ElementAt(i);
+				tmpValY = posY + (i-scrollValue_)*17;
+				if( i == select_ ) {
+					g.SetColor( SC_WINDOW_SELECT );
+					g.FillRect( 23 , tmpValY-2 , 191 , 16 );
+				}
+				surface.GameView.AddTouch( g , ary1.Size() <= 5 ? 10 : 11 , 23 , tmpValY-2 , 191 , 16 , 131072|i );
+				if( d.new_ ) {
+					g.DrawImage( apdat_.resCom_.img[147] , 10 , tmpValY+2 );
+				}
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( d.name_ , 30 , tmpValY );
+				apdat_.Draw_plusValue( g , 155 , tmpValY+1 , d.efValue1_ , 11 , 4 );
+				apdat_.Draw_plusMoney( g , 210 , tmpValY+1 , d.efValue2_ , 11 , 4 );
+			}
+		} else if( type_ == 31 || type_ == 32 || type_ == 33 ) {
+			// One corner a page: the dictionary (31) pages through the open corners, the confirm
+			// (32) and the discovery (33) show one.
+			SpCornerData d = (SpCornerData)ary1.ElementAt( page_ < 0 ? 0 : page_ );
+			string title = type_ == 31 ? "专门区图鉴 "+(page_+1)+"/"+ary1.Size() : type_ == 33 ? "发现专门区!" : "专门区";
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , title );
+			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
+			if( ary1.Size() > 1 ) {
+				Draw_titleBarArrow( g , 220 , DEF_WSIZE_H1 );
+			}
+			posY = 84;
+			g.SetColor( SC_WINDOW_BLUE );
+			g.DrawString( d.name_ , 120 , posY , 2 );
+			g.SetColor( SC_WINDOW_BLACK );
+			g.DrawString( BaseGameData.PARAM_NAME[0] , 30 , posY+24 );
+			apdat_.Draw_plusValue( g , 210 , posY+25 , d.efValue1_ , 11 , 4 );
+			g.DrawString( "收入" , 30 , posY+44 );
+			apdat_.Draw_plusMoney( g , 210 , posY+45 , d.efValue2_ , 11 , 4 );
+			g.DrawString( d.buildable_ ? "可以设置" : "没有空位" , 120 , posY+70 , 2 );
+			Draw_btmMsg_touch( g , "明白" , 120 , 188 , 0 );
 		}
 	}
 }

@@ -165,6 +165,93 @@ namespace form
 				else if (type_ == 80){
 					Update_guestSelectCommon(type_);
 				}
+				else if (type_ == 20){
+					/* タブ */
+					int size2 = buildList_.Length;
+					int oldPage = page_;
+					if (canvas_.CheckKeyRepeat(canvas_.B_LEFT)){
+						page_ = (page_-1+size2)%size2;
+					}
+					if (canvas_.CheckKeyRepeat(canvas_.B_RIGHT)){
+						page_ = (page_+1)%size2;
+					}
+					if (oldPage != page_){
+						select_ = 0;
+						scrollValue_ = 0;
+					}
+					/* キー操作 */
+					Vector list = buildList_[page_];
+					int size1 = list.Size();
+					if (size1 > 0){
+						if (canvas_.CheckKeyRepeat(canvas_.B_UP)){
+							select_ = (select_-1+size1)%size1;
+						}
+						if (canvas_.CheckKeyRepeat(canvas_.B_DOWN)){
+							select_ = (select_+1)%size1;
+						}
+					}
+					int itemListLabelNum = 5;
+					if (scrollValue_ > select_){
+						scrollValue_ = select_;
+					}
+					if (scrollValue_+itemListLabelNum <= select_){
+						scrollValue_ = select_-itemListLabelNum+1;
+					}
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))){
+						// A machine in stock is set for nothing; else its price must be paid.
+						if (select_ < size1){
+							GameData gameData = (GameData)list.ElementAt(select_);
+							if (gameData.num_ == 0 && !apdat_.ChPayMoney(gameData.GetBaseGameData().GetParam(3))){
+								return Push(MakeDialog("资金不足\0\0", string.Empty));
+							}
+							Proc_changeBuildState(gameData, gameData.uid_);
+							return false;
+						}
+					}
+					else if (apdat_.IsPushSoftLabel(3)){	/* やめる */
+						return Pop();
+					}
+				}
+				else if (type_ == 21){
+					if (page_ == 0){
+						/* はい、いいえ */
+						if (canvas_.CheckKeyRepeat(canvas_.B_LEFT) || canvas_.CheckKeyRepeat(canvas_.B_RIGHT)){
+							select_ = 1-select_;
+						}
+						if (canvas_.CheckKeyPulse(canvas_.B_B)){
+							if (select_ == 0){
+								// Recycling gives the genre points back to the base game and
+								// plays the animation; the opener takes the game out on result 0.
+								gameData_.GetGameRecycleGenrePoint(true);
+								result_ = 0;
+								page_ = 1;
+								frame_ = 0;
+							}
+							else {
+								result_ = 1;
+								return Pop();
+							}
+						}
+					}
+					else if (frame_ >= ANIME_RECYCLE[ANIME_RECYCLE.Length-1] && canvas_.CheckKeyPulse(canvas_.B_B)){
+						return Pop();
+					}
+				}
+				else if (type_ == 22){
+					const int size1 = 4;
+					if (canvas_.CheckKeyRepeat(canvas_.B_LEFT)){
+						page_ = (page_-1+size1)%size1;
+					}
+					if (canvas_.CheckKeyRepeat(canvas_.B_RIGHT)){
+						page_ = (page_+1)%size1;
+					}
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || apdat_.IsPushSoftLabel(3)){
+						return Pop();
+					}
+				}
+				else if (type_ == 23){
+					Update_guestSelectCommon(type_);
+				}
 				else if (type_ == 24){
 					/* キー操作 */
 					int size1 = ary1.Size();

@@ -36,6 +36,16 @@ namespace game
 		/// <summary>Item id of the UFO catcher's prize.</summary>
 		private int ufoItem_;
 
+		/// <summary>The frame (facing) its square gave it when it was built.</summary>
+		public int frame_;
+
+		/// <summary>A new machine of the game, not yet played.</summary>
+		public GameMachine(GameData gameData)
+		{
+			gameData_ = gameData;
+			playData_ = new int[2];
+		}
+
 		public GameData GetGameData()
 		{
 			return gameData_;
@@ -73,7 +83,7 @@ namespace game
 
 		public int GetPopular()
 		{
-			throw new System.NotImplementedException();
+			return gameData_.GetPopular();
 		}
 
 		public int GetRecordIncome(bool isYear)

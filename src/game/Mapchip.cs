@@ -9,6 +9,17 @@ namespace game
 		/// <summary>The machine set on this chip, or null when the chip is empty.</summary>
 		private GameMachine gameMachine_;
 
+		public Mapchip(int mapchipDataId)
+		{
+			mapchipDataId_ = mapchipDataId;
+		}
+
+		/// <summary>Sets the machine on this chip; null empties it.</summary>
+		public void SetGameMachine(GameMachine gameMachine)
+		{
+			gameMachine_ = gameMachine;
+		}
+
 		public GameMachine GetGameMachine()
 		{
 			return gameMachine_;

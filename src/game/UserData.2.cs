@@ -121,12 +121,35 @@ public partial class UserData {
 		popularActBonus_ += value;
 	}
 
+	/// <summary>Books money of the RECORD_ID_* kind in this month's record (records_[month][kind][0]).</summary>
+	public void AddRecord(int kind, long value){
+		int month = apdat_.save_.ints[AppData.SAVEI_MONTH] % records_.Length;
+		records_[month][kind][0] += (int)value;
+	}
+
 	public void AddActivityMeter(int mode, int value){
 		throw new System.NotImplementedException();
 	}
 
 	public int GetStorePopular(){
-		throw new System.NotImplementedException();
+		// Recounts the store's popularity from the placed machines: their popularity, the
+		// generation and gender popularity of their games, and the bonus of the activities.
+		for (int i = 0; i < STOREPOPULAR_MAX; i++) {
+			storePopularData_[i] = 0;
+		}
+		for (int i = 0; i < gameMachineList_.Size(); i++) {
+			GameMachine gameMachine = (GameMachine)gameMachineList_.ElementAt(i);
+			GameData gameData = gameMachine.GetGameData();
+			storePopularData_[STOREPOPULAR_GAMEMACHINE] += gameMachine.GetPopular();
+			for (int j = 0; j < gameData.generationPopular_.Length && STOREPOPULAR_GENE00 + j <= STOREPOPULAR_GENE05; j++) {
+				storePopularData_[STOREPOPULAR_GENE00 + j] += gameData.GetGenerationPopular(j);
+			}
+			for (int j = 0; j < gameData.genderPopular_.Length && STOREPOPULAR_GENDER00 + j <= STOREPOPULAR_GENDER01; j++) {
+				storePopularData_[STOREPOPULAR_GENDER00 + j] += gameData.GetGenderPopular(j);
+			}
+		}
+		storePopularData_[STOREPOPULAR_ACTBONUS] = popularActBonus_;
+		return storePopularData_[STOREPOPULAR_GAMEMACHINE] + storePopularData_[STOREPOPULAR_ACTBONUS];
 	}
 
 	public void SetClearPoint(){
@@ -261,11 +284,17 @@ public partial class UserData {
 	}
 
 	public void RefreshNewGuest(){
-		throw new System.NotImplementedException();
+		// The guest list has been seen: no guest is new any more.
+		for (int i = 0; i < apdat_.guestData_.Length; i++) {
+			apdat_.guestData_[i].new_ = false;
+		}
 	}
 
 	public void RefreshNewItem(){
-		throw new System.NotImplementedException();
+		// The item list has been seen: no item is new any more.
+		for (int i = 0; i < apdat_.itemData_.Length; i++) {
+			apdat_.itemData_[i].new_ = false;
+		}
 	}
 
 	public void RefreshNew_item(){
@@ -273,7 +302,10 @@ public partial class UserData {
 	}
 
 	public void RefreshNew_spCornerData(){
-		throw new System.NotImplementedException();
+		// The special corners have been seen: none is new any more.
+		for (int i = 0; i < apdat_.spCornerData_.Length; i++) {
+			apdat_.spCornerData_[i].new_ = false;
+		}
 	}
 }
 }

@@ -239,6 +239,8 @@ public partial class UserData {
 		RECORD_ID_SHOP			 = 3,
 		RECORD_ID_ELSE			 = 4,
 		RECORD_ID_END			 = 5;
+	/// <summary>What the money of each RECORD_ID_* kind came from or went on.</summary>
+	public static readonly string[] RECORD_NAME = { "游戏机", "活动", "店员", "商店", "其他" };
 
 	//その月占有した日数
 	public int[] pRankMonth_;

@@ -256,6 +256,7 @@ namespace main {
         /// </summary>
         public void AddMoney(long value, int kind) {
             save_.lngs[SAVEL_MONEY] += value;
+            game.UserData.GetInstance().AddRecord(kind, value);
         }
 
         /// <summary>
@@ -263,6 +264,7 @@ namespace main {
         /// </summary>
         public void SubMoney(long value, int kind) {
             save_.lngs[SAVEL_MONEY] -= value;
+            game.UserData.GetInstance().AddRecord(kind, -value);
         }
 
         /// <summary>
