@@ -35,6 +35,8 @@ namespace game
 		private GameData gameData_;
 		/// <summary>Item id of the UFO catcher's prize.</summary>
 		private int ufoItem_;
+		/// <summary>The machine's game params (BaseGameData.PARAM_NAME) as UpdateParam counted them.</summary>
+		private int[] param_;
 
 		/// <summary>The frame (facing) its square gave it when it was built.</summary>
 		public int frame_;
@@ -68,17 +70,31 @@ namespace game
 
 		public int GetParam(int index)
 		{
-			throw new System.NotImplementedException();
+			if (param_ == null) {
+				UpdateParam();
+			}
+			return param_[index];
 		}
 
 		public void AddParam(int index, int value)
 		{
-			throw new System.NotImplementedException();
+			if (param_ == null) {
+				UpdateParam();
+			}
+			param_[index] += value;
 		}
 
+		/// <summary>
+		/// Counts the machine's params again: its game's, raised by the tenant-item ups of the
+		/// item it holds (ItemData.tenantItemUp_, params 0 to 3).
+		/// </summary>
 		public void UpdateParam()
 		{
-			throw new System.NotImplementedException();
+			param_ = (int[])gameData_.param_.Clone();
+			int[] up = UserData.apdat_.itemData_[ufoItem_].tenantItemUp_;
+			for (int i = 0; up != null && i < up.Length && i < param_.Length; i++) {
+				param_[i] += up[i];
+			}
 		}
 
 		public int GetPopular()
