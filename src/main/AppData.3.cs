@@ -260,6 +260,7 @@ namespace main {
         /// </summary>
         public void AddMoney(long value, int kind) {
             save_.lngs[SAVEL_MONEY] += value;
+            game.UserData.GetInstance().AddRecord(kind, value);
         }
 
         /// <summary>
@@ -267,6 +268,7 @@ namespace main {
         /// </summary>
         public void SubMoney(long value, int kind) {
             save_.lngs[SAVEL_MONEY] -= value;
+            game.UserData.GetInstance().AddRecord(kind, -value);
         }
 
         /// <summary>
@@ -394,7 +396,7 @@ namespace main {
             block = new SaveBlock(save_.bytes[SAVEB_GAMEMACHINE]);
             udat.gameMachineList_ = new java.util.Vector();
             for (int n = block.IsEnd() ? 0 : (int)block.ReadValue(typeof(int)); n > 0; n--) {
-                GameMachine gameMachine = new GameMachine();
+                GameMachine gameMachine = new GameMachine(null);
                 block.ReadObject(gameMachine);
                 udat.gameMachineList_.AddElement(gameMachine);
             }
