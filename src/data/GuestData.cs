@@ -70,6 +70,10 @@ namespace data
 		public string execsScript_goodFriend1_;
 		public string execsScript_goodFriend2_;
 		public string execsScript_goodFriend3_;
+		/// <summary>
+		/// A clerk's { wage, serving, cleaning }; empty for the other characters.
+		/// </summary>
+		public int[] clerkData_;
 
 		public static GuestData GetHeroData(int index)
 		{
@@ -131,9 +135,15 @@ namespace data
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>The number of good friends (goodFriend_appearWin_), right-aligned at x.</summary>
 		public void Draw_goodFriendNum(Graphics g, int x, int y)
 		{
-			throw new System.NotImplementedException();
+			int num = 0;
+			for (int i = 0; i < goodFriend_appearWin_.Length; i++) {
+				if (i != id_ && goodFriend_appearWin_[i]) num++;
+			}
+			main.AppData apdat = game.UserData.apdat_;
+			apdat.DrawNumImage(g, 11, num, x, y, 0, kairo.unity.form.MyFormBase.WINDOW_TOP_RIGHT);
 		}
 
 		public int Get1PlayMoney(bool b)
@@ -148,7 +158,7 @@ namespace data
 
 		public int GetClerkData(int index)
 		{
-			throw new System.NotImplementedException();
+			return clerkData_[index];
 		}
 
 		public int GetGRCost()
@@ -161,9 +171,22 @@ namespace data
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>
+		/// { kinds of UFO prize won, play fee they add }: a won prize whose get kind
+		/// (ufoItemGetParam_[0]) is 1 adds its amount to the fee of one play.
+		/// </summary>
 		public int[] GetUfoGetParam()
 		{
-			throw new System.NotImplementedException();
+			int[] ret = new int[2];
+			ItemData[] items = game.UserData.apdat_.itemData_;
+			for (int i = 0; i < ufoGetItem_.Length; i++) {
+				if (!ufoGetItem_[i]) continue;
+				ret[0]++;
+				if (items[i].ufoItemGetParam_[0] == 1) {
+					ret[1] += items[i].ufoItemGetParam_[1];
+				}
+			}
+			return ret;
 		}
 
 		public bool IsAura()

@@ -64,14 +64,20 @@ namespace data
 			return price_[index];
 		}
 
+		/// <summary>
+		/// Whether automatic restocking (isAutoStock_) can be switched: a UFO prize that the shop
+		/// sells (rankShop_ not -1), so it can be bought again when the machine runs out.
+		/// </summary>
 		public bool IsAutoStockChangeAble()
 		{
-			throw new System.NotImplementedException();
+			return ufoItemType_ != -1 && rankShop_ != -1;
 		}
 
+		/// <summary>The item's icon, the treasure icon (the item art is missing).</summary>
 		public void Draw_icon(Graphics g, int x, int y, int mode)
 		{
-			throw new System.NotImplementedException();
+			main.AppData apdat = game.UserData.apdat_;
+			g.DrawImage(apdat.resCom_.img[main.AppData.RESCOM_IMG_TREASUREICON00], x, y);
 		}
 
 		public void Draw_winBtmExplain(Graphics g, int x, int y, int anchor)

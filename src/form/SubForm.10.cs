@@ -601,9 +601,47 @@ namespace form
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>
+		/// Builds ary1, the ItemData rows of an item-select screen: a guest's items (all but the
+		/// flag-4 specials), the UFO prizes (ufoItemType_ not -1; the guest's list shows the ones not
+		/// yet won too, the machine's only those released), the items that raise a machine
+		/// (tenantItemUp_), or the development items (develGenreCost_). An empty list closes it.
+		/// </summary>
 		public void Init_itemSelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			ary1 = new Vector();
+			for (int i = 0; i < apdat_.itemData_.Length; i++) {
+				ItemData item = apdat_.itemData_[i];
+				if (type == TYPE_CHARA_INFO_ITEMSELECT_UFO) {
+					if (item.ufoItemType_ != -1) ary1.AddElement(item);
+					continue;
+				}
+				if (item.state_ != 1) continue;
+				if (type == TYPE_CHARA_INFO_ITEMSELECT) {
+					if (!kairo.unity.util.BitUtil.Check(item.flag_, 4)) ary1.AddElement(item);
+				}
+				else if (type == TYPE_TENANT_INFO_ITEMSELECT_UFO) {
+					if (item.ufoItemType_ != -1) ary1.AddElement(item);
+				}
+				else if (type == TYPE_TENANT_INFO_ITEMSELECT) {
+					bool up = false;
+					for (int j = 0; j < item.tenantItemUp_.Length; j++) {
+						if (item.tenantItemUp_[j] != 0) up = true;
+					}
+					if (up) ary1.AddElement(item);
+				}
+				else if (type == TYPE_DEVEL_NV_SELE_ITEM) {
+					if (item.develGenreCost_ > 0) ary1.AddElement(item);
+				}
+			}
+			if (ary1.Size() == 0) {
+				Pop();
+				return;
+			}
+			if (type == TYPE_DEVEL_NV_SELE_ITEM) {
+				ary2 = new Vector();
+				Update_popularGuestList(select_, ary2);
+			}
 		}
 
 		public void Init_develItem()
@@ -922,14 +960,24 @@ namespace form
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>The framed white back of a character's face icon.</summary>
 		public void Draw_charaBackRect(Graphics g, int x, int y, int w, int h)
 		{
-			throw new System.NotImplementedException();
+			g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
+			g.FillRect(x, y, w, h);
+			g.SetColor(SC_WINDOW_BLACK);
+			g.DrawRect(x, y, w - 1, h - 1);
 		}
 
+		/// <summary>
+		/// The character's body and face images (resHuman_) drawn inside the w by h rectangle at x, y.
+		/// </summary>
 		public void Draw_charaClip(Graphics g, int x, int y, int faceImg, int bodyImg, int mode, int w, int h)
 		{
-			throw new System.NotImplementedException();
+			g.ClipRect(x, y, w, h, true);
+			g.DrawImage(apdat_.resHuman_.img[bodyImg], x, y);
+			g.DrawImage(apdat_.resHuman_.img[faceImg], x, y);
+			g.PopClip();
 		}
 
 		public void Draw_twoFaceCharaIcon_president(Graphics g, int x1, int x2, int y)
@@ -952,24 +1000,42 @@ namespace form
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>The bottom button of a window: msg centred on x, selected and active.</summary>
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, int touchNo)
 		{
-			throw new System.NotImplementedException();
+			Draw_btmMsg_touch(g, msg, x, y, true, true, touchNo);
 		}
 
+		/// <summary>An inactive button is drawn grey.</summary>
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int touchNo)
 		{
-			throw new System.NotImplementedException();
+			Draw_btmMsg_touch(g, msg, x, y, isSelect, isActive, isActive ? SC_WINDOW_BLACK : SC_WINDOW_GRAY, touchNo);
 		}
 
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int color, int touchNo)
 		{
-			throw new System.NotImplementedException();
+			Draw_btmMsg_touch(g, msg, x, y, isSelect, isActive, color, touchNo, TouchOption.Create(16 | 256).Margin(20, 20, 10, 10));
 		}
 
+		/// <summary>
+		/// Like the development screen's decide button: the selection bar and cursor when selected,
+		/// and, when active, a touch area (of kind touchNo) that sends the confirm key.
+		/// </summary>
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int color, int touchNo, TouchOption option)
 		{
-			throw new System.NotImplementedException();
+			int w = g.GetFont(null).StringWidth(msg) + 12;
+			if (isSelect) {
+				g.SetColor(SC_WINDOW_SELECT);
+				g.FillRect(x - (w + 8) / 2, y - 2, w + 8, 16);
+			}
+			if (isActive) {
+				surface.GameView.AddTouch(g, touchNo, x - (w + 8) / 2, y - 2, w + 8, 16, canvas_.B_B, option);
+			}
+			g.SetColor(color);
+			g.DrawString(msg, x, y, MyFormBase.WINDOW_TOP_MIDDLE);
+			if (isSelect) {
+				apdat_.resCom_.seb[21].Draw(g, x - (w + 8) / 2 - 9, y + 8, apdat_.resCom_.img, -1);
+			}
 		}
 	}
 }

@@ -651,6 +651,16 @@ namespace form
 				}
 				else if(type_ == TYPE_CLERK_INFO_RECRUIT) {
 					value1_ = 0;
+					// The clerks not hired yet are the ones to choose from.
+					ary1 = new Vector();
+					for(int i=0; i<apdat_.guestData_.Length; i++) {
+						if(apdat_.guestData_[i].charaType_ == 1 && apdat_.guestData_[i].state_ != 1) {
+							ary1.AddElement(apdat_.guestData_[i]);
+						}
+					}
+					if(ary1.Size() == 0) {
+						return Pop();
+					}
 				}
 				
 				//良友リスト

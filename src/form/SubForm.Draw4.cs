@@ -1896,6 +1896,167 @@ public partial class SubForm:MyFormBase {
 				Draw_btmCursor(g,209,174,frame_-10);
 			}
 			surface.GameView.AddTouch(2,TouchOption.Create(2));
+		} else if( type_ == TYPE_CHARA_INFO ) {
+			// Four pages, turned with up and down: the character, its UFO prizes, its favourite
+			// games (ary1, {game index, favor}) and its good friends (ary3). Confirm acts on the
+			// page: follows the character, or opens the page's full list.
+			GuestData gd = guestData_;
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "人物情报 "+(page_+1)+"/4" );
+			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
+			posX = 27;
+			posY = 70;
+			Draw_icon( g , posX , posY-2 , 24 , gd.id_ );
+			g.SetColor( SC_WINDOW_BLACK );
+			g.DrawString( gd.name_ , posX+18 , posY );
+			g.DrawString( apdat_.generationData_[gd.generation_].name_+" "+GuestData.GENDER_STR2[gd.gender_] , 210 , posY , 4 );
+			posY = 92;
+			string msg = string.Empty;
+			if( page_ == 0 ) {
+				for( int i = 0 ; i < 4 ; i++ ) {
+					tmpValX = posX;
+					tmpValY = posY + 20*i;
+					Draw_icon( g , tmpValX , tmpValY-2 , 19 , i );
+					g.SetColor( SC_WINDOW_BLACK );
+					g.DrawString( GuestData.PARAM_NAME[i] , tmpValX+18 , tmpValY );
+					apdat_.DrawNumImage( g , 11 , gd.GetParam(i) , 130 , tmpValY+1 , 0 , 4 );
+				}
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( "游戏等级" , 140 , posY );
+				apdat_.DrawNumImage( g , 17 , gd.gameLv_ , 210 , posY+21 , 0 , 4 );
+				msg = isConfirm_ ? "明白" : "跟随";
+			} else if( page_ == 1 ) {
+				int[] ufo = gd.GetUfoGetParam();
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( "抓取游戏奖品" , 120 , posY , 2 );
+				g.DrawString( "获得" , posX , posY+30 );
+				g.DrawString2( "<co=0065FF>"+ufo[0]+"</co>种" , posX+30 , posY+30 );
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( "1次游戏费用" , posX , posY+55 );
+				apdat_.Draw_plusMoney( g , 210 , posY+56 , ufo[1] , 9 , 4 );
+				msg = "奖品列表";
+			} else if( page_ == 2 ) {
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( "喜好的游戏" , 120 , posY , 2 );
+				for( int i = 0 ; i < ary1.Size() && i < 4 ; i++ ) {
+					int[] favor = (int[])ary1.ElementAt(i);
+					BaseGameData bgd = apdat_.baseGameData_[favor[0]];
+					tmpValY = posY + 20 + 19*i;
+					Draw_icon( g , posX , tmpValY-2 , 6 , bgd.icon_ );
+					g.SetColor( SC_WINDOW_BLACK );
+					g.DrawString( bgd.name_ , posX+18 , tmpValY );
+					apdat_.DrawNumImage( g , 11 , favor[1] , 210 , tmpValY+1 , 0 , 4 );
+				}
+				msg = "喜好列表";
+			} else if( page_ == 3 ) {
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( "好友" , 120 , posY , 2 );
+				if( ary3.Size() == 0 ) {
+					g.SetColor( SC_WINDOW_GRAY );
+					g.DrawString( "还没有好友" , 120 , posY+30 , 2 );
+				}
+				for( int i = 0 ; i < ary3.Size() && i < 4 ; i++ ) {
+					GuestData friend = (GuestData)ary3.ElementAt(i);
+					tmpValY = posY + 20 + 19*i;
+					Draw_icon( g , posX , tmpValY-2 , 24 , friend.id_ );
+					g.SetColor( SC_WINDOW_BLACK );
+					g.DrawString( friend.name_ , posX+18 , tmpValY );
+					apdat_.DrawNumImage( g , 11 , gd.goodFriend_[friend.id_] , 210 , tmpValY+1 , 0 , 4 );
+				}
+				msg = "好友列表";
+			}
+			Draw_btmMsg_touch( g , msg , 120 , 199 , 0 );
+		} else if( type_ == TYPE_CLERK_INFO || type_ == TYPE_CLERK_INFO_RECRUIT || type_ == TYPE_CLERK_INFO2 ) {
+			// The clerk's data: the one shown (guestData_), or on the recruit page the candidate
+			// page_ of ary1, turned with left and right.
+			GuestData gd = guestData_;
+			string title = "店员情报";
+			if( type_ == TYPE_CLERK_INFO_RECRUIT ) {
+				gd = (GuestData)ary1.ElementAt( page_ );
+				title = "雇佣店员 "+(page_+1)+"/"+ary1.Size();
+			}
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , title );
+			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
+			if( type_ == TYPE_CLERK_INFO_RECRUIT ) {
+				Draw_titleBarArrow( g , 220 , DEF_WSIZE_H1 );
+			}
+			posX = 27;
+			posY = 70;
+			Draw_icon( g , posX , posY-2 , 24 , gd.id_ );
+			g.SetColor( SC_WINDOW_BLACK );
+			g.DrawString( gd.name_ , posX+18 , posY );
+			g.DrawString( "人气" , 150 , posY );
+			apdat_.DrawNumImage( g , 11 , gd.GetClerkPopular() , 210 , posY+1 , 0 , 4 );
+			string[] clerkName = { "工资" , "接客" , "清扫" };
+			for( int i = 0 ; i < 3 ; i++ ) {
+				tmpValX = posX + 64*i;
+				tmpValY = posY + 20;
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( clerkName[i] , tmpValX , tmpValY );
+				if( i == 0 ) {
+					apdat_.Draw_money( g , tmpValX+60 , tmpValY+15 , gd.GetClerkData(0) , 11 , 4 );
+				} else {
+					apdat_.DrawNumImage( g , 11 , gd.GetClerkData(i) , tmpValX+60 , tmpValY+16 , 0 , 4 );
+				}
+			}
+			posY = 124;
+			string msg = string.Empty;
+			if( type_ == TYPE_CLERK_INFO_RECRUIT ) {
+				for( int i = 0 ; i < 4 ; i++ ) {
+					tmpValX = posX + 48*i;
+					g.SetColor( SC_WINDOW_BLACK );
+					g.DrawString( GuestData.PARAM_NAME[i] , tmpValX , posY );
+					apdat_.DrawNumImage( g , 11 , gd.GetParam(i) , tmpValX+40 , posY+20 , 0 , 4 );
+				}
+				msg = "雇佣";
+			} else {
+				// Two rows: TYPE_CLERK_INFO has fire (select_ 0) and the clerk's uniform (ary2),
+				// TYPE_CLERK_INFO2 the uniform of all clerks (ary1) and the good friends (ary3);
+				// the row is select_ or scrollValue_.
+				int row = type_ == TYPE_CLERK_INFO ? select_ : scrollValue_;
+				for( int i = 0 ; i < 2 ; i++ ) {
+					tmpValY = posY + 24*i;
+					if( i == row ) {
+						g.SetColor( SC_WINDOW_SELECT );
+						g.FillRect( posX-7 , tmpValY-3 , 191 , 18 );
+					}
+					string str = string.Empty;
+					int uniform = -1;
+					if( type_ == TYPE_CLERK_INFO ) {
+						if( i == 0 ) {
+							str = "解雇";
+						} else {
+							str = "制服";
+							uniform = ((java.lang.JInteger)ary2.ElementAt( value1_ )).IntValue();
+						}
+					} else {
+						if( i == 0 ) {
+							str = "全员制服";
+							uniform = (int)ary1.ElementAt( value1_ );
+						} else {
+							str = "好友 "+ary3.Size()+"人";
+						}
+					}
+					g.SetColor( SC_WINDOW_BLACK );
+					g.DrawString( str , posX , tmpValY );
+					if( uniform >= 0 ) {
+						g.DrawString( "< "+game.UserData.UNIFORM_NAME[uniform]+" >" , 150 , tmpValY , 2 );
+					}
+					if( i == row ) {
+						apdat_.resCom_.seb[21].Draw( g , posX-9 , tmpValY+8 , apdat_.resCom_.img , -1 );
+					}
+				}
+				// The button names what confirm does on the row; a row where it does nothing has none.
+				if( isConfirm_ && (type_ == TYPE_CLERK_INFO || scrollValue_ == 0) ) {
+					msg = "明白";
+				} else if( type_ == TYPE_CLERK_INFO ) {
+					msg = select_ == 0 ? "解雇" : string.Empty;
+				} else {
+					msg = scrollValue_ == 1 ? "好友列表" : (charaInfoChase_ == 1 ? "跟随" : string.Empty);
+				}
+			}
+			if( msg.Length > 0 ) {
+				Draw_btmMsg_touch( g , msg , 120 , 199 , 0 );
+			}
 		}
 	}
 }

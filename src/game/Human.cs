@@ -28,6 +28,11 @@ namespace game
 			return UserData.apdat_.guestData_[charaDataId_];
 		}
 
+		public void SetCharaData(GuestData guestData)
+		{
+			charaDataId_ = guestData.id_;
+		}
+
 		public static int GetAnimeIndex(int animeMode, int frame)
 		{
 			throw new System.NotImplementedException();
@@ -38,9 +43,19 @@ namespace game
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>
+		/// Takes the character out of the town; a clerk leaves clerkList_ and its data is no longer
+		/// hired (state 0), so it can be recruited again.
+		/// </summary>
 		public void DeleteChara()
 		{
-			throw new System.NotImplementedException();
+			UserData udat = UserData.GetInstance();
+			if (udat.clerkList_.RemoveElement(this)) {
+				GetCharaData().ChangeState(0);
+			}
+			if (UserData.apdat_.humans_ != null) {
+				UserData.apdat_.humans_.RemoveElement(this);
+			}
 		}
 	}
 }

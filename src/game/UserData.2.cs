@@ -209,16 +209,31 @@ public partial class UserData {
 		throw new System.NotImplementedException();
 	}
 
+	/// <summary>Hires the guest as a clerk: a Human for it joins clerkList_.</summary>
 	public void AppearClerk(GuestData guestData, bool flg){
-		throw new System.NotImplementedException();
+		Human human = new Human();
+		human.SetCharaData(guestData);
+		guestData.ChangeState(1);
+		clerkList_.AddElement(human);
 	}
 
 	public void SetInitPosData(int[] address, Human human){
 		throw new System.NotImplementedException();
 	}
 
+	/// <summary>The clerk or the character in town (apdat_.humans_) that the info window shows, or null.</summary>
 	public Human GetCharaInTownFromCharaInfoWindow(GuestData guestData){
-		throw new System.NotImplementedException();
+		for (int i = 0; i < clerkList_.Size(); i++) {
+			Human human = (Human)clerkList_.ElementAt(i);
+			if (human.GetCharaData().id_ == guestData.id_) return human;
+		}
+		if (apdat_.humans_ != null) {
+			for (int i = 0; i < apdat_.humans_.Size(); i++) {
+				Human human = (Human)apdat_.humans_.ElementAt(i);
+				if (human.GetCharaData().id_ == guestData.id_) return human;
+			}
+		}
+		return null;
 	}
 
 	public int GetAuraFrame(int frame){
@@ -260,8 +275,11 @@ public partial class UserData {
 		throw new System.NotImplementedException();
 	}
 
+	/// <summary>The guests have been seen in a list: none is marked new any more.</summary>
 	public void RefreshNewGuest(){
-		throw new System.NotImplementedException();
+		for (int i = 0; i < apdat_.guestData_.Length; i++) {
+			apdat_.guestData_[i].new_ = false;
+		}
 	}
 
 	public void RefreshNewItem(){

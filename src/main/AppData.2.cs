@@ -115,6 +115,7 @@ namespace main {
                 d.execsScript_goodFriend1_ = r["execsScript_goodFriend1"];
                 d.execsScript_goodFriend2_ = r["execsScript_goodFriend2"];
                 d.execsScript_goodFriend3_ = r["execsScript_goodFriend3"];
+                d.clerkData_ = TableInts(r, "clerkData");
                 // Play records, one slot a guest or item; they start empty.
                 d.goodFriend_ = new int[rows.Count];
                 d.goodFriend_appearWin_ = new bool[rows.Count];
@@ -270,6 +271,7 @@ namespace main {
             manualTexts_ = TableColumn(ReadTable(dir, "manual.txt"), "text");
             eventMsgs_ = TableColumn(ReadTable(dir, "eventmsg.txt"), "text");
             characterSource_ = TableColumn(ReadTable(dir, "charactersource.txt"), "source");
+            game.UserData.UNIFORM_NAME = TableColumn(ReadTable(dir, "uniform.txt"), "name");
         }
 
         /// <summary>
