@@ -72,9 +72,20 @@ namespace data
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>
+		/// A facility's line in the machine info: each of its params that is not 0, named, the
+		/// machine's when there is one; the money params (3 and 4) in yen.
+		/// </summary>
 		public static void Draw_explain(Graphics g, int y, GameMachine gm, GameData gameData)
 		{
-			throw new System.NotImplementedException();
+			string str = string.Empty;
+			for (int i = 0; i < PARAM_NAME.Length; i++) {
+				int value = gm != null ? gm.GetParam(i) : gameData.GetParam(i);
+				if (value == 0) continue;
+				str += PARAM_NAME[i].TrimEnd('\0') + " " + value + (i >= 3 ? "円" : "") + "  ";
+			}
+			g.SetColor(form.SubForm.SC_WINDOW_BLACK);
+			g.DrawString(str.TrimEnd(), 120, y, kairo.unity.form.MyFormBase.WINDOW_TOP_MIDDLE);
 		}
 
 		public static GameData GetGame(int id)
@@ -117,14 +128,26 @@ namespace data
 			return hscNeedParamId_;
 		}
 
+		/// <summary>
+		/// How the machine info treats the game: 3 a facility that is not played (playInfo_ not 1),
+		/// 2 a UFO catcher (playHow_ 4, its prize is set), 1 a medal game (playHow_ 2), else 0.
+		/// </summary>
 		public int GetInfoType()
 		{
-			throw new System.NotImplementedException();
+			if (playInfo_ != 1) return 3;
+			if (playHow_ == 4) return 2;
+			if (playHow_ == 2) return 1;
+			return 0;
 		}
 
+		/// <summary>
+		/// The row of INFO_DIFFICULTSTR4/3 the setting uses: 0 the difficulty, 1 the payout rate of
+		/// the medal games and UFO catchers.
+		/// </summary>
 		public int GetInfoTypeIndex()
 		{
-			throw new System.NotImplementedException();
+			int infoType = GetInfoType();
+			return (infoType == 1 || infoType == 2) ? 1 : 0;
 		}
 
 		public MapchipData GetMapchipData()

@@ -89,9 +89,10 @@ namespace data
 			num_ += num;
 		}
 
+		/// <summary>The game's popularity, its param 0 (PARAM_NAME[0]).</summary>
 		public int GetPopular()
 		{
-			throw new System.NotImplementedException();
+			return GetParam(0);
 		}
 
 		public int GetActivityJoinCost()
@@ -114,9 +115,10 @@ namespace data
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>A game the store developed itself (setInfo_ 1).</summary>
 		public bool IsDevelopGameData()
 		{
-			throw new System.NotImplementedException();
+			return setInfo_ == 1;
 		}
 
 		public bool IsLocationTestGameData()

@@ -80,9 +80,19 @@ namespace data
 			g.DrawImage(apdat.resCom_.img[main.AppData.RESCOM_IMG_TREASUREICON00], x, y);
 		}
 
+		/// <summary>
+		/// The item's effect under an item list: what it raises on a machine (tenantItemUp_, by the
+		/// machine's param names), or nothing for an item with no such effect.
+		/// </summary>
 		public void Draw_winBtmExplain(Graphics g, int x, int y, int anchor)
 		{
-			throw new System.NotImplementedException();
+			string str = string.Empty;
+			for (int i = 0; i < tenantItemUp_.Length; i++) {
+				if (tenantItemUp_[i] == 0) continue;
+				str += BaseGameData.PARAM_NAME[i].TrimEnd('\0') + "+" + tenantItemUp_[i] + " ";
+			}
+			g.SetColor(form.SubForm.SC_WINDOW_BLACK);
+			g.DrawString(str.TrimEnd(), x, y, anchor);
 		}
 
 		public void Draw_winBtmExplain2(Graphics g, int x, int y)

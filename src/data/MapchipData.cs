@@ -35,19 +35,31 @@ namespace data
 		public int buildLayoutPattern_;
 		public int flag_;
 
+		/// <summary>The chip's sprite (resMapChip_ seb_) with its top left at x, y.</summary>
 		public static void DrawMapchip(Graphics g, int x, int y, int mapchipDataId, int frame)
 		{
-			throw new System.NotImplementedException();
+			Draw_mapchip(g, x, y, 0, UserData.apdat_.mapchipData_[mapchipDataId], 1, null, frame);
 		}
 
+		/// <summary>The chip's sprite centred on x, y.</summary>
 		public static void DrawMapchip2(Graphics g, int x, int y, int mapchipDataId, int frame)
 		{
-			throw new System.NotImplementedException();
+			kairo.unity.ui.Seb seb = UserData.apdat_.resMapChip_.seb[UserData.apdat_.mapchipData_[mapchipDataId].seb_];
+			int[] spr = seb.GetSprite(frame, 0);
+			DrawMapchip(g, x - spr[4] / 2, y - spr[5] / 2, mapchipDataId, frame);
 		}
 
+		/// <summary>
+		/// The chip's sprite at x, y; a shaking display (displayParam [0] bit 1) moves it across by
+		/// the shake amount [2].
+		/// </summary>
 		public static void Draw_mapchip(Graphics g, int x, int y, int roof, MapchipData mapchipData, int mode, int[] displayParam, int frame)
 		{
-			throw new System.NotImplementedException();
+			if (displayParam != null && kairo.unity.util.BitUtil.Check(displayParam[0], 2)) {
+				x += displayParam[2];
+			}
+			main.AppData apdat = UserData.apdat_;
+			apdat.DrawSeb(g, x, y, apdat.resMapChip_.seb[mapchipData.seb_], apdat.resMapChip_.img[mapchipData.seb_], frame);
 		}
 
 		public static void Setting_mapchipDataOffGPos()

@@ -11,9 +11,13 @@ namespace data
 		public int efValue1_;
 		public int efValue2_;
 
+		/// <summary>
+		/// Whether the corner counts for the machine: a corner the store has opened (state_ 1),
+		/// not the classroom (flag 2), which stands apart from the machines.
+		/// </summary>
 		public static bool ChSpCornerData(SpCornerData spCornerData, GameMachine gameMachine)
 		{
-			throw new System.NotImplementedException();
+			return spCornerData.state_ == 1 && !kairo.unity.util.BitUtil.Check(spCornerData.flag_, 2);
 		}
 
 		public static int GetSetMathDirectInfo(Mapchip mapchip)

@@ -596,9 +596,26 @@ namespace form
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>
+		/// generationGuestAry, sized to the generations: for each, the ids of the guests of that
+		/// generation who come to the store (charaType_ 0, state_ 1).
+		/// </summary>
 		public void SetGenerationGuestAry()
 		{
-			throw new System.NotImplementedException();
+			generationGuestAry = new int[apdat_.generationData_.Length][];
+			for (int gen = 0; gen < generationGuestAry.Length; gen++) {
+				Vector ids = new Vector();
+				for (int i = 0; i < apdat_.guestData_.Length; i++) {
+					GuestData gd = apdat_.guestData_[i];
+					if (gd.charaType_ == 0 && gd.state_ == 1 && gd.generation_ == gen) {
+						ids.AddElement(gd.id_);
+					}
+				}
+				generationGuestAry[gen] = new int[ids.Size()];
+				for (int i = 0; i < ids.Size(); i++) {
+					generationGuestAry[gen][i] = (int)ids.ElementAt(i);
+				}
+			}
 		}
 
 		/// <summary>
@@ -905,14 +922,51 @@ namespace form
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>
+		/// The machine's income this year: the label at x1 and the money right-aligned at x2, a
+		/// loss in colour 14 without its sign.
+		/// </summary>
 		public void Draw_yearIncome(Graphics g, int x1, int x2, int y, GameMachine gameMachine)
 		{
-			throw new System.NotImplementedException();
+			int income = gameMachine.GetRecordIncome(true);
+			g.SetColor(SC_WINDOW_BLACK);
+			g.DrawString("年利润", x1, y - 1);
+			apdat_.Draw_money(g, x2, y, income >= 0 ? income : -income, income >= 0 ? 9 : 14, MyFormBase.WINDOW_TOP_RIGHT);
 		}
 
+		/// <summary>
+		/// Mode 1: the popularity (0 to 10 stars) with each generation and each gender, of the game
+		/// data, or of the whole store (storePopularData_) when it is null, with the number of the
+		/// generation's guests (generationGuestAry, when set up) beside it.
+		/// </summary>
 		public void Draw_gameDevelInfoInBody(Graphics g, int type, int mode, GameData gameData)
 		{
-			throw new System.NotImplementedException();
+			if (mode != 1) {
+				throw new System.NotImplementedException();
+			}
+			int x = 27;
+			int y = 88;
+			int rows = apdat_.generationData_.Length + GuestData.GENDER_STR2.Length;
+			for (int i = 0; i < rows; i++) {
+				int gen = i - apdat_.generationData_.Length;
+				string name;
+				int value;
+				if (gen < 0) {
+					name = apdat_.generationData_[i].name_;
+					value = gameData != null ? gameData.GetGenerationPopular(i) : UserData.storePopularData_[UserData.STOREPOPULAR_GENE00 + i];
+				}
+				else {
+					name = GuestData.GENDER_STR2[gen];
+					value = gameData != null ? gameData.GetGenderPopular(gen) : UserData.storePopularData_[UserData.STOREPOPULAR_GENDER00 + gen];
+				}
+				int py = y + 12 * i;
+				g.SetColor(SC_WINDOW_BLACK);
+				g.DrawString(name, x, py);
+				apdat_.Draw_star(g, x + 60, py, value, 10, 0);
+				if (gen < 0 && generationGuestAry != null) {
+					g.DrawString(generationGuestAry[i].Length + "人", 210, py, MyFormBase.WINDOW_TOP_RIGHT);
+				}
+			}
 		}
 
 		public void Draw_effValue(Graphics g, int type)

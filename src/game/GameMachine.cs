@@ -35,6 +35,17 @@ namespace game
 		private GameData gameData_;
 		/// <summary>Item id of the UFO catcher's prize.</summary>
 		private int ufoItem_;
+		/// <summary>What items used on the machine added to params 0..4 (AddParam).</summary>
+		private int[] addParam_ = new int[5];
+		/// <summary>The params 0..4 in force, worked out by UpdateParam.</summary>
+		private int[] param_;
+		/// <summary>The income the machine recorded: [0] this year, [1] in all.</summary>
+		private int[] recordIncome_ = new int[2];
+		/// <summary>
+		/// How much of a param one step of the setting (gameDifficult_, 0..4, 2 the middle) moves
+		/// popularity (param 0) and fun (param 1), in percent of the game's own value.
+		/// </summary>
+		public const int DIFFICULT_STEP_RATE = 10;
 
 		public GameData GetGameData()
 		{
@@ -58,32 +69,76 @@ namespace game
 
 		public int GetParam(int index)
 		{
-			throw new System.NotImplementedException();
+			if (param_ == null) {
+				UpdateParam();
+			}
+			return param_[index];
 		}
 
+		/// <summary>An item's effect: value is added to param index for good.</summary>
 		public void AddParam(int index, int value)
 		{
-			throw new System.NotImplementedException();
+			addParam_[index] += value;
+			UpdateParam();
 		}
 
+		/// <summary>
+		/// Works out the params in force: the game's own, plus the items' additions, the setting
+		/// (an easier game or a higher payout is more popular and less fun: the setting screen's
+		/// arrows), the UFO prize's fun and price (ufoParam_) on a UFO catcher, and the price the
+		/// store's special corners add (efValue2_); each kept within PARAM_MAXVALUE.
+		/// </summary>
 		public void UpdateParam()
 		{
-			throw new System.NotImplementedException();
+			BaseGameData bgd = GetBaseGameData();
+			int[] param = new int[BaseGameData.PARAM_MAXVALUE.Length];
+			for (int i = 0; i < param.Length; i++) {
+				param[i] = gameData_.GetParam(i) + addParam_[i];
+			}
+			int step = (bgd.GetInfoTypeIndex() == 0 ? 4 - gameDifficult_ : gameDifficult_) - 2;
+			param[0] += gameData_.GetParam(0) * DIFFICULT_STEP_RATE * step / 100;
+			param[1] -= gameData_.GetParam(1) * DIFFICULT_STEP_RATE * step / 100;
+			if (bgd.GetInfoType() == 2) {
+				ItemData prize = UserData.apdat_.itemData_[ufoItem_];
+				param[1] += prize.ufoParam_[0];
+				param[3] += prize.ufoParam_[1];
+			}
+			SpCornerData[] corners = UserData.apdat_.spCornerData_;
+			for (int i = 0; i < corners.Length; i++) {
+				if (SpCornerData.ChSpCornerData(corners[i], this)) {
+					param[3] += corners[i].efValue2_;
+				}
+			}
+			for (int i = 0; i < param.Length; i++) {
+				param[i] = main.AppData.Clamp(param[i], 0, BaseGameData.PARAM_MAXVALUE[i]);
+			}
+			param_ = param;
 		}
 
 		public int GetPopular()
 		{
-			throw new System.NotImplementedException();
+			return GetParam(0);
 		}
 
 		public int GetRecordIncome(bool isYear)
 		{
-			throw new System.NotImplementedException();
+			return recordIncome_[isYear ? 0 : 1];
 		}
 
+		/// <summary>
+		/// The percent cut of the running cost (param 4) from the store's special corners that
+		/// count for the machine: their efValue1_ together, 100 at most.
+		/// </summary>
 		public int GetUpkeepCutRate()
 		{
-			throw new System.NotImplementedException();
+			int rate = 0;
+			SpCornerData[] corners = UserData.apdat_.spCornerData_;
+			for (int i = 0; i < corners.Length; i++) {
+				if (SpCornerData.ChSpCornerData(corners[i], this)) {
+					rate += corners[i].efValue1_;
+				}
+			}
+			return main.AppData.ClampMax(rate, 100);
 		}
 
 		public static int[] GetGameDisplayModeUpdate(BaseGameData baseGameData, int frame)
