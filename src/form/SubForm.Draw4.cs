@@ -2026,12 +2026,17 @@ public partial class SubForm:MyFormBase {
 							str = "解雇";
 						} else {
 							str = "制服";
-							uniform = ((java.lang.JInteger)ary2.ElementAt( value1_ )).IntValue();
+							if( ary2.Size() > 0 ) {
+								uniform = ((java.lang.JInteger)ary2.ElementAt( value1_ )).IntValue();
+							}
 						}
 					} else {
 						if( i == 0 ) {
 							str = "全员制服";
-							uniform = (int)ary1.ElementAt( value1_ );
+							// No uniform is listed until one is unlocked (uniformFlag_).
+							if( ary1.Size() > 0 ) {
+								uniform = (int)ary1.ElementAt( value1_ );
+							}
 						} else {
 							str = "好友 "+ary3.Size()+"人";
 						}

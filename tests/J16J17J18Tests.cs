@@ -1,0 +1,165 @@
+using Xunit;
+
+namespace tests
+{
+	/// <summary>Character info (J16), clerks (J17) and machine info (J18), started from the host's start.</summary>
+	public class J16J17J18Tests
+	{
+		const string NEW_GAME = "5 DOWN A 3 A 3 UP A 70";
+		const string INFO_MENU = " A 3 DOWN 1 DOWN 1 DOWN 1 A 3";
+
+		static main.AppMain Play(string steps, main.AppMain app = null)
+		{
+			if (app == null) {
+				app = new main.AppMain();
+				app.Start();
+			}
+			foreach (string step in steps.Split(' ', System.StringSplitOptions.RemoveEmptyEntries)) {
+				if (int.TryParse(step, out int n)) {
+					for (int i = 0; i < n; i++) app.Update(0);
+				} else {
+					app.Update(kairo.unity.ui.Canvas.KeyOf(step));
+				}
+			}
+			return app;
+		}
+
+		static form.SubForm Top(main.AppMain app)
+		{
+			return app.formMan_.GetTopForm() as form.SubForm;
+		}
+
+		static bool Drew(main.AppMain app, string text)
+		{
+			return app.graphics_.texts_.Exists(s => s.EndsWith(" " + text));
+		}
+
+		/// <summary>A guest's info as the guest list opens it: pages, the favourite list, and back.</summary>
+		[Fact]
+		public void CharaInfoTurnsPagesAndOpensTheFavouriteList()
+		{
+			main.AppMain app = Play(NEW_GAME);
+			data.GuestData guest = app.apdat_.guestData_[1];
+			form.SubForm info = new form.SubForm(form.SubForm.TYPE_CHARA_INFO);
+			info.guestData_ = guest;
+			app.formMan_.Push(info);
+			Play("DOWN 1 DOWN 1", app);
+			Assert.True(Drew(app, "人物情报 3/4"));
+			// Its favourite games, most liked first: gameFavor_ of this guest puts game 2 first.
+			Assert.True(Drew(app, app.apdat_.baseGameData_[2].name_));
+			Play("A 1", app);
+			Assert.Equal(form.SubForm.TYPE_CHARA_INFO_FAVORGAME_LIST, Top(app).type_);
+			Assert.True(Drew(app, guest.name_ + "最喜欢的类型"));
+			Play("B 1", app);
+			Assert.Same(info, Top(app));
+		}
+
+		/// <summary>Following a character who is not in town says so instead.</summary>
+		[Fact]
+		public void CharaInfoFollowWithoutTheCharacterInTownTalks()
+		{
+			main.AppMain app = Play(NEW_GAME);
+			form.SubForm info = new form.SubForm(form.SubForm.TYPE_CHARA_INFO);
+			info.guestData_ = app.apdat_.guestData_[1];
+			app.formMan_.Push(info);
+			Play("A 3", app);
+			Assert.Equal(form.SubForm.TYPE_TALK, Top(app).type_);
+			Assert.True(Drew(app, app.apdat_.guestData_[1].name_ + "现在不能跟随。"));
+		}
+
+		/// <summary>The UFO prize list shows every prize, the ones the guest has not won hidden.</summary>
+		[Fact]
+		public void CharaInfoUfoPrizeListHidesPrizesNotWon()
+		{
+			main.AppMain app = Play(NEW_GAME);
+			data.GuestData guest = app.apdat_.guestData_[1];
+			guest.ufoGetItem_[4] = true;
+			form.SubForm info = new form.SubForm(form.SubForm.TYPE_CHARA_INFO);
+			info.guestData_ = guest;
+			app.formMan_.Push(info);
+			Play("DOWN 1 A 1", app);
+			Assert.Equal(form.SubForm.TYPE_CHARA_INFO_ITEMSELECT_UFO, Top(app).type_);
+			Assert.Equal(2, Top(app).ary1.Size());
+			Assert.True(Drew(app, app.apdat_.itemData_[4].name_));
+			Assert.True(Drew(app, "？？？？"));
+			Assert.True(Drew(app, "1种"));
+		}
+
+		/// <summary>Info menu, clerk list, a clerk's info and its good friends, then back.</summary>
+		[Fact]
+		public void ClerkListOpensTheClerksInfoAndFriends()
+		{
+			main.AppMain app = Play(NEW_GAME + INFO_MENU + " DOWN 1 DOWN 1 A 3");
+			Assert.Equal(form.SubForm.TYPE_CLERK_MANAGE, Top(app).type_);
+			Assert.True(Drew(app, "店员编成 1/2"));
+			Play("A 3", app);
+			Assert.Equal(form.SubForm.TYPE_CLERK_INFO2, Top(app).type_);
+			Assert.True(Drew(app, "店员情报"));
+			Assert.True(Drew(app, "100円"));
+			Play("DOWN 1 A 3", app);
+			Assert.Equal(form.SubForm.TYPE_CHARA_INFO_GOODFRIEND_LIST, Top(app).type_);
+			Play("B 1 B 1", app);
+			Assert.Equal(form.SubForm.TYPE_CLERK_MANAGE, Top(app).type_);
+		}
+
+		/// <summary>Hiring and firing: a hired clerk leaves the candidates, a fired one joins them again.</summary>
+		[Fact]
+		public void ClerkHiredAndFiredChangesTheRecruitList()
+		{
+			main.AppMain app = Play(NEW_GAME);
+			data.GuestData clerk = app.apdat_.guestData_[8];
+			form.SubForm recruit = new form.SubForm(form.SubForm.TYPE_CLERK_INFO_RECRUIT);
+			app.formMan_.Push(recruit);
+			Assert.Same(clerk, recruit.ary1.ElementAt(0));
+			game.UserData udat = game.UserData.GetInstance();
+			udat.AppearClerk(clerk, false);
+			Assert.Equal(1, clerk.state_);
+			Assert.Same(clerk, udat.GetCharaInTownFromCharaInfoWindow(clerk).GetCharaData());
+			// No candidate is left: the recruit page closes at once.
+			form.SubForm none = new form.SubForm(form.SubForm.TYPE_CLERK_INFO_RECRUIT);
+			app.formMan_.Push(none);
+			Assert.NotSame(none, Top(app));
+			udat.GetCharaInTownFromCharaInfoWindow(clerk).DeleteChara();
+			Assert.Equal(0, clerk.state_);
+			Assert.Null(udat.GetCharaInTownFromCharaInfoWindow(clerk));
+		}
+
+		/// <summary>A game's info opened from a game list to look at: its pages, then confirm closes it.</summary>
+		[Fact]
+		public void MachineInfoOfAGameTurnsPagesAndCloses()
+		{
+			main.AppMain app = Play(NEW_GAME);
+			data.GameData gameData = data.GameData.GetPlainGameData(0);
+			form.SubForm info = new form.SubForm(form.SubForm.TYPE_TENANT_INFO_NEWVER);
+			info.gameData_ = gameData;
+			info.baseGameData_ = gameData.GetBaseGameData();
+			info.isConfirm_ = true;
+			app.formMan_.Push(info);
+			Play("1", app);
+			Assert.True(Drew(app, "游戏机情报"));
+			Assert.True(Drew(app, gameData.name_));
+			Assert.True(Drew(app, "明白"));
+			Play("DOWN 1", app);
+			Assert.True(Drew(app, app.apdat_.generationData_[1].name_));
+			Play("DOWN 1", app);
+			Assert.True(Drew(app, "专区"));
+			Play("UP 1 UP 1 A 1", app);
+			Assert.IsType<form.GameForm>(app.formMan_.GetTopForm());
+		}
+
+		/// <summary>The kinds of machine info: facility, UFO catcher, medal game, plain game.</summary>
+		[Fact]
+		public void InfoTypeFollowsHowTheGameIsPlayed()
+		{
+			main.AppMain app = Play("1");
+			data.BaseGameData[] bgd = app.apdat_.baseGameData_;
+			Assert.Equal(0, bgd[0].GetInfoType());
+			Assert.Equal(1, bgd[3].GetInfoType());
+			Assert.Equal(2, bgd[4].GetInfoType());
+			Assert.Equal(3, bgd[8].GetInfoType());
+			Assert.Equal(0, bgd[0].GetInfoTypeIndex());
+			Assert.Equal(1, bgd[3].GetInfoTypeIndex());
+			Assert.Equal(1, bgd[4].GetInfoTypeIndex());
+		}
+	}
+}
