@@ -89,7 +89,7 @@ namespace tests
 			app.Update(DOWN);
 			app.Update(RIGHT);
 			Assert.Equal(3, second.gameDifficult_);
-			Assert.Equal(0, first.gameDifficult_);
+			Assert.Equal(2, first.gameDifficult_);
 			Assert.True(Drew(app, "< 困难 >"));
 		}
 

@@ -833,14 +833,69 @@ namespace form
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>
+		/// generationGuestAry, sized to the generations: for each, the ids of the guests of that
+		/// generation who come to the store (charaType_ 0, state_ 1).
+		/// </summary>
 		public void SetGenerationGuestAry()
 		{
-			throw new System.NotImplementedException();
+			generationGuestAry = new int[apdat_.generationData_.Length][];
+			for (int gen = 0; gen < generationGuestAry.Length; gen++) {
+				Vector ids = new Vector();
+				for (int i = 0; i < apdat_.guestData_.Length; i++) {
+					GuestData gd = apdat_.guestData_[i];
+					if (gd.charaType_ == 0 && gd.state_ == 1 && gd.generation_ == gen) {
+						ids.AddElement(gd.id_);
+					}
+				}
+				generationGuestAry[gen] = new int[ids.Size()];
+				for (int i = 0; i < ids.Size(); i++) {
+					generationGuestAry[gen][i] = (int)ids.ElementAt(i);
+				}
+			}
 		}
 
+		/// <summary>
+		/// Builds ary1, the ItemData rows of an item-select screen: a guest's items (all but the
+		/// flag-4 specials), the UFO prizes (ufoItemType_ not -1; the guest's list shows the ones not
+		/// yet won too, the machine's only those released), the items that raise a machine
+		/// (tenantItemUp_), or the development items (develGenreCost_). An empty list closes it.
+		/// </summary>
 		public void Init_itemSelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			ary1 = new Vector();
+			for (int i = 0; i < apdat_.itemData_.Length; i++) {
+				ItemData item = apdat_.itemData_[i];
+				if (type == TYPE_CHARA_INFO_ITEMSELECT_UFO) {
+					if (item.ufoItemType_ != -1) ary1.AddElement(item);
+					continue;
+				}
+				if (item.state_ != 1) continue;
+				if (type == TYPE_CHARA_INFO_ITEMSELECT) {
+					if (!kairo.unity.util.BitUtil.Check(item.flag_, 4)) ary1.AddElement(item);
+				}
+				else if (type == TYPE_TENANT_INFO_ITEMSELECT_UFO) {
+					if (item.ufoItemType_ != -1) ary1.AddElement(item);
+				}
+				else if (type == TYPE_TENANT_INFO_ITEMSELECT) {
+					bool up = false;
+					for (int j = 0; j < item.tenantItemUp_.Length; j++) {
+						if (item.tenantItemUp_[j] != 0) up = true;
+					}
+					if (up) ary1.AddElement(item);
+				}
+				else if (type == TYPE_DEVEL_NV_SELE_ITEM) {
+					if (item.develGenreCost_ > 0) ary1.AddElement(item);
+				}
+			}
+			if (ary1.Size() == 0) {
+				Pop();
+				return;
+			}
+			if (type == TYPE_DEVEL_NV_SELE_ITEM) {
+				ary2 = new Vector();
+				Update_popularGuestList(select_, ary2);
+			}
 		}
 
 		public void Init_develItem()
@@ -1229,11 +1284,23 @@ namespace form
 			Draw_signedMoney(g, 210, sy + 1, sum, anchor);
 		}
 
+		/// <summary>
+		/// The machine's income this year: the label at x1 and the money right-aligned at x2, a
+		/// loss in colour 14 without its sign.
+		/// </summary>
 		public void Draw_yearIncome(Graphics g, int x1, int x2, int y, GameMachine gameMachine)
 		{
-			throw new System.NotImplementedException();
+			int income = gameMachine.GetRecordIncome(true);
+			g.SetColor(SC_WINDOW_BLACK);
+			g.DrawString("年利润", x1, y - 1);
+			apdat_.Draw_money(g, x2, y, income >= 0 ? income : -income, income >= 0 ? 9 : 14, MyFormBase.WINDOW_TOP_RIGHT);
 		}
 
+		/// <summary>
+		/// Mode 1: the popularity (0 to 10 stars) with each generation and each gender, of the game
+		/// data, or of the whole store (storePopularData_) when it is null, with the number of the
+		/// generation's guests (generationGuestAry, when set up) beside it.
+		/// </summary>
 		public void Draw_gameDevelInfoInBody(Graphics g, int type, int mode, GameData gameData)
 		{
 			// Mode 1 draws the popularity of each generation, mode 2 of each gender: the game's own
@@ -1322,14 +1389,24 @@ namespace form
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>The framed white back of a character's face icon.</summary>
 		public void Draw_charaBackRect(Graphics g, int x, int y, int w, int h)
 		{
-			throw new System.NotImplementedException();
+			g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
+			g.FillRect(x, y, w, h);
+			g.SetColor(SC_WINDOW_BLACK);
+			g.DrawRect(x, y, w - 1, h - 1);
 		}
 
+		/// <summary>
+		/// The character's body and face images (resHuman_) drawn inside the w by h rectangle at x, y.
+		/// </summary>
 		public void Draw_charaClip(Graphics g, int x, int y, int faceImg, int bodyImg, int mode, int w, int h)
 		{
-			throw new System.NotImplementedException();
+			g.ClipRect(x, y, w, h, true);
+			g.DrawImage(apdat_.resHuman_.img[bodyImg], x, y);
+			g.DrawImage(apdat_.resHuman_.img[faceImg], x, y);
+			g.PopClip();
 		}
 
 		public void Draw_twoFaceCharaIcon_president(Graphics g, int x1, int x2, int y)
@@ -1359,6 +1436,7 @@ namespace form
 			Draw_btmMsg_touch(g, msg, x, y, true, true, SC_WINDOW_BLACK, touchNo, null);
 		}
 
+		/// <summary>An inactive button is drawn grey.</summary>
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int touchNo)
 		{
 			Draw_btmMsg_touch(g, msg, x, y, isSelect, isActive, SC_WINDOW_BLACK, touchNo, null);
