@@ -78,12 +78,16 @@ namespace data
 
 		public static int GetGoodFriendBonusHeart(GuestData guestData1, GuestData guestData2)
 		{
-			throw new System.NotImplementedException();
+			// The cheer of two new friends: the mean of their sociability (人缘, parameter 3).
+			return (guestData1.GetParam(3) + guestData2.GetParam(3)) / 2;
 		}
 
 		public static int GetGoodFriendBonusUpMoney(int rank1, int rank2)
 		{
-			throw new System.NotImplementedException();
+			// A friendship bonus { kind, amount } (0 other gender, 1 generation gap, 2 clerk and
+			// guest) raises the one-play fee by 1, and the generation gap by 1 more for each
+			// generation apart.
+			return 1 + rank2;
 		}
 
 		public static int GetTmCharaRankIndex(int eva)
@@ -128,7 +132,9 @@ namespace data
 
 		public void AddPlayMoney(int money, int type)
 		{
-			throw new System.NotImplementedException();
+			// Raises what one play of this guest brings. type tells where the raise came from
+			// (0 a friendship, 1 the generation bonus).
+			playMoneyAdd_goodFriend_ += money;
 		}
 
 		public void Draw_goodFriendNum(Graphics g, int x, int y)
@@ -168,7 +174,8 @@ namespace data
 
 		public bool IsAura()
 		{
-			throw new System.NotImplementedException();
+			// A guest whose passion (热情, parameter 2) is full shines with the aura.
+			return GetParam(2) >= PARAM_VALUE_MAX2[2];
 		}
 
 		public bool IsTmHoliday()
@@ -183,7 +190,8 @@ namespace data
 
 		public void SetFireParam(int value)
 		{
-			throw new System.NotImplementedException();
+			// Sets the passion (parameter 2), which fires the guest up to the aura at its maximum.
+			param_[2] = main.AppData.Clamp(value, 0, PARAM_VALUE_MAX2[2]);
 		}
 	}
 }

@@ -90,7 +90,7 @@ namespace form
 				new int[] { 0, 0 },	// 63
 				new int[] { 0, 0 },	// 64
 				new int[] { 0, 0 },	// 65
-				new int[] { 0, 0 },	// 66
+				new int[] { 0, 3 },	// 66
 				new int[] { 0, 0 },	// 67
 				new int[] { 0, 0 },	// 68
 				new int[] { 0, 3 },	// 69
@@ -361,6 +361,12 @@ namespace form
 			else if (type_ == TYPE_DEVEL_NV_SELE_ITEM || type_ == TYPE_CHARA_INFO_ITEMSELECT || type_ == TYPE_CHARA_INFO_ITEMSELECT_UFO) {
 				Draw_itemSelectCommon(g, type_);
 			}
+			else if (type_ == TYPE_ASSO_CHALLENGE_TOP) {
+				Draw_hscTopSelectCommon(g, type_);
+			}
+			else if (type_ == TYPE_ASSO_CHALLENGE_P2) {
+				Draw_3GuestSelectCommon(g, type_);
+			}
 			else {
 				_draw4(g);
 			}
@@ -588,7 +594,21 @@ namespace form
 
 		public void Init_eventCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			// Every event panel opens on its first page with the first button chosen.
+			page_ = 0;
+			select_ = 0;
+			if (type == TYPE_ASSO_CHALLENGE_ANIME_NEWVER) {
+				// The play-by-play of the three challengers; page 1 tells the result in textLay_.
+				Init_anime(type);
+				textLay_ = new TextLayout();
+				textLay_.SetSize(168f, 40f);
+				textLay_.SetLineSpace(6);
+				textLay_.SetColor(SC_WINDOW_BLACK);
+				textLay_.SetText(IsAchieveHighScore(hscData_)
+					? "合计得分超过了最高得分!<br>挑战成功了!!"
+					: "没能超过最高得分…<br>挑战失败了。");
+				textLay_.Flush();
+			}
 		}
 
 		public void SetTwoFaceChara(int mode)
@@ -648,22 +668,81 @@ namespace form
 
 		public void Init_hscTopSelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			// The challenges on offer: those whose game has come out (state 1), in table order.
+			ary1 = new Vector();
+			for (int i = 0; i < apdat_.hscData_.Length; i++) {
+				HscData hscData = apdat_.hscData_[i];
+				if (apdat_.baseGameData_[hscData.game_].state_ != 1) {
+					continue;
+				}
+				ary1.AddElement(hscData);
+			}
+			select_ = 0;
+			scrollValue_ = 0;
 		}
 
 		public void SetHscGuestFavorList(Vector guestList, HscData hscData)
 		{
-			throw new System.NotImplementedException();
+			// The guests who have come (state 1, charaType 0), the ones who like the challenge's
+			// game most first; between equal liking, the higher parameter the game needs first.
+			BaseGameData baseGameData = apdat_.baseGameData_[hscData.game_];
+			int paramId = baseGameData.GetHscNeedParamId();
+			for (int i = 0; i < apdat_.guestData_.Length; i++) {
+				GuestData guestData = apdat_.guestData_[i];
+				if (guestData.state_ != 1 || guestData.charaType_ != 0) {
+					continue;
+				}
+				guestData.tempPoint_ = guestData.gameFavor_[baseGameData.id_] * 1000 + guestData.GetParam(paramId);
+				guestList.AddElement(guestData);
+			}
+			for (int i = 0; i < guestList.Size() - 1; i++) {
+				for (int j = guestList.Size() - 1; j > i; j--) {
+					GuestData guestData1 = (GuestData)guestList.ElementAt(i);
+					GuestData guestData2 = (GuestData)guestList.ElementAt(j);
+					if (guestData2.tempPoint_ > guestData1.tempPoint_) {
+						guestList.SetElementAt(guestData2, i);
+						guestList.SetElementAt(guestData1, j);
+					}
+				}
+			}
 		}
 
 		public void Init_hscValue()
 		{
-			throw new System.NotImplementedException();
+			// One row of HSC_MAX a challenger, in hscGuestAry_ order. The score grows with the
+			// parameter the game needs and, HSC_GETSCORENUM times as much, with the liking of the
+			// game ("the higher, the higher the score"), plus up to half of that by luck.
+			HscData hscData = hscData_;
+			BaseGameData baseGameData = apdat_.baseGameData_[hscData.game_];
+			int paramId = baseGameData.GetHscNeedParamId();
+			int share = hscData.GetPurposValue() / udat_.hscGuestAry_.Length;
+			hscValue_ = new int[udat_.hscGuestAry_.Length][];
+			for (int i = 0; i < hscValue_.Length; i++) {
+				GuestData guestData = apdat_.guestData_[udat_.hscGuestAry_[i]];
+				int favor = guestData.gameFavor_[baseGameData.id_];
+				int baseScore = (guestData.GetParam(paramId) + favor * HSC_GETSCORENUM) * 15;
+				int score = baseScore + GameUtil.Random(baseScore / 2 + 1);
+				int[] value = new int[HSC_MAX];
+				value[HSC_DISP] = score;
+				value[HSC_DISPGOAL] = score;
+				value[HSC_GOAL] = score;
+				value[HSC_FUKIDASHI_START] = GameUtil.Random(HSCFUKIDASHI_STR.Length);
+				// A challenger who made a third of the target is pleased, the others are not.
+				value[HSC_FUKIDASHI_END_DATA] = score >= share ? 0 : 1;
+				value[HSC_FUKIDASHI_END_INDEX] = GameUtil.Random(HSCFUKIDASHI_END_STR[0].Length);
+				// In good condition (0, the notes over the machine) when the game is a liked one.
+				value[HSC_CONDITION] = favor > 0 ? 0 : 1;
+				value[HSC_FACEICON] = guestData.id_;
+				value[HSC_IS_FIRE] = 0;
+				hscValue_[i] = value;
+			}
 		}
 
 		public void Init_anime(int type)
 		{
-			throw new System.NotImplementedException();
+			// Every animation starts in its first state with its counters at 0.
+			animeData_ = new int[ANIME_MAX];
+			ChangeAnimeState(0);
 		}
 
 
@@ -691,7 +770,33 @@ namespace form
 
 		public bool Update_anime(int type)
 		{
-			throw new System.NotImplementedException();
+			// Frame lengths of the states of the type's animation; after the last state the
+			// animation stops at ANIMESTATE_FINISH, which it answers with true.
+			int[] stateTime = null;
+			if (type == TYPE_BEFRIEND_ACTIVITY) {
+				stateTime = ANIME_ACTLVUP_BEFRIEND;
+			}
+			else if (type == TYPE_ASSO_CHALLENGE_ANIME_NEWVER) {
+				stateTime = ANIME_HIGHSCORE_CHALLENGE_NEWVER;
+			}
+			else if (type == TYPE_DEVEL_NV_ANIME) {
+				stateTime = ANIME_DEVEL;
+			}
+			else if (type == TYPE_TENANT_ITEM_ANIME) {
+				stateTime = ANIME_GAMESTREN;
+			}
+			else {
+				throw new System.NotImplementedException();
+			}
+			if (animeData_[ANIME_STATE] >= ANIMESTATE_FINISH) {
+				return true;
+			}
+			animeData_[ANIME_STATECNT]++;
+			if (animeData_[ANIME_STATECNT] >= stateTime[animeData_[ANIME_STATE]]) {
+				int next = animeData_[ANIME_STATE] + 1;
+				ChangeAnimeState(next < stateTime.Length ? next : ANIMESTATE_FINISH);
+			}
+			return animeData_[ANIME_STATE] >= ANIMESTATE_FINISH;
 		}
 
 		public void Update_devel()
@@ -711,7 +816,84 @@ namespace form
 
 		public void Update_eventCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			bool confirm = canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH));
+			if (type == TYPE_ASSO_CHALLENGE) {
+				// Two buttons side by side: 0 takes the challenge, 1 thinks again.
+				if (canvas_.CheckKeyRepeat(canvas_.B_LEFT) || canvas_.CheckKeyRepeat(canvas_.B_RIGHT)) {
+					select_ = (select_ + 1) % 2;
+				}
+				if (!confirm) {
+					return;
+				}
+				if (select_ == 1) {
+					Pop();
+					return;
+				}
+				HscData hscData = hscData_;
+				// The cost is paid in hearts (COSTMODE 0) or in money (COSTMODE 1); event 8 or 7
+				// tells the player it is short, as for the game room and the tournament.
+				if (HscData.COSTMODE == 0) {
+					if (!udat_.ChPayHeart(hscData.GetCost())) {
+						apdat_.ExecEvent(8, null, null);
+						return;
+					}
+					udat_.SubHeart(hscData.GetCost());
+				}
+				else {
+					if (!apdat_.ChPayMoney(hscData.GetCost())) {
+						apdat_.ExecEvent(7, null, null);
+						return;
+					}
+					apdat_.SubMoney(hscData.GetCost(), 4);
+				}
+				SubForm form = new SubForm(TYPE_ASSO_CHALLENGE_P2);
+				form.hscData_ = hscData;
+				form.baseGameData_ = baseGameData_;
+				Pop();
+				Push(form);
+			}
+			else if (type == TYPE_ASSO_CHALLENGE_ANIME_NEWVER) {
+				if (page_ == 0) {
+					Update_anime(type);
+					if (!confirm) {
+						return;
+					}
+					// The first press skips the play to its end (999), the next shows the result.
+					if (animeData_[ANIME_STATE] != ANIMESTATE_FINISH) {
+						ChangeAnimeState(ANIMESTATE_FINISH);
+					}
+					else {
+						frame_ = 0;
+						page_ = 1;
+					}
+				}
+				else if (page_ == 1) {
+					if (!confirm) {
+						return;
+					}
+					if (frame_ < 40) {
+						frame_ = 40;
+						return;
+					}
+					HscData hscData = hscData_;
+					bool achieve = IsAchieveHighScore(hscData);
+					Pop();
+					apdat_.PlayBgmMain();
+					if (achieve) {
+						// An achieved challenge counts for the town information and hands on to the
+						// bonus, which raises the game's price by the rank's RANKUP_ADDPRICE.
+						udat_.hscAchieveNum_++;
+						SubForm form = new SubForm(TYPE_ASSO_CHALLENGE_BONUS);
+						form.hscData_ = hscData;
+						form.baseGameData_ = apdat_.baseGameData_[hscData.game_];
+						form.value1_ = hscData.rank_;
+						Push(form);
+					}
+				}
+			}
+			else {
+				throw new System.NotImplementedException();
+			}
 		}
 
 		public void Update_vacationEventSelectCommon(int type)
@@ -721,12 +903,59 @@ namespace form
 
 		public void Update_hscTopSelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			int size = ary1.Size();
+			if (size > 0) {
+				if (canvas_.CheckKeyRepeat(canvas_.B_UP)) {
+					select_ = (select_ - 1 + size) % size;
+				}
+				if (canvas_.CheckKeyRepeat(canvas_.B_DOWN)) {
+					select_ = (select_ + 1) % size;
+				}
+				// Keeps the cursor in the five rows shown.
+				if (select_ < scrollValue_) {
+					scrollValue_ = select_;
+				}
+				else if (select_ >= scrollValue_ + 5) {
+					scrollValue_ = select_ - 4;
+				}
+			}
+			if (apdat_.IsPushSoftLabel(3)) {
+				Pop();
+				return;
+			}
+			if (size > 0 && (canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH)))) {
+				// The chosen challenge opens its entry: the game, the difficulty and the cost.
+				HscData hscData = (HscData)ary1.ElementAt(select_);
+				SubForm form = new SubForm(TYPE_ASSO_CHALLENGE);
+				form.hscData_ = hscData;
+				form.baseGameData_ = apdat_.baseGameData_[hscData.game_];
+				form.value1_ = hscData.rank_;
+				Push(form);
+			}
 		}
 
 		public void Update_3GuestSelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			// The three challengers are set; the cost is paid, so there is no way back. Button 0
+			// starts the challenge, button 1 shows the members (TYPE_ASSO_CHALLENGE_SELE_G).
+			if (canvas_.CheckKeyRepeat(canvas_.B_LEFT) || canvas_.CheckKeyRepeat(canvas_.B_RIGHT)) {
+				select_ = (select_ + 1) % 2;
+			}
+			if (!(canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH)))) {
+				return;
+			}
+			if (select_ == 1) {
+				SubForm form = new SubForm(TYPE_ASSO_CHALLENGE_SELE_G);
+				form.hscData_ = hscData_;
+				Push(form);
+				return;
+			}
+			SubForm anime = new SubForm(TYPE_ASSO_CHALLENGE_ANIME_NEWVER);
+			anime.hscData_ = hscData_;
+			anime.baseGameData_ = baseGameData_;
+			anime.hscValue_ = hscValue_;
+			Pop();
+			Push(anime);
 		}
 
 		public void Update_popularGuestList(int select, Vector guestList)
@@ -771,7 +1000,16 @@ namespace form
 
 		public bool IsAchieveHighScore(HscData hscData)
 		{
-			throw new System.NotImplementedException();
+			// Achieved when the challengers' scores together reach the target, or always with
+			// the debug switch CH_HSC_OK.
+			if (HscData.CH_HSC_OK == 1) {
+				return true;
+			}
+			int total = 0;
+			for (int i = 0; i < hscValue_.Length; i++) {
+				total += hscValue_[i][HSC_GOAL];
+			}
+			return total >= hscData.GetPurposValue();
 		}
 
 		public bool IsFinishGRSimpleAnime()
@@ -874,7 +1112,52 @@ namespace form
 
 		public void Draw_gameDevelInfoInBody(Graphics g, int type, int mode, GameData gameData)
 		{
-			throw new System.NotImplementedException();
+			if (mode != 1) {
+				throw new System.NotImplementedException();
+			}
+			int px = 26;
+			int py = 64;
+			if (type == TYPE_GENERATION_ALLINFO && page_ == 1) {
+				// The second page of the store's popularity: the generation that likes the store
+				// most (value1_) and its guests (ary2).
+				g.SetColor(SC_WINDOW_BLACK);
+				g.DrawString("最有人气的年龄层", 120, py, 2);
+				g.DrawString2("<co=0064FF>" + apdat_.generationData_[value1_].name_ + "</co>", 120, py + 18, 2);
+				for (int i = 0; i < ary2.Size() && i < 4; i++) {
+					GuestData guestData = (GuestData)ary2.ElementAt(i);
+					g.SetColor(SC_WINDOW_BLACK);
+					g.DrawString(guestData.name_, 120, py + 42 + 18 * i, 2);
+				}
+				Draw_titleBarArrow(g, 220, DEF_WSIZE_H1);
+				return;
+			}
+			// The liking of each generation, then of each gender: the game's, or the store's
+			// (UserData.storePopularData_) without a game. A bar is full at 10.
+			int genNum = apdat_.generationData_.Length;
+			int rowNum = genNum + GuestData.GENDER_STR2.Length;
+			for (int i = 0; i < rowNum; i++) {
+				int y = py + 14 * i;
+				string name;
+				int value;
+				if (i < genNum) {
+					name = apdat_.generationData_[i].name_;
+					value = gameData != null ? gameData.GetGenerationPopular(i) : UserData.storePopularData_[UserData.STOREPOPULAR_GENE00 + i];
+				}
+				else {
+					name = GuestData.GENDER_STR2[i - genNum];
+					value = gameData != null ? gameData.GetGenderPopular(i - genNum) : UserData.storePopularData_[UserData.STOREPOPULAR_GENDER00 + i - genNum];
+				}
+				g.SetColor(SC_WINDOW_BLACK);
+				g.DrawString(name, px, y);
+				g.SetColor(Graphics.GetColorOfRGB(214, 236, 244));
+				g.FillRect(px + 60, y + 2, 100, 10);
+				g.SetColor(Graphics.GetColorOfRGB(252, 150, 0));
+				g.FillRect(px + 60, y + 2, GameUtil.RateConvert(value, 0, 10, 0, 100, true), 10);
+				apdat_.DrawNumImage(g, 11, value, px + 188, y, 0, 4);
+			}
+			if (type == TYPE_GENERATION_ALLINFO) {
+				Draw_titleBarArrow(g, 220, DEF_WSIZE_H1);
+			}
 		}
 
 		public void Draw_effValue(Graphics g, int type)
@@ -924,12 +1207,21 @@ namespace form
 
 		public void Draw_charaBackRect(Graphics g, int x, int y, int w, int h)
 		{
-			throw new System.NotImplementedException();
+			// The framed backing behind a face icon.
+			g.SetColor(Graphics.GetColorOfRGB(255, 255, 223));
+			g.FillRect(x, y, w, h);
+			g.SetColor(Graphics.GetColorOfRGB(214, 236, 244));
+			g.DrawRect(x, y, w - 1, h - 1);
 		}
 
 		public void Draw_charaClip(Graphics g, int x, int y, int faceImg, int bodyImg, int mode, int w, int h)
 		{
-			throw new System.NotImplementedException();
+			// The face of the body image bodyImg, cut to w by h at (x, y); faceImg picks the
+			// women's set (0) or the men's (1), as the guests' faceImg_ does.
+			ResourceManager res = faceImg == 0 ? apdat_.resHumanWoman_ : apdat_.resHuman_;
+			g.ClipRect(x, y, w, h, true);
+			g.DrawImage(res.img[bodyImg], x, y);
+			g.PopClip();
 		}
 
 		public void Draw_twoFaceCharaIcon_president(Graphics g, int x1, int x2, int y)
@@ -954,22 +1246,34 @@ namespace form
 
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, int touchNo)
 		{
-			throw new System.NotImplementedException();
+			Draw_btmMsg_touch(g, msg, x, y, true, true, SC_WINDOW_BLACK, touchNo, null);
 		}
 
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int touchNo)
 		{
-			throw new System.NotImplementedException();
+			Draw_btmMsg_touch(g, msg, x, y, isSelect, isActive, SC_WINDOW_BLACK, touchNo, null);
 		}
 
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int color, int touchNo)
 		{
-			throw new System.NotImplementedException();
+			Draw_btmMsg_touch(g, msg, x, y, isSelect, isActive, color, touchNo, null);
 		}
 
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int color, int touchNo, TouchOption option)
 		{
-			throw new System.NotImplementedException();
+			// A button centred on x with its text top at y: highlighted while chosen, greyed while
+			// it cannot be used. A touch on it sends the 131072 flag with touchNo, as a list row.
+			int w = g.GetFont(null).StringWidth(msg) + 16;
+			int h = 18;
+			int bx = x - w / 2;
+			int by = y - 3;
+			g.SetColor(isSelect ? SC_WINDOW_SELECT : SC_WINDOW_WHITE);
+			g.FillRect(bx, by, w, h);
+			g.SetColor(isActive ? SC_WINDOW_NEW_BLACK : SC_WINDOW_GRAY);
+			g.DrawRect(bx, by, w - 1, h - 1);
+			g.SetColor(isActive ? color : SC_WINDOW_GRAY);
+			g.DrawString(msg, x, y, Graphics.HCENTER);
+			surface.GameView.AddTouch(g, 3, bx, by, w, h, 131072 | touchNo, option);
 		}
 	}
 }

@@ -814,6 +814,10 @@ namespace form
 				// exchanged.
 				udat_.hscGuestAry_[0] = udat_.hscGuestAry_[2];
 				udat_.hscGuestAry_[2] = keep_id;
+				// Their rows of hscValue_ go with them.
+				int[] keep_value = hscValue_[0];
+				hscValue_[0] = hscValue_[2];
+				hscValue_[2] = keep_value;
 
 				Init_eventCommon((int)TYPE_ASSO_CHALLENGE_ANIME_NEWVER);
 				apdat_.PlayBgm(4);

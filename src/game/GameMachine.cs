@@ -88,7 +88,15 @@ namespace game
 
 		public static int[] GetGameDisplayModeUpdate(BaseGameData baseGameData, int frame)
 		{
-			throw new System.NotImplementedException();
+			// The display options of a machine being played: folded (bit 0) and, for the first
+			// half of every 8 frames, shaking (bit 1) by 1 px.
+			int[] param = new int[tempGDParam.Length];
+			param[0] = kairo.unity.util.BitUtil.On(param[0], 1 << 0);
+			if (frame % 8 < 4) {
+				param[0] = kairo.unity.util.BitUtil.On(param[0], 1 << 1);
+				param[2] = 1;
+			}
+			return param;
 		}
 
 		public void Start_gameAnime()

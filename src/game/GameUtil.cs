@@ -48,12 +48,17 @@ namespace game
 
 		public static float GetParabolaPos(float height, int time, int t)
 		{
-			throw new System.NotImplementedException();
+			// The height at t of a hop that leaves the ground at 0, peaks at height halfway and
+			// lands at time.
+			if (time <= 0 || t <= 0 || t >= time) {
+				return 0f;
+			}
+			return 4f * height * t * (time - t) / ((float)time * time);
 		}
 
 		public static float GetParabolaValue(int height, int time, int t)
 		{
-			throw new System.NotImplementedException();
+			return GetParabolaPos(height, time, t);
 		}
 	}
 }

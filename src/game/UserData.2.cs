@@ -68,6 +68,8 @@ public partial class UserData {
 		autoDoorList_ = new Vector();
 		grData_ = new int[GRDATA_MAX];
 		grData_[GRDATA_GAME] = DATA_NONE;
+		// The three challengers of a high-score challenge.
+		hscGuestAry_ = new int[3];
 		upKeep_ = new int[UPKEEPIDX_MAX];
 		mPlan_ = new int[MPLAN_MAX];
 		monthDispData_ = new int[MDISP_MAX];
@@ -126,7 +128,28 @@ public partial class UserData {
 	}
 
 	public int GetStorePopular(){
-		throw new System.NotImplementedException();
+		// Refreshes storePopularData_ from the machines set up (their popularity, and their
+		// games' liking by generation and gender, each held to 0..10) and the activity bonus,
+		// and answers the store's popularity: the machines' and the bonus together.
+		for (int i = 0; i < storePopularData_.Length; i++) {
+			storePopularData_[i] = 0;
+		}
+		for (int i = 0; i < gameMachineList_.Size(); i++) {
+			GameMachine gameMachine = (GameMachine)gameMachineList_.ElementAt(i);
+			GameData gameData = gameMachine.GetGameData();
+			storePopularData_[STOREPOPULAR_GAMEMACHINE] += gameMachine.GetPopular();
+			for (int j = 0; j < STOREPOPULAR_GENDER00 - STOREPOPULAR_GENE00; j++) {
+				storePopularData_[STOREPOPULAR_GENE00 + j] += gameData.GetGenerationPopular(j);
+			}
+			for (int j = 0; j < STOREPOPULAR_MAX - STOREPOPULAR_GENDER00; j++) {
+				storePopularData_[STOREPOPULAR_GENDER00 + j] += gameData.GetGenderPopular(j);
+			}
+		}
+		for (int i = STOREPOPULAR_GENE00; i < STOREPOPULAR_MAX; i++) {
+			storePopularData_[i] = AppData.Clamp(storePopularData_[i], 0, 10);
+		}
+		storePopularData_[STOREPOPULAR_ACTBONUS] = popularActBonus_;
+		return storePopularData_[STOREPOPULAR_GAMEMACHINE] + storePopularData_[STOREPOPULAR_ACTBONUS];
 	}
 
 	public void SetClearPoint(){
@@ -222,7 +245,8 @@ public partial class UserData {
 	}
 
 	public int GetAuraFrame(int frame){
-		throw new System.NotImplementedException();
+		// The aura's three cels, each shown for 4 frames.
+		return frame % 12 / 4;
 	}
 
 	public static void SetDispPlayerData(int animeMode, GuestData guestData, int animeIndex, int layer, int frame){
