@@ -753,9 +753,10 @@ namespace form
 			// Every event panel opens on its first page with the first button chosen.
 			page_ = 0;
 			select_ = 0;
+			// The animation the event plays (Update_anime) starts from its first state.
+			Init_anime(type);
 			if (type == TYPE_ASSO_CHALLENGE_ANIME_NEWVER) {
-				// The play-by-play of the three challengers; page 1 tells the result in textLay_.
-				Init_anime(type);
+				// After the play-by-play of the three challengers, page 1 tells the result.
 				textLay_ = new TextLayout();
 				textLay_.SetSize(168f, 40f);
 				textLay_.SetLineSpace(6);
