@@ -74,6 +74,8 @@ namespace tests
 			Keys(app, "A 2 A 2");
 			Assert.Equal(price + HscData.RANKUP_ADDPRICE[hsc.rank_], game.GetParam(3));
 			Assert.Equal(SubForm.TYPE_ASSO_CHALLENGE_TOP, Top(app).type_);
+			Keys(app, "B 2");
+			Assert.Equal(SubForm.TYPE_ACT_MENU, Top(app).type_);
 		}
 
 		/// <summary>Short of hearts, taking the challenge says so and neither pays nor goes on.</summary>
@@ -84,9 +86,10 @@ namespace tests
 			UserData udat = UserData.GetInstance();
 			udat.OnEventFlg(UserData.EVENTFLG_MENU_ASSOCIATION);
 			Keys(app, "A 2 DOWN 1 DOWN 1 A 2 A 2 A 2 A 2");
+			Assert.Contains(app.graphics_.texts_, s => s.Contains("满足点数不够"));
+			Keys(app, "A 2");
 			Assert.Equal(0, udat.heartNum_);
-			Assert.DoesNotContain(app.graphics_.texts_, s => s.EndsWith(" 挑战者"));
-			Assert.NotEqual(SubForm.TYPE_ASSO_CHALLENGE_P2, Top(app).type_);
+			Assert.Equal(SubForm.TYPE_ASSO_CHALLENGE, Top(app).type_);
 		}
 
 		/// <summary>
