@@ -44,9 +44,9 @@ namespace form
 				new int[] { 0, 3 },	// 17
 				new int[] { 0, 3 },	// 18
 				new int[] { 0, 0 },	// 19
-				new int[] { 0, 0 },	// 20
+				new int[] { 0, 3 },	// 20
 				new int[] { 0, 0 },	// 21
-				new int[] { 0, 0 },	// 22
+				new int[] { 0, 3 },	// 22
 				new int[] { 0, 3 },	// 23
 				new int[] { 0, 3 },	// 24
 				new int[] { 0, 3 },	// 25
@@ -187,6 +187,23 @@ namespace form
 		/// tournament (value1_ 1) starts at the first.
 		/// </summary>
 		public static readonly int[] MANUAL_HINT_PAGE = { 3, 4 };
+		/// <summary>
+		/// Rows of the config window, the system-save ints they set and the sound channel each
+		/// level drives (its index). A level runs 0 (mute) to CONFIG_LEVEL_MAX, the volume is
+		/// level * 51, as the debug menu sets it.
+		/// </summary>
+		public static readonly string[] CONFIG_NAME = { "BGM音量", "SE音量" };
+		public static readonly int[] CONFIG_SAVEI = { AppData.SYSSAVEI_BGM_LEVEL, AppData.SYSSAVEI_SE_LEVEL };
+		public const int CONFIG_LEVEL_MAX = 5;
+		/// <summary>
+		/// The news text: where a value of the news' argument goes, the width of its box (31 to
+		/// 210, less the margins) and the height of a line, 18 as the draw scrolls a page by 18 * 6.
+		/// </summary>
+		public const string NEWS_ARG = "<x>";
+		/// <summary>Rows of the clear point window, one for each UserData.CP_* in its order.</summary>
+		public static readonly string[] CLEARPOINT_NAME = { "资金", "店铺的人气", "活动等级", "客人等级合计", "好友数", "游戏发现数", "大赛优胜数", "挑战达成数" };
+		public const int NEWS_W = 160;
+		public const int NEWS_LINE_H = 18;
 		/// <summary>Labels of the rows of the town information page 0 (guests, machines, clerks, tournament wins, challenges achieved).</summary>
 		public static readonly string[] INFOTOWN_STR_FRONT = { "来客数", "游戏机数", "店员数", "大赛优胜数", "挑战达成数" };
 		/// <summary>Rows of the lower part of town information page 0: store popularity and activity meter.</summary>
@@ -445,9 +462,35 @@ namespace form
 			}
 		}
 
+		/// <summary>
+		/// The news panel (TYPE_NEWS) of the news table's row: its title, and its text with each
+		/// "&lt;x&gt;" in turn given the next of arg's tab-separated values, in pages of NEWS_LINES
+		/// lines.
+		/// </summary>
 		public static SubForm MakeNews(int newsId, string arg)
 		{
-			throw new System.NotImplementedException();
+			AppData apdat = UserData.apdat_;
+			SubForm form = new SubForm(TYPE_NEWS);
+			form.name_ = apdat.newsTitles_[newsId];
+			string text = apdat.newsTexts_[newsId];
+			if (arg != null) {
+				foreach (string value in arg.Split('\t')) {
+					int index = text.IndexOf(NEWS_ARG);
+					if (index < 0) {
+						break;
+					}
+					text = text.Substring(0, index) + value + text.Substring(index + NEWS_ARG.Length);
+				}
+			}
+			form.textLay_ = new TextLayout();
+			form.textLay_.SetSize(NEWS_W, NEWS_LINES * NEWS_LINE_H);
+			form.textLay_.SetLineSpace(NEWS_LINE_H - Font.DEFAULT_SIZE);
+			form.textLay_.SetColor(SC_WINDOW_BLACK);
+			form.textLay_.SetText(text);
+			form.textLay_.Flush();
+			int lines = TextLayout.Wrap(new Font(Font.DEFAULT_SIZE), text, NEWS_W).Count;
+			form.pagesNum_ = AppData.ClampMin((lines + NEWS_LINES - 1) / NEWS_LINES, 1);
+			return form;
 		}
 
 		/// <summary>
@@ -591,10 +634,28 @@ namespace form
 				subForm_ = new SubForm(TYPE_NEWGAME);
 				return Push(subForm_);
 			}
+			if (menuId == MENU_CONTINUE) {
+				UserData.NewGame();
+				if (!apdat_.LoadData(GetTitleSaveSlot())) {
+					return Push(MakeDialog("没有存档数据\0", AppData.softLabels_[6]));
+				}
+				return formMan_.ChangeCurrentForm(apdat_.frmGame_);
+			}
+			if (menuId == MENU_DELETE) {
+				bool deleted = apdat_.IsExistSaveData(GetTitleSaveSlot()) && apdat_.DeleteData(GetTitleSaveSlot());
+				return Push(MakeDialog(deleted ? "存档已删除\0" : "没有存档数据\0", AppData.softLabels_[6]));
+			}
 			if (MENU_PANEL[menuId] < 0) {
 				return true;
 			}
 			return Push(new SubForm(MENU_PANEL[menuId]));
+		}
+
+		/// <summary>The save record the title continues or deletes: the one last saved or loaded, the first at first.</summary>
+		private int GetTitleSaveSlot()
+		{
+			int record = apdat_.sysSave_.ints[AppData.SYSSAVEI_CURRENT_SAVE];
+			return record == 0 ? AppData.RSSYS_SAVE1 : record;
 		}
 
 		/// <summary>
@@ -608,6 +669,7 @@ namespace form
 			apdat_.save_.strs[AppData.SAVES_NAME] = apdat_.frmTitle_.newGameName_;
 			apdat_.save_.lngs[AppData.SAVEL_MONEY] = AppData.newGameMoney_;
 			apdat_.eventNum_ = new int[AppData.EVENT_NUM];
+			AppData.currentSaveSlot_ = GetTitleSaveSlot();
 			UserData.NewGame();
 		}
 
@@ -740,7 +802,26 @@ namespace form
 
 		public void CreateBuldList()
 		{
-			throw new System.NotImplementedException();
+			// One tab a BaseGameData.buildTabType_ (machines, then the rest); each lists the game
+			// data of the open base games (state_ 1) of that tab, in base-game order.
+			int tabNum = 1;
+			for (int i = 0; i < apdat_.baseGameData_.Length; i++) {
+				tabNum = Math.Max(tabNum, apdat_.baseGameData_[i].buildTabType_ + 1);
+			}
+			buildList_ = new Vector[tabNum];
+			for (int i = 0; i < tabNum; i++) {
+				buildList_[i] = new Vector();
+			}
+			for (int i = 0; i < apdat_.baseGameData_.Length; i++) {
+				BaseGameData bgd = apdat_.baseGameData_[i];
+				if (bgd.state_ != 1) {
+					continue;
+				}
+				buildList_[bgd.buildTabType_].AddElement(BaseGameData.GetGame(bgd.id_));
+			}
+			page_ = 0;
+			select_ = 0;
+			scrollValue_ = 0;
 		}
 
 		public void Init_tmSelectCommon(int type)
@@ -922,7 +1003,27 @@ namespace form
 
 		public void Proc_changeBuildState(GameData gameData, int uid)
 		{
-			throw new System.NotImplementedException();
+			// The game data goes up for building and its machine is set on the first free build
+			// square of the store (buildAreaInfo_ 0, no machine); then the store shows it.
+			BaseGameData.buildGameData = gameData;
+			BaseGameData.buildGameDataIndex = udat_.gameDataList_.IndexOf(gameData);
+			Mapchip[][] map = apdat_.mapchip_;
+			for (int x = 0; map != null && x < map.Length; x++) {
+				for (int y = 0; y < map[x].Length; y++) {
+					Mapchip m = map[x][y];
+					if (m.GetGameMachine() != null || m.GetMapchipData().buildAreaInfo_ != 0) {
+						continue;
+					}
+					BaseGameData.buildMapchipFrame = SpCornerData.GetSetMathDirectInfo(m);
+					GameMachine gameMachine = BaseGameData.Build(new int[] { y, x }, gameData, BaseGameData.buildMapchipFrame, true, true);
+					formMan_.ChangeCurrentForm(apdat_.frmGame_);
+					apdat_.frmGame_.ChangeState(4);
+					apdat_.camera.subGameMachine_ = gameMachine;
+					apdat_.camera.ChangeState(0);
+					return;
+				}
+			}
+			apdat_.ExecEvent(AppData.EVENT_BUILDSPACE_NONE, gameData.name_, null);
 		}
 
 		public bool Update_anime(int type)
@@ -1242,24 +1343,129 @@ namespace form
 			}
 		}
 
+		/// <summary>
+		/// Draws the config window: a row for the BGM and for the SE volume (0 to 5, kept in the
+		/// system save), with the cursor on select_ and arrows on the row being changed.
+		/// </summary>
 		public void DrawConfig(Graphics g)
 		{
-			throw new System.NotImplementedException();
+			const int rowH = 24;
+			apdat_.DrawWindow(g, DEF_WSIZE_W1, DEF_WSIZE_H2, 0, MENU_NAME[MENU_CONFIG]);
+			apdat_.DrawBox(g, 20, 104, 220, 104 + CONFIG_NAME.Length * rowH + 4);
+			for (int i = 0; i < CONFIG_NAME.Length; i++) {
+				int y = 108 + i * rowH;
+				if (i == select_) {
+					g.SetColor(SC_WINDOW_SELECT);
+					g.FillRect(24, y, 192, rowH - 2);
+				}
+				g.SetColor(SC_WINDOW_BLACK);
+				g.DrawString(CONFIG_NAME[i], 30, y + 5);
+				g.DrawString("" + apdat_.sysSave_.ints[CONFIG_SAVEI[i]], 180, y + 5, Graphics.HCENTER);
+				if (i == select_) {
+					g.DrawString(AppData.softLabels_[14], 160, y + 5, Graphics.HCENTER);
+					g.DrawString(AppData.softLabels_[15], 200, y + 5, Graphics.HCENTER);
+				}
+				surface.GameView.AddTouch(g, 3, 24, y, 192, rowH - 2, 131072 | i);
+			}
 		}
 
+		/// <summary>
+		/// Draws the clear point window as far as clearPoint_mode has come: the store name, the
+		/// CP_* rows added so far (amount and points), the total, the high score (with the new
+		/// record marked), and the cursor once it waits for confirm.
+		/// </summary>
 		public void Draw_clearPoint(Graphics g)
 		{
-			throw new System.NotImplementedException();
+			apdat_.DrawWindow(g, DEF_WSIZE_W3, DEF_WSIZE_H3, 0, "通关点数");
+			if (clearPoint_mode >= CLEARPOINT_MODE_NAME) {
+				g.SetColor(SC_WINDOW_BLUE);
+				g.DrawString(apdat_.save_.strs[AppData.SAVES_NAME], 120, 42, Graphics.HCENTER);
+			}
+			g.SetColor(SC_WINDOW_BLACK);
+			for (int i = 0; i < clearPoint_index && i < UserData.CP_MAX; i++) {
+				int y = 60 + i * 15;
+				g.DrawString(CLEARPOINT_NAME[i], 16, y);
+				g.DrawString(AppData.CommaSeparate(udat_.clear_point[i][0]), 160, y, Graphics.RIGHT);
+				g.DrawString(AppData.CommaSeparate(udat_.clear_point[i][1]), 224, y, Graphics.RIGHT);
+			}
+			if (clearPoint_mode >= CLEARPOINT_MODE_SCORE) {
+				g.DrawString("总分", 16, 182);
+				g.DrawString(AppData.CommaSeparate(clearPoint_score), 224, 182, Graphics.RIGHT);
+			}
+			if (clearPoint_mode >= CLEARPOINT_MODE_NEXT) {
+				g.DrawString("最高分", 16, 200);
+				g.DrawString(AppData.CommaSeparate(clearPoint_highScore_disp), 224, 200, Graphics.RIGHT);
+				if (udat_.ranking_point > clearPoint_highScore) {
+					g.SetColor(SC_WINDOW_RED);
+					g.DrawString("新纪录!", 120, 200, Graphics.HCENTER);
+				}
+				Draw_btmCursor(g);
+			}
+			surface.GameView.AddTouch(2, TouchOption.Create(2));
 		}
 
 		public void Draw_buildWindow(Graphics g)
 		{
-			throw new System.NotImplementedException();
+			// Tabs of buildList_ (page_), five rows from scrollValue_, each the game's name, the
+			// machines in stock and the price; the money held below.
+			Vector list = buildList_[page_];
+			apdat_.DrawWindow(g, 220, DEF_WSIZE_H1, 0, "建设 " + (page_ + 1) + "/" + buildList_.Length);
+			apdat_.DrawBox(g, 17, 74, 219, 184);
+			Draw_titleBarArrow(g, 220, DEF_WSIZE_H1);
+			int py = 78;
+			g.SetColor(SC_WINDOW_BLACK);
+			g.DrawString("名称", 30, py);
+			g.DrawString("库存", 150, py, 4);
+			g.DrawString(BaseGameData.PARAM_NAME[3], 210, py, 4);
+			if (list.Size() == 0) {
+				g.DrawString("没有可以建设的游戏机", 120, 110, 2);
+			}
+			for (int i = scrollValue_; i < list.Size() && i - scrollValue_ < 5; i++) {
+				GameData gameData = (GameData)list.ElementAt(i);
+				int y = 97 + (i - scrollValue_) * 17;
+				if (i == select_) {
+					g.SetColor(SC_WINDOW_SELECT);
+					g.FillRect(23, y - 2, 191, 16);
+				}
+				surface.GameView.AddTouch(g, list.Size() <= 5 ? 10 : 11, 23, y - 2, 191, 16, 131072 | i);
+				int price = gameData.GetBaseGameData().GetParam(3);
+				g.SetColor(gameData.num_ > 0 || apdat_.ChPayMoney(price) ? SC_WINDOW_BLACK : SC_WINDOW_GRAY);
+				g.DrawString(gameData.name_, 30, y);
+				apdat_.DrawNumImage(g, 11, gameData.num_, 150, y + 1, 0, 4);
+				apdat_.Draw_money(g, 210, y + 1, price, apdat_.ChPayMoney(price) ? 11 : 14, 4);
+			}
+			g.SetColor(SC_WINDOW_BLACK);
+			g.DrawString("资金", 30, 188);
+			apdat_.Draw_money(g, 210, 188, apdat_.save_.lngs[AppData.SAVEL_MONEY], 11, 4);
 		}
 
 		public void Draw_incomeWindow(Graphics g, int index, int anchor)
 		{
-			throw new System.NotImplementedException();
+			// Index 0 is this month's money by what it came from or went on (UserData.records_),
+			// index 1 the sum of the year's months; the amounts are drawn by the anchor at x 210.
+			int month = apdat_.save_.ints[AppData.SAVEI_MONTH] % udat_.records_.Length;
+			int py = 88;
+			g.SetColor(SC_WINDOW_BLUE);
+			g.DrawString(index == 0 ? "本月收支" : "本年收支", 30, py);
+			long sum = 0;
+			for (int kind = 0; kind < UserData.RECORD_ID_END; kind++) {
+				long value = 0;
+				for (int m = 0; m < udat_.records_.Length; m++) {
+					if (index == 1 || m == month) {
+						value += udat_.records_[m][kind][0];
+					}
+				}
+				sum += value;
+				int y = py + 18 + kind * 16;
+				g.SetColor(SC_WINDOW_BLACK);
+				g.DrawString(UserData.RECORD_NAME[kind], 30, y);
+				Draw_signedMoney(g, 210, y + 1, value, anchor);
+			}
+			int sy = py + 18 + UserData.RECORD_ID_END * 16 + 4;
+			g.SetColor(SC_WINDOW_BLACK);
+			g.FillRect(28, sy - 3, 184, 1);
+			g.DrawString("合计", 30, sy);
+			Draw_signedMoney(g, 210, sy + 1, sum, anchor);
 		}
 
 		public void Draw_yearIncome(Graphics g, int x1, int x2, int y, GameMachine gameMachine)
@@ -1269,51 +1475,44 @@ namespace form
 
 		public void Draw_gameDevelInfoInBody(Graphics g, int type, int mode, GameData gameData)
 		{
-			if (mode != 1) {
-				throw new System.NotImplementedException();
-			}
-			int px = 26;
-			int py = 64;
 			if (type == TYPE_GENERATION_ALLINFO && page_ == 1) {
 				// The second page of the store's popularity: the generation that likes the store
 				// most (value1_) and its guests (ary2).
 				g.SetColor(SC_WINDOW_BLACK);
-				g.DrawString("最有人气的年龄层", 120, py, 2);
-				g.DrawString2("<co=0064FF>" + apdat_.generationData_[value1_].name_ + "</co>", 120, py + 18, 2);
+				g.DrawString("最有人气的年龄层", 120, 64, 2);
+				g.DrawString2("<co=0064FF>" + apdat_.generationData_[value1_].name_ + "</co>", 120, 82, 2);
 				for (int i = 0; i < ary2.Size() && i < 4; i++) {
 					GuestData guestData = (GuestData)ary2.ElementAt(i);
 					g.SetColor(SC_WINDOW_BLACK);
-					g.DrawString(guestData.name_, 120, py + 42 + 18 * i, 2);
+					g.DrawString(guestData.name_, 120, 106 + 18 * i, 2);
 				}
-				Draw_titleBarArrow(g, 220, DEF_WSIZE_H1);
 				return;
 			}
-			// The liking of each generation, then of each gender: the game's, or the store's
-			// (UserData.storePopularData_) without a game. A bar is full at 10.
-			int genNum = apdat_.generationData_.Length;
-			int rowNum = genNum + GuestData.GENDER_STR2.Length;
-			for (int i = 0; i < rowNum; i++) {
-				int y = py + 14 * i;
-				string name;
-				int value;
-				if (i < genNum) {
-					name = apdat_.generationData_[i].name_;
-					value = gameData != null ? gameData.GetGenerationPopular(i) : UserData.storePopularData_[UserData.STOREPOPULAR_GENE00 + i];
+			// Mode 1 draws the popularity of each generation, mode 2 of each gender: the game's own
+			// when gameData is given, else the whole store's (UserData.storePopularData_ as
+			// GetStorePopular last counted it).
+			int num = mode == 1 ? apdat_.generationData_.Length : GuestData.GENDER_STR2.Length;
+			int top = 0;
+			int[] values = new int[num];
+			for (int i = 0; i < num; i++) {
+				if (gameData != null) {
+					values[i] = mode == 1 ? gameData.GetGenerationPopular(i) : gameData.GetGenderPopular(i);
 				}
 				else {
-					name = GuestData.GENDER_STR2[i - genNum];
-					value = gameData != null ? gameData.GetGenderPopular(i - genNum) : UserData.storePopularData_[UserData.STOREPOPULAR_GENDER00 + i - genNum];
+					values[i] = UserData.storePopularData_[(mode == 1 ? UserData.STOREPOPULAR_GENE00 : UserData.STOREPOPULAR_GENDER00) + i];
 				}
-				g.SetColor(SC_WINDOW_BLACK);
-				g.DrawString(name, px, y);
-				g.SetColor(Graphics.GetColorOfRGB(214, 236, 244));
-				g.FillRect(px + 60, y + 2, 100, 10);
-				g.SetColor(Graphics.GetColorOfRGB(252, 150, 0));
-				g.FillRect(px + 60, y + 2, GameUtil.RateConvert(value, 0, 10, 0, 100, true), 10);
-				apdat_.DrawNumImage(g, 11, value, px + 188, y, 0, 4);
+				top = Math.Max(top, values[i]);
 			}
-			if (type == TYPE_GENERATION_ALLINFO) {
-				Draw_titleBarArrow(g, 220, DEF_WSIZE_H1);
+			int py = 92;
+			for (int i = 0; i < num; i++) {
+				int y = py + i * 15;
+				g.SetColor(SC_WINDOW_BLACK);
+				g.DrawString(mode == 1 ? apdat_.generationData_[i].name_ : GuestData.GENDER_STR2[i], 30, y);
+				int barW = top > 0 ? 100 * values[i] / top : 0;
+				g.SetColor(SC_WINDOW_BLUE);
+				g.FillRect(80, y + 2, barW, 8);
+				g.SetColor(SC_WINDOW_BLACK);
+				apdat_.DrawNumImage(g, 9, values[i], 210, y, 0, 4);
 			}
 		}
 
@@ -1362,9 +1561,12 @@ namespace form
 				apdat_.resCom_.img[AppData.RESCOM_IMG_EVENTCHARA_PRESIDENT + charaId], frame);
 		}
 
+		/// <summary>The event chara (EVENTCHARA_ID_*) in the animation state, cut to the w by h box at (x, y).</summary>
 		public void Draw_eventCharaClip(Graphics g, int x, int y, int charaId, int animeState, int w, int h)
 		{
-			throw new System.NotImplementedException();
+			g.ClipRect(x, y, w, h, true);
+			Draw_eventChara(g, x, y, charaId, animeState, 0, frame_);
+			g.PopClip();
 		}
 
 		public void Draw_spChara(Graphics g, int x, int y, int spCharaId, int animeState, int layer, int frame)
@@ -1396,9 +1598,10 @@ namespace form
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>A small w by h frame at (x, y), in the box colours of colorMode (0 grey, 1 dark).</summary>
 		public void Draw_miniRectWindow(Graphics g, int x, int y, int w, int h, int colorMode)
 		{
-			throw new System.NotImplementedException();
+			apdat_.DrawBox(g, x, y, x + w, y + h, colorMode);
 		}
 
 		public void Draw_tmParamMeter(Graphics g, int x, int y, int value)
@@ -1411,6 +1614,7 @@ namespace form
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>A selected, active button with the message in black.</summary>
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, int touchNo)
 		{
 			Draw_btmMsg_touch(g, msg, x, y, true, true, SC_WINDOW_BLACK, touchNo, null);
@@ -1426,21 +1630,33 @@ namespace form
 			Draw_btmMsg_touch(g, msg, x, y, isSelect, isActive, color, touchNo, null);
 		}
 
+		/// <summary>
+		/// A button along the bottom of a window: the message centred on x with its top at y,
+		/// highlighted when selected and grey when not active. Its touch area sends the 131072 flag
+		/// with touchNo, like the dialog buttons.
+		/// </summary>
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int color, int touchNo, TouchOption option)
 		{
-			// A button centred on x with its text top at y: highlighted while chosen, greyed while
-			// it cannot be used. A touch on it sends the 131072 flag with touchNo, as a list row.
-			int w = g.GetFont(null).StringWidth(msg) + 16;
-			int h = 18;
-			int bx = x - w / 2;
-			int by = y - 3;
-			g.SetColor(isSelect ? SC_WINDOW_SELECT : SC_WINDOW_WHITE);
-			g.FillRect(bx, by, w, h);
-			g.SetColor(isActive ? SC_WINDOW_NEW_BLACK : SC_WINDOW_GRAY);
-			g.DrawRect(bx, by, w - 1, h - 1);
+			int w = g.GetFont(null).StringWidth(msg) + 12;
+			const int h = 17;
+			if (isSelect) {
+				g.SetColor(SC_WINDOW_SELECT);
+				g.FillRect(x - w / 2, y - 3, w, h);
+			}
 			g.SetColor(isActive ? color : SC_WINDOW_GRAY);
 			g.DrawString(msg, x, y, Graphics.HCENTER);
-			surface.GameView.AddTouch(g, 3, bx, by, w, h, 131072 | touchNo, option);
+			surface.GameView.AddTouch(g, 3, x - w / 2, y - 3, w, h, 131072 | touchNo, option);
+		}
+
+		/// <summary>An amount of money by the anchor: a loss as its size in colour 14.</summary>
+		private void Draw_signedMoney(Graphics g, int x, int y, long value, int anchor)
+		{
+			if (value >= 0) {
+				apdat_.Draw_money(g, x, y, value, 9, anchor);
+			}
+			else {
+				apdat_.Draw_minusMoney(g, x, y, -value, 14, anchor);
+			}
 		}
 	}
 }
