@@ -86,7 +86,7 @@ namespace form
 				new int[] { 0, 0 },	// 59
 				new int[] { 0, 0 },	// 60
 				new int[] { 0, 0 },	// 61
-				new int[] { 0, 0 },	// 62
+				new int[] { 0, 3 },	// 62
 				new int[] { 0, 0 },	// 63
 				new int[] { 0, 0 },	// 64
 				new int[] { 0, 0 },	// 65
@@ -588,7 +588,20 @@ namespace form
 
 		public void Init_eventCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			select_ = 0;
+			page_ = 0;
+			frame_ = 0;
+			animeData_ = new int[ANIME_MAX];
+			if (type == TYPE_APLAN_TOP_NEWVER_P2 || type == TYPE_DEVEL_NV_ANIME) {
+				// The clerks who take part stand on the right of the picture, three at most.
+				ary1 = new Vector();
+				for (int i = 0; i < udat_.clerkList_.Size() && i < 3; i++) {
+					Human human = (Human)udat_.clerkList_.ElementAt(i);
+					ary1.AddElement(human.GetCharaData());
+				}
+			} else if (type != TYPE_DEVEL_NV_ANIME_STUDY) {
+				throw new System.NotImplementedException();
+			}
 		}
 
 		public void SetTwoFaceChara(int mode)
@@ -638,7 +651,15 @@ namespace form
 
 		public void Init_activitySelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			// The plans on offer: every activity that has been unlocked (state 1).
+			ary1 = new Vector();
+			for (int i = 0; i < apdat_.activityData_.Length; i++) {
+				if (apdat_.activityData_[i].state_ == 1) {
+					ary1.AddElement(apdat_.activityData_[i]);
+				}
+			}
+			select_ = 0;
+			scrollValue_ = 0;
 		}
 
 		public void Init_vacationEventSelectCommon(int type)
@@ -706,11 +727,57 @@ namespace form
 
 		public void Update_activitySelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			int len = ary1.Size();
+			if (len > 0) {
+				if (canvas_.CheckKeyRepeat(0x00020000)) {
+					select_ = (select_ - 1 + len) % len;
+				}
+				if (canvas_.CheckKeyRepeat(0x00080000)) {
+					select_ = (select_ + 1) % len;
+				}
+				// Five rows show at a time; the scroll keeps the chosen row inside them.
+				if (scrollValue_ > select_) {
+					scrollValue_ = select_;
+				}
+				if (scrollValue_ + 5 <= select_) {
+					scrollValue_ = select_ - 5 + 1;
+				}
+			}
+			if (len > 0 && canvas_.CheckKeyPulse(0x00100000)) {
+				// The chosen plan goes on to its confirmation page, which runs it.
+				SubForm form = new SubForm(TYPE_APLAN_TOP_NEWVER_P2);
+				form.activityData_ = (ActivityData)ary1.ElementAt(select_);
+				Push(form);
+			} else if (apdat_.IsPushSoftLabel(3)) {
+				Pop();
+			}
 		}
 
 		public void Update_eventCommon(int type)
 		{
+			if (type == TYPE_APLAN_TOP_NEWVER_P2) {
+				// Two buttons side by side: 0 runs the plan, 1 thinks again.
+				if (canvas_.CheckKeyRepeat(0x00010000) || canvas_.CheckKeyRepeat(0x00040000)) {
+					select_ = (select_ + 1) % 2;
+				}
+				if (canvas_.CheckKeyPulse(0x00100000)) {
+					if (select_ == 0) {
+						// The plan's cost is checked before it is taken, so a shortfall shows event 7
+						// and takes nothing.
+						int cost = activityData_.GetCost();
+						if (!apdat_.ChPayMoney(cost)) {
+							apdat_.ExecEvent(7, null, null);
+							return;
+						}
+						apdat_.SubMoney(cost, 4);
+						SubForm form = new SubForm(TYPE_APLAN_TOP_FINISH);
+						form.activityData_ = activityData_;
+						Push(form);
+					}
+					Pop();
+				}
+				return;
+			}
 			throw new System.NotImplementedException();
 		}
 
@@ -954,22 +1021,34 @@ namespace form
 
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, int touchNo)
 		{
-			throw new System.NotImplementedException();
+			Draw_btmMsg_touch(g, msg, x, y, true, true, touchNo);
 		}
 
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int touchNo)
 		{
-			throw new System.NotImplementedException();
+			Draw_btmMsg_touch(g, msg, x, y, isSelect, isActive, SC_WINDOW_BLACK, touchNo);
 		}
 
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int color, int touchNo)
 		{
-			throw new System.NotImplementedException();
+			Draw_btmMsg_touch(g, msg, x, y, isSelect, isActive, color, touchNo, TouchOption.Create().Flag(16 | 256).Margin(20, 20, 10, 10));
 		}
 
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int color, int touchNo, TouchOption option)
 		{
-			throw new System.NotImplementedException();
+			// A button centred on x: highlighted when selected, with the row cursor when active, and a
+			// touch area that sends touchNo as the selection (the item list's "decide" button too).
+			int w = g.GetFont(null).StringWidth(msg) + 12;
+			if (isSelect) {
+				g.SetColor(SC_WINDOW_SELECT);
+				g.FillRect(x - (w + 8) / 2, y - 2, w + 8, 16);
+			}
+			surface.GameView.AddTouch(g, 10, x - (w + 8) / 2, y - 2, w + 8, 16, 0x00020000 | touchNo, option);
+			g.SetColor(color);
+			g.DrawString(msg, x, y, MyFormBase.WINDOW_TOP_MIDDLE);
+			if (isActive) {
+				apdat_.resCom_.seb[21].Draw(g, x - (w + 8) / 2 - 9, y + 8, apdat_.resCom_.img, -1);
+			}
 		}
 	}
 }

@@ -1896,6 +1896,61 @@ public partial class SubForm:MyFormBase {
 				Draw_btmCursor(g,209,174,frame_-10);
 			}
 			surface.GameView.AddTouch(2,TouchOption.Create(2));
+		} else if( type_ == TYPE_APLAN_TOP_NEWVER ) {
+			// The activity plans on offer, five rows at a time: name and cost, the chosen one's
+			// explanation below the list.
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "活动计划" );
+			apdat_.DrawBox( g , 17 , 60 , 219 , 184 );
+			g.SetColor( SC_WINDOW_BLACK );
+			g.DrawString( "名称" , 30 , 64 );
+			g.DrawString( "费用" , 210 , 64 , MyFormBase.WINDOW_TOP_RIGHT );
+			for( int j = scrollValue_ ; j < ary1.Size() && j - scrollValue_ < 5 ; j++ ) {
+				ActivityData actData = (ActivityData)ary1.ElementAt( j );
+				posX = 30;
+				posY = 84 + (j - scrollValue_) * 19;
+				if( j == select_ ) {
+					g.SetColor( SC_WINDOW_SELECT );
+					g.FillRect( posX - 7 , posY - 3 , 191 , 18 );
+				}
+				surface.GameView.AddTouch( g , 10 , posX - 7 , posY - 3 , 191 , 18 , 0x00020000 | j , TouchOption.Create().Flag(16) );
+				actData.Draw_icon( g , posX , posY - 2 );
+				g.SetColor( apdat_.ChPayMoney( actData.GetCost() ) ? SC_WINDOW_BLACK : SC_WINDOW_GRAY );
+				g.DrawString( actData.name_ , posX + 20 , posY );
+				apdat_.Draw_money( g , 210 , posY , actData.GetCost() , 11 , MyFormBase.WINDOW_TOP_RIGHT );
+				if( j == select_ ) {
+					apdat_.resCom_.seb[21].Draw( g , posX - 9 , posY + 8 , apdat_.resCom_.img , -1 );
+				}
+			}
+			apdat_.DrawVerticalScroll2( g , 221 , 80 , 4 , 100 , scrollValue_ , ary1.Size() - 1 , 5 );
+			if( select_ < ary1.Size() ) {
+				ActivityData actData = (ActivityData)ary1.ElementAt( select_ );
+				TextLayout.Draw( g , actData.explain_ , 120 , 188 , 200 , -1 , SC_WINDOW_BLACK , 6 , 2 );
+			}
+		} else if( type_ == TYPE_APLAN_TOP_FINISH ) {
+			// The plan is over: what it brought (the kind of effect_[0] and its amount) shows from
+			// frame 5 to 40, then the cursor.
+			ActivityData actData = activityData_;
+			apdat_.DrawWindow( g , 222 , DEVELROAD_PY , 0 , actData.name_ );
+			apdat_.DrawBox( g , 15 , 139 , 224 , 202 );
+			g.DrawImage( apdat_.resEvent_.img[17] , 30 , TYPE_ASSO_CHALLENGE_TOP );
+			string effName = string.Empty;
+			if( actData.effect_[0] == 1 ) {
+				effName = "店铺的人气";
+			} else if( actData.effect_[0] == 2 ) {
+				effName = "满足点数";
+			} else if( actData.effect_[0] == 9 ) {
+				effName = "活动点数";
+			}
+			int clipH = GameUtil.RateConvert( frame_ , 5 , 40 , 0 , TYPE_DEVEL_NV_PARAMUP , true );
+			g.ClipRect( 0 , 154 , 240 , clipH , true );
+			g.SetColor( SC_WINDOW_BLACK );
+			g.DrawString( actData.name_ , 120 , 158 , 2 );
+			g.DrawString2( effName + " <co=0064FF>+" + actData.effect_[1] + "</co>" , 120 , 176 , 2 );
+			g.PopClip();
+			if( frame_ >= 40 ) {
+				Draw_btmCursor( g );
+			}
+			surface.GameView.AddTouch( 5 , 65556 );
 		}
 	}
 }

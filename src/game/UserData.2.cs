@@ -121,8 +121,13 @@ public partial class UserData {
 		popularActBonus_ += value;
 	}
 
+	/// <summary>
+	/// Adds activity points: the meter's value and its running sum. Every caller passes
+	/// ACTM_MODE_ONE, the single meter of ACTM_VALUE..ACTM_LV_EVENTCH.
+	/// </summary>
 	public void AddActivityMeter(int mode, int value){
-		throw new System.NotImplementedException();
+		actMeter_[ACTM_VALUE] += value;
+		actMeter_[ACTM_VALUESUM] += value;
 	}
 
 	public int GetStorePopular(){

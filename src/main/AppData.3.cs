@@ -295,8 +295,12 @@ namespace main {
             throw new System.NotImplementedException();
         }
 
+        /// <summary>
+        /// Queues a pop-up message of the bottom bar: its PUPID_* id and the tab-separated values
+        /// its text shows.
+        /// </summary>
         public void AddPopupMessage(int id, string param) {
-            throw new System.NotImplementedException();
+            game.UserData.GetInstance().btmBarMsgList_.AddElement(new object[] { game.UserData.BTMBAR_TYPE_POPUP, id, param });
         }
 
         public void UpdateEffect() {

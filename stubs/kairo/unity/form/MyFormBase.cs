@@ -26,7 +26,8 @@ namespace kairo.unity.form
 			udat_ = game.UserData.GetInstance();
 		}
 		public bool Push(FormBase f) { return formMan_.Push(f); }
-		public bool Pop() { return formMan_.Pop(); }
+		/// <summary>Closes this form, even when it has just pushed the form that follows it.</summary>
+		public bool Pop() { return formMan_.Pop(this); }
 
 		/// <summary>Whether this is the Japanese build.</summary>
 		public static bool Jp() { return language_ == "ja"; }
