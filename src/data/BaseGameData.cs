@@ -61,6 +61,8 @@ namespace data
 		public int buildTabType_;
 		public int preparation_;
 		public int develNum_;
+		/// <summary>How many items one development of the game can take.</summary>
+		public int develCapacity_;
 		public int hscNeedParamId_;
 		public int[] gameRoomUpValue_;
 		public int[] param_;
@@ -84,7 +86,33 @@ namespace data
 
 		public static void Update_gameDevelItemList(GameData gameData)
 		{
-			throw new System.NotImplementedException();
+			// Starts the development list anew with the game's own entry: its params (rows 0-3 in
+			// the rotated order income 3, quality 0, difficult 1, charm 2), generation and gender
+			// popularity as the values now, nothing added. No game, no list.
+			UserData udat = UserData.GetInstance();
+			udat.develBtmItemList_ = new java.util.Vector<int[][]>();
+			udat.develRoadItemList = new java.util.Vector();
+			udat.ary_develAdd_ = new int[form.SubForm.DEVELITEMIDX_12_COMBI];
+			if (gameData == null) {
+				return;
+			}
+			int[][] entry = new int[form.SubForm.DEVELITEMIDX_99_MAX][];
+			for (int i = 0; i < entry.Length; i++) {
+				entry[i] = new int[form.SubForm.DEVELITEMIDX0_MAX];
+			}
+			int[] paramOf = { 3, 0, 1, 2 };
+			for (int i = 0; i < 4; i++) {
+				entry[i][form.SubForm.DEVELITEMIDX0_NOW] = gameData.GetParam(paramOf[i]);
+			}
+			for (int i = 0; i < 6; i++) {
+				entry[form.SubForm.DEVELITEMIDX_04_GENERATION00 + i][form.SubForm.DEVELITEMIDX0_NOW] = gameData.GetGenerationPopular(i);
+			}
+			for (int i = 0; i < 2; i++) {
+				entry[form.SubForm.DEVELITEMIDX_10_GENDER00 + i][form.SubForm.DEVELITEMIDX0_NOW] = gameData.GetGenderPopular(i);
+			}
+			entry[form.SubForm.DEVELITEMIDX_13_DATA_TYPE][0] = form.SubForm.DEVELITEM_DATATYPE_GAMEDATA;
+			entry[form.SubForm.DEVELITEMIDX_14_DATA_ID][0] = gameData.uid_;
+			udat.develBtmItemList_.AddElement(entry);
 		}
 
 		public void AddParam(int index, int value)

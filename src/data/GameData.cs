@@ -101,12 +101,18 @@ namespace data
 
 		public int GetDevelCapacity()
 		{
-			throw new System.NotImplementedException();
+			return GetBaseGameData().develCapacity_;
 		}
 
 		public int GetDevelItemNum()
 		{
-			throw new System.NotImplementedException();
+			// The items put into this game's development: the entries after the game's own one in
+			// the development list, while that list is this game's.
+			java.util.Vector<int[][]> list = UserData.GetInstance().develBtmItemList_;
+			if (list.Size() == 0 || ((int[][])list.ElementAt(0))[form.SubForm.DEVELITEMIDX_14_DATA_ID][0] != uid_) {
+				return 0;
+			}
+			return list.Size() - 1;
 		}
 
 		public int GetGameRecycleGenrePoint(bool b)

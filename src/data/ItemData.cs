@@ -71,7 +71,7 @@ namespace data
 
 		public void Draw_icon(Graphics g, int x, int y, int mode)
 		{
-			throw new System.NotImplementedException();
+			// The item icons' art is missing (no icon sheet is named for items): a blank placeholder.
 		}
 
 		public void Draw_winBtmExplain(Graphics g, int x, int y, int anchor)

@@ -606,27 +606,66 @@ namespace form
 
 		public void SetTwoFaceChara(int mode)
 		{
-			throw new System.NotImplementedException();
+			// The two faces beside a panel's bottom message: the president, and the chara of mode.
+			twoFaceChara1_ = SRU_CHARAID_PRESIDENT;
+			twoFaceChara2_ = mode;
 		}
 
 		public void SetGenerationGuestAry()
 		{
-			throw new System.NotImplementedException();
+			// The guests in town by generation (arys[generation]), for the generation popularity.
+			arys = new Vector[apdat_.generationData_.Length];
+			for (int i = 0; i < arys.Length; i++) {
+				arys[i] = new Vector();
+			}
+			for (int i = 0; i < apdat_.guestData_.Length; i++) {
+				GuestData guest = apdat_.guestData_[i];
+				if (guest.state_ == 1 && guest.charaType_ == 0 && guest.generation_ < arys.Length) {
+					arys[guest.generation_].AddElement(guest);
+				}
+			}
 		}
 
 		public void Init_itemSelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			ary1 = new Vector();
+			ary2 = new Vector();
+			select_ = 0;
+			oldSelect_ = -1;
+			scrollValue_ = 0;
+			page_ = 0;
+			if (type != TYPE_DEVEL_NV_SELE_ITEM) {
+				throw new System.NotImplementedException();
+			}
+			// Development: the items that give a game something when developed in (a genre cost),
+			// held or not; the ones not held show grey.
+			for (int i = 0; i < apdat_.itemData_.Length; i++) {
+				ItemData item = apdat_.itemData_[i];
+				if (item.state_ == 1 && item.develGenreCost_ > 0) {
+					ary1.AddElement(item);
+				}
+			}
 		}
 
 		public void Init_develItem()
 		{
-			throw new System.NotImplementedException();
+			UpdateDevelList();
 		}
 
 		public void InitDevelRoadItem()
 		{
-			throw new System.NotImplementedException();
+			// The road under the item list: the game, then each item put in, standing in a row.
+			udat_.develRoadItemList = new Vector();
+			for (int i = 0; i < udat_.develBtmItemList_.Size(); i++) {
+				int[][] entry = (int[][])udat_.develBtmItemList_.ElementAt(i);
+				int[] road = new int[DEVELROAD_MAX];
+				road[DEVELROAD_PX] = DEVELROAD_PX_LEFT + i * DEVELROAD_ONEBLOCK_W;
+				road[DEVELROAD_STATE] = DEVELROADSTATE_STOP;
+				road[DEVELROAD_ISDISP] = DEVELROAD_DISP_ON;
+				road[DEVELROAD_ITEMDATAID] = entry[DEVELITEMIDX_13_DATA_TYPE][0] == DEVELITEM_DATATYPE_ITEMDATA ? entry[DEVELITEMIDX_14_DATA_ID][0] : -1;
+				road[DEVELROAD_COMBIID] = entry[DEVELITEMIDX_12_COMBI][0];
+				udat_.develRoadItemList.AddElement(road);
+			}
 		}
 
 		public void Init_devel()
@@ -798,7 +837,19 @@ namespace form
 
 		public void Update_popularGuestList(int select, Vector guestList)
 		{
-			throw new System.NotImplementedException();
+			// The guests in town whom the item at select would draw: of a generation or gender it
+			// gives popularity to.
+			guestList.RemoveAllElements();
+			ItemData item = (ItemData)ary1.ElementAt(select);
+			for (int i = 0; i < apdat_.guestData_.Length; i++) {
+				GuestData guest = apdat_.guestData_[i];
+				if (guest.state_ != 1 || guest.charaType_ != 0) {
+					continue;
+				}
+				if (item.develGenerationPopular_[guest.generation_] > 0 || item.develGenderPopular_[guest.gender_] > 0) {
+					guestList.AddElement(guest);
+				}
+			}
 		}
 
 		public bool Update_effValue(int type)
@@ -808,32 +859,95 @@ namespace form
 
 		public void UpdateDevelRoadItem()
 		{
-			throw new System.NotImplementedException();
+			// A newly put item comes in from the right at DEVELROAD_MOVE_V a frame and stops at its
+			// place in the row; the row shows DEVELROAD_DISPMAX blocks.
+			for (int i = 0; i < udat_.develRoadItemList.Size(); i++) {
+				int[] road = (int[])udat_.develRoadItemList.ElementAt(i);
+				road[DEVELROAD_STATECNT]++;
+				int goal = DEVELROAD_PX_LEFT + i * DEVELROAD_ONEBLOCK_W;
+				if (road[DEVELROAD_STATE] == DEVELROADSTATE_MOVE) {
+					road[DEVELROAD_PX] = Math.Max(goal, road[DEVELROAD_PX] + DEVELROAD_MOVE_V);
+					if (road[DEVELROAD_PX] == goal) {
+						road[DEVELROAD_STATE] = DEVELROADSTATE_STOP;
+						road[DEVELROAD_STATECNT] = 0;
+					}
+				}
+				road[DEVELROAD_ISDISP] = i < DEVELROAD_DISPMAX ? DEVELROAD_DISP_ON : DEVELROAD_DISP_OFF;
+			}
 		}
 
 		public void Add_develItem(GameData gameData, ItemData itemData)
 		{
-			throw new System.NotImplementedException();
+			// Puts the item into the development (of gameData, or of the game being developed): a new
+			// entry adding the item's generation and gender popularity to the values so far.
+			if (gameData == null) {
+				gameData = udat_.GetGameDevelGameData();
+			}
+			int[][] last = (int[][])udat_.develBtmItemList_.ElementAt(udat_.develBtmItemList_.Size() - 1);
+			int[][] entry = new int[DEVELITEMIDX_99_MAX][];
+			for (int i = 0; i < entry.Length; i++) {
+				entry[i] = new int[DEVELITEMIDX0_MAX];
+				if (i < DEVELITEMIDX_12_COMBI) {
+					int add = 0;
+					if (i >= DEVELITEMIDX_10_GENDER00) {
+						add = itemData.develGenderPopular_[i - DEVELITEMIDX_10_GENDER00];
+					} else if (i >= DEVELITEMIDX_04_GENERATION00) {
+						add = itemData.develGenerationPopular_[i - DEVELITEMIDX_04_GENERATION00];
+					}
+					entry[i][DEVELITEMIDX0_ADD] = add;
+					entry[i][DEVELITEMIDX0_NOW] = last[i][DEVELITEMIDX0_NOW] + add;
+				}
+			}
+			entry[DEVELITEMIDX_12_COMBI][0] = IsDevelItemCombGood(itemData) ? DEVELITEM_COMBI_NORMAL : DEVELITEM_COMBI_BAD;
+			entry[DEVELITEMIDX_13_DATA_TYPE][0] = DEVELITEM_DATATYPE_ITEMDATA;
+			entry[DEVELITEMIDX_14_DATA_ID][0] = itemData.id_;
+			udat_.develBtmItemList_.AddElement(entry);
+			itemData.haveNum_--;
+			UpdateDevelList();
 		}
 
 		public void Add_DevelRoadItem(ItemData itemData)
 		{
-			throw new System.NotImplementedException();
+			int[] road = new int[DEVELROAD_MAX];
+			road[DEVELROAD_PX] = DEVELROAD_PX_RIGHT;
+			road[DEVELROAD_STATE] = DEVELROADSTATE_MOVE;
+			road[DEVELROAD_ISDISP] = DEVELROAD_DISP_ON;
+			road[DEVELROAD_ITEMDATAID] = itemData.id_;
+			road[DEVELROAD_COMBIID] = IsDevelItemCombGood(itemData) ? DEVELITEM_COMBI_NORMAL : DEVELITEM_COMBI_BAD;
+			udat_.develRoadItemList.AddElement(road);
 		}
 
 		public void RemoveDevelRoadItem()
 		{
-			throw new System.NotImplementedException();
+			udat_.develRoadItemList.RemoveElementAt(udat_.develRoadItemList.Size() - 1);
 		}
 
 		public void Remove_develItem()
 		{
-			throw new System.NotImplementedException();
+			// Takes the last item back out of the development and gives it back.
+			int last = udat_.develBtmItemList_.Size() - 1;
+			int[][] entry = (int[][])udat_.develBtmItemList_.ElementAt(last);
+			if (entry[DEVELITEMIDX_13_DATA_TYPE][0] != DEVELITEM_DATATYPE_ITEMDATA) {
+				return;
+			}
+			apdat_.itemData_[entry[DEVELITEMIDX_14_DATA_ID][0]].haveNum_++;
+			udat_.develBtmItemList_.RemoveElementAt(last);
+			UpdateDevelList();
 		}
 
 		public void UpdateDevelList()
 		{
-			throw new System.NotImplementedException();
+			// What the development adds (ary_develAdd_, in the rows of DEVELITEMIDX_00 to _11): the
+			// values of its last entry less those of the game's own first entry.
+			udat_.ary_develAdd_ = new int[DEVELITEMIDX_12_COMBI];
+			if (udat_.develBtmItemList_.Size() == 0) {
+				return;
+			}
+			int[][] first = (int[][])udat_.develBtmItemList_.ElementAt(0);
+			int[][] last = (int[][])udat_.develBtmItemList_.ElementAt(udat_.develBtmItemList_.Size() - 1);
+			for (int i = 0; i < udat_.ary_develAdd_.Length; i++) {
+				udat_.ary_develAdd_[i] = last[i][DEVELITEMIDX0_NOW] - first[i][DEVELITEMIDX0_NOW];
+			}
 		}
 
 		public bool IsAchieveHighScore(HscData hscData)
@@ -848,7 +962,15 @@ namespace form
 
 		public bool IsDevelItemCombGood(ItemData itemData)
 		{
-			throw new System.NotImplementedException();
+			// Good when the item adds popularity in the generation the game is most popular with.
+			GameData gameData = udat_.GetGameDevelGameData();
+			int best = 0;
+			for (int i = 1; i < gameData.generationPopular_.Length; i++) {
+				if (gameData.GetGenerationPopular(i) > gameData.GetGenerationPopular(best)) {
+					best = i;
+				}
+			}
+			return itemData.develGenerationPopular_[best] > 0;
 		}
 
 		public int GetGameRoomSpBonusAnimeIndex()
@@ -956,7 +1078,20 @@ namespace form
 
 		public void DrawDevelRoadItem(Graphics g, int y)
 		{
-			throw new System.NotImplementedException();
+			// The road: the game's icon first, then the items put in, each where it has moved to.
+			GameData gameData = udat_.GetGameDevelGameData();
+			for (int i = 0; i < udat_.develRoadItemList.Size(); i++) {
+				int[] road = (int[])udat_.develRoadItemList.ElementAt(i);
+				if (road[DEVELROAD_ISDISP] != DEVELROAD_DISP_ON) {
+					continue;
+				}
+				int x = road[DEVELROAD_PX] / 100;
+				if (road[DEVELROAD_ITEMDATAID] < 0) {
+					Draw_icon(g, x, y - 2, 6, gameData.GetBaseGameData().icon_);
+				} else {
+					apdat_.itemData_[road[DEVELROAD_ITEMDATAID]].Draw_icon(g, x, y - 2, 0);
+				}
+			}
 		}
 
 		public void Draw_icon(Graphics g, int x, int y, int iconType)

@@ -549,7 +549,7 @@ namespace form {
 						continue;
 					}
 					//自社ゲームは除外
-					if (GameData.Get_develGameData().uid_ == g0.uid_) {
+					if (GameData.Get_develGameData() != null && GameData.Get_develGameData().uid_ == g0.uid_) {
 						continue;
 					}
 					// 除外

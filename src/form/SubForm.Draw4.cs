@@ -1896,6 +1896,59 @@ public partial class SubForm:MyFormBase {
 				Draw_btmCursor(g,209,174,frame_-10);
 			}
 			surface.GameView.AddTouch(2,TouchOption.Create(2));
+		} else if( type_ == TYPE_DEVEL_NV_TOP ) {
+			// Page 0: the four choices (game, developer, items, start) with what is chosen; page 1:
+			// the game's params now and what the items put in add.
+			GameData gameData = udat_.GetGameDevelGameData();
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "游戏开发 " + (page_ + 1) + "/2" );
+			Draw_titleBarArrow( g , 220 , DEF_WSIZE_H1 );
+			apdat_.DrawBox( g , 17 , 60 , 219 , 184 );
+			if( page_ == 0 ) {
+				string[] labels = { "要开发的游戏机" , "选择开发者" , "选择道具" , "开发" };
+				for( int i = 0 ; i < labels.Length ; i++ ) {
+					posX = 30;
+					posY = 68 + i * 29;
+					if( i == select_ ) {
+						g.SetColor( SC_WINDOW_SELECT );
+						g.FillRect( posX - 7 , posY - 3 , 191 , 27 );
+					}
+					surface.GameView.AddTouch( g , 10 , posX - 7 , posY - 3 , 191 , 27 , 0x00020000 | i , TouchOption.Create().Flag(16) );
+					g.SetColor( SC_WINDOW_BLACK );
+					g.DrawString( labels[i] , posX , posY );
+					tmpValY = posY + 12;
+					if( i == 0 && gameData != null ) {
+						Draw_icon( g , 60 , tmpValY - 2 , 6 , gameData.GetBaseGameData().icon_ );
+						g.DrawString( gameData.name_ , 78 , tmpValY );
+					} else if( i == 1 ) {
+						g.DrawString( udat_.GetGameDevelDeveloperData().name_ , 78 , tmpValY );
+					} else if( i == 2 && gameData != null ) {
+						apdat_.Draw_divValue( g , 210 , tmpValY , gameData.GetDevelItemNum() , gameData.GetDevelCapacity() , 11 , MyFormBase.WINDOW_TOP_RIGHT );
+					} else if( i == 3 && gameData != null ) {
+						// The items' genre costs against the game's development money; red when short.
+						int cost = udat_.GetDevelItemCost();
+						int money = gameData.GetBaseGameData().GetDataParam(0);
+						g.DrawString( BaseGameData.DATA_NAME[0] , 78 , tmpValY );
+						g.SetColor( cost <= money ? SC_WINDOW_BLACK : SC_WINDOW_RED );
+						apdat_.Draw_divValue( g , 210 , tmpValY , cost , money , cost <= money ? 11 : 14 , MyFormBase.WINDOW_TOP_RIGHT );
+					}
+					if( i == select_ ) {
+						apdat_.resCom_.seb[21].Draw( g , posX - 9 , posY + 8 , apdat_.resCom_.img , -1 );
+					}
+				}
+			} else if( gameData != null ) {
+				g.SetColor( SC_WINDOW_BLACK );
+				Draw_icon( g , 30 , 66 , 6 , gameData.GetBaseGameData().icon_ );
+				g.DrawString( gameData.name_ , 48 , 68 );
+				// Rows of ary_develAdd_ 0-3 are params 3, 0, 1 and 2.
+				int[] paramOf = { 3 , 0 , 1 , 2 };
+				for( int i = 0 ; i < paramOf.Length ; i++ ) {
+					posY = 92 + i * 21;
+					g.SetColor( SC_WINDOW_BLACK );
+					g.DrawString( BaseGameData.PARAM_NAME[paramOf[i]] , 30 , posY );
+					apdat_.DrawNumImage( g , 11 , gameData.GetParam(paramOf[i]) , 150 , posY , 0 , MyFormBase.WINDOW_TOP_RIGHT );
+					apdat_.Draw_plusValue( g , 210 , posY , udat_.ary_develAdd_[i] , 11 , MyFormBase.WINDOW_TOP_RIGHT );
+				}
+			}
 		} else if( type_ == TYPE_APLAN_TOP_NEWVER ) {
 			// The activity plans on offer, five rows at a time: name and cost, the chosen one's
 			// explanation below the list.

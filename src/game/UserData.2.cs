@@ -189,7 +189,16 @@ public partial class UserData {
 	}
 
 	public int GetDevelItemCost(){
-		throw new System.NotImplementedException();
+		// The genre costs of the items put into the development so far (the entries after the
+		// game's own first entry of develBtmItemList_).
+		int cost = 0;
+		for (int i = 0; i < develBtmItemList_.Size(); i++) {
+			int[][] entry = (int[][])develBtmItemList_.ElementAt(i);
+			if (entry[form.SubForm.DEVELITEMIDX_13_DATA_TYPE][0] == form.SubForm.DEVELITEM_DATATYPE_ITEMDATA) {
+				cost += apdat_.itemData_[entry[form.SubForm.DEVELITEMIDX_14_DATA_ID][0]].develGenreCost_;
+			}
+		}
+		return cost;
 	}
 
 	////////////////////////////

@@ -56,6 +56,7 @@ namespace main {
                 d.param_ = TableInts(r, "param");
                 d.dataParam_ = TableInts(r, "dataParam");
                 d.generationPopular_ = TableInts(r, "generationPopular");
+                d.develCapacity_ = TableInt(r, "develCapacity");
                 baseGameData_[i] = d;
                 // The key column names the base games that other code picks out by kind.
                 switch (r["key"]) {
