@@ -37,7 +37,9 @@ namespace data
 
 		public static void DrawMapchip(Graphics g, int x, int y, int mapchipDataId, int frame)
 		{
-			throw new System.NotImplementedException();
+			// The chip of the mapchip data on its own (a picture, not the map): frame of its sprite set.
+			MapchipData d = UserData.apdat_.mapchipData_[mapchipDataId];
+			UserData.apdat_.resMapChip_.seb[d.seb_].DrawFrame(g, x, y, UserData.apdat_.resMapChip_.img, frame, -1);
 		}
 
 		public static void DrawMapchip2(Graphics g, int x, int y, int mapchipDataId, int frame)

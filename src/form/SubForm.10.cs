@@ -670,17 +670,34 @@ namespace form
 
 		public void Init_devel()
 		{
-			throw new System.NotImplementedException();
+			// The development animation runs the states ANIMEDEVEL_STATE00 to 04 (ANIME_DEVEL frames
+			// each); animeData_ mirrors the state for the picture.
+			devel_ = new int[DEVEL_MAX];
+			animeData_ = new int[ANIME_MAX];
+			page_ = 0;
+			frame_ = 0;
+			apdat_.PlayBgm(4);
 		}
 
 		public int GetDevelParamUpValue()
 		{
-			throw new System.NotImplementedException();
+			// The developer's skill grows by one for each item developed into the game.
+			return udat_.develBtmItemList_.Size() > 0 ? udat_.develBtmItemList_.Size() - 1 : 0;
 		}
 
 		public void Init_effValue(int type, int[][] values, string[] labels)
 		{
-			throw new System.NotImplementedException();
+			// The rows of values the result shows, each { value, start, goal, add, shown, effect },
+			// and the state of their count-up.
+			effValue_ = JTool.MakeArray<int[][]>(values.Length, EFFVALUE_MAX);
+			for (int i = 0; i < values.Length; i++) {
+				for (int j = 0; j < values[i].Length && j < EFFVALUE_MAX; j++) {
+					effValue_[i][j] = values[i][j];
+				}
+			}
+			effData_ = new int[EFFDATA_MAX];
+			page_ = 0;
+			frame_ = 0;
 		}
 
 		public void Init_locationTest()
@@ -746,7 +763,19 @@ namespace form
 
 		public void Proc_changeBuildState(GameData gameData, int uid)
 		{
-			throw new System.NotImplementedException();
+			// The developed game (gameData, the development copy) takes the place of the store's game
+			// of uid, now a game of its own development (setInfo_ 1), and the development moves on to
+			// its location test.
+			for (int i = 0; i < udat_.gameDataList_.Size(); i++) {
+				GameData g = (GameData)udat_.gameDataList_.ElementAt(i);
+				if (g.uid_ == uid) {
+					g.param_ = (int[])gameData.param_.Clone();
+					g.generationPopular_ = (int[])gameData.generationPopular_.Clone();
+					g.genderPopular_ = (int[])gameData.genderPopular_.Clone();
+					g.setInfo_ = 1;
+				}
+			}
+			udat_.ChangeDevelParamState(UserData.DEVELPARAMSTATE_LOCATIONTEST);
 		}
 
 		public bool Update_anime(int type)
@@ -756,7 +785,19 @@ namespace form
 
 		public void Update_devel()
 		{
-			throw new System.NotImplementedException();
+			devel_[DEVEL_STATECNT]++;
+			animeData_[ANIME_STATECNT]++;
+			if (devel_[DEVEL_STATE] < ANIMEDEVEL_STATE04_WAIT) {
+				if (devel_[DEVEL_STATECNT] >= ANIME_DEVEL[devel_[DEVEL_STATE]]) {
+					devel_[DEVEL_STATE]++;
+					devel_[DEVEL_STATECNT] = 0;
+					ChangeAnimeState(devel_[DEVEL_STATE]);
+				}
+			} else if (devel_[DEVEL_STATECNT] == ANIME_DEVEL[ANIMEDEVEL_STATE04_WAIT]) {
+				// The last wait is over: the development is done and its result can be shown.
+				ChangeAnimeState(ANIMESTATE_FINISH);
+				udat_.ChangeDevelParamState(UserData.DEVELPARAMSTATE_DEVEL_FINISH);
+			}
 		}
 
 		public void Update_locationTest()

@@ -1949,6 +1949,42 @@ public partial class SubForm:MyFormBase {
 					apdat_.Draw_plusValue( g , 210 , posY , udat_.ary_develAdd_[i] , 11 , MyFormBase.WINDOW_TOP_RIGHT );
 				}
 			}
+		} else if( type_ == TYPE_DEVEL_NV_PARAMUP || type_ == TYPE_DEVEL_NV_PARAMUP2 ) {
+			// The development result: page 0 the game's params (rows 0-3, params 3, 0, 1, 2) and the
+			// developer's skill (row 4), page 1 the generation and gender popularity (rows 5-12).
+			// Each row shows its start value until ANIME_DEVEL_RESULT[3], then its goal, with the add.
+			GameData gameData = GameData.Get_develGameData();
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , gameData.name_ + " " + (page_ + 1) + "/2" );
+			apdat_.DrawBox( g , 17 , 60 , 219 , 184 );
+			bool finished = workI_[WORKI_DEVEL_PARAMUP_FINISHANIME] == 1;
+			int sta = page_ == 0 ? 0 : 5;
+			int end = page_ == 0 ? 5 : effValue_.Length;
+			int[] paramOf = { 3 , 0 , 1 , 2 };
+			for( int i = sta ; i < end ; i++ ) {
+				string label;
+				if( i < 4 ) {
+					label = BaseGameData.PARAM_NAME[paramOf[i]];
+				} else if( i == 4 ) {
+					label = udat_.GetGameDevelDeveloperData().name_ + " " + GuestData.PARAM_NAME[0];
+				} else if( i < 11 ) {
+					label = apdat_.generationData_[i - 5].name_;
+				} else {
+					label = GuestData.GENDER_STR2[i - 11];
+				}
+				posY = 66 + (i - sta) * (page_ == 0 ? 22 : 14);
+				bool reached = finished || frame_ >= ANIME_DEVEL_RESULT[3];
+				int value = reached ? effValue_[i][EFFVALUE_VALUE_GOAL] : effValue_[i][EFFVALUE_VALUE_START];
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( label , 30 , posY );
+				apdat_.DrawNumImage( g , 11 , value , 160 , posY , 0 , MyFormBase.WINDOW_TOP_RIGHT );
+				if( frame_ >= ANIME_DEVEL_RESULT[1] || finished ) {
+					apdat_.Draw_plusValue( g , 210 , posY , effValue_[i][EFFVALUE_ADD] , 11 , MyFormBase.WINDOW_TOP_RIGHT );
+				}
+			}
+			if( finished || frame_ >= ANIME_DEVEL_RESULT[ANIME_DEVEL_RESULT.Length - 1] ) {
+				Draw_btmCursor( g );
+			}
+			surface.GameView.AddTouch( 5 , 65556 );
 		} else if( type_ == TYPE_APLAN_TOP_NEWVER ) {
 			// The activity plans on offer, five rows at a time: name and cost, the chosen one's
 			// explanation below the list.
