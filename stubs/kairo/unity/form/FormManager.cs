@@ -36,7 +36,10 @@ namespace kairo.unity.form
 			}
 			return true;
 		}
-		/// <summary>Takes the form f off the stack, wherever it stands (a form closing itself); true.</summary>
+		/// <summary>
+		/// Takes f off the stack wherever it stands, so a form that pushed another before it closes
+		/// leaves that one on top; true.
+		/// </summary>
 		public bool Pop(FormBase f)
 		{
 			forms_.Remove(f);

@@ -26,7 +26,7 @@ namespace kairo.unity.form
 			udat_ = game.UserData.GetInstance();
 		}
 		public bool Push(FormBase f) { return formMan_.Push(f); }
-		/// <summary>Closes this form, even when it has just pushed the form that follows it.</summary>
+		/// <summary>Closes this form, wherever it stands on the stack.</summary>
 		public bool Pop() { return formMan_.Pop(this); }
 
 		/// <summary>Whether this is the Japanese build.</summary>
