@@ -2013,7 +2013,7 @@ public partial class SubForm:MyFormBase {
 			apdat_.DrawVerticalScroll2( g , 221 , 80 , 4 , 100 , scrollValue_ , ary1.Size() - 1 , 5 );
 			if( select_ < ary1.Size() ) {
 				ActivityData actData = (ActivityData)ary1.ElementAt( select_ );
-				TextLayout.Draw( g , actData.explain_ , 120 , 188 , 200 , -1 , SC_WINDOW_BLACK , 6 , 2 );
+				TextLayout.Draw( g , actData.explain_ , 20 , 188 , 200 , -1 , SC_WINDOW_BLACK , 6 , 2 );
 			}
 		} else if( type_ == TYPE_APLAN_TOP_FINISH ) {
 			// The plan is over: what it brought (the kind of effect_[0] and its amount) shows from
