@@ -1,5 +1,3 @@
-using System;
-using System.Linq;
 using Xunit;
 using data;
 using form;
@@ -7,111 +5,127 @@ using game;
 
 namespace tests
 {
-	/// <summary>J10 game development and J11 activity plan, driven through the program's frames.</summary>
+	/// <summary>J10 game development and J11 activity plan, from the act menu as the host runs them.</summary>
 	public class J10J11Tests
 	{
-		const int A = 0x00100000, B = 0x00400000, UP = 0x00020000, DOWN = 0x00080000, LEFT = 0x00010000, RIGHT = 0x00040000;
-
-		static main.AppMain Boot()
-		{
-			var app = new main.AppMain();
-			app.Start();
-			for (int i = 0; i < 3; i++) {
-				app.Update(0);
-			}
-			return app;
-		}
-
-		static void Keys(main.AppMain app, params int[] keys)
-		{
-			foreach (int k in keys) {
-				app.Update(k);
-			}
-		}
-
-		static SubForm Open(main.AppMain app, SubForm form)
-		{
-			app.formMan_.Push(form);
-			app.Update(0);
-			return form;
-		}
-
-		static SubForm Top(main.AppMain app)
+		private static SubForm Top(main.AppMain app)
 		{
 			return app.formMan_.GetTopForm() as SubForm;
 		}
 
-		[Fact]
-		public void ActivityPlanRunsAChosenPlanAndPaysItsCost()
+		private static void Steps(main.AppMain app, string steps)
 		{
-			var app = Boot();
-			ActivityData[] acts = app.apdat_.activityData_;
-			acts[1].ChangeState(1);
-			app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY] = 1000;
-			var udat = UserData.GetInstance();
-			int hearts = udat.heartNum_;
-			Open(app, new SubForm(SubForm.TYPE_APLAN_TOP_NEWVER));
-			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" " + acts[1].name_));
-			Keys(app, DOWN, A, 0);
-			Assert.Equal(SubForm.TYPE_APLAN_TOP_NEWVER_P2, Top(app).type_);
-			Keys(app, A, 0);
-			Assert.Equal(SubForm.TYPE_APLAN_TOP_FINISH, Top(app).type_);
-			Assert.Equal(1000 - acts[1].cost_, app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY]);
-			Keys(app, A, 0, A, 0);
-			Assert.Equal(hearts + acts[1].effect_[1], udat.heartNum_);
+			StartMenuTalkTests.Steps(app, steps);
+		}
+
+		/// <summary>A new game with plan 1 unlocked and the money given, at the plan list (main menu, act, activity plan).</summary>
+		private static main.AppMain AtPlanList(long money)
+		{
+			var app = StartMenuTalkTests.NewGame("店");
+			app.apdat_.activityData_[1].ChangeState(1);
+			app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY] = money;
+			Steps(app, "A 1 DOWN 1 DOWN 1 A 1 A");
+			return app;
+		}
+
+		[Fact]
+		public void ActivityPlanRunsTheChosenPlanForItsCost()
+		{
+			var app = AtPlanList(1000);
+			ActivityData plan = app.apdat_.activityData_[1];
 			Assert.Equal(SubForm.TYPE_APLAN_TOP_NEWVER, Top(app).type_);
-		
-		}
-
-		/// <summary>A game of base 0 with uid 1 to develop, and item 6 (a genre cost) held twice.</summary>
-		static GameData SetUpDevelopment(main.AppMain app)
-		{
-			var udat = UserData.GetInstance();
-			var game = GameData.GetPlainGameData(0);
-			game.uid_ = 1;
-			udat.gameDataList_.AddElement(game);
-			app.apdat_.itemData_[6].haveNum_ = 2;
-			return game;
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" " + plan.name_));
+			Steps(app, "DOWN 1 A");
+			Assert.Equal(SubForm.TYPE_APLAN_TOP_NEWVER_P2, Top(app).type_);
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" " + plan.explain_));
+			Steps(app, "A");
+			Assert.Equal(SubForm.TYPE_APLAN_TOP_FINISH, Top(app).type_);
+			Assert.Equal(1000 - plan.cost_, app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY]);
+			int hearts = UserData.GetInstance().heartNum_;
+			Steps(app, "A 1 A");
+			Assert.Equal(hearts + plan.effect_[1], UserData.GetInstance().heartNum_);
+			Assert.Equal(SubForm.TYPE_APLAN_TOP_NEWVER, Top(app).type_);
+			Steps(app, "B");
+			Assert.NotEqual(SubForm.TYPE_APLAN_TOP_NEWVER, Top(app)?.type_);
 		}
 
 		[Fact]
-		public void DevelopmentTopChoosesGameAndItemsThenStarts()
+		public void ActivityPlanShortOfMoneyOrThoughtAgainTakesNothing()
 		{
-			var app = Boot();
-			var game = SetUpDevelopment(app);
+			var app = AtPlanList(50);
+			Steps(app, "A 1 A");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 钱不够哦。"));
+			Assert.Equal(50, app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY]);
+			Steps(app, "A 1 RIGHT 1 A");
+			Assert.Equal(SubForm.TYPE_APLAN_TOP_NEWVER, Top(app).type_);
+			Assert.Equal(50, app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY]);
+		}
+
+		/// <summary>
+		/// A new game with development on the act menu, a game of base 0 (uid 1) in the store and
+		/// item 6 (it has a genre cost) held twice, at the development top.
+		/// </summary>
+		private static main.AppMain AtDevelopmentTop(out GameData game)
+		{
+			var app = StartMenuTalkTests.NewGame("店");
+			app.apdat_.save_.ints[main.AppData.SAVEI_FLAG] |= UserData.EVENTFLG_MENU_DEVELOP;
+			game = GameData.GetPlainGameData(0);
+			game.uid_ = 1;
+			UserData.GetInstance().gameDataList_.AddElement(game);
+			app.apdat_.itemData_[6].haveNum_ = 2;
+			Steps(app, "A 1 DOWN 1 DOWN 1 A 1 A");
+			return app;
+		}
+
+		[Fact]
+		public void DevelopmentFromGameAndItemsToTheDevelopedGame()
+		{
+			var app = AtDevelopmentTop(out GameData game);
 			var udat = UserData.GetInstance();
-			Open(app, new SubForm(SubForm.TYPE_DEVEL_NV_TOP));
-			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 要开发的游戏机"));
-			Keys(app, A, 0);
-			Assert.Equal(SubForm.TYPE_DEVEL_NV_SELE_GAME, Top(app).type_);
-			Keys(app, A, 0);
-			Assert.Equal(1, udat.develParam_[UserData.DEVELPARAM_GAME]);
-			Keys(app, DOWN, 0, DOWN, 0, A, 0);
-			Assert.Equal(SubForm.TYPE_DEVEL_NV_SELE_ITEM, Top(app).type_);
-			Keys(app, A, 0);
-			Assert.Equal(1, app.apdat_.itemData_[6].haveNum_);
-			Assert.Equal(app.apdat_.itemData_[6].develGenreCost_, udat.GetDevelItemCost());
-			Assert.Equal(1, game.GetDevelItemNum());
-			Keys(app, 0x00200000, 0);
+			ItemData item = app.apdat_.itemData_[6];
 			Assert.Equal(SubForm.TYPE_DEVEL_NV_TOP, Top(app).type_);
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 要开发的游戏机"));
+			Steps(app, "A 1 A");
+			Assert.Equal(1, udat.develParam_[UserData.DEVELPARAM_GAME]);
 			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" " + game.name_));
-			Keys(app, DOWN, 0, A, 0);
+			Steps(app, "DOWN 1 DOWN 1 A");
+			Assert.Equal(SubForm.TYPE_DEVEL_NV_SELE_ITEM, Top(app).type_);
+			Steps(app, "A");
+			Assert.Equal(1, item.haveNum_);
+			Assert.Equal(item.develGenreCost_, udat.GetDevelItemCost());
+			Assert.Equal(1, game.GetDevelItemNum());
+			Steps(app, "UI_KEY_SOFT1 1 DOWN 1 A");
 			Assert.Equal(1, game.GetBaseGameData().develNum_);
 			Assert.Equal(SubForm.TYPE_DEVEL_NV_ANIME_ITEM, Top(app).type_);
-			for (int i = 0; i < 200; i++) {
-				app.Update(0);
-			}
-			Keys(app, A, 0);
+			Steps(app, "200 A");
 			Assert.Equal(SubForm.TYPE_DEVEL_NV_PARAMUP2, Top(app).type_);
-			for (int i = 0; i < 8; i++) {
-				Keys(app, A, 0);
-			}
+			Steps(app, "A 1 A 1 A 1 A 1 A 1 A 1 A 1 A");
 			Assert.Equal(UserData.DEVELPARAMSTATE_DEVELPARAUP_FINISH, udat.develParam_[UserData.DEVELPARAM_STATE]);
 			int gen = game.GetGenerationPopular(1);
-			Keys(app, A, 0);
+			Steps(app, "A");
 			Assert.Equal(1, game.setInfo_);
-			Assert.Equal(gen + app.apdat_.itemData_[6].develGenerationPopular_[1], game.GetGenerationPopular(1));
+			Assert.Equal(gen + item.develGenerationPopular_[1], game.GetGenerationPopular(1));
+			Assert.Equal(UserData.DEVELPARAMSTATE_LOCATIONTEST, udat.develParam_[UserData.DEVELPARAM_STATE]);
 			Assert.NotEqual(SubForm.TYPE_DEVEL_NV_PARAMUP2, Top(app).type_);
+		}
+
+		[Fact]
+		public void DevelopmentRefusesAStartWithoutItemsAndBackTakesTheLastItemOut()
+		{
+			var app = AtDevelopmentTop(out GameData game);
+			var udat = UserData.GetInstance();
+			Steps(app, "A 1 A 1 UP 1 A");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 没有开发道具。"));
+			Assert.Equal(0, game.GetBaseGameData().develNum_);
+			Steps(app, "A 1 UP 1 A 1 A 1 A");
+			Assert.Equal(2, game.GetDevelItemNum());
+			Assert.Equal(0, app.apdat_.itemData_[6].haveNum_);
+			Assert.Equal(2 * app.apdat_.itemData_[6].develGenerationPopular_[1], udat.ary_develAdd_[SubForm.DEVELITEMIDX_05_GENERATION01]);
+			Steps(app, "B");
+			Assert.Equal(1, game.GetDevelItemNum());
+			Assert.Equal(1, app.apdat_.itemData_[6].haveNum_);
+			Assert.Equal(app.apdat_.itemData_[6].develGenerationPopular_[1], udat.ary_develAdd_[SubForm.DEVELITEMIDX_05_GENERATION01]);
+			Assert.Equal(SubForm.TYPE_DEVEL_NV_SELE_ITEM, Top(app).type_);
 		}
 	}
 }
