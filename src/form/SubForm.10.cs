@@ -904,12 +904,14 @@ namespace form
 
 		public void AddEffectAnime(int effectId, int x, int y, int value1, int value2)
 		{
-			throw new System.NotImplementedException();
+			// An EFID_ effect playing its animation at x, y, handed to the effect manager.
+			surface.GameView.GetInstance().AddEffect(AppData.EFTYPE_ANIME, x, y, -1, new int[] { effectId, value1, value2 });
 		}
 
 		public void AddEffectVStop(int effectId, int x, int y, int value1, int value2, int speed, int wait)
 		{
-			throw new System.NotImplementedException();
+			// An EFID_ effect that rises at speed and stops, then waits out wait frames.
+			surface.GameView.GetInstance().AddEffect(AppData.EFTYPE_VSTOP, x, y, -1, new int[] { effectId, value1, value2, speed, wait });
 		}
 
 		public void Proc_activityCapListSuffle()

@@ -1985,6 +1985,37 @@ public partial class SubForm:MyFormBase {
 				Draw_btmCursor( g );
 			}
 			surface.GameView.AddTouch( 5 , 65556 );
+		} else if( type_ == TYPE_DEVEL_NV_NEWGAME ) {
+			// The new game after its location test: page 0 its params, page 1 its generation and
+			// gender popularity; below, keep it as it is (0) or give it a name (1).
+			GameData gameData = gameData_;
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , gameData.name_ + " " + (page_ + 1) + "/2" );
+			Draw_titleBarArrow( g , 220 , DEF_WSIZE_H1 );
+			apdat_.DrawBox( g , 17 , 60 , 219 , 184 );
+			int[] paramOf = { 3 , 0 , 1 , 2 };
+			int rows = page_ == 0 ? paramOf.Length : apdat_.generationData_.Length + 2;
+			for( int i = 0 ; i < rows ; i++ ) {
+				string label;
+				int value;
+				if( page_ == 0 ) {
+					label = BaseGameData.PARAM_NAME[paramOf[i]];
+					value = gameData.GetParam( paramOf[i] );
+				} else if( i < apdat_.generationData_.Length ) {
+					label = apdat_.generationData_[i].name_;
+					value = gameData.GetGenerationPopular( i );
+				} else {
+					label = GuestData.GENDER_STR2[i - apdat_.generationData_.Length];
+					value = gameData.GetGenderPopular( i - apdat_.generationData_.Length );
+				}
+				posY = 66 + i * (page_ == 0 ? 22 : 14);
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( label , 30 , posY );
+				apdat_.DrawNumImage( g , 11 , value , 210 , posY , 0 , MyFormBase.WINDOW_TOP_RIGHT );
+			}
+			for( int i = 0 ; i < 2 ; i++ ) {
+				string label = AppData.softLabels_[i == 0 ? 1 : 48];
+				Draw_btmMsg_touch( g , label , 120 - 44 + 88 * i , 188 , i == select_ , i == select_ , i );
+			}
 		} else if( type_ == TYPE_APLAN_TOP_NEWVER ) {
 			// The activity plans on offer, five rows at a time: name and cost, the chosen one's
 			// explanation below the list.
