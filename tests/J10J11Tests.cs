@@ -88,7 +88,13 @@ namespace tests
 			Steps(app, "A 1 A");
 			Assert.Equal(1, udat.develParam_[UserData.DEVELPARAM_GAME]);
 			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" " + game.name_));
-			Steps(app, "DOWN 1 DOWN 1 A");
+			Steps(app, "DOWN 1 A");
+			Assert.Equal(SubForm.TYPE_DEVEL_NV_SELE_DEVELOPER, Top(app).type_);
+			GuestData developer = (GuestData)Top(app).ary1.ElementAt(0);
+			Steps(app, "A");
+			Assert.Equal(developer.id_, udat.develParam_[UserData.DEVELPARAM_DEVELOPER]);
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" " + developer.name_));
+			Steps(app, "DOWN 1 A");
 			Assert.Equal(SubForm.TYPE_DEVEL_NV_SELE_ITEM, Top(app).type_);
 			Steps(app, "A");
 			Assert.Equal(1, item.haveNum_);

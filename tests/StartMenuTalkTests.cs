@@ -48,6 +48,27 @@ namespace tests
 		}
 
 		[Fact]
+		public void ContinueRestoresTheSavedGameAndDeleteClearsTheSlot()
+		{
+			var app = NewGame("存档店");
+			app.apdat_.AddMoney(1234, 0);
+			// Main menu, system, save (shown, saved, confirmed), exit to the title.
+			Steps(app, "A 1 UP 1 A 1 A 3 A 2 UP 1 A 3");
+			Assert.Equal(form.SubForm.TYPE_SAVE_MENU, Top(app).type_);
+			app.apdat_.save_.strs[main.AppData.SAVES_NAME] = "";
+			Steps(app, "A 3");
+			Assert.Same(app.apdat_.frmGame_, app.formMan_.GetTopForm());
+			Assert.Contains("4,4 存档店", app.graphics_.texts_);
+			Assert.Equal(main.AppData.newGameMoney_ + 1234, app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY]);
+
+			Steps(app, "A 1 UP 1 A 1 UP 1 A 3 DOWN 1 DOWN 1 A 3");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 存档已删除"));
+			Steps(app, "A 2 UP 1 UP 1 A 3");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 没有存档数据"));
+			Assert.NotSame(app.apdat_.frmGame_, app.formMan_.GetTopForm());
+		}
+
+		[Fact]
 		public void EmptyStoreNameKeepsTheNameBefore()
 		{
 			var app = NewGame("");

@@ -15,6 +15,8 @@ public partial class UserData {
 	public static int DEBUG_DISP_SELECTRATE = 0;
 	public static int DEBUG_DISP_SELECTRATE_UPDATE = 0;
 	public static int DEBUG_USEOBJ = 0;
+	/// <summary>Frames the shop shows its thanks for a deal before the explanation comes back.</summary>
+	public const int SHOP_HELPMSG_TIME = 60;
 	/// <summary>When 1, the terms of a rank-up count as met.</summary>
 	public static int rankup_ok = 0;
 
@@ -126,6 +128,12 @@ public partial class UserData {
 		popularActBonus_ += value;
 	}
 
+	/// <summary>Books money of the RECORD_ID_* kind in this month's record (records_[month][kind][0]).</summary>
+	public void AddRecord(int kind, long value){
+		int month = apdat_.save_.ints[AppData.SAVEI_MONTH] % records_.Length;
+		records_[month][kind][0] += (int)value;
+	}
+
 	/// <summary>
 	/// Adds activity points: the meter's value and its running sum. Every caller passes
 	/// ACTM_MODE_ONE, the single meter of ACTM_VALUE..ACTM_LV_EVENTCH.
@@ -135,12 +143,65 @@ public partial class UserData {
 		actMeter_[ACTM_VALUESUM] += value;
 	}
 
+	/// <summary>
+	/// Counts the store's popularity again into storePopularData_: the placed machines'
+	/// popularity, the activity bonus, and the machines' games' popularity with each generation
+	/// and gender. Returns the store's popularity, machines plus activity bonus.
+	/// </summary>
 	public int GetStorePopular(){
-		throw new System.NotImplementedException();
+		for (int i = 0; i < STOREPOPULAR_MAX; i++) {
+			storePopularData_[i] = 0;
+		}
+		for (int i = 0; i < gameMachineList_.Size(); i++) {
+			GameMachine gameMachine = (GameMachine)gameMachineList_.ElementAt(i);
+			GameData gameData = gameMachine.GetGameData();
+			storePopularData_[STOREPOPULAR_GAMEMACHINE] += gameMachine.GetPopular();
+			for (int j = 0; j < gameData.generationPopular_.Length; j++) {
+				storePopularData_[STOREPOPULAR_GENE00 + j] += gameData.GetGenerationPopular(j);
+			}
+			for (int j = 0; j < gameData.genderPopular_.Length; j++) {
+				storePopularData_[STOREPOPULAR_GENDER00 + j] += gameData.GetGenderPopular(j);
+			}
+		}
+		storePopularData_[STOREPOPULAR_ACTBONUS] = popularActBonus_;
+		return storePopularData_[STOREPOPULAR_GAMEMACHINE] + storePopularData_[STOREPOPULAR_ACTBONUS];
 	}
 
+	/// <summary>
+	/// Counts the clear point: for each CP_* the amount reached ([0]) and its points, the amount
+	/// times its W_* weight ([1]); ranking_point is the sum of the points.
+	/// </summary>
 	public void SetClearPoint(){
-		throw new System.NotImplementedException();
+		long[] value = new long[CP_MAX];
+		value[CP_MONEY] = apdat_.save_.lngs[AppData.SAVEL_MONEY];
+		value[CP_STOREPOPULAR] = GetStorePopular();
+		value[CP_ACTIVITYLV] = actMeter_[ACTM_LV];
+		for (int i = 0; i < apdat_.guestData_.Length; i++) {
+			GuestData guestData = apdat_.guestData_[i];
+			if (guestData.state_ != 1 || guestData.charaType_ != 0) {
+				continue;
+			}
+			value[CP_GUEST_LVSUM] += guestData.gameLv_;
+			for (int j = 0; j < guestData.goodFriend_.Length; j++) {
+				if (guestData.goodFriend_[j] > 0) {
+					value[CP_GUEST_GOODFRIENDNUM]++;
+				}
+			}
+		}
+		for (int i = 0; i < apdat_.baseGameData_.Length; i++) {
+			if (apdat_.baseGameData_[i].state_ != 0) {
+				value[CP_GAME_DISCOVER]++;
+			}
+		}
+		value[CP_TM_WINNUM] = tmTotalData_[TTD_NUM_VICTORY];
+		value[CP_HSC_WINNUM] = hscAchieveNum_;
+		float[] weight = { W_MONEY, W_STOREPOPULAR, W_ACTIVITYLV, W_GUEST_LVSUM, W_GUEST_GOODFRIENDNUM, W_GAME_DISCOVER, W_TM_WINNUM, W_HSC_WINNUM };
+		ranking_point = 0;
+		for (int i = 0; i < CP_MAX; i++) {
+			clear_point[i][0] = value[i];
+			clear_point[i][1] = (long)(value[i] * weight[i]);
+			ranking_point += clear_point[i][1];
+		}
 	}
 
 	////////////////////////////
@@ -271,20 +332,48 @@ public partial class UserData {
 	////////////////////////////
 	//お店
 	////////////////////////////
+	/// <summary>
+	/// Buys num of the item at its buy price (price 0): the money is paid, the item is held and
+	/// seen, and the shop thanks with the deal (item, unit price, count) as its help message.
+	/// </summary>
 	public void BuyItem2(ItemData itemData, int num){
-		throw new System.NotImplementedException();
+		apdat_.SubMoney((long)itemData.GetPrice(0) * num, 4);
+		itemData.AddItem(num);
+		itemData.isShopSee_ = true;
+		SetShopHelpMsg(itemData, itemData.GetPrice(0), num);
 	}
 
+	/// <summary>
+	/// Sells num of the item at its sell price (price 1): the money comes in, the held count goes
+	/// down, and the shop thanks with the deal as its help message.
+	/// </summary>
 	public void SellItem2(ItemData itemData, int num){
-		throw new System.NotImplementedException();
+		apdat_.AddMoney((long)itemData.GetPrice(1) * num, 4);
+		itemData.haveNum_ -= num;
+		SetShopHelpMsg(itemData, itemData.GetPrice(1), num);
+	}
+
+	private static void SetShopHelpMsg(ItemData itemData, int price, int num){
+		form.SubForm.shopMode_helpMsg = form.SubForm.TBMODE_HELPMSG_ALLWAYS;
+		form.SubForm.shopMode_helpMsg_itemId = itemData.id_;
+		form.SubForm.shopMode_helpMsg_price = price;
+		form.SubForm.shopMode_helpMsg_num = num;
+		form.SubForm.shopMode_helpMsgCnt = SHOP_HELPMSG_TIME;
 	}
 
 	public void StockShopItem(){
 		throw new System.NotImplementedException();
 	}
 
+	/// <summary>Whether the shop sells an item the player has not yet seen there.</summary>
 	public bool IsExistShopSeeItem(){
-		throw new System.NotImplementedException();
+		Vector list = ItemData.GetShopItemList();
+		for (int i = 0; i < list.Size(); i++) {
+			if (!((ItemData)list.ElementAt(i)).isShopSee_) {
+				return true;
+			}
+		}
+		return false;
 	}
 
 	/// <summary>
@@ -306,19 +395,33 @@ public partial class UserData {
 	private const int BUILDTAB_NUM = 3;
 
 	public void RefreshNewGuest(){
-		throw new System.NotImplementedException();
+		// The guest list has been seen: no guest is new any more.
+		for (int i = 0; i < apdat_.guestData_.Length; i++) {
+			apdat_.guestData_[i].new_ = false;
+		}
 	}
 
 	public void RefreshNewItem(){
-		throw new System.NotImplementedException();
+		// The item list has been seen: no item is new any more.
+		for (int i = 0; i < apdat_.itemData_.Length; i++) {
+			apdat_.itemData_[i].new_ = false;
+		}
 	}
 
+	/// <summary>Marks new each item the shop sells that the player has not yet seen there.</summary>
 	public void RefreshNew_item(){
-		throw new System.NotImplementedException();
+		Vector list = ItemData.GetShopItemList();
+		for (int i = 0; i < list.Size(); i++) {
+			ItemData itemData = (ItemData)list.ElementAt(i);
+			itemData.new_ = !itemData.isShopSee_;
+		}
 	}
 
 	public void RefreshNew_spCornerData(){
-		throw new System.NotImplementedException();
+		// The special corners have been seen: none is new any more.
+		for (int i = 0; i < apdat_.spCornerData_.Length; i++) {
+			apdat_.spCornerData_[i].new_ = false;
+		}
 	}
 }
 }
