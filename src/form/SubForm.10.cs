@@ -86,7 +86,7 @@ namespace form
 				new int[] { 0, 0 },	// 59
 				new int[] { 0, 0 },	// 60
 				new int[] { 0, 0 },	// 61
-				new int[] { 0, 0 },	// 62
+				new int[] { 0, 3 },	// 62
 				new int[] { 0, 0 },	// 63
 				new int[] { 0, 0 },	// 64
 				new int[] { 0, 0 },	// 65
@@ -836,6 +836,14 @@ namespace form
 			select_ = 0;
 			// The animation the event plays (Update_anime) starts from its first state.
 			Init_anime(type);
+			if (type == TYPE_APLAN_TOP_NEWVER_P2 || type == TYPE_DEVEL_NV_ANIME) {
+				// The clerks who take part stand on the right of the picture, three at most.
+				ary1 = new Vector();
+				for (int i = 0; i < udat_.clerkList_.Size() && i < 3; i++) {
+					Human human = (Human)udat_.clerkList_.ElementAt(i);
+					ary1.AddElement(human.GetCharaData());
+				}
+			}
 			if (type == TYPE_ASSO_CHALLENGE_ANIME_NEWVER) {
 				// After the play-by-play of the three challengers, page 1 tells the result.
 				textLay_ = new TextLayout();
@@ -851,7 +859,9 @@ namespace form
 
 		public void SetTwoFaceChara(int mode)
 		{
-			throw new System.NotImplementedException();
+			// The two faces beside a panel's bottom message: the president, and the chara of mode.
+			twoFaceChara1_ = SRU_CHARAID_PRESIDENT;
+			twoFaceChara2_ = mode;
 		}
 
 		/// <summary>
@@ -885,6 +895,10 @@ namespace form
 		public void Init_itemSelectCommon(int type)
 		{
 			ary1 = new Vector();
+			select_ = 0;
+			oldSelect_ = -1;
+			scrollValue_ = 0;
+			page_ = 0;
 			for (int i = 0; i < apdat_.itemData_.Length; i++) {
 				ItemData item = apdat_.itemData_[i];
 				if (type == TYPE_CHARA_INFO_ITEMSELECT_UFO) {
@@ -921,27 +935,55 @@ namespace form
 
 		public void Init_develItem()
 		{
-			throw new System.NotImplementedException();
+			UpdateDevelList();
 		}
 
 		public void InitDevelRoadItem()
 		{
-			throw new System.NotImplementedException();
+			// The road under the item list: the game, then each item put in, standing in a row.
+			udat_.develRoadItemList = new Vector();
+			for (int i = 0; i < udat_.develBtmItemList_.Size(); i++) {
+				int[][] entry = (int[][])udat_.develBtmItemList_.ElementAt(i);
+				int[] road = new int[DEVELROAD_MAX];
+				road[DEVELROAD_PX] = DEVELROAD_PX_LEFT + i * DEVELROAD_ONEBLOCK_W;
+				road[DEVELROAD_STATE] = DEVELROADSTATE_STOP;
+				road[DEVELROAD_ISDISP] = DEVELROAD_DISP_ON;
+				road[DEVELROAD_ITEMDATAID] = entry[DEVELITEMIDX_13_DATA_TYPE][0] == DEVELITEM_DATATYPE_ITEMDATA ? entry[DEVELITEMIDX_14_DATA_ID][0] : -1;
+				road[DEVELROAD_COMBIID] = entry[DEVELITEMIDX_12_COMBI][0];
+				udat_.develRoadItemList.AddElement(road);
+			}
 		}
 
 		public void Init_devel()
 		{
-			throw new System.NotImplementedException();
+			// The development animation runs the states ANIMEDEVEL_STATE00 to 04 (ANIME_DEVEL frames
+			// each); animeData_ mirrors the state for the picture.
+			devel_ = new int[DEVEL_MAX];
+			animeData_ = new int[ANIME_MAX];
+			page_ = 0;
+			frame_ = 0;
+			apdat_.PlayBgm(4);
 		}
 
 		public int GetDevelParamUpValue()
 		{
-			throw new System.NotImplementedException();
+			// The developer's skill grows by one for each item developed into the game.
+			return udat_.develBtmItemList_.Size() > 0 ? udat_.develBtmItemList_.Size() - 1 : 0;
 		}
 
 		public void Init_effValue(int type, int[][] values, string[] labels)
 		{
-			throw new System.NotImplementedException();
+			// The rows of values the result shows, each { value, start, goal, add, shown, effect },
+			// and the state of their count-up.
+			effValue_ = JTool.MakeArray<int[][]>(values.Length, EFFVALUE_MAX);
+			for (int i = 0; i < values.Length; i++) {
+				for (int j = 0; j < values[i].Length && j < EFFVALUE_MAX; j++) {
+					effValue_[i][j] = values[i][j];
+				}
+			}
+			effData_ = new int[EFFDATA_MAX];
+			page_ = 0;
+			frame_ = 0;
 		}
 
 		public void Init_locationTest()
@@ -951,7 +993,15 @@ namespace form
 
 		public void Init_activitySelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			// The plans on offer: every activity that has been unlocked (state 1).
+			ary1 = new Vector();
+			for (int i = 0; i < apdat_.activityData_.Length; i++) {
+				if (apdat_.activityData_[i].state_ == 1) {
+					ary1.AddElement(apdat_.activityData_[i]);
+				}
+			}
+			select_ = 0;
+			scrollValue_ = 0;
 		}
 
 		public void Init_vacationEventSelectCommon(int type)
@@ -1043,12 +1093,14 @@ namespace form
 
 		public void AddEffectAnime(int effectId, int x, int y, int value1, int value2)
 		{
-			throw new System.NotImplementedException();
+			// An EFID_ effect playing its animation at x, y, handed to the effect manager.
+			surface.GameView.GetInstance().AddEffect(AppData.EFTYPE_ANIME, x, y, -1, new int[] { effectId, value1, value2 });
 		}
 
 		public void AddEffectVStop(int effectId, int x, int y, int value1, int value2, int speed, int wait)
 		{
-			throw new System.NotImplementedException();
+			// An EFID_ effect that rises at speed and stops, then waits out wait frames.
+			surface.GameView.GetInstance().AddEffect(AppData.EFTYPE_VSTOP, x, y, -1, new int[] { effectId, value1, value2, speed, wait });
 		}
 
 		public void Proc_activityCapListSuffle()
@@ -1058,6 +1110,20 @@ namespace form
 
 		public void Proc_changeBuildState(GameData gameData, int uid)
 		{
+			// The developed game (gameData, the development copy) takes the place of the store's game
+			// of uid, now a game of its own development (setInfo_ 1), which is then built; the
+			// development moves on to its location test.
+			for (int i = 0; i < udat_.gameDataList_.Size(); i++) {
+				GameData g = (GameData)udat_.gameDataList_.ElementAt(i);
+				if (g.uid_ == uid) {
+					g.param_ = (int[])gameData.param_.Clone();
+					g.generationPopular_ = (int[])gameData.generationPopular_.Clone();
+					g.genderPopular_ = (int[])gameData.genderPopular_.Clone();
+					g.setInfo_ = 1;
+					gameData = g;
+				}
+			}
+			udat_.ChangeDevelParamState(UserData.DEVELPARAMSTATE_LOCATIONTEST);
 			// The game data goes up for building and its machine is set on the first free build
 			// square of the store (buildAreaInfo_ 0, no machine); then the store shows it.
 			BaseGameData.buildGameData = gameData;
@@ -1114,7 +1180,19 @@ namespace form
 
 		public void Update_devel()
 		{
-			throw new System.NotImplementedException();
+			devel_[DEVEL_STATECNT]++;
+			animeData_[ANIME_STATECNT]++;
+			if (devel_[DEVEL_STATE] < ANIMEDEVEL_STATE04_WAIT) {
+				if (devel_[DEVEL_STATECNT] >= ANIME_DEVEL[devel_[DEVEL_STATE]]) {
+					devel_[DEVEL_STATE]++;
+					devel_[DEVEL_STATECNT] = 0;
+					ChangeAnimeState(devel_[DEVEL_STATE]);
+				}
+			} else if (devel_[DEVEL_STATECNT] == ANIME_DEVEL[ANIMEDEVEL_STATE04_WAIT]) {
+				// The last wait is over: the development is done and its result can be shown.
+				ChangeAnimeState(ANIMESTATE_FINISH);
+				udat_.ChangeDevelParamState(UserData.DEVELPARAMSTATE_DEVEL_FINISH);
+			}
 		}
 
 		public void Update_locationTest()
@@ -1124,7 +1202,30 @@ namespace form
 
 		public void Update_activitySelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			int len = ary1.Size();
+			if (len > 0) {
+				if (canvas_.CheckKeyRepeat(0x00020000)) {
+					select_ = (select_ - 1 + len) % len;
+				}
+				if (canvas_.CheckKeyRepeat(0x00080000)) {
+					select_ = (select_ + 1) % len;
+				}
+				// Five rows show at a time; the scroll keeps the chosen row inside them.
+				if (scrollValue_ > select_) {
+					scrollValue_ = select_;
+				}
+				if (scrollValue_ + 5 <= select_) {
+					scrollValue_ = select_ - 5 + 1;
+				}
+			}
+			if (len > 0 && canvas_.CheckKeyPulse(0x00100000)) {
+				// The chosen plan goes on to its confirmation page, which runs it.
+				SubForm form = new SubForm(TYPE_APLAN_TOP_NEWVER_P2);
+				form.activityData_ = (ActivityData)ary1.ElementAt(select_);
+				Push(form);
+			} else if (apdat_.IsPushSoftLabel(3)) {
+				Pop();
+			}
 		}
 
 		public void Update_eventCommon(int type)
@@ -1204,6 +1305,28 @@ namespace form
 					}
 				}
 			}
+			else if (type == TYPE_APLAN_TOP_NEWVER_P2) {
+				// Two buttons side by side: 0 runs the plan, 1 thinks again.
+				if (canvas_.CheckKeyRepeat(0x00010000) || canvas_.CheckKeyRepeat(0x00040000)) {
+					select_ = (select_ + 1) % 2;
+				}
+				if (canvas_.CheckKeyPulse(0x00100000)) {
+					if (select_ == 0) {
+						// The plan's cost is checked before it is taken, so a shortfall shows event 7
+						// and takes nothing.
+						int cost = activityData_.GetCost();
+						if (!apdat_.ChPayMoney(cost)) {
+							apdat_.ExecEvent(7, null, null);
+							return;
+						}
+						apdat_.SubMoney(cost, 4);
+						SubForm form = new SubForm(TYPE_APLAN_TOP_FINISH);
+						form.activityData_ = activityData_;
+						Push(form);
+					}
+					Pop();
+				}
+			}
 			else {
 				throw new System.NotImplementedException();
 			}
@@ -1273,7 +1396,19 @@ namespace form
 
 		public void Update_popularGuestList(int select, Vector guestList)
 		{
-			throw new System.NotImplementedException();
+			// The guests in town whom the item at select would draw: of a generation or gender it
+			// gives popularity to.
+			guestList.RemoveAllElements();
+			ItemData item = (ItemData)ary1.ElementAt(select);
+			for (int i = 0; i < apdat_.guestData_.Length; i++) {
+				GuestData guest = apdat_.guestData_[i];
+				if (guest.state_ != 1 || guest.charaType_ != 0) {
+					continue;
+				}
+				if (item.develGenerationPopular_[guest.generation_] > 0 || item.develGenderPopular_[guest.gender_] > 0) {
+					guestList.AddElement(guest);
+				}
+			}
 		}
 
 		public bool Update_effValue(int type)
@@ -1283,32 +1418,95 @@ namespace form
 
 		public void UpdateDevelRoadItem()
 		{
-			throw new System.NotImplementedException();
+			// A newly put item comes in from the right at DEVELROAD_MOVE_V a frame and stops at its
+			// place in the row; the row shows DEVELROAD_DISPMAX blocks.
+			for (int i = 0; i < udat_.develRoadItemList.Size(); i++) {
+				int[] road = (int[])udat_.develRoadItemList.ElementAt(i);
+				road[DEVELROAD_STATECNT]++;
+				int goal = DEVELROAD_PX_LEFT + i * DEVELROAD_ONEBLOCK_W;
+				if (road[DEVELROAD_STATE] == DEVELROADSTATE_MOVE) {
+					road[DEVELROAD_PX] = Math.Max(goal, road[DEVELROAD_PX] + DEVELROAD_MOVE_V);
+					if (road[DEVELROAD_PX] == goal) {
+						road[DEVELROAD_STATE] = DEVELROADSTATE_STOP;
+						road[DEVELROAD_STATECNT] = 0;
+					}
+				}
+				road[DEVELROAD_ISDISP] = i < DEVELROAD_DISPMAX ? DEVELROAD_DISP_ON : DEVELROAD_DISP_OFF;
+			}
 		}
 
 		public void Add_develItem(GameData gameData, ItemData itemData)
 		{
-			throw new System.NotImplementedException();
+			// Puts the item into the development (of gameData, or of the game being developed): a new
+			// entry adding the item's generation and gender popularity to the values so far.
+			if (gameData == null) {
+				gameData = udat_.GetGameDevelGameData();
+			}
+			int[][] last = (int[][])udat_.develBtmItemList_.ElementAt(udat_.develBtmItemList_.Size() - 1);
+			int[][] entry = new int[DEVELITEMIDX_99_MAX][];
+			for (int i = 0; i < entry.Length; i++) {
+				entry[i] = new int[DEVELITEMIDX0_MAX];
+				if (i < DEVELITEMIDX_12_COMBI) {
+					int add = 0;
+					if (i >= DEVELITEMIDX_10_GENDER00) {
+						add = itemData.develGenderPopular_[i - DEVELITEMIDX_10_GENDER00];
+					} else if (i >= DEVELITEMIDX_04_GENERATION00) {
+						add = itemData.develGenerationPopular_[i - DEVELITEMIDX_04_GENERATION00];
+					}
+					entry[i][DEVELITEMIDX0_ADD] = add;
+					entry[i][DEVELITEMIDX0_NOW] = last[i][DEVELITEMIDX0_NOW] + add;
+				}
+			}
+			entry[DEVELITEMIDX_12_COMBI][0] = IsDevelItemCombGood(itemData) ? DEVELITEM_COMBI_NORMAL : DEVELITEM_COMBI_BAD;
+			entry[DEVELITEMIDX_13_DATA_TYPE][0] = DEVELITEM_DATATYPE_ITEMDATA;
+			entry[DEVELITEMIDX_14_DATA_ID][0] = itemData.id_;
+			udat_.develBtmItemList_.AddElement(entry);
+			itemData.haveNum_--;
+			UpdateDevelList();
 		}
 
 		public void Add_DevelRoadItem(ItemData itemData)
 		{
-			throw new System.NotImplementedException();
+			int[] road = new int[DEVELROAD_MAX];
+			road[DEVELROAD_PX] = DEVELROAD_PX_RIGHT;
+			road[DEVELROAD_STATE] = DEVELROADSTATE_MOVE;
+			road[DEVELROAD_ISDISP] = DEVELROAD_DISP_ON;
+			road[DEVELROAD_ITEMDATAID] = itemData.id_;
+			road[DEVELROAD_COMBIID] = IsDevelItemCombGood(itemData) ? DEVELITEM_COMBI_NORMAL : DEVELITEM_COMBI_BAD;
+			udat_.develRoadItemList.AddElement(road);
 		}
 
 		public void RemoveDevelRoadItem()
 		{
-			throw new System.NotImplementedException();
+			udat_.develRoadItemList.RemoveElementAt(udat_.develRoadItemList.Size() - 1);
 		}
 
 		public void Remove_develItem()
 		{
-			throw new System.NotImplementedException();
+			// Takes the last item back out of the development and gives it back.
+			int last = udat_.develBtmItemList_.Size() - 1;
+			int[][] entry = (int[][])udat_.develBtmItemList_.ElementAt(last);
+			if (entry[DEVELITEMIDX_13_DATA_TYPE][0] != DEVELITEM_DATATYPE_ITEMDATA) {
+				return;
+			}
+			apdat_.itemData_[entry[DEVELITEMIDX_14_DATA_ID][0]].haveNum_++;
+			udat_.develBtmItemList_.RemoveElementAt(last);
+			UpdateDevelList();
 		}
 
 		public void UpdateDevelList()
 		{
-			throw new System.NotImplementedException();
+			// What the development adds (ary_develAdd_, in the rows of DEVELITEMIDX_00 to _11): the
+			// values of its last entry less those of the game's own first entry.
+			udat_.ary_develAdd_ = new int[DEVELITEMIDX_12_COMBI];
+			if (udat_.develBtmItemList_.Size() == 0) {
+				return;
+			}
+			int[][] first = (int[][])udat_.develBtmItemList_.ElementAt(0);
+			int[][] last = (int[][])udat_.develBtmItemList_.ElementAt(udat_.develBtmItemList_.Size() - 1);
+			for (int i = 0; i < udat_.ary_develAdd_.Length; i++) {
+				udat_.ary_develAdd_[i] = last[i][DEVELITEMIDX0_NOW] - first[i][DEVELITEMIDX0_NOW];
+			}
 		}
 
 		public bool IsAchieveHighScore(HscData hscData)
@@ -1332,7 +1530,15 @@ namespace form
 
 		public bool IsDevelItemCombGood(ItemData itemData)
 		{
-			throw new System.NotImplementedException();
+			// Good when the item adds popularity in the generation the game is most popular with.
+			GameData gameData = udat_.GetGameDevelGameData();
+			int best = 0;
+			for (int i = 1; i < gameData.generationPopular_.Length; i++) {
+				if (gameData.GetGenerationPopular(i) > gameData.GetGenerationPopular(best)) {
+					best = i;
+				}
+			}
+			return itemData.develGenerationPopular_[best] > 0;
 		}
 
 		public int GetGameRoomSpBonusAnimeIndex()
@@ -1595,7 +1801,20 @@ namespace form
 
 		public void DrawDevelRoadItem(Graphics g, int y)
 		{
-			throw new System.NotImplementedException();
+			// The road: the game's icon first, then the items put in, each where it has moved to.
+			GameData gameData = udat_.GetGameDevelGameData();
+			for (int i = 0; i < udat_.develRoadItemList.Size(); i++) {
+				int[] road = (int[])udat_.develRoadItemList.ElementAt(i);
+				if (road[DEVELROAD_ISDISP] != DEVELROAD_DISP_ON) {
+					continue;
+				}
+				int x = road[DEVELROAD_PX] / 100;
+				if (road[DEVELROAD_ITEMDATAID] < 0) {
+					Draw_icon(g, x, y - 2, 6, gameData.GetBaseGameData().icon_);
+				} else {
+					apdat_.itemData_[road[DEVELROAD_ITEMDATAID]].Draw_icon(g, x, y - 2, 0);
+				}
+			}
 		}
 
 		public void Draw_icon(Graphics g, int x, int y, int iconType)

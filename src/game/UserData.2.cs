@@ -136,8 +136,13 @@ public partial class UserData {
 		records_[month][kind][0] += (int)value;
 	}
 
+	/// <summary>
+	/// Adds activity points: the meter's value and its running sum. Every caller passes
+	/// ACTM_MODE_ONE, the single meter of ACTM_VALUE..ACTM_LV_EVENTCH.
+	/// </summary>
 	public void AddActivityMeter(int mode, int value){
-		throw new System.NotImplementedException();
+		actMeter_[ACTM_VALUE] += value;
+		actMeter_[ACTM_VALUESUM] += value;
 	}
 
 	/// <summary>
@@ -252,7 +257,16 @@ public partial class UserData {
 	}
 
 	public int GetDevelItemCost(){
-		throw new System.NotImplementedException();
+		// The genre costs of the items put into the development so far (the entries after the
+		// game's own first entry of develBtmItemList_).
+		int cost = 0;
+		for (int i = 0; i < develBtmItemList_.Size(); i++) {
+			int[][] entry = (int[][])develBtmItemList_.ElementAt(i);
+			if (entry[form.SubForm.DEVELITEMIDX_13_DATA_TYPE][0] == form.SubForm.DEVELITEM_DATATYPE_ITEMDATA) {
+				cost += apdat_.itemData_[entry[form.SubForm.DEVELITEMIDX_14_DATA_ID][0]].develGenreCost_;
+			}
+		}
+		return cost;
 	}
 
 	////////////////////////////
