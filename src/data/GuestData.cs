@@ -51,7 +51,15 @@ namespace data
 		/// { group id (-1 none), order in the group }.
 		/// </summary>
 		public int[] appearActGroup_;
+		/// <summary>
+		/// { entered (1 from the entry until the month's rest is over), state count }.
+		/// </summary>
 		public int[] tmInfo_;
+		/// <summary>
+		/// The guest's strength as a tournament player (0..1000 and more), from the guest table;
+		/// battle experience adds to it.
+		/// </summary>
+		public int tmEva_;
 		/// <summary>
 		/// { wins, losses }.
 		/// </summary>
@@ -86,9 +94,16 @@ namespace data
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>Number of tournament ranks (the rank icons, TMData.TMRET_RANKRATE).</summary>
+		public const int TMCHARA_RANK_NUM = 7;
+
+		/// <summary>
+		/// The rank 0..6 of a tournament strength: the 0..1000 scale split into seven equal steps,
+		/// a strength of 1000 or more is the top rank.
+		/// </summary>
 		public static int GetTmCharaRankIndex(int eva)
 		{
-			throw new System.NotImplementedException();
+			return main.AppData.Clamp(eva * TMCHARA_RANK_NUM / 1000, 0, TMCHARA_RANK_NUM - 1);
 		}
 
 		public void ChangeState(int state)
@@ -116,9 +131,10 @@ namespace data
 			return clerkPopular_;
 		}
 
+		/// <summary>Battle experience raises the tournament strength by exp.</summary>
 		public void AddBattleExp(int exp)
 		{
-			throw new System.NotImplementedException();
+			tmEva_ += exp;
 		}
 
 		public void AddGoodFriendPoint(int guestId, int point)
@@ -158,7 +174,7 @@ namespace data
 
 		public int GetTmCharaEva()
 		{
-			throw new System.NotImplementedException();
+			return tmEva_;
 		}
 
 		public int[] GetUfoGetParam()
@@ -171,9 +187,13 @@ namespace data
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>
+		/// A guest who has entered a tournament (tmInfo_[0] set at the entry) rests until that is
+		/// cleared.
+		/// </summary>
 		public bool IsTmHoliday()
 		{
-			throw new System.NotImplementedException();
+			return tmInfo_[0] != 0;
 		}
 
 		public void LvUp()

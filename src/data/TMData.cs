@@ -31,6 +31,13 @@ namespace data
 		public int[] ntmGuestData_;
 		public string[] ntmPlayerName_;
 		public string execsScript_prize_;
+		/// <summary>The prizes of a victory: money for the first one, hearts after it, popularity each time.</summary>
+		public int victoryMoney_;
+		public int victoryHeart_;
+		public int victoryPopular_;
+		/// <summary>How much the level of a tournament rises per victory in a row, up to three.</summary>
+		public const int TMLVUP_ADDVALUE = 30;
+		public const int TMLVUP_STREAK_MAX = 3;
 
 		public void ChangeState(int state)
 		{
@@ -62,39 +69,59 @@ namespace data
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>
+		/// The level rise of a rematch: tm_[2] is the run of victories here, counted up to three.
+		/// </summary>
 		public int GetTMLvUpAddValue()
 		{
-			throw new System.NotImplementedException();
+			return main.AppData.Clamp(tm_[2], 0, TMLVUP_STREAK_MAX) * TMLVUP_ADDVALUE;
 		}
 
 		public int GetTournamentVictoryAddPopular()
 		{
-			throw new System.NotImplementedException();
+			return victoryPopular_;
 		}
 
 		public int GetTournamentVictoryHeart()
 		{
-			throw new System.NotImplementedException();
+			return victoryHeart_;
 		}
 
 		public int GetTournamentVictoryMoney()
 		{
-			throw new System.NotImplementedException();
+			return victoryMoney_;
 		}
 
+		/// <summary>
+		/// Whether the guest may enter: one whose generation (entry_type_ 0) or gender (otherwise)
+		/// is one of entry_value_; entry_type_ -1 admits all.
+		/// </summary>
 		public bool IsEntryAble(GuestData guestData)
 		{
-			throw new System.NotImplementedException();
+			if (entry_type_ == -1) {
+				return true;
+			}
+			int value = entry_type_ == 0 ? guestData.generation_ : guestData.gender_;
+			for (int i = 0; i < entry_value_.Length; i++) {
+				if (entry_value_[i] == value) {
+					return true;
+				}
+			}
+			return false;
 		}
 
+		/// <summary>A tournament with a single opponent is one match, with no final.</summary>
 		public bool IsOneMatch()
 		{
-			throw new System.NotImplementedException();
+			return GetMemberNum() == 1;
 		}
 
+		/// <summary>
+		/// A rematch: the last time here ended (tm_[3]) with a run of victories (tm_[2]) still going.
+		/// </summary>
 		public bool IsRevenge()
 		{
-			throw new System.NotImplementedException();
+			return tm_[3] == 1 && tm_[2] > 0;
 		}
 	}
 }

@@ -60,7 +60,7 @@ namespace form
 				new int[] { 0, 3 },	// 33
 				new int[] { 49, 3 },	// 34
 				new int[] { 0, 0 },	// 35
-				new int[] { 0, 0 },	// 36
+				new int[] { 52, 3 },	// 36
 				new int[] { 0, 0 },	// 37
 				new int[] { 0, 3 },	// 38
 				new int[] { 0, 0 },	// 39
@@ -581,14 +581,32 @@ namespace form
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>
+		/// The tournament list: every tournament open to entry (state_ other than 0, which is
+		/// still closed), in table order. With none open the panel closes.
+		/// </summary>
 		public void Init_tmSelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			ary1 = new Vector();
+			for (int i = 0; i < apdat_.tmData_.Length; i++) {
+				TMData tmData = apdat_.tmData_[i];
+				if (tmData.state_ != 0) {
+					ary1.AddElement(tmData);
+				}
+			}
+			select_ = 0;
+			scrollValue_ = 0;
+			if (ary1.Size() == 0) {
+				Pop();
+			}
 		}
 
+		/// <summary>An event panel starts on its first page, with its first button chosen.</summary>
 		public void Init_eventCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			page_ = 0;
+			select_ = 0;
+			frame_ = 0;
 		}
 
 		public void SetTwoFaceChara(int mode)
@@ -669,9 +687,16 @@ namespace form
 
 		// ---- Panel updates (game logic, filled by later issues) ----
 
+		/// <summary>
+		/// Starts an animation effect (EFTYPE_ANIME) of the effect id at (x, y) on this panel:
+		/// { type, id, x, y, value1, value2, frame }.
+		/// </summary>
 		public void AddEffectAnime(int effectId, int x, int y, int value1, int value2)
 		{
-			throw new System.NotImplementedException();
+			if (effects_ == null) {
+				effects_ = new Vector();
+			}
+			effects_.AddElement(new int[] { AppData.EFTYPE_ANIME, effectId, x, y, value1, value2, 0 });
 		}
 
 		public void AddEffectVStop(int effectId, int x, int y, int value1, int value2, int speed, int wait)
@@ -806,8 +831,54 @@ namespace form
 			if (udat_.tm_[UserData.TM_STATE] == UserData.TMSTATE_NONE) {
 				return;
 			}
-			throw new System.NotImplementedException();
+			int state = udat_.tm_[UserData.TM_STATE];
+			int cnt = udat_.tm_[UserData.TM_STATECNT];
+			TMData tmData = apdat_.tmData_[udat_.tm_[UserData.TM_MAKER]];
+			// The hall and its stage.
+			g.SetColor(Graphics.GetColorOfRGB(40, 30, 60));
+			g.FillRect(0, 0, 240, 240);
+			g.SetColor(Graphics.GetColorOfRGB(120, 90, 60));
+			g.FillRect(0, 150, 240, 40);
+			g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
+			g.DrawString(tmData.name_, 120, 4, Graphics.HCENTER);
+			TournamentManager mngr = TournamentManager.GetInstance();
+			if (mngr.bp_ != null && state >= UserData.TMSTATE_GAME_MAIN && state != UserData.TMSTATE_CURTAIN_OPEN2
+				&& state != UserData.TMSTATE_INTRODUCT2_2) {
+				// The two players with their power bars: 1P on the left.
+				for (int i = 0; i < 2; i++) {
+					TournamentPlayer tp = mngr.bp_[i];
+					int x = i == 0 ? 8 : 128;
+					g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
+					g.DrawString(tp.guestData_.name_, x, 24);
+					g.SetColor(Graphics.GetColorOfRGB(60, 60, 60));
+					g.FillRect(x, 40, 104, 8);
+					g.SetColor(Graphics.GetColorOfRGB(250, 200, 40));
+					g.FillRect(x, 40, GameUtil.RateConvert(tp.powerP_[0], 0, tp.GetPowerMax(), 0, 104, true), 8);
+					g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
+					g.DrawString(tp.powerP_[0] + "/" + tp.GetPowerMax(), x + 104, 50, Graphics.RIGHT);
+					g.SetColor(Graphics.GetColorOfRGB(200, 200, 220));
+					g.FillRect(x + 40 + (i == 0 ? tp.actFrame_ : -tp.actFrame_), 110, 24, 40);
+				}
+			}
+			// The curtain: closed before it opens, it rises while opening and falls while closing.
+			int curtainH = 0;
+			if (state == UserData.TMSTATE_TM_START) {
+				curtainH = TM_CURTAIN_FULL;
+			} else if (state == UserData.TMSTATE_CURTAIN_OPEN1 || state == UserData.TMSTATE_CURTAIN_OPEN2 || state == UserData.TMSTATE_CURTAIN_OPEN3) {
+				curtainH = GameUtil.RateConvert(cnt, 0, UserData.TMTIME_CURTAIN, TM_CURTAIN_FULL, 0, true);
+			} else if (state == UserData.TMSTATE_CURTAIN_CLOSE1 || state == UserData.TMSTATE_CURTAIN_CLOSE2) {
+				curtainH = GameUtil.RateConvert(cnt, 0, UserData.TMTIME_CURTAIN, 0, TM_CURTAIN_FULL, true);
+			}
+			if (curtainH > 0) {
+				g.SetColor(Graphics.GetColorOfRGB(170, 20, 30));
+				g.FillRect(0, UserData.TM_CURTAION_ADDH + UserData.TM_CURTAION_H - curtainH, 240, curtainH);
+			}
 		}
+
+		/// <summary>How far the closed curtain reaches down: its height past its offset.</summary>
+		private const int TM_CURTAIN_FULL = UserData.TM_CURTAION_H - UserData.TM_CURTAION_ADDH;
+		/// <summary>The panel's running effects, each { EFTYPE_*, id, x, y, value1, value2, frame }.</summary>
+		private Vector effects_;
 
 		/// <summary>Menu item names, by MENU_* id.</summary>
 		private static readonly string[] MENU_NAME = {
@@ -944,32 +1015,60 @@ namespace form
 
 		public void Draw_tmParamMeter(Graphics g, int x, int y, int value)
 		{
-			throw new System.NotImplementedException();
+			Draw_tmParamMeter(g, x, y, value, false, TMPARAM_METER_W);
 		}
 
+		/// <summary>Width of the strength meter, and the strength that fills it.</summary>
+		public const int TMPARAM_METER_W = 40;
+		public const int TMPARAM_METER_MAX = 1000;
+
+		/// <summary>
+		/// A tournament strength as a meter w wide at (x, y), full at TMPARAM_METER_MAX, with the
+		/// number at its right end when isDispValue.
+		/// </summary>
 		public void Draw_tmParamMeter(Graphics g, int x, int y, int value, bool isDispValue, int w)
 		{
-			throw new System.NotImplementedException();
+			g.SetColor(Graphics.GetColorOfRGB(90, 90, 90));
+			g.FillRect(x, y + 2, w, 6);
+			g.SetColor(Graphics.GetColorOfRGB(240, 120, 40));
+			g.FillRect(x, y + 2, GameUtil.RateConvert(value, 0, TMPARAM_METER_MAX, 0, w, true), 6);
+			if (isDispValue) {
+				g.SetColor(SC_WINDOW_BLACK);
+				apdat_.DrawNumImage(g, 11, value, x + w, y, 0, Graphics.RIGHT);
+			}
 		}
 
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, int touchNo)
 		{
-			throw new System.NotImplementedException();
+			Draw_btmMsg_touch(g, msg, x, y, true, true, touchNo);
 		}
 
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int touchNo)
 		{
-			throw new System.NotImplementedException();
+			Draw_btmMsg_touch(g, msg, x, y, isSelect, isActive, SC_WINDOW_BLACK, touchNo);
 		}
 
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int color, int touchNo)
 		{
-			throw new System.NotImplementedException();
+			Draw_btmMsg_touch(g, msg, x, y, isSelect, isActive, color, touchNo, null);
 		}
 
+		/// <summary>
+		/// A button at the bottom of a window: msg centred on x with its top at y, on the
+		/// selection colour when isSelect, grey when not isActive. Its touch area sends the 131072
+		/// flag with touchNo, as the dialog buttons do.
+		/// </summary>
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int color, int touchNo, TouchOption option)
 		{
-			throw new System.NotImplementedException();
+			int w = g.GetFont(null).StringWidth(msg) + 10;
+			int h = 17;
+			if (isSelect) {
+				g.SetColor(SC_WINDOW_SELECT);
+				g.FillRect(x - w / 2, y - 3, w, h);
+			}
+			g.SetColor(isActive ? color : SC_WINDOW_GRAY);
+			g.DrawString(msg, x, y, Graphics.HCENTER);
+			surface.GameView.AddTouch(g, 3, x - w / 2, y - 3, w, h, 131072 | touchNo, option);
 		}
 	}
 }

@@ -52,6 +52,9 @@ namespace form
 				}
 				if (finished)
 				{
+					// The main-form change is pushed first, under the prize and the talks pushed
+					// below, so it runs once they and the tournament screen have closed.
+					base.Push(new SubForm(TYPE_CHANGE_MAINFORM));
 					// Results are applied once, on the frame Update_tm reports completion. The
 					// player is the first entry of the first player list, and element 2 of that
 					// entry indexes guestData_.
@@ -242,9 +245,8 @@ namespace form
 					{
 						this.udat_.tmTotalData_[4] = tmdata.rankUp_;
 					}
-					// The main-form change is pushed before this form pops itself, so it runs
-					// after the tournament screen closes.
-					base.Push(new SubForm(TYPE_CHANGE_MAINFORM));
+					// The tournament is over: its stage is no longer drawn.
+					this.udat_.ChangeTmState(UserData.TMSTATE_NONE);
 					return base.Pop();
 				}
 				else
@@ -489,6 +491,77 @@ namespace form
 							data.TMBonusData.ChTMBonus();
 							return base.Pop();
 						}
+					}
+				}
+				else if (this.type_ == 34)
+				{
+					this.Update_guestSelectCommon(this.type_);
+				}
+				else if (this.type_ == 35)
+				{
+					// The enemy information closes on confirm or back.
+					if (this.canvas_.CheckKeyPulse(1048576) || this.apdat_.IsPushSoftLabel(0))
+					{
+						return base.Pop();
+					}
+				}
+				else if (this.type_ == 36)
+				{
+					// The list of open tournaments: up and down wrap, the 5-row window follows the
+					// cursor; confirm shows the chosen one's entry notice, the left label the bonus
+					// list, the right one closes.
+					int count = this.ary1.Size();
+					if (this.canvas_.CheckKeyRepeat(131072))
+					{
+						this.select_ = (this.select_ - 1 + count) % count;
+					}
+					if (this.canvas_.CheckKeyRepeat(524288))
+					{
+						this.select_ = (this.select_ + 1) % count;
+					}
+					int visibleRows = 5;
+					if (this.scrollValue_ > this.select_)
+					{
+						this.scrollValue_ = this.select_;
+					}
+					if (this.scrollValue_ + visibleRows <= this.select_)
+					{
+						this.scrollValue_ = this.select_ - visibleRows + 1;
+					}
+					if (this.canvas_.CheckKeyPulse(1048576))
+					{
+						SubForm form = new SubForm(37);
+						form.tmData_ = (data.TMData)this.ary1.ElementAt(this.select_);
+						return base.Push(form);
+					}
+					if (this.apdat_.IsPushSoftLabel(52))
+					{
+						return base.Push(new SubForm(41));
+					}
+					if (this.apdat_.IsPushSoftLabel(3))
+					{
+						return base.Pop();
+					}
+				}
+				else if (this.type_ == 37)
+				{
+					// The entry notice: left and right move between its two buttons; confirm on
+					// the first goes on to the choice of the entrant in its place, on the second
+					// it closes.
+					if (this.canvas_.CheckKeyRepeat(65536) || this.canvas_.CheckKeyRepeat(262144))
+					{
+						this.select_ = (this.select_ + 1) % 2;
+					}
+					if (this.canvas_.CheckKeyPulse(1048576))
+					{
+						if (this.select_ == 0)
+						{
+							SubForm form = new SubForm(34);
+							form.tmData_ = this.tmData_;
+							base.Pop();
+							return base.Push(form);
+						}
+						return base.Pop();
 					}
 				}
 				else if (this.type_ == 43)

@@ -1896,6 +1896,118 @@ public partial class SubForm:MyFormBase {
 				Draw_btmCursor(g,209,174,frame_-10);
 			}
 			surface.GameView.AddTouch(2,TouchOption.Create(2));
+		} else if( type_ == 36 ) {
+			// The tournaments open to entry: name, month and entry fee, five rows from the scroll.
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , MENU_NAME[MENU_TOURNAMENT] );
+			apdat_.DrawBox( g , 17 , TYPE_AS_RANKUP_TOWN_ANIME , 219 , 184 );
+			posY = TYPE_ASSO_CHALLENGE_ANIME_NEWVER;
+			g.SetColor( SC_WINDOW_BLACK );
+			g.DrawString( "名称" , 30 , posY );
+			g.DrawString( "月" , 140 , posY );
+			g.DrawString( "费用" , 184 , posY );
+			for( int i = 0 ; i < 5 && scrollValue_+i < ary1.Size() ; i++ ) {
+				TMData tmd = (TMData)ary1.ElementAt(scrollValue_+i);
+				tmpValY = posY + 19 + 19*i;
+				if( scrollValue_+i == select_ ) {
+					g.SetColor( SC_WINDOW_SELECT );
+					g.FillRect( 21 , tmpValY-3 , 194 , 17 );
+				}
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( tmd.name_ , 30 , tmpValY );
+				apdat_.DrawNumImage( g , 11 , tmd.GetTmMonth() , 150 , tmpValY , 0 , 4 );
+				apdat_.Draw_money( g , 210 , tmpValY , tmd.joinCost_ , 11 );
+				surface.GameView.AddTouch( g , 3 , 21 , tmpValY-3 , 194 , 17 , 131072 | (scrollValue_+i) );
+			}
+			g.SetColor( SC_WINDOW_BLACK );
+			g.DrawString( ((TMData)ary1.ElementAt(select_)).explain_ , 120 , 190 , 2 );
+		} else if( type_ == 38 ) {
+			// The tournament under way is drawn as the backdrop; this window names the match and
+			// tells its outcome once it is decided.
+			int state = udat_.tm_[UserData.TM_STATE];
+			TMData tmd = apdat_.tmData_[udat_.tm_[UserData.TM_MAKER]];
+			apdat_.DrawBox( g , 10 , 196 , 230 , 236 , 1 );
+			g.SetColor( SC_WINDOW_BLACK );
+			string str = tmd.name_;
+			if( state >= UserData.TMSTATE_GAME_START_PRIPARE && state <= UserData.TMSTATE_GAME_MAIN_RESULT ) {
+				str = tmd.IsOneMatch() ? "第1轮赛" : "第一轮";
+			} else if( state >= UserData.TMSTATE_GAME_START_PRIPARE2 && state <= UserData.TMSTATE_GAME_MAIN_RESULT2 ) {
+				str = "总决赛";
+			}
+			g.DrawString( str , 120 , 200 , 2 );
+			TournamentManager mngr = TournamentManager.GetInstance();
+			if( mngr.state_ == TournamentManager.STATE_END && mngr.bp_ != null ) {
+				g.DrawString( MENU_NAME[mngr.IsWin1P() ? MENU_DEBUG_MATCH_WIN : MENU_DEBUG_MATCH_LOSE] , 120 , 218 , 2 );
+			} else if( mngr.state_ == TournamentManager.STATE_BATTLE ) {
+				apdat_.Draw_scoreValue( g , 120 , 218 , udat_.tm_[UserData.TM_GAMEPLAY_SCORE_1P] , 11 , 2 );
+			}
+		} else if( type_ == 39 ) {
+			// The battle score: power, hits and combo flow into the total page by page
+			// (ANIME_TM_BATTLE_RESULT_DATA), then the strength gained and the prize.
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "对战成绩" );
+			apdat_.DrawBox( g , 17 , TYPE_AS_RANKUP_TOWN_ANIME , 219 , 184 );
+			string[] label = { "体力" , "命中" , "连击 " + workI_[6] };
+			for( int i = 0 ; i < 3 ; i++ ) {
+				tmpValY = 80 + 18*i;
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( label[i] , 30 , tmpValY );
+				apdat_.Draw_scoreValue( g , 210 , tmpValY , workI_[i] , 11 , 4 );
+			}
+			g.DrawString( "得分" , 30 , 134 );
+			apdat_.Draw_scoreValue( g , 210 , 134 , workI_[7] , 11 , 4 );
+			if( page_ >= 6 ) {
+				g.DrawString( "实力" , 30 , 152 );
+				Draw_tmParamMeter( g , 110 , 152 , workI_[10] , true , 100 );
+			}
+			if( page_ >= 8 ) {
+				if( itemData_ != null ) {
+					g.DrawString2( "「<co=0065FF>"+itemData_.name_+"</co>」入手了!!" , 120 , 168 , 2 );
+				} else {
+					g.DrawString( "满足点数" , 30 , 168 );
+					apdat_.Draw_plusValue( g , 210 , 168 , workI_[9] , 9 , 4 );
+				}
+			}
+			if( page_ == ANIME_TM_BATTLE_RESULT_DATA.Length-1 ) {
+				Draw_btmCursor( g , 209 , 174 , frame_ );
+			}
+			surface.GameView.AddTouch(2,TouchOption.Create(2));
+		} else if( type_ == 40 ) {
+			// The prizes of the tournament: popularity, activity and the item.
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "大赛结果" );
+			apdat_.DrawBox( g , 17 , TYPE_AS_RANKUP_TOWN_ANIME , 219 , 184 );
+			g.SetColor( SC_WINDOW_BLACK );
+			g.DrawString( "人气" , 30 , 90 );
+			apdat_.Draw_plusValue( g , 210 , 90 , value2_ , 9 , 4 );
+			g.DrawString( "活动" , 30 , 110 );
+			apdat_.Draw_plusValue( g , 210 , 110 , value3_ , 9 , 4 );
+			if( itemData_ != null ) {
+				g.DrawString2( "「<co=0065FF>"+itemData_.name_+"</co>」入手了!!" , 120 , 140 , 2 );
+			}
+			Draw_btmMsg_touch( g , "确认" , 120 , 199 , 0 );
+		} else if( type_ == 41 || type_ == 42 ) {
+			// The bonuses earned: name and prize, five rows from the scroll; the one just earned
+			// (42) is marked, and its prize shows once its animation has played.
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , type_ == 41 ? "大赛奖励" : "达成奖励" );
+			apdat_.DrawBox( g , 17 , TYPE_AS_RANKUP_TOWN_ANIME , 219 , 184 );
+			for( int i = 0 ; i < 5 && scrollValue_+i < ary1.Size() ; i++ ) {
+				TMBonusData bd = (TMBonusData)ary1.ElementAt(scrollValue_+i);
+				tmpValY = 80 + 19*i;
+				if( type_ == 42 && scrollValue_+i == select_ ) {
+					g.SetColor( SC_WINDOW_SELECT );
+					g.FillRect( 21 , tmpValY-3 , 194 , 17 );
+				}
+				g.SetColor( bd.state_ == 2 ? SC_WINDOW_GRAY : SC_WINDOW_BLACK );
+				g.DrawString( bd.name_ , 30 , tmpValY );
+				string prize = bd.prize_type_ == 0 ? "满足点数" : apdat_.itemData_[bd.prize_dataId_].name_;
+				g.DrawString( prize + " ×" + bd.prize_num_ , 210 , tmpValY , 4 );
+			}
+			if( type_ == 42 && frame_ >= ANIME_TMBONUS[0] ) {
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( "入手了!!" , 120 , 182 , 2 );
+			}
+			if( type_ == 41 ) {
+				apdat_.DrawVerticalScroll2( g , 221 , 74 , 4 , 110 , scrollValue_ , ary1.Size()-5 , 5 );
+			}
+			surface.GameView.AddTouch(2,TouchOption.Create(2));
 		}
 	}
 }

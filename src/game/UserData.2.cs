@@ -121,8 +121,10 @@ public partial class UserData {
 		popularActBonus_ += value;
 	}
 
+	/// <summary>Adds value to the activity meter's value and its running sum.</summary>
 	public void AddActivityMeter(int mode, int value){
-		throw new System.NotImplementedException();
+		actMeter_[ACTM_VALUE] += value;
+		actMeter_[ACTM_VALUESUM] += value;
 	}
 
 	public int GetStorePopular(){
@@ -194,12 +196,156 @@ public partial class UserData {
 		throw new System.NotImplementedException();
 	}
 
+	/// <summary>Frames the curtain takes to open or close, moving 5 a frame over its height.</summary>
+	public const int TMTIME_CURTAIN = TM_CURTAION_H / 5;
+	/// <summary>Tournament points for a first-round loss, a loss in the final and a victory.</summary>
+	public static readonly int[] TM_POINT_ADD = { 1, 2, 5 };
+	public const int TM_POINT_MAX = 255;
+
+	/// <summary>
+	/// A frame of the tournament under way: each TMSTATE_* phase runs its time, then hands on. The
+	/// matches (TMSTATE_GAME_MAIN, TMSTATE_GAME_MAIN2) run the TournamentManager until one is
+	/// decided; the result phase shows the battle score (and, after the last match, the prize
+	/// result). True on the frame the tournament is over: after the first match's curtain when it
+	/// was lost or was the only one, after the final's when it was lost, else at TMSTATE_TM_END.
+	/// </summary>
 	public bool Update_tm(){
-		throw new System.NotImplementedException();
+		TournamentManager mngr = TournamentManager.GetInstance();
+		TMData tmData = apdat_.tmData_[tm_[TM_MAKER]];
+		int cnt = tm_[TM_STATECNT]++;
+		switch (tm_[TM_STATE]) {
+		case TMSTATE_TM_START:
+			if (cnt >= TMTIME_WINDOW_OPEN) ChangeTmState(TMSTATE_CURTAIN_OPEN1);
+			break;
+		case TMSTATE_CURTAIN_OPEN1:
+			if (cnt >= TMTIME_CURTAIN) ChangeTmState(TMSTATE_INTRODUCT);
+			break;
+		case TMSTATE_INTRODUCT:
+			if (cnt >= TMTIME_APPEAR) ChangeTmState(TMSTATE_INTRODUCT2);
+			break;
+		case TMSTATE_INTRODUCT2:
+			if (cnt >= TMTIME_WINDOW_OPEN) ChangeTmState(TMSTATE_APPEAR_ATEAM);
+			break;
+		case TMSTATE_APPEAR_ATEAM:
+			if (cnt >= TMTIME_WINDOW_OPEN) ChangeTmState(TMSTATE_APPEAR_BTEAM);
+			break;
+		case TMSTATE_APPEAR_BTEAM:
+			if (cnt >= TMTIME_WINDOW_OPEN) ChangeTmState(TMSTATE_GAME_START_PRIPARE);
+			break;
+		case TMSTATE_GAME_START_PRIPARE:
+			if (cnt >= TMTIME_WINDOW_OPEN) ChangeTmState(TMSTATE_GAME_LETS_START);
+			break;
+		case TMSTATE_GAME_LETS_START:
+			if (cnt >= TMTIME_LETSSTART) ChangeTmState(TMSTATE_GAME_MAIN);
+			break;
+		case TMSTATE_GAME_MAIN:
+		case TMSTATE_GAME_MAIN2:
+			if (cnt == 0) StartTmMatch(tmData, mngr);
+			if (mngr.UpdateBattle(tm_)) ChangeTmState(tm_[TM_STATE] + 1);
+			break;
+		case TMSTATE_GAME_MAIN_FINISH:
+		case TMSTATE_GAME_MAIN_FINISH2:
+			if (cnt >= TMTIME_APPEAR) ChangeTmState(tm_[TM_STATE] + 1);
+			break;
+		case TMSTATE_GAME_MAIN_RESULT:
+		case TMSTATE_GAME_MAIN_RESULT2:
+			if (cnt == 0) PushTmResult(tmData, mngr);
+			else ChangeTmState(tm_[TM_STATE] + 1);
+			break;
+		case TMSTATE_CURTAIN_CLOSE1:
+			if (cnt >= TMTIME_CURTAIN) {
+				if (!mngr.IsWin1P() || tmData.IsOneMatch()) return true;
+				ChangeTmState(TMSTATE_CURTAIN_OPEN2);
+			}
+			break;
+		case TMSTATE_CURTAIN_OPEN2:
+			if (cnt >= TMTIME_CURTAIN) ChangeTmState(TMSTATE_INTRODUCT2_2);
+			break;
+		case TMSTATE_INTRODUCT2_2:
+			if (cnt >= TMTIME_WINDOW_OPEN) ChangeTmState(TMSTATE_APPEAR_ATEAM2);
+			break;
+		case TMSTATE_APPEAR_ATEAM2:
+			if (cnt >= TMTIME_WINDOW_OPEN) ChangeTmState(TMSTATE_APPEAR_BTEAM2);
+			break;
+		case TMSTATE_APPEAR_BTEAM2:
+			if (cnt >= TMTIME_WINDOW_OPEN) ChangeTmState(TMSTATE_GAME_START_PRIPARE2);
+			break;
+		case TMSTATE_GAME_START_PRIPARE2:
+			if (cnt >= TMTIME_WINDOW_OPEN) ChangeTmState(TMSTATE_GAME_LETS_START2);
+			break;
+		case TMSTATE_GAME_LETS_START2:
+			if (cnt >= TMTIME_LETSSTART) ChangeTmState(TMSTATE_GAME_MAIN2);
+			break;
+		case TMSTATE_CURTAIN_CLOSE2:
+			if (cnt >= TMTIME_CURTAIN) {
+				if (!mngr.IsWin1P()) return true;
+				ChangeTmState(TMSTATE_CURTAIN_OPEN3);
+			}
+			break;
+		case TMSTATE_CURTAIN_OPEN3:
+			if (cnt >= TMTIME_CURTAIN) ChangeTmState(TMSTATE_AWARD);
+			break;
+		case TMSTATE_AWARD:
+			if (cnt >= TMTIME_APPEAR) ChangeTmState(TMSTATE_TM_END);
+			break;
+		case TMSTATE_TM_END:
+			return true;
+		}
+		return false;
 	}
 
+	/// <summary>
+	/// The opponent of the match: the only member of a one-match tournament and member 0 in the
+	/// final; in the first round TM_FIRSTENEMYINDEX when it names another member, else member 1.
+	/// </summary>
+	public int GetTmEnemyIndex(TMData tmData){
+		if (tmData.IsOneMatch() || tm_[TM_STATE] >= TMSTATE_CURTAIN_OPEN2) {
+			return 0;
+		}
+		int index = tm_[TM_FIRSTENEMYINDEX];
+		return index >= 1 && index < tmData.GetMemberNum() ? index : 1;
+	}
+
+	/// <summary>Starts a match of the entrant (first of the first team) against the opponent.</summary>
+	private void StartTmMatch(TMData tmData, TournamentManager mngr){
+		int[] pl = (int[])playerList_[0].ElementAt(0);
+		GuestData guest = apdat_.guestData_[pl[PL_DATA]];
+		int enemy = GetTmEnemyIndex(tmData);
+		GuestData enemyGuest = apdat_.guestData_[tmData.ntmGuestData_[enemy]];
+		mngr.StartBattle(guest, guest.tmUseChara_, guest.GetTmCharaEva(),
+			enemyGuest, tmData.ntmChara_[enemy], tmData.GetTMLv(enemy, false));
+	}
+
+	/// <summary>
+	/// The match's battle score (TYPE_TM_BATTLESCORE), with its outcome: 0 lost the first match,
+	/// 1 won it with a final to come, 2 lost the final, 3 won the tournament. After the last match
+	/// the prize result (TYPE_TM_RESULT, 0 first-round loss, 1 final loss, 2 victory) goes under it,
+	/// so it reads the score before the battle score clears it.
+	/// </summary>
+	private void PushTmResult(TMData tmData, TournamentManager mngr){
+		bool win = mngr.IsWin1P();
+		bool isFinal = tm_[TM_STATE] == TMSTATE_GAME_MAIN_RESULT2;
+		int outcome;
+		if (isFinal) {
+			outcome = win ? 3 : 2;
+		} else if (tmData.IsOneMatch()) {
+			outcome = win ? 3 : 0;
+		} else {
+			outcome = win ? 1 : 0;
+		}
+		if (outcome != 1) {
+			form.SubForm result = new form.SubForm(form.SubForm.TYPE_TM_RESULT);
+			result.value1_ = outcome == 3 ? 2 : (outcome == 2 ? 1 : 0);
+			apdat_.Push(result);
+		}
+		form.SubForm score = new form.SubForm(form.SubForm.TYPE_TM_BATTLESCORE);
+		score.value1_ = outcome;
+		apdat_.Push(score);
+	}
+
+	/// <summary>Tournament points for the result (0 first-round loss, 1 final loss, 2 victory).</summary>
 	public void AddTmDataPoint(int result){
-		throw new System.NotImplementedException();
+		tmTotalData_[TTD_DATA_POINT] = AppData.Clamp(tmTotalData_[TTD_DATA_POINT] + TM_POINT_ADD[result], 0, TM_POINT_MAX);
 	}
 
 	////////////////////////////

@@ -108,6 +108,7 @@ namespace main {
                 d.tmUseChara_ = TableInt(r, "tmUseChara");
                 d.tmJoinCommentId_ = TableInt(r, "tmJoinCommentId");
                 d.gameLv_ = TableInt(r, "gameLv");
+                d.tmEva_ = TableInt(r, "tmEva");
                 d.param_ = TableInts(r, "param");
                 d.gameFavor_ = TableInts(r, "gameFavor");
                 d.appearActGroup_ = TableInts(r, "appearActGroup");
@@ -147,6 +148,9 @@ namespace main {
                 d.ntmGuestData_ = TableInts(r, "ntmGuestData");
                 d.ntmPlayerName_ = TableStrs(r, "ntmPlayerName");
                 d.execsScript_prize_ = r["execsScript_prize"];
+                d.victoryMoney_ = TableInt(r, "victoryMoney");
+                d.victoryHeart_ = TableInt(r, "victoryHeart");
+                d.victoryPopular_ = TableInt(r, "victoryPopular");
                 // tm_ is the tournament's running record, indices 0..9.
                 d.tm_ = new int[10];
                 tmData_[i] = d;
@@ -162,6 +166,9 @@ namespace main {
                 d.prize_type_ = TableInt(r, "prize_type");
                 d.prize_dataId_ = TableInt(r, "prize_dataId");
                 d.prize_num_ = TableInt(r, "prize_num");
+                d.name_ = r["name"];
+                d.term_type_ = TableInt(r, "term_type");
+                d.term_value_ = TableInt(r, "term_value");
                 tmBonusData_[i] = d;
             }
 

@@ -295,16 +295,25 @@ namespace main {
             throw new System.NotImplementedException();
         }
 
+        /// <summary>
+        /// Queues the pop-up message id, with its tab-separated param, for the game screen to show.
+        /// </summary>
         public void AddPopupMessage(int id, string param) {
-            throw new System.NotImplementedException();
+            if (popupScriptBuffer_ == null) {
+                popupScriptBuffer_ = new java.util.Vector();
+            }
+            popupScriptBuffer_.AddElement(new object[] { id, param });
         }
 
         public void UpdateEffect() {
             throw new System.NotImplementedException();
         }
 
+        /// <summary>
+        /// Discards the hero's effects before the tournament. The effects are art that is missing
+        /// here, so none are kept to discard.
+        /// </summary>
         public void RemoveeEffect() {
-            throw new System.NotImplementedException();
         }
 
         /// <summary>

@@ -26,7 +26,8 @@ namespace kairo.unity.form
 			udat_ = game.UserData.GetInstance();
 		}
 		public bool Push(FormBase f) { return formMan_.Push(f); }
-		public bool Pop() { return formMan_.Pop(); }
+		/// <summary>Takes this form off the stack, wherever it stands: a form that pushed another first pops itself, not the new one.</summary>
+		public bool Pop() { return formMan_.Pop(this); }
 
 		/// <summary>Whether this is the Japanese build.</summary>
 		public static bool Jp() { return language_ == "ja"; }
