@@ -77,9 +77,28 @@ namespace data
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>
+		/// The store gets the base game id: it becomes owned (state 1) and its game data, kept in
+		/// the user's game data list, is returned; a game not owned before gets a new game data
+		/// with the next free uid, holding no machine yet.
+		/// </summary>
 		public static GameData GetGame(int id)
 		{
-			throw new System.NotImplementedException();
+			UserData udat = UserData.GetInstance();
+			int uid = 0;
+			for (int i = 0; i < udat.gameDataList_.Size(); i++) {
+				GameData gameData = (GameData)udat.gameDataList_.ElementAt(i);
+				if (gameData.baseGameDataId_ == id) {
+					return gameData;
+				}
+				uid = main.AppData.ClampMin(uid, gameData.uid_ + 1);
+			}
+			BaseGameData baseGameData = UserData.apdat_.baseGameData_[id];
+			baseGameData.ChangeState(1);
+			GameData newData = new GameData(baseGameData);
+			newData.uid_ = uid;
+			udat.gameDataList_.AddElement(newData);
+			return newData;
 		}
 
 		public static void Update_gameDevelItemList(GameData gameData)

@@ -69,9 +69,12 @@ namespace data
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>The item's icon with its top left at (x, y): the trophy's own, else the treasure one.</summary>
 		public void Draw_icon(Graphics g, int x, int y, int mode)
 		{
-			throw new System.NotImplementedException();
+			main.AppData apdat = game.UserData.apdat_;
+			int img = this == itemData_trophy_ ? main.AppData.RESCOM_IMG_ICON_TROPHY : main.AppData.RESCOM_IMG_TREASUREICON00;
+			g.DrawImage(apdat.resCom_.img[img], x, y);
 		}
 
 		public void Draw_winBtmExplain(Graphics g, int x, int y, int anchor)

@@ -46,14 +46,21 @@ namespace game
 			return rates.Length - 1;
 		}
 
+		/// <summary>
+		/// The height at t of a jump that leaves the ground at 0, lands at time and peaks at height
+		/// half-way; 0 outside the jump.
+		/// </summary>
 		public static float GetParabolaPos(float height, int time, int t)
 		{
-			throw new System.NotImplementedException();
+			if (time <= 0 || t <= 0 || t >= time) {
+				return 0f;
+			}
+			return height * 4f * t * (time - t) / ((float)time * time);
 		}
 
 		public static float GetParabolaValue(int height, int time, int t)
 		{
-			throw new System.NotImplementedException();
+			return GetParabolaPos(height, time, t);
 		}
 	}
 }
