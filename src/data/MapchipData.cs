@@ -40,9 +40,12 @@ namespace data
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>The mapchip of mapchipDataId alone, its sprite (seb_) placed at (x, y), at frame.</summary>
 		public static void DrawMapchip2(Graphics g, int x, int y, int mapchipDataId, int frame)
 		{
-			throw new System.NotImplementedException();
+			main.AppData apdat = UserData.apdat_;
+			MapchipData md = apdat.mapchipData_[mapchipDataId];
+			apdat.DrawSeb(g, x, y, apdat.resMapChip_.seb[md.seb_], apdat.resMapChip_.img[md.seb_], frame);
 		}
 
 		public static void Draw_mapchip(Graphics g, int x, int y, int roof, MapchipData mapchipData, int mode, int[] displayParam, int frame)

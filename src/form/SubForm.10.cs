@@ -1154,9 +1154,18 @@ namespace form
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>Image of each SPCHARA_ID_ character.</summary>
+		private static readonly int[] SPCHARA_IMG = {
+			AppData.RESCOM_IMG_EVENTCHARA_HISHO, AppData.RESCOM_IMG_EVENTCHARA_HISHO, AppData.RESCOM_IMG_EVENTCHARA_PRESIDENT,
+			AppData.RESCOM_IMG_CHARA_PUMPKIN, AppData.RESCOM_IMG_EVENTCHARA_AWARD, AppData.RESCOM_IMG_EVENTCHARA_AWARD,
+			AppData.RESCOM_IMG_CHARA_HISHOKO01, AppData.RESCOM_IMG_EVENTCHARA_PRESIDENT, AppData.RESCOM_IMG_EVENTCHARA_AWARD,
+		};
+
+		/// <summary>Draws special character spCharaId in its animation animeState (SPCHARA_SEB_*) at frame.</summary>
 		public void Draw_spChara(Graphics g, int x, int y, int spCharaId, int animeState, int layer, int frame)
 		{
-			throw new System.NotImplementedException();
+			apdat_.DrawSeb(g, x, y, apdat_.resCom_.seb[AppData.RESCOM_SEB_EVENTCHARA_MOVE00 + animeState],
+				apdat_.resCom_.img[SPCHARA_IMG[spCharaId]], frame < 0 ? 0 : frame / EVENTCHARA_ANIME_TIME);
 		}
 
 		public void Draw_charaBackRect(Graphics g, int x, int y, int w, int h)

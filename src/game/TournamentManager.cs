@@ -68,7 +68,7 @@ namespace game
 		/// <summary>
 		/// A frame of the match: each player's act runs its length, then it hits or misses the
 		/// other by the strengths. A hit takes power by the attacker's strength and the act's
-		/// attack area, and adds the damage to 1P's score. True once the match is decided: a power
+		/// attack area, and adds the power taken to the attacker's score. True once the match is decided: a power
 		/// at 0 or the time up.
 		/// </summary>
 		public bool UpdateBattle(int[] tm)
@@ -88,6 +88,7 @@ namespace game
 				if (GameUtil.Random(100) < rate) {
 					int damage = 50 + at.eva_ / 5 + at.GetAttackArea() / 8;
 					damage = damage + GameUtil.Random(damage / 5 + 1) - damage / 10;
+					damage = main.AppData.ClampMax(damage, df.powerP_[0]);
 					df.powerP_[0] = main.AppData.ClampMin(df.powerP_[0] - damage, 0);
 					at.hitNum_++;
 					at.comboNum_++;

@@ -318,7 +318,7 @@ public partial class UserData {
 		int enemy = GetTmEnemyIndex(tmData);
 		GuestData enemyGuest = apdat_.guestData_[tmData.ntmGuestData_[enemy]];
 		mngr.StartBattle(guest, guest.tmUseChara_, guest.GetTmCharaEva(),
-			enemyGuest, tmData.ntmChara_[enemy], tmData.GetTMLv(enemy, false));
+			enemyGuest, tmData.ntmChara_[enemy], tmData.GetTMLv(enemy, true));
 	}
 
 	/// <summary>

@@ -140,9 +140,13 @@ namespace main {
         /// </summary>
         public static readonly int[] EFTIME_SMOKE = { 3, 6, 9, 12 };
 
+        /// <summary>
+        /// value held between min and max; the upper bound is applied first, so a range whose max
+        /// is below its min gives min (a list shorter than its window scrolls to 0).
+        /// </summary>
         public static int Clamp(int value, int min, int max) {
-            if (value < min) return min;
-            if (value > max) return max;
+            if (value > max) value = max;
+            if (value < min) value = min;
             return value;
         }
 
@@ -300,8 +304,23 @@ namespace main {
             return form;
         }
 
+        /// <summary>
+        /// Runs a data table's script: the comma-separated ids of the talks it shows, in order,
+        /// each with name and param for its "&lt;x&gt;" marks; pushed when push. An empty script
+        /// shows nothing.
+        /// </summary>
         public void ExecuteScript(string script, bool push, string name, string param, int x, int y, int index) {
-            throw new System.NotImplementedException();
+            if (string.IsNullOrEmpty(script)) {
+                return;
+            }
+            string arg = param == null ? name : name + "\t" + param;
+            string[] ids = script.Split(',');
+            for (int i = ids.Length - 1; i >= 0; i--) {
+                SubForm form = SubForm.MakeTalkForm(int.Parse(ids[i]), arg);
+                if (push) {
+                    Push(form);
+                }
+            }
         }
 
         /// <summary>

@@ -1,0 +1,164 @@
+using System.Linq;
+using Xunit;
+
+namespace tests
+{
+	/// <summary>J8 tournament and J20 getting things, run as the host runs them.</summary>
+	public class J8J20Tests
+	{
+		private static form.SubForm Top(main.AppMain app)
+		{
+			return app.formMan_.GetTopForm() as form.SubForm;
+		}
+
+		private static void Steps(main.AppMain app, string steps)
+		{
+			StartMenuTalkTests.Steps(app, steps);
+		}
+
+		/// <summary>A new game whose act menu offers the tournaments (its first row).</summary>
+		private static main.AppMain TournamentGame()
+		{
+			var app = StartMenuTalkTests.NewGame("店");
+			app.apdat_.save_.ints[main.AppData.SAVEI_FLAG] |= game.UserData.EVENTFLG_MENU_HIGHSCORE;
+			return app;
+		}
+
+		[Fact]
+		public void ActMenuOpensTheTournamentsWhoseEntryNoticeLeadsToTheEntrantChoice()
+		{
+			var app = TournamentGame();
+			Steps(app, "A 1 DOWN 1 DOWN 1 A 1 A");
+			Assert.Equal(form.SubForm.TYPE_TM_TOP, Top(app).type_);
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 新人杯"));
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 少女杯"));
+			// The closed tournaments (state 0) are not offered.
+			Assert.DoesNotContain(app.graphics_.texts_, s => s.EndsWith(" 城市杯"));
+			Steps(app, "DOWN 1 A");
+			Assert.Equal(form.SubForm.TYPE_TM_P2, Top(app).type_);
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 只有女性能参加的大赛。"));
+			// "Think again" closes the notice back to the list.
+			Steps(app, "RIGHT 1 A");
+			Assert.Equal(form.SubForm.TYPE_TM_TOP, Top(app).type_);
+			Steps(app, "A");
+			Assert.Equal(form.SubForm.TYPE_TM_P2, Top(app).type_);
+			// The entrant list opens under the talk that names who may enter.
+			Steps(app, "A 1 A");
+			Assert.Equal(form.SubForm.TYPE_TM_P3_CHARASELECT, Top(app).type_);
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 小红"));
+			Assert.DoesNotContain(app.graphics_.texts_, s => s.EndsWith(" 小明"));
+		}
+
+		[Fact]
+		public void TournamentVictoryMoneyIsAddedWhenTheAwardPanelCloses()
+		{
+			var app = StartMenuTalkTests.NewGame("店");
+			long money = app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY];
+			var award = new form.SubForm(form.SubForm.TYPE_GET_OBJ_FROM_TMAWARD);
+			award.getObjType_ = form.SubForm.ITEMGETTYPE_MONEY;
+			award.getObjValue_ = 2000;
+			app.apdat_.Push(award);
+			Steps(app, "1");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 2,000円"));
+			// The first press only skips the animation.
+			Steps(app, "A");
+			Assert.Same(award, Top(app));
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 优胜奖金"));
+			Steps(app, "A");
+			Assert.Same(app.apdat_.frmGame_, app.formMan_.GetTopForm());
+			Assert.Equal(money + 2000, app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY]);
+		}
+
+		[Fact]
+		public void GetObjectPanelsGiveTheirKindAndManyAwardsGiveTheCount()
+		{
+			var app = StartMenuTalkTests.NewGame("店");
+			data.ItemData item = app.apdat_.itemData_[1];
+			int had = item.haveNum_;
+			var many = new form.SubForm(form.SubForm.TYPE_GET_OBJ_FROM_AWARD_MANY);
+			many.getObjType_ = form.SubForm.ITEMGETTYPE_ITEM;
+			many.getObjValue_ = 1;
+			many.getObjValue2_ = 3;
+			app.apdat_.Push(many);
+			Steps(app, "A 1 A");
+			Assert.Equal(had + 3, item.haveNum_);
+			var game = new form.SubForm(form.SubForm.TYPE_GET_OBJ_FROM_AWARD);
+			game.getObjType_ = form.SubForm.ITEMGETTYPE_GAMEMACHINE;
+			game.getObjValue_ = 2;
+			game.baseGameData_ = app.apdat_.baseGameData_[2];
+			app.apdat_.Push(game);
+			Steps(app, "A 1 A");
+			data.GameData got = game.udat_.gameDataList_.Cast<data.GameData>().Single(d => d.baseGameDataId_ == 2);
+			Assert.Equal(1, got.num_);
+			// The win panel gives popularity at once, with no key.
+			int popular = app.apdat_.frmGame_.udat_.popularActBonus_;
+			var win = new form.SubForm(form.SubForm.TYPE_GET_OBJ_WIN);
+			win.getObjType_ = form.SubForm.ITEMGETTYPE_POPULAR;
+			win.getObjValue_ = 7;
+			app.apdat_.Push(win);
+			Steps(app, "1");
+			Assert.Equal(popular + 7, app.apdat_.frmGame_.udat_.popularActBonus_);
+			Assert.Same(app.apdat_.frmGame_, app.formMan_.GetTopForm());
+		}
+
+		[Fact]
+		public void MatchEndsWhenAPowerRunsOutAndOnlyOnePScoresItsDamage()
+		{
+			StartMenuTalkTests.NewGame("店");
+			var mngr = game.TournamentManager.GetInstance();
+			var guests = game.UserData.apdat_.guestData_;
+			int[] tm = new int[game.UserData.TM_MAX];
+			mngr.StartBattle(guests[6], 2, 900, guests[0], 0, 50);
+			int frames = 0;
+			while (!mngr.UpdateBattle(tm)) frames++;
+			Assert.True(frames < game.TournamentManager.BATTLE_TIME_MAX);
+			Assert.Equal(0, mngr.bp_[1].powerP_[0]);
+			Assert.True(mngr.IsWin1P());
+			Assert.Equal(mngr.bp_[1].GetPowerMax(), tm[game.UserData.TM_GAMEPLAY_SCORE_1P]);
+			Assert.Equal(mngr.bp_[0].GetPowerMax() - mngr.bp_[0].powerP_[0], tm[game.UserData.TM_GAMEPLAY_SCORE_2P]);
+			Assert.True(mngr.GetDispCnt() >= mngr.comboNumMax_ && mngr.comboNumMax_ >= 1);
+		}
+
+		[Fact]
+		public void EarnedBonusIsShownOnceAndItsPrizeGivenOnTheLastPress()
+		{
+			var app = StartMenuTalkTests.NewGame("店");
+			var udat = app.apdat_.frmGame_.udat_;
+			data.TMBonusData first = app.apdat_.tmBonusData_[0];
+			data.TMBonusData.ChTMBonus();
+			Assert.Same(app.apdat_.frmGame_, app.formMan_.GetTopForm());
+			udat.tmTotalData_[game.UserData.TTD_NUM_JOIN] = 1;
+			data.TMBonusData.ChTMBonus();
+			Assert.Equal(form.SubForm.TYPE_TM_BONUS_ACHIVE, Top(app).type_);
+			Assert.Equal(1, first.state_);
+			int hearts = udat.heartNum_;
+			Steps(app, "A 1 A");
+			Assert.Equal(hearts, udat.heartNum_);
+			Steps(app, "A");
+			Assert.Equal(hearts + first.prize_num_, udat.heartNum_);
+			Assert.Equal(2, first.state_);
+			// The victory bonuses are not earned yet, so nothing follows.
+			Assert.Same(app.apdat_.frmGame_, app.formMan_.GetTopForm());
+		}
+
+		[Fact]
+		public void EntryRulesFollowGenerationOrGenderAndAnEntrantRests()
+		{
+			StartMenuTalkTests.NewGame("店");
+			var apdat = game.UserData.apdat_;
+			data.TMData rookie = apdat.tmData_[0];
+			data.TMData girls = apdat.tmData_[1];
+			Assert.True(rookie.IsEntryAble(apdat.guestData_[1]));
+			Assert.False(rookie.IsEntryAble(apdat.guestData_[0]));
+			Assert.True(girls.IsEntryAble(apdat.guestData_[3]));
+			Assert.False(girls.IsEntryAble(apdat.guestData_[1]));
+			Assert.True(rookie.IsOneMatch());
+			Assert.False(girls.IsOneMatch());
+			Assert.False(apdat.guestData_[1].IsTmHoliday());
+			apdat.guestData_[1].tmInfo_[0] = 1;
+			Assert.True(apdat.guestData_[1].IsTmHoliday());
+			Assert.Equal(0, data.GuestData.GetTmCharaRankIndex(-5));
+			Assert.Equal(6, data.GuestData.GetTmCharaRankIndex(1000));
+		}
+	}
+}
