@@ -187,6 +187,23 @@ namespace form
 		/// tournament (value1_ 1) starts at the first.
 		/// </summary>
 		public static readonly int[] MANUAL_HINT_PAGE = { 3, 4 };
+		/// <summary>
+		/// Rows of the config window, the system-save ints they set and the sound channel each
+		/// level drives (its index). A level runs 0 (mute) to CONFIG_LEVEL_MAX, the volume is
+		/// level * 51, as the debug menu sets it.
+		/// </summary>
+		public static readonly string[] CONFIG_NAME = { "BGM音量", "SE音量" };
+		public static readonly int[] CONFIG_SAVEI = { AppData.SYSSAVEI_BGM_LEVEL, AppData.SYSSAVEI_SE_LEVEL };
+		public const int CONFIG_LEVEL_MAX = 5;
+		/// <summary>
+		/// The news text: where a value of the news' argument goes, the width of its box (31 to
+		/// 210, less the margins) and the height of a line, 18 as the draw scrolls a page by 18 * 6.
+		/// </summary>
+		public const string NEWS_ARG = "<x>";
+		/// <summary>Rows of the clear point window, one for each UserData.CP_* in its order.</summary>
+		public static readonly string[] CLEARPOINT_NAME = { "资金", "店铺的人气", "活动等级", "客人等级合计", "好友数", "游戏发现数", "大赛优胜数", "挑战达成数" };
+		public const int NEWS_W = 160;
+		public const int NEWS_LINE_H = 18;
 		/// <summary>Labels of the rows of the town information page 0 (guests, machines, clerks, tournament wins, challenges achieved).</summary>
 		public static readonly string[] INFOTOWN_STR_FRONT = { "来客数", "游戏机数", "店员数", "大赛优胜数", "挑战达成数" };
 		/// <summary>Rows of the lower part of town information page 0: store popularity and activity meter.</summary>
@@ -439,9 +456,35 @@ namespace form
 			}
 		}
 
+		/// <summary>
+		/// The news panel (TYPE_NEWS) of the news table's row: its title, and its text with each
+		/// "&lt;x&gt;" in turn given the next of arg's tab-separated values, in pages of NEWS_LINES
+		/// lines.
+		/// </summary>
 		public static SubForm MakeNews(int newsId, string arg)
 		{
-			throw new System.NotImplementedException();
+			AppData apdat = UserData.apdat_;
+			SubForm form = new SubForm(TYPE_NEWS);
+			form.name_ = apdat.newsTitles_[newsId];
+			string text = apdat.newsTexts_[newsId];
+			if (arg != null) {
+				foreach (string value in arg.Split('\t')) {
+					int index = text.IndexOf(NEWS_ARG);
+					if (index < 0) {
+						break;
+					}
+					text = text.Substring(0, index) + value + text.Substring(index + NEWS_ARG.Length);
+				}
+			}
+			form.textLay_ = new TextLayout();
+			form.textLay_.SetSize(NEWS_W, NEWS_LINES * NEWS_LINE_H);
+			form.textLay_.SetLineSpace(NEWS_LINE_H - Font.DEFAULT_SIZE);
+			form.textLay_.SetColor(SC_WINDOW_BLACK);
+			form.textLay_.SetText(text);
+			form.textLay_.Flush();
+			int lines = TextLayout.Wrap(new Font(Font.DEFAULT_SIZE), text, NEWS_W).Count;
+			form.pagesNum_ = AppData.ClampMin((lines + NEWS_LINES - 1) / NEWS_LINES, 1);
+			return form;
 		}
 
 		/// <summary>
@@ -585,10 +628,28 @@ namespace form
 				subForm_ = new SubForm(TYPE_NEWGAME);
 				return Push(subForm_);
 			}
+			if (menuId == MENU_CONTINUE) {
+				UserData.NewGame();
+				if (!apdat_.LoadData(GetTitleSaveSlot())) {
+					return Push(MakeDialog("没有存档数据\0", AppData.softLabels_[6]));
+				}
+				return formMan_.ChangeCurrentForm(apdat_.frmGame_);
+			}
+			if (menuId == MENU_DELETE) {
+				bool deleted = apdat_.IsExistSaveData(GetTitleSaveSlot()) && apdat_.DeleteData(GetTitleSaveSlot());
+				return Push(MakeDialog(deleted ? "存档已删除\0" : "没有存档数据\0", AppData.softLabels_[6]));
+			}
 			if (MENU_PANEL[menuId] < 0) {
 				return true;
 			}
 			return Push(new SubForm(MENU_PANEL[menuId]));
+		}
+
+		/// <summary>The save record the title continues or deletes: the one last saved or loaded, the first at first.</summary>
+		private int GetTitleSaveSlot()
+		{
+			int record = apdat_.sysSave_.ints[AppData.SYSSAVEI_CURRENT_SAVE];
+			return record == 0 ? AppData.RSSYS_SAVE1 : record;
 		}
 
 		/// <summary>
@@ -602,6 +663,7 @@ namespace form
 			apdat_.save_.strs[AppData.SAVES_NAME] = apdat_.frmTitle_.newGameName_;
 			apdat_.save_.lngs[AppData.SAVEL_MONEY] = AppData.newGameMoney_;
 			apdat_.eventNum_ = new int[AppData.EVENT_NUM];
+			AppData.currentSaveSlot_ = GetTitleSaveSlot();
 			UserData.NewGame();
 		}
 
@@ -1074,14 +1136,65 @@ namespace form
 			}
 		}
 
+		/// <summary>
+		/// Draws the config window: a row for the BGM and for the SE volume (0 to 5, kept in the
+		/// system save), with the cursor on select_ and arrows on the row being changed.
+		/// </summary>
 		public void DrawConfig(Graphics g)
 		{
-			throw new System.NotImplementedException();
+			const int rowH = 24;
+			apdat_.DrawWindow(g, DEF_WSIZE_W1, DEF_WSIZE_H2, 0, MENU_NAME[MENU_CONFIG]);
+			apdat_.DrawBox(g, 20, 104, 220, 104 + CONFIG_NAME.Length * rowH + 4);
+			for (int i = 0; i < CONFIG_NAME.Length; i++) {
+				int y = 108 + i * rowH;
+				if (i == select_) {
+					g.SetColor(SC_WINDOW_SELECT);
+					g.FillRect(24, y, 192, rowH - 2);
+				}
+				g.SetColor(SC_WINDOW_BLACK);
+				g.DrawString(CONFIG_NAME[i], 30, y + 5);
+				g.DrawString("" + apdat_.sysSave_.ints[CONFIG_SAVEI[i]], 180, y + 5, Graphics.HCENTER);
+				if (i == select_) {
+					g.DrawString(AppData.softLabels_[14], 160, y + 5, Graphics.HCENTER);
+					g.DrawString(AppData.softLabels_[15], 200, y + 5, Graphics.HCENTER);
+				}
+				surface.GameView.AddTouch(g, 3, 24, y, 192, rowH - 2, 131072 | i);
+			}
 		}
 
+		/// <summary>
+		/// Draws the clear point window as far as clearPoint_mode has come: the store name, the
+		/// CP_* rows added so far (amount and points), the total, the high score (with the new
+		/// record marked), and the cursor once it waits for confirm.
+		/// </summary>
 		public void Draw_clearPoint(Graphics g)
 		{
-			throw new System.NotImplementedException();
+			apdat_.DrawWindow(g, DEF_WSIZE_W3, DEF_WSIZE_H3, 0, "通关点数");
+			if (clearPoint_mode >= CLEARPOINT_MODE_NAME) {
+				g.SetColor(SC_WINDOW_BLUE);
+				g.DrawString(apdat_.save_.strs[AppData.SAVES_NAME], 120, 42, Graphics.HCENTER);
+			}
+			g.SetColor(SC_WINDOW_BLACK);
+			for (int i = 0; i < clearPoint_index && i < UserData.CP_MAX; i++) {
+				int y = 60 + i * 15;
+				g.DrawString(CLEARPOINT_NAME[i], 16, y);
+				g.DrawString(AppData.CommaSeparate(udat_.clear_point[i][0]), 160, y, Graphics.RIGHT);
+				g.DrawString(AppData.CommaSeparate(udat_.clear_point[i][1]), 224, y, Graphics.RIGHT);
+			}
+			if (clearPoint_mode >= CLEARPOINT_MODE_SCORE) {
+				g.DrawString("总分", 16, 182);
+				g.DrawString(AppData.CommaSeparate(clearPoint_score), 224, 182, Graphics.RIGHT);
+			}
+			if (clearPoint_mode >= CLEARPOINT_MODE_NEXT) {
+				g.DrawString("最高分", 16, 200);
+				g.DrawString(AppData.CommaSeparate(clearPoint_highScore_disp), 224, 200, Graphics.RIGHT);
+				if (udat_.ranking_point > clearPoint_highScore) {
+					g.SetColor(SC_WINDOW_RED);
+					g.DrawString("新纪录!", 120, 200, Graphics.HCENTER);
+				}
+				Draw_btmCursor(g);
+			}
+			surface.GameView.AddTouch(2, TouchOption.Create(2));
 		}
 
 		public void Draw_buildWindow(Graphics g)
@@ -1149,9 +1262,12 @@ namespace form
 				apdat_.resCom_.img[AppData.RESCOM_IMG_EVENTCHARA_PRESIDENT + charaId], frame);
 		}
 
+		/// <summary>The event chara (EVENTCHARA_ID_*) in the animation state, cut to the w by h box at (x, y).</summary>
 		public void Draw_eventCharaClip(Graphics g, int x, int y, int charaId, int animeState, int w, int h)
 		{
-			throw new System.NotImplementedException();
+			g.ClipRect(x, y, w, h, true);
+			Draw_eventChara(g, x, y, charaId, animeState, 0, frame_);
+			g.PopClip();
 		}
 
 		/// <summary>Image of each SPCHARA_ID_ character.</summary>
@@ -1183,9 +1299,10 @@ namespace form
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>A small w by h frame at (x, y), in the box colours of colorMode (0 grey, 1 dark).</summary>
 		public void Draw_miniRectWindow(Graphics g, int x, int y, int w, int h, int colorMode)
 		{
-			throw new System.NotImplementedException();
+			apdat_.DrawBox(g, x, y, x + w, y + h, colorMode);
 		}
 
 		public void Draw_tmParamMeter(Graphics g, int x, int y, int value)
@@ -1213,14 +1330,15 @@ namespace form
 			}
 		}
 
+		/// <summary>A selected, active button with the message in black.</summary>
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, int touchNo)
 		{
-			Draw_btmMsg_touch(g, msg, x, y, true, true, touchNo);
+			Draw_btmMsg_touch(g, msg, x, y, true, true, SC_WINDOW_BLACK, touchNo, null);
 		}
 
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int touchNo)
 		{
-			Draw_btmMsg_touch(g, msg, x, y, isSelect, isActive, SC_WINDOW_BLACK, touchNo);
+			Draw_btmMsg_touch(g, msg, x, y, isSelect, isActive, SC_WINDOW_BLACK, touchNo, null);
 		}
 
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int color, int touchNo)
@@ -1229,14 +1347,14 @@ namespace form
 		}
 
 		/// <summary>
-		/// A button at the bottom of a window: msg centred on x with its top at y, on the
-		/// selection colour when isSelect, grey when not isActive. Its touch area sends the 131072
-		/// flag with touchNo, as the dialog buttons do.
+		/// A button along the bottom of a window: the message centred on x with its top at y,
+		/// highlighted when selected and grey when not active. Its touch area sends the 131072 flag
+		/// with touchNo, like the dialog buttons.
 		/// </summary>
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int color, int touchNo, TouchOption option)
 		{
-			int w = g.GetFont(null).StringWidth(msg) + 10;
-			int h = 17;
+			int w = g.GetFont(null).StringWidth(msg) + 12;
+			const int h = 17;
 			if (isSelect) {
 				g.SetColor(SC_WINDOW_SELECT);
 				g.FillRect(x - w / 2, y - 3, w, h);

@@ -1858,6 +1858,172 @@ namespace form
 					else if (type_ == TYPE_WAIT){
 						return Pop();
 					}
+					/* セーブ: 保存中を一度見せてから保存し、結果を確認で閉じる */
+					else if (type_ == TYPE_SAVE){
+						if (saveState_ == 0){
+							saveState_ = 1;
+						}
+						else if (saveState_ == 1){
+							bool saved = apdat_.SaveData(AppData.currentSaveSlot_);
+							InitDialog(saved ? "游戏已保存" : "保存失败", AppData.softLabels_[6]);
+							select_ = 0;
+							saveState_ = 2;
+						}
+						else if (canvas_.CheckKeyPulse(canvas_.B_B)){
+							return Pop();
+						}
+					}
+					/* 出来事: 文を出し切ってから決定で次のページ、最後で閉じる */
+					else if (type_ == TYPE_EVENT){
+						if (frame_ == 1){
+							apdat_.PlaySe(eventIds_[page_] == EVENT_HAPPY ? AppData.RESSOUND_SND_SE_YOROKOBI : AppData.RESSOUND_SND_SE_KANASHIMI);
+						}
+						if (canvas_.CheckKeyPulse(canvas_.B_B)){
+							if (frame_ < EVENTMSG_ANIME_TIME){
+								frame_ = EVENTMSG_ANIME_TIME;
+							}
+							else if (page_ < eventTexts_.Length-1){
+								page_++;
+								frame_ = 0;
+							}
+							else {
+								return Pop();
+							}
+						}
+					}
+					/* 説明書: 左右でページ (最後は本作について)、決定で閉じる */
+					else if (type_ == TYPE_MANUAL){
+						int size1 = apdat_.manualTexts_.Length+1;
+						int oldPage = page_;
+						if (canvas_.CheckKeyRepeat(canvas_.B_LEFT)){
+							page_ = (page_-1+size1)%size1;
+						}
+						if (canvas_.CheckKeyRepeat(canvas_.B_RIGHT)){
+							page_ = (page_+1)%size1;
+						}
+						if (page_ != oldPage && page_ < apdat_.manualTexts_.Length){
+							textLay_.SetText(apdat_.manualTexts_[page_]);
+							textLay_.Flush();
+						}
+						if (canvas_.CheckKeyPulse(canvas_.B_B)){
+							return Pop();
+						}
+					}
+					/* ニュース: 左右でページ、決定で次のページ、最後で閉じる */
+					else if (type_ == TYPE_NEWS){
+						if (canvas_.CheckKeyRepeat(canvas_.B_LEFT)){
+							page_ = (page_-1+pagesNum_)%pagesNum_;
+						}
+						if (canvas_.CheckKeyRepeat(canvas_.B_RIGHT)){
+							page_ = (page_+1)%pagesNum_;
+						}
+						if (canvas_.CheckKeyPulse(canvas_.B_B)){
+							if (page_ < pagesNum_-1){
+								page_++;
+							}
+							else {
+								return Pop();
+							}
+						}
+					}
+					/* クリアポイント: 店名、各ポイントを順に足して総合点、ハイスコアなら記録、決定で閉じる */
+					else if (type_ == TYPE_CLEARPOINT){
+						clearPoint_cnt++;
+						bool push = canvas_.CheckKeyPulse(canvas_.B_B);
+						if (push && clearPoint_mode < CLEARPOINT_MODE_HIGHSCORE){
+							/* 決定で集計を飛ばす */
+							clearPoint_index = UserData.CP_MAX;
+							clearPoint_score = udat_.ranking_point;
+							clearPoint_mode = CLEARPOINT_MODE_HIGHSCORE;
+							push = false;
+						}
+						if (clearPoint_mode == CLEARPOINT_MODE_INIT || clearPoint_mode == CLEARPOINT_MODE_NAME || clearPoint_mode == CLEARPOINT_MODE_SCORE){
+							if (clearPoint_cnt >= C_WAIT){
+								clearPoint_mode++;
+								clearPoint_cnt = 0;
+							}
+						}
+						else if (clearPoint_mode == CLEARPOINT_MODE_CPOINT){
+							if (clearPoint_cnt >= C_WAIT){
+								clearPoint_cnt = 0;
+								clearPoint_score += udat_.clear_point[clearPoint_index][1];
+								clearPoint_index++;
+								if (clearPoint_index >= UserData.CP_MAX){
+									clearPoint_mode = CLEARPOINT_MODE_SCORE;
+								}
+							}
+						}
+						else if (clearPoint_mode == CLEARPOINT_MODE_HIGHSCORE){
+							/* ハイスコア更新 */
+							if (udat_.ranking_point > clearPoint_highScore){
+								apdat_.sysSave_.lngs[AppData.SYSSAVEL_HIGHSCORE] = udat_.ranking_point;
+								apdat_.sysSave_.strs[AppData.SYSSAVES_HIGHSCORE_NAME] = apdat_.save_.strs[AppData.SAVES_NAME];
+								apdat_.sysSave_.Save(AppData.RS_SYSTEM, AppData.RSSYS_SYSSAVE);
+								clearPoint_highScore_disp = udat_.ranking_point;
+								apdat_.PlaySe(AppData.RESSOUND_SND_SE_KIRAN1);
+							}
+							clearPoint_mode = CLEARPOINT_MODE_NEXT;
+							clearPoint_cnt = 0;
+						}
+						else if (clearPoint_mode == CLEARPOINT_MODE_NEXT){
+							if (push){
+								clearPoint_mode = CLEARPOINT_MODE_END;
+								return Pop();
+							}
+						}
+					}
+					/* エンディング: 話、クリアポイント、ハイスコアの話、最後の話の順に出して閉じる */
+					else if (type_ == TYPE_ENDING){
+						string name = apdat_.save_.strs[AppData.SAVES_NAME];
+						page_++;
+						if (page_ == 1){
+							clearPoint_highScore = apdat_.GetHighScore();
+							apdat_.ExecEvent(AppData.EVENT_ED_1, name, null);
+						}
+						else if (page_ == 2){
+							return Push(new SubForm(TYPE_CLEARPOINT));
+						}
+						else if (page_ == 3){
+							bool isHighScore = apdat_.GetHighScore() > clearPoint_highScore;
+							apdat_.ExecEvent(isHighScore ? AppData.EVENT_ED_HIGHSCORE_1 : AppData.EVENT_ED_HIGHSCORE_2, name+"\t"+AppData.CommaSeparate(udat_.ranking_point), null);
+						}
+						else if (page_ == 4){
+							apdat_.ExecEvent(AppData.EVENT_ED_2, name, null);
+						}
+						else {
+							apdat_.save_.ints[AppData.SAVEI_ENDING] = 1;
+							return Pop();
+						}
+					}
+					/* 設定 */
+					else if (type_ == TYPE_CONFIG){
+						int size1 = CONFIG_NAME.Length;
+						if (canvas_.CheckKeyRepeat(canvas_.B_UP)){
+							select_ = (select_-1+size1)%size1;
+						}
+						if (canvas_.CheckKeyRepeat(canvas_.B_DOWN)){
+							select_ = (select_+1)%size1;
+						}
+						int level = apdat_.sysSave_.ints[CONFIG_SAVEI[select_]];
+						int old = level;
+						if (canvas_.CheckKeyRepeat(canvas_.B_LEFT)){
+							level = AppData.ClampMin(level-1, 0);
+						}
+						if (canvas_.CheckKeyRepeat(canvas_.B_RIGHT)){
+							level = AppData.ClampMax(level+1, CONFIG_LEVEL_MAX);
+						}
+						if (level != old){
+							apdat_.sysSave_.ints[CONFIG_SAVEI[select_]] = level;
+							kairo.unity.ui.SoundPlayer.GetInstance().SetVolume(select_, level*51);
+							kairo.unity.ui.SoundPlayer.GetInstance().SetMute(select_, level == 0);
+							apdat_.PlaySe(20);
+						}
+						/* 決定で保存して閉じる */
+						if (canvas_.CheckKeyPulse(canvas_.B_B)){
+							apdat_.sysSave_.Save(AppData.RS_SYSTEM, AppData.RSSYS_SYSSAVE);
+							return Pop();
+						}
+					}
 				}
 				
 				err_method = "_update()_end";
