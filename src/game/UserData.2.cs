@@ -520,8 +520,13 @@ public partial class UserData {
 	/// <summary>The build tabs (BaseGameData.buildTabType_ 0 to 2).</summary>
 	private const int BUILDTAB_NUM = 3;
 
+	/// <summary>A guest list was seen: the guests in the store (state 1) are no longer new.</summary>
 	public void RefreshNewGuest(){
-		throw new System.NotImplementedException();
+		for (int i = 0; i < apdat_.guestData_.Length; i++) {
+			if (apdat_.guestData_[i].state_ == 1) {
+				apdat_.guestData_[i].new_ = false;
+			}
+		}
 	}
 
 	public void RefreshNewItem(){
