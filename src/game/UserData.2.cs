@@ -128,6 +128,12 @@ public partial class UserData {
 		popularActBonus_ += value;
 	}
 
+	/// <summary>Books money of the RECORD_ID_* kind in this month's record (records_[month][kind][0]).</summary>
+	public void AddRecord(int kind, long value){
+		int month = apdat_.save_.ints[AppData.SAVEI_MONTH] % records_.Length;
+		records_[month][kind][0] += (int)value;
+	}
+
 	/// <summary>Adds value to the activity meter's value and its running sum.</summary>
 	public void AddActivityMeter(int mode, int value){
 		actMeter_[ACTM_VALUE] += value;
@@ -520,17 +526,18 @@ public partial class UserData {
 	/// <summary>The build tabs (BaseGameData.buildTabType_ 0 to 2).</summary>
 	private const int BUILDTAB_NUM = 3;
 
-	/// <summary>A guest list was seen: the guests in the store (state 1) are no longer new.</summary>
 	public void RefreshNewGuest(){
+		// The guest list has been seen: no guest is new any more.
 		for (int i = 0; i < apdat_.guestData_.Length; i++) {
-			if (apdat_.guestData_[i].state_ == 1) {
-				apdat_.guestData_[i].new_ = false;
-			}
+			apdat_.guestData_[i].new_ = false;
 		}
 	}
 
 	public void RefreshNewItem(){
-		throw new System.NotImplementedException();
+		// The item list has been seen: no item is new any more.
+		for (int i = 0; i < apdat_.itemData_.Length; i++) {
+			apdat_.itemData_[i].new_ = false;
+		}
 	}
 
 	/// <summary>Marks new each item the shop sells that the player has not yet seen there.</summary>
@@ -543,7 +550,10 @@ public partial class UserData {
 	}
 
 	public void RefreshNew_spCornerData(){
-		throw new System.NotImplementedException();
+		// The special corners have been seen: none is new any more.
+		for (int i = 0; i < apdat_.spCornerData_.Length; i++) {
+			apdat_.spCornerData_[i].new_ = false;
+		}
 	}
 }
 }
