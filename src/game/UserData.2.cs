@@ -316,7 +316,7 @@ public partial class UserData {
 		case TMSTATE_GAME_MAIN_RESULT:
 		case TMSTATE_GAME_MAIN_RESULT2:
 			if (cnt == 0) PushTmResult(tmData, mngr);
-			else ChangeTmState(tm_[TM_STATE] + 1);
+			else if (!IsTmResultShown()) ChangeTmState(tm_[TM_STATE] + 1);
 			break;
 		case TMSTATE_CURTAIN_CLOSE1:
 			if (cnt >= TMTIME_CURTAIN) {
@@ -407,6 +407,15 @@ public partial class UserData {
 		form.SubForm score = new form.SubForm(form.SubForm.TYPE_TM_BATTLESCORE);
 		score.value1_ = outcome;
 		apdat_.Push(score);
+	}
+
+	/// <summary>
+	/// Whether the battle score or the prize result is still the top form: held fast-forward runs
+	/// several tournament steps in a frame, and the curtain waits for them.
+	/// </summary>
+	private bool IsTmResultShown(){
+		form.SubForm top = FormManager.instance_.GetTopForm() as form.SubForm;
+		return top != null && (top.type_ == form.SubForm.TYPE_TM_BATTLESCORE || top.type_ == form.SubForm.TYPE_TM_RESULT);
 	}
 
 	/// <summary>Tournament points for the result (0 first-round loss, 1 final loss, 2 victory).</summary>
