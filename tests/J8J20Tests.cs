@@ -50,6 +50,45 @@ namespace tests
 		}
 
 		[Fact]
+		public void OneMatchTournamentRunsToItsResultsAndTheVictoryPrizes()
+		{
+			var app = StartMenuTalkTests.NewGame("店");
+			var apdat = app.apdat_;
+			var udat = apdat.frmGame_.udat_;
+			data.GuestData entrant = apdat.guestData_[2];
+			entrant.tmEva_ = 2000;
+			data.TMData rookie = apdat.tmData_[0];
+			long money = apdat.save_.lngs[main.AppData.SAVEL_MONEY];
+			int trophies = data.ItemData.itemData_trophy_.haveNum_;
+			// The state the entry leaves (the entrant first in the first team) until Init_tm sets it.
+			int[] pl = new int[game.UserData.PL_MAX];
+			pl[game.UserData.PL_DATA] = entrant.id_;
+			udat.playerList_ = new java.util.Vector[] { new java.util.Vector() };
+			udat.playerList_[0].AddElement(pl);
+			udat.tm_[game.UserData.TM_MAKER] = rookie.id_;
+			udat.ChangeTmState(game.UserData.TMSTATE_TM_START);
+			apdat.Push(new form.SubForm(form.SubForm.TYPE_TM));
+			var seen = new System.Collections.Generic.List<int>();
+			for (int i = 0; i < 400 && app.formMan_.GetTopForm() != apdat.frmGame_; i++) {
+				form.SubForm top = Top(app);
+				if (top != null && !seen.Contains(top.type_)) seen.Add(top.type_);
+				Steps(app, top != null && top.type_ == form.SubForm.TYPE_TM ? "10" : "A 2");
+			}
+			// The battle score over the prize result, then the first tournament's news and the award.
+			Assert.Equal(new[] { form.SubForm.TYPE_TM, form.SubForm.TYPE_TM_BATTLESCORE, form.SubForm.TYPE_TM_RESULT }, seen.Take(3));
+			Assert.Contains(form.SubForm.TYPE_GET_OBJ_FROM_TMAWARD, seen);
+			Assert.Same(apdat.frmGame_, app.formMan_.GetTopForm());
+			Assert.Equal(game.UserData.TMSTATE_NONE, udat.tm_[game.UserData.TM_STATE]);
+			Assert.Equal(1, rookie.tm_[1]);
+			Assert.Equal(1, udat.tmTotalData_[game.UserData.TTD_NUM_VICTORY]);
+			Assert.Equal(1, entrant.tmResult_[0]);
+			Assert.Equal(money + rookie.GetTournamentVictoryMoney(), apdat.save_.lngs[main.AppData.SAVEL_MONEY]);
+			// The battle score of a victory and the prize result each give the trophy.
+			Assert.Equal(trophies + 2, data.ItemData.itemData_trophy_.haveNum_);
+			Assert.True(entrant.tmEva_ > 2000);
+		}
+
+		[Fact]
 		public void TournamentVictoryMoneyIsAddedWhenTheAwardPanelCloses()
 		{
 			var app = StartMenuTalkTests.NewGame("店");

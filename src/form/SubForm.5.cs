@@ -401,7 +401,9 @@ namespace form
 									this.udat_.AddHeart(this.workI_[9]);
 								}
 								data.TMBonusData.ChTMBonus();
-								base.Pop();
+								// Returns at once: a held key runs more steps in this frame, and
+								// none may give the rewards again.
+								return base.Pop();
 							}
 						}
 					}
