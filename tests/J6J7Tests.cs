@@ -20,9 +20,7 @@ namespace tests
 				app.Update(0);
 			}
 			// A store with no machines yet, whose first-time explanations have been seen.
-			UserData udat = UserData.GetInstance();
-			udat.gameMachineList_.RemoveAllElements();
-			udat.gameDataList_.RemoveAllElements();
+			UserData.NewGame();
 			if (app.apdat_.eventNum_ == null) {
 				app.apdat_.eventNum_ = new int[400];
 			}
@@ -42,9 +40,114 @@ namespace tests
 			}
 		}
 
+		/// <summary>Runs the steps as the host does: a key name for one frame, a number for frames without keys.</summary>
+		private static void Keys(main.AppMain app, string steps)
+		{
+			foreach (string step in steps.Split(' ')) {
+				if (int.TryParse(step, out int n)) {
+					for (int i = 0; i < n; i++) {
+						app.Update(0);
+					}
+				}
+				else {
+					app.Update(Canvas.KeyOf(step));
+				}
+			}
+		}
+
+		/// <summary>A new game from the title, up to the build list it opens with (its first talk read).</summary>
+		private static main.AppMain NewGameAtBuildList()
+		{
+			var app = new main.AppMain();
+			app.Start();
+			Keys(app, "5 DOWN A 3 UP A 3 A 3 A 3 A 3 A 3 A 3 A 3");
+			return app;
+		}
+
 		private static bool Drew(main.AppMain app, string text)
 		{
 			return app.graphics_.texts_.Any(s => s.EndsWith(" " + text));
+		}
+
+		[Fact]
+		public void J6BuyAMachineFromTheBuildListAndPlaceIt()
+		{
+			var app = NewGameAtBuildList();
+			Assert.True(Drew(app, "建设 1/2"));
+			MakeFloor(app, 1, 2);
+			long money = app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY];
+			Keys(app, "DOWN 1 A 3");
+			UserData udat = UserData.GetInstance();
+			Assert.Equal(1, udat.gameMachineList_.Size());
+			GameMachine machine = (GameMachine)udat.gameMachineList_.ElementAt(0);
+			Assert.Equal(app.apdat_.baseGameData_[1].name_, machine.GetGameData().name_);
+			Assert.Same(machine, app.apdat_.mapchip_[0][0].GetGameMachine());
+			Assert.Equal(money - app.apdat_.baseGameData_[1].param_[3], app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY]);
+			Assert.Same(machine, app.apdat_.camera.subGameMachine_);
+			Assert.False(Drew(app, "建设 1/2"));
+		}
+
+		[Fact]
+		public void J6BuildingNeedsTheMoneyAndAFreeSquare()
+		{
+			var app = NewGameAtBuildList();
+			// No free square: the store says so and nothing is bought.
+			long money = app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY];
+			Keys(app, "A 3");
+			Assert.True(Drew(app, "没有建设的空间。"));
+			Assert.Equal(money, app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY]);
+			Keys(app, "A 3");
+			// Too little money: a dialog, and the list stays.
+			MakeFloor(app, 1, 1);
+			app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY] = 99;
+			Keys(app, "A 3");
+			Assert.True(Drew(app, "资金不足"));
+			Assert.Equal(0, UserData.GetInstance().gameMachineList_.Size());
+			// A machine in stock is set without paying.
+			BaseGameData.GetGame(0).AddNum(1);
+			Keys(app, "A 3 A 3");
+			Assert.Equal(1, UserData.GetInstance().gameMachineList_.Size());
+			Assert.Equal(0, BaseGameData.GetGame(0).num_);
+			Assert.Equal(99, app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY]);
+		}
+
+		[Fact]
+		public void J6DestructGivesTheGenrePointsBackOnYesOnly()
+		{
+			var app = Start();
+			GameData game = BaseGameData.GetGame(2);
+			game.AddParam(1, 30);
+			int points = app.apdat_.baseGameData_[2].GetDataParam(0);
+			var no = new SubForm(SubForm.TYPE_DESTRUCT_DEVELGAME) { gameData_ = game };
+			app.formMan_.Push(no);
+			Keys(app, "1 A 3 RIGHT 1 A 1");
+			Assert.Equal(1, no.result_);
+			Assert.Equal(points, app.apdat_.baseGameData_[2].GetDataParam(0));
+			var yes = new SubForm(SubForm.TYPE_DESTRUCT_DEVELGAME) { gameData_ = game };
+			app.formMan_.Push(yes);
+			Keys(app, "1 A 3 A 1");
+			Assert.Equal(0, yes.result_);
+			Assert.Equal(points + 30, app.apdat_.baseGameData_[2].GetDataParam(0));
+			Keys(app, "A 1");
+			Assert.Same(yes, app.formMan_.GetTopForm());
+			Keys(app, "70 A 1");
+			Assert.NotSame(yes, app.formMan_.GetTopForm());
+		}
+
+		[Fact]
+		public void J7TownFromTheInfoMenuPagesToTheIncome()
+		{
+			var app = NewGameAtBuildList();
+			app.apdat_.AddMoney(1234, UserData.RECORD_ID_SHOP);
+			Keys(app, "B 3 DOWN 1 DOWN 1 DOWN 1 A 3");
+			Assert.True(Drew(app, "城镇"));
+			Keys(app, "A 3");
+			Assert.True(Drew(app, "店铺情报 1/4"));
+			Keys(app, "RIGHT 1 RIGHT 1");
+			Assert.True(Drew(app, "店铺情报 3/4"));
+			Assert.True(Drew(app, "1,234円"));
+			Keys(app, "B 3");
+			Assert.True(Drew(app, "专门区"));
 		}
 
 		[Fact]

@@ -94,7 +94,9 @@ namespace data
 
 		public static int GetTmCharaRankIndex(int eva)
 		{
-			throw new System.NotImplementedException();
+			// One rank a step of the evaluation scale, as many ranks as TMData.TMRET_RANKRATE.
+			int rankNum = TMData.TMRET_RANKRATE.Length;
+			return main.AppData.Clamp(eva * rankNum / (game.UserData.EVA_MAX + 1), 0, rankNum - 1);
 		}
 
 		public void ChangeState(int state)
@@ -139,12 +141,20 @@ namespace data
 
 		public void Draw_goodFriendNum(Graphics g, int x, int y)
 		{
-			throw new System.NotImplementedException();
+			// The number of good friends (guests with friendship points), by the right edge.
+			int num = 0;
+			for (int i = 0; i < goodFriend_.Length; i++) {
+				if (goodFriend_[i] != 0) {
+					num++;
+				}
+			}
+			g.DrawString(num + "人", x, y, Graphics.RIGHT);
 		}
 
 		public int Get1PlayMoney(bool b)
 		{
-			throw new System.NotImplementedException();
+			// What one play of the guest brings on top of the price: with b, its good friends' add.
+			return b ? playMoneyAdd_goodFriend_ : 0;
 		}
 
 		public int GetActivityJoinCost()
@@ -164,7 +174,15 @@ namespace data
 
 		public int GetTmCharaEva()
 		{
-			throw new System.NotImplementedException();
+			// The guest's strength in a tournament on the 0 to UserData.EVA_MAX scale: its four
+			// params against their maxima.
+			int sum = 0;
+			int max = 0;
+			for (int i = 0; i < param_.Length; i++) {
+				sum += param_[i];
+				max += PARAM_VALUE_MAX2[i];
+			}
+			return sum * game.UserData.EVA_MAX / max;
 		}
 
 		public int[] GetUfoGetParam()

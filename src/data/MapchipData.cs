@@ -42,7 +42,9 @@ namespace data
 
 		public static void DrawMapchip2(Graphics g, int x, int y, int mapchipDataId, int frame)
 		{
-			throw new System.NotImplementedException();
+			// The chip's sprite sequence (seb_) in the map chip set, its frame centred on (x, y).
+			main.AppData apdat = game.UserData.apdat_;
+			apdat.resMapChip_.seb[apdat.mapchipData_[mapchipDataId].seb_].DrawFrame(g, x, y, apdat.resMapChip_.img, frame, -1);
 		}
 
 		public static void Draw_mapchip(Graphics g, int x, int y, int roof, MapchipData mapchipData, int mode, int[] displayParam, int frame)

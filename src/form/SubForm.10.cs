@@ -565,7 +565,7 @@ namespace form
 		private static readonly int[] MENU_PANEL = {
 			TYPE_BUILD, TYPE_TM_TOP, TYPE_GAME_MENU, TYPE_ACT_MENU, TYPE_INFO_GUESTLIST,
 			TYPE_DEVEL_NV_TOP, -1, TYPE_APLAN_TOP_NEWVER, TYPE_ASSO_CHALLENGE_TOP, TYPE_INFO_MENU,
-			TYPE_SYSTEM_MENU, -1, TYPE_INFO_GAMELIST, TYPE_INFO_GAMEMACHINE_SETUP, TYPE_DEVEL_NV_TOP,
+			TYPE_SYSTEM_MENU, -1, TYPE_INFO_GAMEMACHINE_NEW, TYPE_INFO_GAMEMACHINE_SETUP, TYPE_DEVEL_NV_TOP,
 			-1, -1, TYPE_GAMEROOM2_TOP, -1, -1,
 			TYPE_TM_TOP, -1, TYPE_APLAN_TOP_NEWVER, TYPE_SHOPPING_TOP, TYPE_ASSO_CHALLENGE_TOP,
 			TYPE_CLERK_MANAGE, TYPE_DEVEL_NV_TOP, TYPE_TM_TOP, TYPE_VACATION_TOP, TYPE_SETTING_MENU,
@@ -1092,7 +1092,7 @@ namespace form
 			// Index 0 is this month's money by what it came from or went on (UserData.records_),
 			// index 1 the sum of the year's months; the amounts are drawn by the anchor at x 210.
 			int month = apdat_.save_.ints[AppData.SAVEI_MONTH] % udat_.records_.Length;
-			int py = 88;
+			int py = 86;
 			g.SetColor(SC_WINDOW_BLUE);
 			g.DrawString(index == 0 ? "本月收支" : "本年收支", 30, py);
 			long sum = 0;
@@ -1104,12 +1104,12 @@ namespace form
 					}
 				}
 				sum += value;
-				int y = py + 18 + kind * 16;
+				int y = py + 16 + kind * 15;
 				g.SetColor(SC_WINDOW_BLACK);
 				g.DrawString(UserData.RECORD_NAME[kind], 30, y);
 				Draw_signedMoney(g, 210, y + 1, value, anchor);
 			}
-			int sy = py + 18 + UserData.RECORD_ID_END * 16 + 4;
+			int sy = py + 16 + UserData.RECORD_ID_END * 15 + 4;
 			g.SetColor(SC_WINDOW_BLACK);
 			g.FillRect(28, sy - 3, 184, 1);
 			g.DrawString("合计", 30, sy);
@@ -1228,12 +1228,21 @@ namespace form
 
 		public void Draw_tmParamMeter(Graphics g, int x, int y, int value)
 		{
-			throw new System.NotImplementedException();
+			Draw_tmParamMeter(g, x, y, value, false, 36);
 		}
 
 		public void Draw_tmParamMeter(Graphics g, int x, int y, int value, bool isDispValue, int w)
 		{
-			throw new System.NotImplementedException();
+			// A meter w wide of a tournament evaluation on the 0 to UserData.EVA_MAX scale, with the
+			// value to its right when isDispValue.
+			int fill = w * AppData.Clamp(value, 0, UserData.EVA_MAX) / UserData.EVA_MAX;
+			g.SetColor(SC_WINDOW_GRAY);
+			g.FillRect(x, y + 2, w, 6);
+			g.SetColor(SC_WINDOW_BLUE);
+			g.FillRect(x, y + 2, fill, 6);
+			if (isDispValue) {
+				apdat_.DrawNumImage(g, 11, value, x + w + 2, y, 0, Graphics.LEFT);
+			}
 		}
 
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, int touchNo)

@@ -202,7 +202,7 @@ namespace form
 						if (select_ < size1){
 							GameData gameData = (GameData)list.ElementAt(select_);
 							if (gameData.num_ == 0 && !apdat_.ChPayMoney(gameData.GetBaseGameData().GetParam(3))){
-								return Push(MakeDialog("资金不足\0\0", string.Empty));
+								return Push(MakeDialog("资金不足\0\0"));
 							}
 							Proc_changeBuildState(gameData, gameData.uid_);
 							return false;

@@ -46,6 +46,7 @@ namespace main
 			apdat_.frmBoot_ = new BootForm();
 			apdat_.frmTitle_ = new TitleForm();
 			apdat_.frmGame_ = new GameForm();
+			apdat_.camera = new Camera();
 			formMan_.Push(apdat_.frmBoot_);
 		}
 
