@@ -181,19 +181,42 @@ namespace tests
 		}
 
 		[Fact]
-		public void J7MachineSetupChangesTheDifficultyOfTheMachineUnderTheCursor()
+		public void J7MachineListOpensTheSetupWhichSetsOneMachineThenAll()
 		{
 			var app = Start();
 			MakeFloor(app, 1, 2);
 			GameMachine first = BaseGameData.Build(new int[] { 0, 0 }, BaseGameData.GetGame(0), 0, false, false);
 			GameMachine second = BaseGameData.Build(new int[] { 1, 0 }, BaseGameData.GetGame(1), 0, false, false);
 			second.gameDifficult_ = 2;
-			app.formMan_.Push(new SubForm(SubForm.TYPE_INFO_GAMEMACHINE_SETUP));
-			app.Update(DOWN);
-			app.Update(RIGHT);
+			app.formMan_.Push(new SubForm(SubForm.TYPE_INFO_GAMEMACHINE_NEW));
+			Keys(app, "DOWN 1 A 1");
+			Assert.True(Drew(app, "游戏机设置"));
+			Keys(app, "RIGHT 1");
 			Assert.Equal(3, second.gameDifficult_);
 			Assert.Equal(0, first.gameDifficult_);
 			Assert.True(Drew(app, "< 困难 >"));
+			Keys(app, "UI_KEY_SOFT1 1 LEFT 1 DOWN 1 A 1");
+			Assert.Equal(1, first.gameDifficult_);
+			Assert.Equal(1, second.gameDifficult_);
+		}
+
+		[Fact]
+		public void J7ItemListTogglesTheAutoStockAndIsSeenOnBack()
+		{
+			var app = Start();
+			ItemData drink = app.apdat_.itemData_[1];
+			drink.AddItem(3);
+			drink.new_ = true;
+			bool auto = drink.isAutoStock_;
+			var list = new SubForm(SubForm.TYPE_INFO_ITEM);
+			app.formMan_.Push(list);
+			Keys(app, "1");
+			Assert.True(Drew(app, drink.name_));
+			Keys(app, "UI_KEY_SOFT1 1");
+			Assert.NotEqual(auto, drink.isAutoStock_);
+			Keys(app, "B 1");
+			Assert.False(drink.new_);
+			Assert.NotSame(list, app.formMan_.GetTopForm());
 		}
 
 		[Fact]
