@@ -204,7 +204,7 @@ namespace tests
 		public void J7ItemListTogglesTheAutoStockAndIsSeenOnBack()
 		{
 			var app = Start();
-			ItemData drink = app.apdat_.itemData_[1];
+			ItemData drink = app.apdat_.itemData_.First(d => d.IsAutoStockChangeAble());
 			drink.AddItem(3);
 			drink.new_ = true;
 			bool auto = drink.isAutoStock_;
