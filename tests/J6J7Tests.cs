@@ -193,7 +193,7 @@ namespace tests
 			Assert.True(Drew(app, "游戏机设置"));
 			Keys(app, "RIGHT 1");
 			Assert.Equal(3, second.gameDifficult_);
-			Assert.Equal(0, first.gameDifficult_);
+			Assert.Equal(2, first.gameDifficult_);
 			Assert.True(Drew(app, "< 困难 >"));
 			Keys(app, "UI_KEY_SOFT1 1 LEFT 1 DOWN 1 A 1");
 			Assert.Equal(1, first.gameDifficult_);
