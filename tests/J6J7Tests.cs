@@ -85,6 +85,11 @@ namespace tests
 			Assert.Equal(money - app.apdat_.baseGameData_[1].param_[3], app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY]);
 			Assert.Same(machine, app.apdat_.camera.subGameMachine_);
 			Assert.False(Drew(app, "建设 1/2"));
+			Assert.Equal(1, app.apdat_.eventNum_[main.AppData.EVENT_LOCATE_BUILD]);
+			Assert.IsType<SubForm>(app.formMan_.GetTopForm());
+			Keys(app, "A 3");
+			Assert.Same(app.apdat_.frmGame_, app.formMan_.GetTopForm());
+			Assert.True(Drew(app, machine.GetGameData().name_));
 		}
 
 		[Fact]

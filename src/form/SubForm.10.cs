@@ -989,10 +989,11 @@ namespace form
 					if (m.GetGameMachine() != null || m.GetMapchipData().buildAreaInfo_ != 0) {
 						continue;
 					}
-					BaseGameData.buildMapchipFrame = SpCornerData.GetSetMathDirectInfo(m);
-					GameMachine gameMachine = BaseGameData.Build(new int[] { y, x }, gameData, BaseGameData.buildMapchipFrame, true, true);
+					// The store comes back first, so that the build's first-time talk shows above it.
 					formMan_.ChangeCurrentForm(apdat_.frmGame_);
 					apdat_.frmGame_.ChangeState(4);
+					BaseGameData.buildMapchipFrame = SpCornerData.GetSetMathDirectInfo(m);
+					GameMachine gameMachine = BaseGameData.Build(new int[] { y, x }, gameData, BaseGameData.buildMapchipFrame, true, true);
 					apdat_.camera.subGameMachine_ = gameMachine;
 					apdat_.camera.ChangeState(0);
 					return;
