@@ -75,6 +75,8 @@ public partial class UserData {
 		autoDoorList_ = new Vector();
 		grData_ = new int[GRDATA_MAX];
 		grData_[GRDATA_GAME] = DATA_NONE;
+		// The three challengers of a high-score challenge.
+		hscGuestAry_ = new int[3];
 		upKeep_ = new int[UPKEEPIDX_MAX];
 		mPlan_ = new int[MPLAN_MAX];
 		monthDispData_ = new int[MDISP_MAX];
@@ -303,7 +305,8 @@ public partial class UserData {
 	}
 
 	public int GetAuraFrame(int frame){
-		throw new System.NotImplementedException();
+		// The aura's three cels, each shown for 4 frames.
+		return frame % 12 / 4;
 	}
 
 	/// <summary>The character DrawDispPlayer shows, and its {anime mode, anime index, layer, frame}.</summary>
