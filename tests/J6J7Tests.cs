@@ -97,6 +97,7 @@ namespace tests
 		{
 			var app = NewGameAtBuildList();
 			// No free square: the store says so and nothing is bought.
+			MakeFloor(app, 0, 0);
 			long money = app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY];
 			Keys(app, "A 3");
 			Assert.True(Drew(app, "没有建设的空间。"));

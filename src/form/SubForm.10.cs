@@ -660,7 +660,7 @@ namespace form
 
 		/// <summary>
 		/// A new game: the data tables and the save start afresh, the store takes the name typed on
-		/// the title, and the store's starting money comes from the new-game table.
+		/// the title, and the store's starting money and empty floor come from the new-game table.
 		/// </summary>
 		private void Start_newGame()
 		{
@@ -669,6 +669,14 @@ namespace form
 			apdat_.save_.strs[AppData.SAVES_NAME] = apdat_.frmTitle_.newGameName_;
 			apdat_.save_.lngs[AppData.SAVEL_MONEY] = AppData.newGameMoney_;
 			apdat_.eventNum_ = new int[AppData.EVENT_NUM];
+			// The store's floor: empty squares of mapchip 0, Map.MAPCHIP_WNUM by MAPCHIP_HNUM.
+			apdat_.mapchip_ = new Mapchip[Map.MAPCHIP_WNUM][];
+			for (int x = 0; x < Map.MAPCHIP_WNUM; x++) {
+				apdat_.mapchip_[x] = new Mapchip[Map.MAPCHIP_HNUM];
+				for (int y = 0; y < Map.MAPCHIP_HNUM; y++) {
+					apdat_.mapchip_[x][y] = new Mapchip(0);
+				}
+			}
 			AppData.currentSaveSlot_ = GetTitleSaveSlot();
 			UserData.NewGame();
 		}

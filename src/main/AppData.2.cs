@@ -271,7 +271,10 @@ namespace main {
                 }
             }
 
-            newGameMoney_ = TableInt(ReadTable(dir, "newgame.txt")[0], "money");
+            Dictionary<string, string> newGame = ReadTable(dir, "newgame.txt")[0];
+            newGameMoney_ = TableInt(newGame, "money");
+            game.Map.MAPCHIP_WNUM = TableInt(newGame, "mapW");
+            game.Map.MAPCHIP_HNUM = TableInt(newGame, "mapH");
 
             rows = ReadTable(dir, "news.txt");
             newsTypes_ = new int[rows.Count];

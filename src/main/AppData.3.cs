@@ -7,7 +7,7 @@ namespace main {
     public partial class AppData {
         /// <summary>Event ids run to EVENT_NEWS_INIT_HSC; eventNum_ counts each one's runs.</summary>
         public const int EVENT_NUM = EVENT_NEWS_INIT_HSC + 1;
-        /// <summary>The store's money at the start of a new game (res/newgame.txt).</summary>
+        /// <summary>The store's money at the start of a new game (res/newgame.txt, with the floor's size).</summary>
         public static long newGameMoney_;
         /// <summary>
         /// Soft-key label strings, indexed by the SOFT_* ids 0 to 58. SOFT_NONE is the empty
@@ -346,6 +346,18 @@ namespace main {
                 block.WriteObject(udat.gameMachineList_.ElementAt(i));
             }
             save_.bytes[SAVEB_GAMEMACHINE] = block.ToBytes();
+            // The floor: its size, then each square's mapchip data and the uid of its machine (-1 none).
+            Mapchip[][] map = mapchip_ ?? new Mapchip[0][];
+            block = new SaveBlock();
+            block.WriteValue(typeof(int), map.Length);
+            block.WriteValue(typeof(int), map.Length == 0 ? 0 : map[0].Length);
+            foreach (Mapchip[] column in map) {
+                foreach (Mapchip m in column) {
+                    block.WriteValue(typeof(int), m.GetMapchipData().id_);
+                    block.WriteValue(typeof(int), m.GetGameMachine() == null ? -1 : m.GetGameMachine().uid_);
+                }
+            }
+            save_.bytes[SAVEB_MAP] = block.ToBytes();
             if (!save_.Save(RS_SYSTEM, record)) {
                 return false;
             }
@@ -403,6 +415,22 @@ namespace main {
                 GameMachine gameMachine = new GameMachine(null);
                 block.ReadObject(gameMachine);
                 udat.gameMachineList_.AddElement(gameMachine);
+            }
+            block = new SaveBlock(save_.bytes[SAVEB_MAP]);
+            int w = (int)block.ReadValue(typeof(int));
+            int h = (int)block.ReadValue(typeof(int));
+            mapchip_ = new Mapchip[w][];
+            for (int x = 0; x < w; x++) {
+                mapchip_[x] = new Mapchip[h];
+                for (int y = 0; y < h; y++) {
+                    mapchip_[x][y] = new Mapchip((int)block.ReadValue(typeof(int)));
+                    int uid = (int)block.ReadValue(typeof(int));
+                    for (int i = 0; i < udat.gameMachineList_.Size(); i++) {
+                        if (((GameMachine)udat.gameMachineList_.ElementAt(i)).uid_ == uid) {
+                            mapchip_[x][y].SetGameMachine((GameMachine)udat.gameMachineList_.ElementAt(i));
+                        }
+                    }
+                }
             }
             sysSave_.ints[SYSSAVEI_CURRENT_SAVE] = record;
             currentSaveSlot_ = record;
