@@ -53,6 +53,11 @@ namespace tests
 			var saved = new kairo.unity.util.Property(main.AppData.SYSSAVEI_END, main.AppData.SYSSAVEL_END, main.AppData.SYSSAVES_END, main.AppData.SYSSAVEB_END);
 			Assert.True(saved.Load(main.AppData.RS_SYSTEM, main.AppData.RSSYS_SYSSAVE));
 			Assert.Equal(2, saved.ints[main.AppData.SYSSAVEI_BGM_LEVEL]);
+			SoundPlayer.GetInstance().SetVolume(0, 0);
+			var restarted = new main.AppMain();
+			restarted.Start();
+			Frames(restarted, "2");
+			Assert.Equal(102, SoundPlayer.GetInstance().volume_[0]);
 		}
 
 		[Fact]

@@ -17,6 +17,10 @@ namespace form
 		{
 			apdat_.LoadTables(System.IO.Path.Combine(System.AppContext.BaseDirectory, "res"));
 			apdat_.sysSave_.Load(AppData.RS_SYSTEM, AppData.RSSYS_SYSSAVE);
+			// The volumes set in the config are kept in the system save.
+			for (int i = 0; i < SubForm.CONFIG_SAVEI.Length; i++) {
+				apdat_.SetSoundLevel(i, apdat_.sysSave_.ints[SubForm.CONFIG_SAVEI[i]]);
+			}
 			return true;
 		}
 

@@ -2001,8 +2001,7 @@ namespace form
 						}
 						if (level != old){
 							apdat_.sysSave_.ints[CONFIG_SAVEI[select_]] = level;
-							kairo.unity.ui.SoundPlayer.GetInstance().SetVolume(select_, level*51);
-							kairo.unity.ui.SoundPlayer.GetInstance().SetMute(select_, level == 0);
+							apdat_.SetSoundLevel(select_, level);
 							apdat_.PlaySe(20);
 						}
 						/* 決定で保存して閉じる */

@@ -243,6 +243,15 @@ namespace main {
             PlayBgm(save_.ints[SAVEI_MAIN_BGM_GRADE] > 0 ? RESSOUND_SND_BGM_MAIN_UPPER1 : RESSOUND_SND_BGM_MAIN);
         }
 
+        /// <summary>
+        /// Sets a sound channel (0 BGM, 1 SE) to a config level 0 to 5: the volume is level * 51,
+        /// and level 0 mutes the channel.
+        /// </summary>
+        public void SetSoundLevel(int channel, int level) {
+            SoundPlayer.GetInstance().SetVolume(channel, level * 51);
+            SoundPlayer.GetInstance().SetMute(channel, level == 0);
+        }
+
         public void PlaySe(int id) {
             SoundPlayer.GetInstance().Play(resSound_.sound[id]);
         }
