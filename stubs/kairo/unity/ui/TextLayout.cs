@@ -4,7 +4,8 @@ namespace kairo.unity.ui
 {
 	using System.Collections.Generic;
 	/// <summary>
-	/// A text broken into lines: at each '\n' or "&lt;br&gt;" and wherever the next character would pass the width.
+	/// A text broken into lines: at each '\n' or "&lt;br&gt;" and wherever the next character would pass
+	/// the width.
 	/// A line takes the font size plus the line space.
 	/// </summary>
 	public class TextLayout
