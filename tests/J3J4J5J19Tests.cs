@@ -195,5 +195,42 @@ namespace tests
 			Assert.DoesNotContain(app.graphics_.texts_, s => s.EndsWith(" 新纪录!"));
 			Assert.Equal(99999999, app.apdat_.sysSave_.lngs[main.AppData.SYSSAVEL_HIGHSCORE]);
 		}
+
+		[Fact]
+		public void ShopBuysAndSellsItemsFromTheMainMenu()
+		{
+			var app = StartMenuTalkTests.NewGame("店");
+			app.apdat_.save_.ints[main.AppData.SAVEI_FLAG] |= game.UserData.EVENTFLG_MENU_SHOP;
+			long money = app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY];
+			var drink = app.apdat_.itemData_[1];
+			Frames(app, "A DOWN DOWN DOWN A");
+			while (!(app.formMan_.GetTopForm() is SubForm top && top.type_ == SubForm.TYPE_SHOPPING_TOP)) {
+				Frames(app, "A");
+			}
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 购买道具"));
+			Frames(app, "A");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" " + drink.name_));
+			Frames(app, "A RIGHT RIGHT A");
+			Assert.Equal(3, drink.haveNum_);
+			Assert.Equal(money - 3 * drink.GetPrice(0), app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY]);
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" " + SubForm.TBMODE_HELPMSG_ALLWAYS));
+			Frames(app, "B DOWN A A");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 卖出数"));
+			Frames(app, "A");
+			Assert.Equal(2, drink.haveNum_);
+			Assert.Equal(money - 3 * drink.GetPrice(0) + drink.GetPrice(1), app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY]);
+		}
+
+		[Fact]
+		public void SystemMenuSavesTheGameToTheCurrentSlot()
+		{
+			var app = StartMenuTalkTests.NewGame("店");
+			main.AppData.currentSaveSlot_ = main.AppData.RSSYS_SAVE1;
+			Frames(app, "A UP A A 2");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 游戏已保存"));
+			Frames(app, "A");
+			Assert.Equal("店", app.apdat_.sysSave_.strs[main.AppData.SYSSAVES_SAVE1_NAME]);
+			Assert.True(app.apdat_.IsExistSaveData(main.AppData.RSSYS_SAVE1));
+		}
 	}
 }

@@ -468,12 +468,14 @@ namespace form
 			form.name_ = apdat.newsTitles_[newsId];
 			string text = apdat.newsTexts_[newsId];
 			if (arg != null) {
+				int index = 0;
 				foreach (string value in arg.Split('\t')) {
-					int index = text.IndexOf(NEWS_ARG);
+					index = text.IndexOf(NEWS_ARG, index);
 					if (index < 0) {
 						break;
 					}
 					text = text.Substring(0, index) + value + text.Substring(index + NEWS_ARG.Length);
+					index += value.Length;
 				}
 			}
 			form.textLay_ = new TextLayout();
