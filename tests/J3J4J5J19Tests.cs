@@ -93,6 +93,7 @@ namespace tests
 			udat.gameDataList_.RemoveAllElements();
 			udat.heartNum_ = 0;
 			Assert.True(apdat.LoadData(main.AppData.RSSYS_SAVE2));
+			udat = game.UserData.GetInstance();
 			Assert.Equal(12345, apdat.save_.lngs[main.AppData.SAVEL_MONEY]);
 			Assert.Equal(9, apdat.itemData_[3].haveNum_);
 			Assert.Equal(2, apdat.eventNum_[7]);
@@ -231,6 +232,30 @@ namespace tests
 			Frames(app, "A");
 			Assert.Equal("店", app.apdat_.sysSave_.strs[main.AppData.SYSSAVES_SAVE1_NAME]);
 			Assert.True(app.apdat_.IsExistSaveData(main.AppData.RSSYS_SAVE1));
+		}
+
+		/// <summary>Presses confirm until a drawn string ends with text (at most 20 times).</summary>
+		private static void ConfirmUntil(main.AppMain app, string text)
+		{
+			for (int i = 0; i < 20 && !app.graphics_.texts_.Exists(s => s.EndsWith(text)); i++) {
+				Frames(app, "A 2");
+			}
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(text));
+		}
+
+		[Fact]
+		public void EndingTellsItsTalksAroundTheClearPointAndMarksTheSave()
+		{
+			var app = StartMenuTalkTests.NewGame("店");
+			var form = Open(app, new SubForm(SubForm.TYPE_ENDING));
+			ConfirmUntil(app, "恭喜!店成为了最棒的游戏中心!");
+			ConfirmUntil(app, " 通关点数");
+			ConfirmUntil(app, "最高分更新了!");
+			ConfirmUntil(app, "游戏中心的故事还在继续。");
+			Assert.Equal(0, app.apdat_.save_.ints[main.AppData.SAVEI_ENDING]);
+			Frames(app, "A 2 A 2");
+			Assert.NotSame(form, app.formMan_.GetTopForm());
+			Assert.Equal(1, app.apdat_.save_.ints[main.AppData.SAVEI_ENDING]);
 		}
 	}
 }

@@ -375,6 +375,8 @@ namespace main {
                 return false;
             }
             save_ = save;
+            // The player's data start afresh, as for a new game, before the save is read into them.
+            UserData.NewGame();
             UserData udat = UserData.GetInstance();
             SaveBlock block = new SaveBlock(save_.bytes[SAVEB_GAMEDATA]);
             udat.gameDataList_ = new java.util.Vector();
