@@ -128,6 +128,12 @@ public partial class UserData {
 		popularActBonus_ += value;
 	}
 
+	/// <summary>Books money of the RECORD_ID_* kind in this month's record (records_[month][kind][0]).</summary>
+	public void AddRecord(int kind, long value){
+		int month = apdat_.save_.ints[AppData.SAVEI_MONTH] % records_.Length;
+		records_[month][kind][0] += (int)value;
+	}
+
 	public void AddActivityMeter(int mode, int value){
 		throw new System.NotImplementedException();
 	}
@@ -375,11 +381,17 @@ public partial class UserData {
 	private const int BUILDTAB_NUM = 3;
 
 	public void RefreshNewGuest(){
-		throw new System.NotImplementedException();
+		// The guest list has been seen: no guest is new any more.
+		for (int i = 0; i < apdat_.guestData_.Length; i++) {
+			apdat_.guestData_[i].new_ = false;
+		}
 	}
 
 	public void RefreshNewItem(){
-		throw new System.NotImplementedException();
+		// The item list has been seen: no item is new any more.
+		for (int i = 0; i < apdat_.itemData_.Length; i++) {
+			apdat_.itemData_[i].new_ = false;
+		}
 	}
 
 	/// <summary>Marks new each item the shop sells that the player has not yet seen there.</summary>
@@ -392,7 +404,10 @@ public partial class UserData {
 	}
 
 	public void RefreshNew_spCornerData(){
-		throw new System.NotImplementedException();
+		// The special corners have been seen: none is new any more.
+		for (int i = 0; i < apdat_.spCornerData_.Length; i++) {
+			apdat_.spCornerData_[i].new_ = false;
+		}
 	}
 }
 }
