@@ -223,15 +223,21 @@ namespace tests
 		}
 
 		[Fact]
-		public void SystemMenuSavesTheGameToTheCurrentSlot()
+		public void SystemMenuSavesAndTheTitleContinuesTheGame()
 		{
 			var app = StartMenuTalkTests.NewGame("店");
-			main.AppData.currentSaveSlot_ = main.AppData.RSSYS_SAVE1;
+			app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY] = 4321;
 			Frames(app, "A UP A A 2");
 			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 游戏已保存"));
 			Frames(app, "A");
 			Assert.Equal("店", app.apdat_.sysSave_.strs[main.AppData.SYSSAVES_SAVE1_NAME]);
-			Assert.True(app.apdat_.IsExistSaveData(main.AppData.RSSYS_SAVE1));
+			Assert.Equal("4,321", app.apdat_.sysSave_.strs[main.AppData.SYSSAVES_SAVE1_MONEY]);
+
+			var restarted = new main.AppMain();
+			restarted.Start();
+			Frames(restarted, "5 A 3");
+			Assert.Contains("4,4 店", restarted.graphics_.texts_);
+			Assert.Equal(4321, restarted.apdat_.save_.lngs[main.AppData.SAVEL_MONEY]);
 		}
 
 		/// <summary>Presses confirm until a drawn string ends with text (at most 20 times).</summary>
