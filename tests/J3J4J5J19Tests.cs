@@ -223,6 +223,22 @@ namespace tests
 		}
 
 		[Fact]
+		public void ShopRefusesToSellWithNothingHeldAndToBuyWithoutTheMoney()
+		{
+			var app = StartMenuTalkTests.NewGame("店");
+			app.apdat_.save_.ints[main.AppData.SAVEI_FLAG] |= game.UserData.EVENTFLG_MENU_SHOP;
+			app.apdat_.eventNum_[main.AppData.EVENT_INIT_SHOPTOP_RANK0] = 1;
+			Frames(app, "A DOWN DOWN DOWN A DOWN A");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 没有道具。"));
+			ConfirmUntil(app, " 卖出道具");
+			Assert.Equal(SubForm.TYPE_SHOPPING_TOP, ((SubForm)app.formMan_.GetTopForm()).type_);
+			app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY] = 0;
+			Frames(app, "UP A A");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 钱不够哦。"));
+			Assert.Equal(0, app.apdat_.itemData_[1].haveNum_);
+		}
+
+		[Fact]
 		public void SystemMenuSavesAndTheTitleContinuesTheGame()
 		{
 			var app = StartMenuTalkTests.NewGame("店");
