@@ -76,6 +76,7 @@ namespace tests
 			gameData.uid_ = 77;
 			udat.gameDataList_.AddElement(gameData);
 			udat.heartNum_ = 42;
+			udat.AppearClerk(apdat.guestData_[2], false);
 			main.AppData.currentSaveSlot_ = main.AppData.RSSYS_SAVE2;
 
 			var form = Open(app, new SubForm(SubForm.TYPE_SAVE));
@@ -99,6 +100,7 @@ namespace tests
 			Assert.Equal(2, apdat.eventNum_[7]);
 			Assert.Equal(42, udat.heartNum_);
 			Assert.Equal(77, ((data.GameData)udat.gameDataList_.ElementAt(0)).uid_);
+			Assert.Equal(2, ((game.Human)udat.clerkList_.ElementAt(0)).GetCharaData().id_);
 
 			Assert.True(apdat.DeleteData(main.AppData.RSSYS_SAVE2));
 			Assert.False(apdat.IsExistSaveData(main.AppData.RSSYS_SAVE2));

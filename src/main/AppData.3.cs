@@ -351,6 +351,12 @@ namespace main {
                 block.WriteObject(udat.gameMachineList_.ElementAt(i));
             }
             save_.bytes[SAVEB_GAMEMACHINE] = block.ToBytes();
+            block = new SaveBlock();
+            block.WriteValue(typeof(int), udat.clerkList_.Size());
+            for (int i = 0; i < udat.clerkList_.Size(); i++) {
+                block.WriteObject(udat.clerkList_.ElementAt(i));
+            }
+            save_.bytes[SAVEB_HUMAN] = block.ToBytes();
             if (!save_.Save(RS_SYSTEM, record)) {
                 return false;
             }
@@ -410,6 +416,12 @@ namespace main {
                 GameMachine gameMachine = new GameMachine(null);
                 block.ReadObject(gameMachine);
                 udat.gameMachineList_.AddElement(gameMachine);
+            }
+            block = new SaveBlock(save_.bytes[SAVEB_HUMAN]);
+            for (int n = block.IsEnd() ? 0 : (int)block.ReadValue(typeof(int)); n > 0; n--) {
+                Human clerk = new Human();
+                block.ReadObject(clerk);
+                udat.clerkList_.AddElement(clerk);
             }
             sysSave_.ints[SYSSAVEI_CURRENT_SAVE] = record;
             currentSaveSlot_ = record;
