@@ -816,10 +816,11 @@ public partial class UserData {
 		Init();
 	}
 	/// <summary>
-	/// These static display references start as null, so readers must allow for that before one is
-	/// assigned.
+	/// The static display references: the human whose hand motion the displayed player takes (the
+	/// report sets it each frame), and the machines, which start as null, so readers must allow for
+	/// that before one is assigned.
 	/// </summary>
-	public static Human dispHuman_ = null;
+	public static Human dispHuman_ = new Human();
 	public static GameMachine dispGameMachine1_ = null;
 	public static GameMachine dispGameMachine2_ = null;
 
