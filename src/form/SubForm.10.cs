@@ -60,7 +60,7 @@ namespace form
 				new int[] { 0, 3 },	// 33
 				new int[] { 49, 3 },	// 34
 				new int[] { 0, 0 },	// 35
-				new int[] { 0, 0 },	// 36
+				new int[] { 52, 3 },	// 36
 				new int[] { 0, 0 },	// 37
 				new int[] { 0, 3 },	// 38
 				new int[] { 0, 0 },	// 39
@@ -86,7 +86,7 @@ namespace form
 				new int[] { 0, 0 },	// 59
 				new int[] { 0, 0 },	// 60
 				new int[] { 0, 0 },	// 61
-				new int[] { 0, 0 },	// 62
+				new int[] { 0, 3 },	// 62
 				new int[] { 0, 0 },	// 63
 				new int[] { 0, 0 },	// 64
 				new int[] { 0, 0 },	// 65
@@ -826,11 +826,27 @@ namespace form
 			scrollValue_ = 0;
 		}
 
+		/// <summary>
+		/// The tournament list: every tournament open to entry (state_ other than 0, which is
+		/// still closed), in table order. With none open the panel closes.
+		/// </summary>
 		public void Init_tmSelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			ary1 = new Vector();
+			for (int i = 0; i < apdat_.tmData_.Length; i++) {
+				TMData tmData = apdat_.tmData_[i];
+				if (tmData.state_ != 0) {
+					ary1.AddElement(tmData);
+				}
+			}
+			select_ = 0;
+			scrollValue_ = 0;
+			if (ary1.Size() == 0) {
+				Pop();
+			}
 		}
 
+		/// <summary>An event panel starts on its first page, with its first button chosen.</summary>
 		public void Init_eventCommon(int type)
 		{
 			// Every event panel opens on its first page with the first button chosen.
@@ -838,6 +854,14 @@ namespace form
 			select_ = 0;
 			// The animation the event plays (Update_anime) starts from its first state.
 			Init_anime(type);
+			if (type == TYPE_APLAN_TOP_NEWVER_P2 || type == TYPE_DEVEL_NV_ANIME) {
+				// The clerks who take part stand on the right of the picture, three at most.
+				ary1 = new Vector();
+				for (int i = 0; i < udat_.clerkList_.Size() && i < 3; i++) {
+					Human human = (Human)udat_.clerkList_.ElementAt(i);
+					ary1.AddElement(human.GetCharaData());
+				}
+			}
 			if (type == TYPE_ASSO_CHALLENGE_ANIME_NEWVER) {
 				// After the play-by-play of the three challengers, page 1 tells the result.
 				textLay_ = new TextLayout();
@@ -853,7 +877,9 @@ namespace form
 
 		public void SetTwoFaceChara(int mode)
 		{
-			throw new System.NotImplementedException();
+			// The two faces beside a panel's bottom message: the president, and the chara of mode.
+			twoFaceChara1_ = SRU_CHARAID_PRESIDENT;
+			twoFaceChara2_ = mode;
 		}
 
 		/// <summary>
@@ -887,6 +913,10 @@ namespace form
 		public void Init_itemSelectCommon(int type)
 		{
 			ary1 = new Vector();
+			select_ = 0;
+			oldSelect_ = -1;
+			scrollValue_ = 0;
+			page_ = 0;
 			for (int i = 0; i < apdat_.itemData_.Length; i++) {
 				ItemData item = apdat_.itemData_[i];
 				if (type == TYPE_CHARA_INFO_ITEMSELECT_UFO) {
@@ -923,27 +953,55 @@ namespace form
 
 		public void Init_develItem()
 		{
-			throw new System.NotImplementedException();
+			UpdateDevelList();
 		}
 
 		public void InitDevelRoadItem()
 		{
-			throw new System.NotImplementedException();
+			// The road under the item list: the game, then each item put in, standing in a row.
+			udat_.develRoadItemList = new Vector();
+			for (int i = 0; i < udat_.develBtmItemList_.Size(); i++) {
+				int[][] entry = (int[][])udat_.develBtmItemList_.ElementAt(i);
+				int[] road = new int[DEVELROAD_MAX];
+				road[DEVELROAD_PX] = DEVELROAD_PX_LEFT + i * DEVELROAD_ONEBLOCK_W;
+				road[DEVELROAD_STATE] = DEVELROADSTATE_STOP;
+				road[DEVELROAD_ISDISP] = DEVELROAD_DISP_ON;
+				road[DEVELROAD_ITEMDATAID] = entry[DEVELITEMIDX_13_DATA_TYPE][0] == DEVELITEM_DATATYPE_ITEMDATA ? entry[DEVELITEMIDX_14_DATA_ID][0] : -1;
+				road[DEVELROAD_COMBIID] = entry[DEVELITEMIDX_12_COMBI][0];
+				udat_.develRoadItemList.AddElement(road);
+			}
 		}
 
 		public void Init_devel()
 		{
-			throw new System.NotImplementedException();
+			// The development animation runs the states ANIMEDEVEL_STATE00 to 04 (ANIME_DEVEL frames
+			// each); animeData_ mirrors the state for the picture.
+			devel_ = new int[DEVEL_MAX];
+			animeData_ = new int[ANIME_MAX];
+			page_ = 0;
+			frame_ = 0;
+			apdat_.PlayBgm(4);
 		}
 
 		public int GetDevelParamUpValue()
 		{
-			throw new System.NotImplementedException();
+			// The developer's skill grows by one for each item developed into the game.
+			return udat_.develBtmItemList_.Size() > 0 ? udat_.develBtmItemList_.Size() - 1 : 0;
 		}
 
 		public void Init_effValue(int type, int[][] values, string[] labels)
 		{
-			throw new System.NotImplementedException();
+			// The rows of values the result shows, each { value, start, goal, add, shown, effect },
+			// and the state of their count-up.
+			effValue_ = JTool.MakeArray<int[][]>(values.Length, EFFVALUE_MAX);
+			for (int i = 0; i < values.Length; i++) {
+				for (int j = 0; j < values[i].Length && j < EFFVALUE_MAX; j++) {
+					effValue_[i][j] = values[i][j];
+				}
+			}
+			effData_ = new int[EFFDATA_MAX];
+			page_ = 0;
+			frame_ = 0;
 		}
 
 		public void Init_locationTest()
@@ -953,7 +1011,15 @@ namespace form
 
 		public void Init_activitySelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			// The plans on offer: every activity that has been unlocked (state 1).
+			ary1 = new Vector();
+			for (int i = 0; i < apdat_.activityData_.Length; i++) {
+				if (apdat_.activityData_[i].state_ == 1) {
+					ary1.AddElement(apdat_.activityData_[i]);
+				}
+			}
+			select_ = 0;
+			scrollValue_ = 0;
 		}
 
 		public void Init_vacationEventSelectCommon(int type)
@@ -1043,14 +1109,20 @@ namespace form
 
 		// ---- Panel updates (game logic, filled by later issues) ----
 
+		/// <summary>
+		/// Starts an animation effect (EFTYPE_ANIME) of the effect id at (x, y) on this panel:
+		/// { type, id, x, y, value1, value2, frame }.
+		/// </summary>
 		public void AddEffectAnime(int effectId, int x, int y, int value1, int value2)
 		{
-			throw new System.NotImplementedException();
+			// An EFID_ effect playing its animation at x, y, handed to the effect manager.
+			surface.GameView.GetInstance().AddEffect(AppData.EFTYPE_ANIME, x, y, -1, new int[] { effectId, value1, value2 });
 		}
 
 		public void AddEffectVStop(int effectId, int x, int y, int value1, int value2, int speed, int wait)
 		{
-			throw new System.NotImplementedException();
+			// An EFID_ effect that rises at speed and stops, then waits out wait frames.
+			surface.GameView.GetInstance().AddEffect(AppData.EFTYPE_VSTOP, x, y, -1, new int[] { effectId, value1, value2, speed, wait });
 		}
 
 		public void Proc_activityCapListSuffle()
@@ -1060,6 +1132,20 @@ namespace form
 
 		public void Proc_changeBuildState(GameData gameData, int uid)
 		{
+			// The developed game (gameData, the development copy) takes the place of the store's game
+			// of uid, now a game of its own development (setInfo_ 1), which is then built; the
+			// development moves on to its location test.
+			for (int i = 0; i < udat_.gameDataList_.Size(); i++) {
+				GameData g = (GameData)udat_.gameDataList_.ElementAt(i);
+				if (g.uid_ == uid) {
+					g.param_ = (int[])gameData.param_.Clone();
+					g.generationPopular_ = (int[])gameData.generationPopular_.Clone();
+					g.genderPopular_ = (int[])gameData.genderPopular_.Clone();
+					g.setInfo_ = 1;
+					gameData = g;
+				}
+			}
+			udat_.ChangeDevelParamState(UserData.DEVELPARAMSTATE_LOCATIONTEST);
 			// The game data goes up for building and its machine is set on the first free build
 			// square of the store (buildAreaInfo_ 0, no machine); then the store shows it.
 			BaseGameData.buildGameData = gameData;
@@ -1116,7 +1202,19 @@ namespace form
 
 		public void Update_devel()
 		{
-			throw new System.NotImplementedException();
+			devel_[DEVEL_STATECNT]++;
+			animeData_[ANIME_STATECNT]++;
+			if (devel_[DEVEL_STATE] < ANIMEDEVEL_STATE04_WAIT) {
+				if (devel_[DEVEL_STATECNT] >= ANIME_DEVEL[devel_[DEVEL_STATE]]) {
+					devel_[DEVEL_STATE]++;
+					devel_[DEVEL_STATECNT] = 0;
+					ChangeAnimeState(devel_[DEVEL_STATE]);
+				}
+			} else if (devel_[DEVEL_STATECNT] == ANIME_DEVEL[ANIMEDEVEL_STATE04_WAIT]) {
+				// The last wait is over: the development is done and its result can be shown.
+				ChangeAnimeState(ANIMESTATE_FINISH);
+				udat_.ChangeDevelParamState(UserData.DEVELPARAMSTATE_DEVEL_FINISH);
+			}
 		}
 
 		public void Update_locationTest()
@@ -1126,7 +1224,30 @@ namespace form
 
 		public void Update_activitySelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			int len = ary1.Size();
+			if (len > 0) {
+				if (canvas_.CheckKeyRepeat(0x00020000)) {
+					select_ = (select_ - 1 + len) % len;
+				}
+				if (canvas_.CheckKeyRepeat(0x00080000)) {
+					select_ = (select_ + 1) % len;
+				}
+				// Five rows show at a time; the scroll keeps the chosen row inside them.
+				if (scrollValue_ > select_) {
+					scrollValue_ = select_;
+				}
+				if (scrollValue_ + 5 <= select_) {
+					scrollValue_ = select_ - 5 + 1;
+				}
+			}
+			if (len > 0 && canvas_.CheckKeyPulse(0x00100000)) {
+				// The chosen plan goes on to its confirmation page, which runs it.
+				SubForm form = new SubForm(TYPE_APLAN_TOP_NEWVER_P2);
+				form.activityData_ = (ActivityData)ary1.ElementAt(select_);
+				Push(form);
+			} else if (apdat_.IsPushSoftLabel(3)) {
+				Pop();
+			}
 		}
 
 		public void Update_eventCommon(int type)
@@ -1206,6 +1327,28 @@ namespace form
 					}
 				}
 			}
+			else if (type == TYPE_APLAN_TOP_NEWVER_P2) {
+				// Two buttons side by side: 0 runs the plan, 1 thinks again.
+				if (canvas_.CheckKeyRepeat(0x00010000) || canvas_.CheckKeyRepeat(0x00040000)) {
+					select_ = (select_ + 1) % 2;
+				}
+				if (canvas_.CheckKeyPulse(0x00100000)) {
+					if (select_ == 0) {
+						// The plan's cost is checked before it is taken, so a shortfall shows event 7
+						// and takes nothing.
+						int cost = activityData_.GetCost();
+						if (!apdat_.ChPayMoney(cost)) {
+							apdat_.ExecEvent(7, null, null);
+							return;
+						}
+						apdat_.SubMoney(cost, 4);
+						SubForm form = new SubForm(TYPE_APLAN_TOP_FINISH);
+						form.activityData_ = activityData_;
+						Push(form);
+					}
+					Pop();
+				}
+			}
 			else {
 				throw new System.NotImplementedException();
 			}
@@ -1275,7 +1418,19 @@ namespace form
 
 		public void Update_popularGuestList(int select, Vector guestList)
 		{
-			throw new System.NotImplementedException();
+			// The guests in town whom the item at select would draw: of a generation or gender it
+			// gives popularity to.
+			guestList.RemoveAllElements();
+			ItemData item = (ItemData)ary1.ElementAt(select);
+			for (int i = 0; i < apdat_.guestData_.Length; i++) {
+				GuestData guest = apdat_.guestData_[i];
+				if (guest.state_ != 1 || guest.charaType_ != 0) {
+					continue;
+				}
+				if (item.develGenerationPopular_[guest.generation_] > 0 || item.develGenderPopular_[guest.gender_] > 0) {
+					guestList.AddElement(guest);
+				}
+			}
 		}
 
 		public bool Update_effValue(int type)
@@ -1285,32 +1440,95 @@ namespace form
 
 		public void UpdateDevelRoadItem()
 		{
-			throw new System.NotImplementedException();
+			// A newly put item comes in from the right at DEVELROAD_MOVE_V a frame and stops at its
+			// place in the row; the row shows DEVELROAD_DISPMAX blocks.
+			for (int i = 0; i < udat_.develRoadItemList.Size(); i++) {
+				int[] road = (int[])udat_.develRoadItemList.ElementAt(i);
+				road[DEVELROAD_STATECNT]++;
+				int goal = DEVELROAD_PX_LEFT + i * DEVELROAD_ONEBLOCK_W;
+				if (road[DEVELROAD_STATE] == DEVELROADSTATE_MOVE) {
+					road[DEVELROAD_PX] = Math.Max(goal, road[DEVELROAD_PX] + DEVELROAD_MOVE_V);
+					if (road[DEVELROAD_PX] == goal) {
+						road[DEVELROAD_STATE] = DEVELROADSTATE_STOP;
+						road[DEVELROAD_STATECNT] = 0;
+					}
+				}
+				road[DEVELROAD_ISDISP] = i < DEVELROAD_DISPMAX ? DEVELROAD_DISP_ON : DEVELROAD_DISP_OFF;
+			}
 		}
 
 		public void Add_develItem(GameData gameData, ItemData itemData)
 		{
-			throw new System.NotImplementedException();
+			// Puts the item into the development (of gameData, or of the game being developed): a new
+			// entry adding the item's generation and gender popularity to the values so far.
+			if (gameData == null) {
+				gameData = udat_.GetGameDevelGameData();
+			}
+			int[][] last = (int[][])udat_.develBtmItemList_.ElementAt(udat_.develBtmItemList_.Size() - 1);
+			int[][] entry = new int[DEVELITEMIDX_99_MAX][];
+			for (int i = 0; i < entry.Length; i++) {
+				entry[i] = new int[DEVELITEMIDX0_MAX];
+				if (i < DEVELITEMIDX_12_COMBI) {
+					int add = 0;
+					if (i >= DEVELITEMIDX_10_GENDER00) {
+						add = itemData.develGenderPopular_[i - DEVELITEMIDX_10_GENDER00];
+					} else if (i >= DEVELITEMIDX_04_GENERATION00) {
+						add = itemData.develGenerationPopular_[i - DEVELITEMIDX_04_GENERATION00];
+					}
+					entry[i][DEVELITEMIDX0_ADD] = add;
+					entry[i][DEVELITEMIDX0_NOW] = last[i][DEVELITEMIDX0_NOW] + add;
+				}
+			}
+			entry[DEVELITEMIDX_12_COMBI][0] = IsDevelItemCombGood(itemData) ? DEVELITEM_COMBI_NORMAL : DEVELITEM_COMBI_BAD;
+			entry[DEVELITEMIDX_13_DATA_TYPE][0] = DEVELITEM_DATATYPE_ITEMDATA;
+			entry[DEVELITEMIDX_14_DATA_ID][0] = itemData.id_;
+			udat_.develBtmItemList_.AddElement(entry);
+			itemData.haveNum_--;
+			UpdateDevelList();
 		}
 
 		public void Add_DevelRoadItem(ItemData itemData)
 		{
-			throw new System.NotImplementedException();
+			int[] road = new int[DEVELROAD_MAX];
+			road[DEVELROAD_PX] = DEVELROAD_PX_RIGHT;
+			road[DEVELROAD_STATE] = DEVELROADSTATE_MOVE;
+			road[DEVELROAD_ISDISP] = DEVELROAD_DISP_ON;
+			road[DEVELROAD_ITEMDATAID] = itemData.id_;
+			road[DEVELROAD_COMBIID] = IsDevelItemCombGood(itemData) ? DEVELITEM_COMBI_NORMAL : DEVELITEM_COMBI_BAD;
+			udat_.develRoadItemList.AddElement(road);
 		}
 
 		public void RemoveDevelRoadItem()
 		{
-			throw new System.NotImplementedException();
+			udat_.develRoadItemList.RemoveElementAt(udat_.develRoadItemList.Size() - 1);
 		}
 
 		public void Remove_develItem()
 		{
-			throw new System.NotImplementedException();
+			// Takes the last item back out of the development and gives it back.
+			int last = udat_.develBtmItemList_.Size() - 1;
+			int[][] entry = (int[][])udat_.develBtmItemList_.ElementAt(last);
+			if (entry[DEVELITEMIDX_13_DATA_TYPE][0] != DEVELITEM_DATATYPE_ITEMDATA) {
+				return;
+			}
+			apdat_.itemData_[entry[DEVELITEMIDX_14_DATA_ID][0]].haveNum_++;
+			udat_.develBtmItemList_.RemoveElementAt(last);
+			UpdateDevelList();
 		}
 
 		public void UpdateDevelList()
 		{
-			throw new System.NotImplementedException();
+			// What the development adds (ary_develAdd_, in the rows of DEVELITEMIDX_00 to _11): the
+			// values of its last entry less those of the game's own first entry.
+			udat_.ary_develAdd_ = new int[DEVELITEMIDX_12_COMBI];
+			if (udat_.develBtmItemList_.Size() == 0) {
+				return;
+			}
+			int[][] first = (int[][])udat_.develBtmItemList_.ElementAt(0);
+			int[][] last = (int[][])udat_.develBtmItemList_.ElementAt(udat_.develBtmItemList_.Size() - 1);
+			for (int i = 0; i < udat_.ary_develAdd_.Length; i++) {
+				udat_.ary_develAdd_[i] = last[i][DEVELITEMIDX0_NOW] - first[i][DEVELITEMIDX0_NOW];
+			}
 		}
 
 		public bool IsAchieveHighScore(HscData hscData)
@@ -1334,7 +1552,15 @@ namespace form
 
 		public bool IsDevelItemCombGood(ItemData itemData)
 		{
-			throw new System.NotImplementedException();
+			// Good when the item adds popularity in the generation the game is most popular with.
+			GameData gameData = udat_.GetGameDevelGameData();
+			int best = 0;
+			for (int i = 1; i < gameData.generationPopular_.Length; i++) {
+				if (gameData.GetGenerationPopular(i) > gameData.GetGenerationPopular(best)) {
+					best = i;
+				}
+			}
+			return itemData.develGenerationPopular_[best] > 0;
 		}
 
 		public int GetGameRoomSpBonusAnimeIndex()
@@ -1359,8 +1585,54 @@ namespace form
 			if (udat_.tm_[UserData.TM_STATE] == UserData.TMSTATE_NONE) {
 				return;
 			}
-			throw new System.NotImplementedException();
+			int state = udat_.tm_[UserData.TM_STATE];
+			int cnt = udat_.tm_[UserData.TM_STATECNT];
+			TMData tmData = apdat_.tmData_[udat_.tm_[UserData.TM_MAKER]];
+			// The hall and its stage.
+			g.SetColor(Graphics.GetColorOfRGB(40, 30, 60));
+			g.FillRect(0, 0, 240, 240);
+			g.SetColor(Graphics.GetColorOfRGB(120, 90, 60));
+			g.FillRect(0, 150, 240, 40);
+			g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
+			g.DrawString(tmData.name_, 120, 4, Graphics.HCENTER);
+			TournamentManager mngr = TournamentManager.GetInstance();
+			if (mngr.bp_ != null && state >= UserData.TMSTATE_GAME_MAIN && state != UserData.TMSTATE_CURTAIN_OPEN2
+				&& state != UserData.TMSTATE_INTRODUCT2_2) {
+				// The two players with their power bars: 1P on the left.
+				for (int i = 0; i < 2; i++) {
+					TournamentPlayer tp = mngr.bp_[i];
+					int x = i == 0 ? 8 : 128;
+					g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
+					g.DrawString(tp.guestData_.name_, x, 24);
+					g.SetColor(Graphics.GetColorOfRGB(60, 60, 60));
+					g.FillRect(x, 40, 104, 8);
+					g.SetColor(Graphics.GetColorOfRGB(250, 200, 40));
+					g.FillRect(x, 40, GameUtil.RateConvert(tp.powerP_[0], 0, tp.GetPowerMax(), 0, 104, true), 8);
+					g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
+					g.DrawString(tp.powerP_[0] + "/" + tp.GetPowerMax(), x + 104, 50, Graphics.RIGHT);
+					g.SetColor(Graphics.GetColorOfRGB(200, 200, 220));
+					g.FillRect(x + 40 + (i == 0 ? tp.actFrame_ : -tp.actFrame_), 110, 24, 40);
+				}
+			}
+			// The curtain: closed before it opens, it rises while opening and falls while closing.
+			int curtainH = 0;
+			if (state == UserData.TMSTATE_TM_START) {
+				curtainH = TM_CURTAIN_FULL;
+			} else if (state == UserData.TMSTATE_CURTAIN_OPEN1 || state == UserData.TMSTATE_CURTAIN_OPEN2 || state == UserData.TMSTATE_CURTAIN_OPEN3) {
+				curtainH = GameUtil.RateConvert(cnt, 0, UserData.TMTIME_CURTAIN, TM_CURTAIN_FULL, 0, true);
+			} else if (state == UserData.TMSTATE_CURTAIN_CLOSE1 || state == UserData.TMSTATE_CURTAIN_CLOSE2) {
+				curtainH = GameUtil.RateConvert(cnt, 0, UserData.TMTIME_CURTAIN, 0, TM_CURTAIN_FULL, true);
+			}
+			if (curtainH > 0) {
+				g.SetColor(Graphics.GetColorOfRGB(170, 20, 30));
+				g.FillRect(0, UserData.TM_CURTAION_ADDH + UserData.TM_CURTAION_H - curtainH, 240, curtainH);
+			}
 		}
+
+		/// <summary>How far the closed curtain reaches down: its height past its offset.</summary>
+		private const int TM_CURTAIN_FULL = UserData.TM_CURTAION_H - UserData.TM_CURTAION_ADDH;
+		/// <summary>The panel's running effects, each { EFTYPE_*, id, x, y, value1, value2, frame }.</summary>
+		private Vector effects_;
 
 		/// <summary>Menu item names, by MENU_* id.</summary>
 		private static readonly string[] MENU_NAME = {
@@ -1597,7 +1869,20 @@ namespace form
 
 		public void DrawDevelRoadItem(Graphics g, int y)
 		{
-			throw new System.NotImplementedException();
+			// The road: the game's icon first, then the items put in, each where it has moved to.
+			GameData gameData = udat_.GetGameDevelGameData();
+			for (int i = 0; i < udat_.develRoadItemList.Size(); i++) {
+				int[] road = (int[])udat_.develRoadItemList.ElementAt(i);
+				if (road[DEVELROAD_ISDISP] != DEVELROAD_DISP_ON) {
+					continue;
+				}
+				int x = road[DEVELROAD_PX] / 100;
+				if (road[DEVELROAD_ITEMDATAID] < 0) {
+					Draw_icon(g, x, y - 2, 6, gameData.GetBaseGameData().icon_);
+				} else {
+					apdat_.itemData_[road[DEVELROAD_ITEMDATAID]].Draw_icon(g, x, y - 2, 0);
+				}
+			}
 		}
 
 		public void Draw_icon(Graphics g, int x, int y, int iconType)
@@ -1638,9 +1923,18 @@ namespace form
 			g.PopClip();
 		}
 
+		/// <summary>Image of each SPCHARA_ID_ character.</summary>
+		private static readonly int[] SPCHARA_IMG = {
+			AppData.RESCOM_IMG_EVENTCHARA_HISHO, AppData.RESCOM_IMG_EVENTCHARA_HISHO, AppData.RESCOM_IMG_EVENTCHARA_PRESIDENT,
+			AppData.RESCOM_IMG_CHARA_PUMPKIN, AppData.RESCOM_IMG_EVENTCHARA_AWARD, AppData.RESCOM_IMG_EVENTCHARA_AWARD,
+			AppData.RESCOM_IMG_CHARA_HISHOKO01, AppData.RESCOM_IMG_EVENTCHARA_PRESIDENT, AppData.RESCOM_IMG_EVENTCHARA_AWARD,
+		};
+
+		/// <summary>Draws special character spCharaId in its animation animeState (SPCHARA_SEB_*) at frame.</summary>
 		public void Draw_spChara(Graphics g, int x, int y, int spCharaId, int animeState, int layer, int frame)
 		{
-			throw new System.NotImplementedException();
+			apdat_.DrawSeb(g, x, y, apdat_.resCom_.seb[AppData.RESCOM_SEB_EVENTCHARA_MOVE00 + animeState],
+				apdat_.resCom_.img[SPCHARA_IMG[spCharaId]], frame < 0 ? 0 : frame / EVENTCHARA_ANIME_TIME);
 		}
 
 		/// <summary>The framed white back of a character's face icon.</summary>
@@ -1676,12 +1970,27 @@ namespace form
 
 		public void Draw_tmParamMeter(Graphics g, int x, int y, int value)
 		{
-			throw new System.NotImplementedException();
+			Draw_tmParamMeter(g, x, y, value, false, TMPARAM_METER_W);
 		}
 
+		/// <summary>Width of the strength meter, and the strength that fills it.</summary>
+		public const int TMPARAM_METER_W = 40;
+		public const int TMPARAM_METER_MAX = 1000;
+
+		/// <summary>
+		/// A tournament strength as a meter w wide at (x, y), full at TMPARAM_METER_MAX, with the
+		/// number at its right end when isDispValue.
+		/// </summary>
 		public void Draw_tmParamMeter(Graphics g, int x, int y, int value, bool isDispValue, int w)
 		{
-			throw new System.NotImplementedException();
+			g.SetColor(Graphics.GetColorOfRGB(90, 90, 90));
+			g.FillRect(x, y + 2, w, 6);
+			g.SetColor(Graphics.GetColorOfRGB(240, 120, 40));
+			g.FillRect(x, y + 2, GameUtil.RateConvert(value, 0, TMPARAM_METER_MAX, 0, w, true), 6);
+			if (isDispValue) {
+				g.SetColor(SC_WINDOW_BLACK);
+				apdat_.DrawNumImage(g, 11, value, x + w, y, 0, Graphics.RIGHT);
+			}
 		}
 
 		/// <summary>A selected, active button with the message in black.</summary>
