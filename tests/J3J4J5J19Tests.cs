@@ -261,6 +261,20 @@ namespace tests
 			Assert.Equal(4321, restarted.apdat_.save_.lngs[main.AppData.SAVEL_MONEY]);
 		}
 
+		[Fact]
+		public void ReportShowsThePlayersTrainingAndClosesOnceSlidIn()
+		{
+			var app = StartMenuTalkTests.NewGame("店");
+			var form = new SubForm(SubForm.TYPE_REPORT);
+			form.tmData_ = app.apdat_.tmData_[0];
+			Open(app, form);
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" " + form.tmData_.ntmPlayerName_[0] + "选手的"));
+			Frames(app, "A");
+			Assert.Same(form, app.formMan_.GetTopForm());
+			Frames(app, "10 A");
+			Assert.NotSame(form, app.formMan_.GetTopForm());
+		}
+
 		/// <summary>Presses confirm until a drawn string ends with text (at most 20 times).</summary>
 		private static void ConfirmUntil(main.AppMain app, string text)
 		{
