@@ -2102,7 +2102,7 @@ namespace form
 						if (level != old){
 							apdat_.sysSave_.ints[CONFIG_SAVEI[select_]] = level;
 							apdat_.SetSoundLevel(select_, level);
-							apdat_.PlaySe(20);
+							apdat_.PlaySe(AppData.RESSOUND_SND_06DECIDE);
 						}
 						/* 決定で保存して閉じる */
 						if (canvas_.CheckKeyPulse(canvas_.B_B)){
