@@ -176,7 +176,8 @@ namespace data
 
 		public int Get1PlayMoney(bool b)
 		{
-			throw new System.NotImplementedException();
+			// What one play of the guest brings on top of the price: with b, its good friends' add.
+			return b ? playMoneyAdd_goodFriend_ : 0;
 		}
 
 		public int GetActivityJoinCost()
