@@ -2101,9 +2101,8 @@ namespace form
 						}
 						if (level != old){
 							apdat_.sysSave_.ints[CONFIG_SAVEI[select_]] = level;
-							kairo.unity.ui.SoundPlayer.GetInstance().SetVolume(select_, level*51);
-							kairo.unity.ui.SoundPlayer.GetInstance().SetMute(select_, level == 0);
-							apdat_.PlaySe(20);
+							apdat_.SetSoundLevel(select_, level);
+							apdat_.PlaySe(AppData.RESSOUND_SND_06DECIDE);
 						}
 						/* 決定で保存して閉じる */
 						if (canvas_.CheckKeyPulse(canvas_.B_B)){

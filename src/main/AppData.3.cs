@@ -251,6 +251,15 @@ namespace main {
             PlayBgm(save_.ints[SAVEI_MAIN_BGM_GRADE] > 0 ? RESSOUND_SND_BGM_MAIN_UPPER1 : RESSOUND_SND_BGM_MAIN);
         }
 
+        /// <summary>
+        /// Sets a sound channel (0 BGM, 1 SE) to a config level 0 to 5: the volume is level * 51,
+        /// and level 0 mutes the channel.
+        /// </summary>
+        public void SetSoundLevel(int channel, int level) {
+            SoundPlayer.GetInstance().SetVolume(channel, level * 51);
+            SoundPlayer.GetInstance().SetMute(channel, level == 0);
+        }
+
         public void PlaySe(int id) {
             SoundPlayer.GetInstance().Play(resSound_.sound[id]);
         }
@@ -358,6 +367,12 @@ namespace main {
                 }
             }
             save_.bytes[SAVEB_MAP] = block.ToBytes();
+            block = new SaveBlock();
+            block.WriteValue(typeof(int), udat.clerkList_.Size());
+            for (int i = 0; i < udat.clerkList_.Size(); i++) {
+                block.WriteObject(udat.clerkList_.ElementAt(i));
+            }
+            save_.bytes[SAVEB_HUMAN] = block.ToBytes();
             if (!save_.Save(RS_SYSTEM, record)) {
                 return false;
             }
@@ -384,6 +399,8 @@ namespace main {
                 return false;
             }
             save_ = save;
+            // The player's data start afresh, as for a new game, before the save is read into them.
+            UserData.NewGame();
             UserData udat = UserData.GetInstance();
             SaveBlock block = new SaveBlock(save_.bytes[SAVEB_GAMEDATA]);
             udat.gameDataList_ = new java.util.Vector();
@@ -431,6 +448,12 @@ namespace main {
                         }
                     }
                 }
+            }
+            block = new SaveBlock(save_.bytes[SAVEB_HUMAN]);
+            for (int n = block.IsEnd() ? 0 : (int)block.ReadValue(typeof(int)); n > 0; n--) {
+                Human clerk = new Human();
+                block.ReadObject(clerk);
+                udat.clerkList_.AddElement(clerk);
             }
             sysSave_.ints[SYSSAVEI_CURRENT_SAVE] = record;
             currentSaveSlot_ = record;
