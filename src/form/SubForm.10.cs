@@ -850,15 +850,25 @@ namespace form
 
 		public void SetGenerationGuestAry()
 		{
-			// The guests in town by generation (arys[generation]), for the generation popularity.
-			arys = new Vector[apdat_.generationData_.Length];
-			for (int i = 0; i < arys.Length; i++) {
-				arys[i] = new Vector();
+			// The ids of the guests in town by generation (generationGuestAry[generation]), each
+			// row sized to its guests, for the generation popularity.
+			int genNum = apdat_.generationData_.Length;
+			int[] counts = new int[genNum];
+			for (int i = 0; i < apdat_.guestData_.Length; i++) {
+				GuestData guest = apdat_.guestData_[i];
+				if (guest.state_ == 1 && guest.charaType_ == 0 && guest.generation_ < genNum) {
+					counts[guest.generation_]++;
+				}
+			}
+			generationGuestAry = new int[genNum][];
+			for (int i = 0; i < genNum; i++) {
+				generationGuestAry[i] = new int[counts[i]];
+				counts[i] = 0;
 			}
 			for (int i = 0; i < apdat_.guestData_.Length; i++) {
 				GuestData guest = apdat_.guestData_[i];
-				if (guest.state_ == 1 && guest.charaType_ == 0 && guest.generation_ < arys.Length) {
-					arys[guest.generation_].AddElement(guest);
+				if (guest.state_ == 1 && guest.charaType_ == 0 && guest.generation_ < genNum) {
+					generationGuestAry[guest.generation_][counts[guest.generation_]++] = guest.id_;
 				}
 			}
 		}
