@@ -6,8 +6,14 @@ using game;
 namespace tests
 {
 	/// <summary>J10 game development and J11 activity plan, from the act menu as the host runs them.</summary>
-	public class J10J11Tests
+	public class J10J11Tests : System.IDisposable
 	{
+		/// <summary>The store's games and development these tests leave are not handed to the next test.</summary>
+		public void Dispose()
+		{
+			UserData.NewGame();
+		}
+
 		private static SubForm Top(main.AppMain app)
 		{
 			return app.formMan_.GetTopForm() as SubForm;
