@@ -134,9 +134,10 @@ namespace data
 			return point;
 		}
 
+		/// <summary>A game the store developed itself (setInfo_ 1).</summary>
 		public bool IsDevelopGameData()
 		{
-			throw new System.NotImplementedException();
+			return setInfo_ == 1;
 		}
 
 		public bool IsLocationTestGameData()

@@ -70,6 +70,10 @@ namespace data
 		public string execsScript_goodFriend1_;
 		public string execsScript_goodFriend2_;
 		public string execsScript_goodFriend3_;
+		/// <summary>
+		/// A clerk's { wage, serving, cleaning }; empty for the other characters.
+		/// </summary>
+		public int[] clerkData_;
 
 		/// <summary>The index-th hero (charaType_ 2, the store manager) in the guest table.</summary>
 		public static GuestData GetHeroData(int index)
@@ -84,12 +88,16 @@ namespace data
 
 		public static int GetGoodFriendBonusHeart(GuestData guestData1, GuestData guestData2)
 		{
-			throw new System.NotImplementedException();
+			// The cheer of two new friends: the mean of their sociability (人缘, parameter 3).
+			return (guestData1.GetParam(3) + guestData2.GetParam(3)) / 2;
 		}
 
 		public static int GetGoodFriendBonusUpMoney(int rank1, int rank2)
 		{
-			throw new System.NotImplementedException();
+			// A friendship bonus { kind, amount } (0 other gender, 1 generation gap, 2 clerk and
+			// guest) raises the one-play fee by 1, and the generation gap by 1 more for each
+			// generation apart.
+			return 1 + rank2;
 		}
 
 		public static int GetTmCharaRankIndex(int eva)
@@ -134,12 +142,20 @@ namespace data
 
 		public void AddPlayMoney(int money, int type)
 		{
-			throw new System.NotImplementedException();
+			// Raises what one play of this guest brings. type tells where the raise came from
+			// (0 a friendship, 1 the generation bonus).
+			playMoneyAdd_goodFriend_ += money;
 		}
 
+		/// <summary>The number of good friends (goodFriend_appearWin_), right-aligned at x.</summary>
 		public void Draw_goodFriendNum(Graphics g, int x, int y)
 		{
-			throw new System.NotImplementedException();
+			int num = 0;
+			for (int i = 0; i < goodFriend_appearWin_.Length; i++) {
+				if (i != id_ && goodFriend_appearWin_[i]) num++;
+			}
+			main.AppData apdat = game.UserData.apdat_;
+			apdat.DrawNumImage(g, 11, num, x, y, 0, kairo.unity.form.MyFormBase.WINDOW_TOP_RIGHT);
 		}
 
 		public int Get1PlayMoney(bool b)
@@ -154,7 +170,7 @@ namespace data
 
 		public int GetClerkData(int index)
 		{
-			throw new System.NotImplementedException();
+			return clerkData_[index];
 		}
 
 		public int GetGRCost()
@@ -167,14 +183,28 @@ namespace data
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>
+		/// { kinds of UFO prize won, play fee they add }: a won prize whose get kind
+		/// (ufoItemGetParam_[0]) is 1 adds its amount to the fee of one play.
+		/// </summary>
 		public int[] GetUfoGetParam()
 		{
-			throw new System.NotImplementedException();
+			int[] ret = new int[2];
+			ItemData[] items = game.UserData.apdat_.itemData_;
+			for (int i = 0; i < ufoGetItem_.Length; i++) {
+				if (!ufoGetItem_[i]) continue;
+				ret[0]++;
+				if (items[i].ufoItemGetParam_[0] == 1) {
+					ret[1] += items[i].ufoItemGetParam_[1];
+				}
+			}
+			return ret;
 		}
 
 		public bool IsAura()
 		{
-			throw new System.NotImplementedException();
+			// A guest whose passion (热情, parameter 2) is full shines with the aura.
+			return GetParam(2) >= PARAM_VALUE_MAX2[2];
 		}
 
 		public bool IsTmHoliday()
@@ -189,7 +219,8 @@ namespace data
 
 		public void SetFireParam(int value)
 		{
-			throw new System.NotImplementedException();
+			// Sets the passion (parameter 2), which fires the guest up to the aura at its maximum.
+			param_[2] = main.AppData.Clamp(value, 0, PARAM_VALUE_MAX2[2]);
 		}
 	}
 }

@@ -17,9 +17,13 @@ namespace data
 		/// <summary>The number of corners on the special floor (SetDepartSpFloorInfo).</summary>
 		public static int spFloorNum_;
 
+		/// <summary>
+		/// Whether the corner counts for the machine: a corner the store has opened (state_ 1),
+		/// not the classroom (flag 2), which stands apart from the machines.
+		/// </summary>
 		public static bool ChSpCornerData(SpCornerData spCornerData, GameMachine gameMachine)
 		{
-			throw new System.NotImplementedException();
+			return spCornerData.state_ == 1 && !kairo.unity.util.BitUtil.Check(spCornerData.flag_, 2);
 		}
 
 		public static int GetSetMathDirectInfo(Mapchip mapchip)
