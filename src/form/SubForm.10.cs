@@ -855,6 +855,11 @@ namespace form
 					ary1.AddElement(human.GetCharaData());
 				}
 			}
+			if (type == TYPE_DEVEL_NV_ANIME) {
+				// The rising value icons of the development, { start frame, direction, speed, wait }
+				// each; nothing gives them yet, so none rise.
+				ary2 = new Vector();
+			}
 		}
 
 		public void SetTwoFaceChara(int mode)
