@@ -41,7 +41,7 @@ namespace main
 			apdat_.resChipSeason_ = new ResourceManager();
 			apdat_.sysSave_ = new Property(AppData.SYSSAVEI_END, AppData.SYSSAVEL_END, AppData.SYSSAVES_END, AppData.SYSSAVEB_END);
 			apdat_.save_ = new Property(AppData.SAVEI_END, AppData.SAVEL_END, AppData.SAVES_END, AppData.SAVEB_END);
-			UserData.GetInstance();
+			UserData.NewGame();
 
 			apdat_.frmBoot_ = new BootForm();
 			apdat_.frmTitle_ = new TitleForm();
