@@ -118,6 +118,8 @@ namespace tests
 			Assert.Equal(1, game.setInfo_);
 			Assert.Equal(gen + item.develGenerationPopular_[1], game.GetGenerationPopular(1));
 			Assert.Equal(UserData.DEVELPARAMSTATE_LOCATIONTEST, udat.develParam_[UserData.DEVELPARAM_STATE]);
+			Assert.Equal(0, game.GetDevelItemNum());
+			Assert.Equal(1, item.haveNum_);
 			Assert.NotEqual(SubForm.TYPE_DEVEL_NV_PARAMUP2, Top(app).type_);
 		}
 
@@ -138,6 +140,11 @@ namespace tests
 			Assert.Equal(1, app.apdat_.itemData_[6].haveNum_);
 			Assert.Equal(app.apdat_.itemData_[6].develGenerationPopular_[1], udat.ary_develAdd_[SubForm.DEVELITEMIDX_05_GENERATION01]);
 			Assert.Equal(SubForm.TYPE_DEVEL_NV_SELE_ITEM, Top(app).type_);
+			// Leaving the development and coming back keeps the item put in.
+			Steps(app, "UI_KEY_SOFT1 1 B 1 A");
+			Assert.Equal(SubForm.TYPE_DEVEL_NV_TOP, Top(app).type_);
+			Assert.Equal(1, game.GetDevelItemNum());
+			Assert.Equal(1, app.apdat_.itemData_[6].haveNum_);
 		}
 	}
 }

@@ -134,10 +134,21 @@ namespace data
 
 		public static void Update_gameDevelItemList(GameData gameData)
 		{
-			// Starts the development list anew with the game's own entry: its params (rows 0-3 in
-			// the rotated order income 3, quality 0, difficult 1, charm 2), generation and gender
-			// popularity as the values now, nothing added. No game, no list.
+			// The list of the game being developed keeps the items put in so far. For another game
+			// (or none) those items are given back and the list starts anew with the game's own
+			// entry: its params (rows 0-3 in the rotated order income 3, quality 0, difficult 1,
+			// charm 2), generation and gender popularity as the values now, nothing added.
 			UserData udat = UserData.GetInstance();
+			java.util.Vector<int[][]> old = udat.develBtmItemList_;
+			if (gameData != null && old.Size() > 0 && ((int[][])old.ElementAt(0))[form.SubForm.DEVELITEMIDX_14_DATA_ID][0] == gameData.uid_) {
+				return;
+			}
+			for (int i = 0; i < old.Size(); i++) {
+				int[][] put = (int[][])old.ElementAt(i);
+				if (put[form.SubForm.DEVELITEMIDX_13_DATA_TYPE][0] == form.SubForm.DEVELITEM_DATATYPE_ITEMDATA) {
+					UserData.apdat_.itemData_[put[form.SubForm.DEVELITEMIDX_14_DATA_ID][0]].haveNum_++;
+				}
+			}
 			udat.develBtmItemList_ = new java.util.Vector<int[][]>();
 			udat.develRoadItemList = new java.util.Vector();
 			udat.ary_develAdd_ = new int[form.SubForm.DEVELITEMIDX_12_COMBI];

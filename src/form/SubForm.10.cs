@@ -1149,6 +1149,9 @@ namespace form
 				}
 			}
 			udat_.ChangeDevelParamState(UserData.DEVELPARAMSTATE_LOCATIONTEST);
+			// The items put in went into the game: the development list is done with.
+			udat_.develBtmItemList_.RemoveAllElements();
+			udat_.develRoadItemList.RemoveAllElements();
 			// The game data goes up for building and its machine is set on the first free build
 			// square of the store (buildAreaInfo_ 0, no machine); then the store shows it.
 			BaseGameData.buildGameData = gameData;
