@@ -128,7 +128,9 @@ namespace tests
 		{
 			var app = AtDevelopmentTop(out GameData game);
 			var udat = UserData.GetInstance();
-			Steps(app, "A 1 A 1 UP 1 A");
+			// Until a game is picked, the store's first one is the one to develop.
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" " + game.name_));
+			Steps(app, "UP 1 A");
 			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 没有开发道具。"));
 			Assert.Equal(0, game.GetBaseGameData().develNum_);
 			Steps(app, "A 1 UP 1 A 1 A 1 A");

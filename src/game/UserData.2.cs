@@ -236,9 +236,19 @@ public partial class UserData {
 		return GetGameDataOfUid(grData_[GRDATA_GAME]);
 	}
 
-	/// <summary>The game picked for development (DEVELPARAM_GAME), or null.</summary>
+	/// <summary>
+	/// The game picked for development (DEVELPARAM_GAME); until one is picked, the store's first
+	/// game that is not a development of its own. Null when the store has none.
+	/// </summary>
 	public GameData GetGameDevelGameData(){
-		return GetGameDataOfUid(develParam_[DEVELPARAM_GAME]);
+		GameData picked = GetGameDataOfUid(develParam_[DEVELPARAM_GAME]);
+		for (int i = 0; picked == null && i < gameDataList_.Size(); i++) {
+			GameData gameData = (GameData)gameDataList_.ElementAt(i);
+			if (gameData.setInfo_ == 0) {
+				picked = gameData;
+			}
+		}
+		return picked;
 	}
 
 	/// <summary>The developer picked for development (DEVELPARAM_DEVELOPER).</summary>
