@@ -870,6 +870,11 @@ namespace form
 					ary1.AddElement(human.GetCharaData());
 				}
 			}
+			if (type == TYPE_DEVEL_NV_ANIME) {
+				// The rising value icons of the development, { start frame, direction, speed, wait }
+				// each; nothing gives them yet, so none rise.
+				ary2 = new Vector();
+			}
 			if (type == TYPE_ASSO_CHALLENGE_ANIME_NEWVER) {
 				// After the play-by-play of the three challengers, page 1 tells the result.
 				textLay_ = new TextLayout();
@@ -1154,6 +1159,9 @@ namespace form
 				}
 			}
 			udat_.ChangeDevelParamState(UserData.DEVELPARAMSTATE_LOCATIONTEST);
+			// The items put in went into the game: the development list is done with.
+			udat_.develBtmItemList_.RemoveAllElements();
+			udat_.develRoadItemList.RemoveAllElements();
 			// The game data goes up for building and its machine is set on the first free build
 			// square of the store (buildAreaInfo_ 0, no machine); then the store shows it.
 			BaseGameData.buildGameData = gameData;
