@@ -47,6 +47,16 @@ namespace game
 		/// </summary>
 		public const int DIFFICULT_STEP_RATE = 10;
 
+		/// <summary>The frame (facing) its square gave it when it was built.</summary>
+		public int frame_;
+
+		/// <summary>A new machine of the game, not yet played.</summary>
+		public GameMachine(GameData gameData)
+		{
+			gameData_ = gameData;
+			playData_ = new int[2];
+		}
+
 		public GameData GetGameData()
 		{
 			return gameData_;
@@ -117,7 +127,7 @@ namespace game
 
 		public int GetPopular()
 		{
-			return GetParam(0);
+			return gameData_.GetPopular();
 		}
 
 		public int GetRecordIncome(bool isYear)
