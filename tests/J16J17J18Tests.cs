@@ -147,6 +147,46 @@ namespace tests
 			Assert.IsType<form.GameForm>(app.formMan_.GetTopForm());
 		}
 
+		/// <summary>
+		/// A machine's info as the map opens it: its setting changed from the info (the params move
+		/// with it, cancel puts it back), then its UFO prize changed.
+		/// </summary>
+		[Fact]
+		public void MachineInfoChangesTheSettingAndThePrize()
+		{
+			main.AppMain app = Play(NEW_GAME);
+			game.GameMachine gm = new game.GameMachine(data.GameData.GetPlainGameData(4));
+			gm.gameDifficult_ = 2;
+			app.apdat_.camera = new game.Camera();
+			app.apdat_.camera.subGameMachine_ = gm;
+			form.SubForm info = new form.SubForm(form.SubForm.TYPE_TENANT_INFO_NEWVER);
+			info.gameMachine_ = gm;
+			app.formMan_.Push(info);
+			Play("1", app);
+			Assert.True(Drew(app, "变更赠品"));
+			int fun = gm.GetParam(1);
+			// The right button: the setting. A higher payout: more popular, less fun.
+			Play("RIGHT 1 A 1", app);
+			Assert.Equal(form.SubForm.TYPE_TENANT_SETUP_CHANGE, Top(app).type_);
+			Play("RIGHT 1", app);
+			Assert.Equal(3, gm.gameDifficult_);
+			Assert.True(gm.GetParam(1) < fun);
+			Assert.True(Drew(app, "高"));
+			Play("B 1", app);
+			Assert.Equal(2, gm.gameDifficult_);
+			// Under it, the setting's explanation, told the first time.
+			for (int i = 0; i < 5 && Top(app).type_ == form.SubForm.TYPE_TALK; i++) {
+				Play("A 2", app);
+			}
+			Assert.Same(info, Top(app));
+			// The left button: the prize, from the UFO prizes.
+			Play("LEFT 1 A 1", app);
+			Assert.Equal(form.SubForm.TYPE_TENANT_INFO_ITEMSELECT_UFO, Top(app).type_);
+			Play("DOWN 1 A 1", app);
+			Assert.Equal(5, gm.GetUfoItem());
+			Assert.Equal(app.apdat_.itemData_[5].ufoParam_[0] + app.apdat_.baseGameData_[4].param_[1], gm.GetParam(1));
+		}
+
 		/// <summary>The kinds of machine info: facility, UFO catcher, medal game, plain game.</summary>
 		[Fact]
 		public void InfoTypeFollowsHowTheGameIsPlayed()
