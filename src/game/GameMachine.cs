@@ -35,6 +35,17 @@ namespace game
 		private GameData gameData_;
 		/// <summary>Item id of the UFO catcher's prize.</summary>
 		private int ufoItem_;
+		/// <summary>The frame (facing) its square gave it when it was built.</summary>
+		public int frame_;
+
+		/// <summary>A new machine of the game, not yet played.</summary>
+		public GameMachine(GameData gameData)
+		{
+			gameData_ = gameData;
+			playData_ = new int[2];
+			// A new machine starts on the middle setting (普通, INFO_DIFFICULTSTR3 [2]).
+			gameDifficult_ = 2;
+		}
 		/// <summary>What items used on the machine added to params 0..4 (AddParam).</summary>
 		private int[] addParam_ = new int[5];
 		/// <summary>The params 0..4 in force, worked out by UpdateParam.</summary>
@@ -46,16 +57,6 @@ namespace game
 		/// popularity (param 0) and fun (param 1), in percent of the game's own value.
 		/// </summary>
 		public const int DIFFICULT_STEP_RATE = 10;
-
-		/// <summary>The frame (facing) its square gave it when it was built.</summary>
-		public int frame_;
-
-		/// <summary>A new machine of the game, not yet played.</summary>
-		public GameMachine(GameData gameData)
-		{
-			gameData_ = gameData;
-			playData_ = new int[2];
-		}
 
 		public GameData GetGameData()
 		{
@@ -127,7 +128,7 @@ namespace game
 
 		public int GetPopular()
 		{
-			return gameData_.GetPopular();
+			return GetParam(0);
 		}
 
 		public int GetRecordIncome(bool isYear)
@@ -153,7 +154,15 @@ namespace game
 
 		public static int[] GetGameDisplayModeUpdate(BaseGameData baseGameData, int frame)
 		{
-			throw new System.NotImplementedException();
+			// The display options of a machine being played: folded (bit 0) and, for the first
+			// half of every 8 frames, shaking (bit 1) by 1 px.
+			int[] param = new int[tempGDParam.Length];
+			param[0] = kairo.unity.util.BitUtil.On(param[0], 1 << 0);
+			if (frame % 8 < 4) {
+				param[0] = kairo.unity.util.BitUtil.On(param[0], 1 << 1);
+				param[2] = 1;
+			}
+			return param;
 		}
 
 		public void Start_gameAnime()
