@@ -34,19 +34,19 @@ namespace tests
 			return app.graphics_.texts_.Exists(s => s.EndsWith(" " + text));
 		}
 
-		/// <summary>A guest's info as the guest list opens it: pages, the favourite list, and back.</summary>
+		/// <summary>Info menu, guest list, a guest's info: pages, the favourite list, and back.</summary>
 		[Fact]
-		public void CharaInfoTurnsPagesAndOpensTheFavouriteList()
+		public void GuestListOpensTheInfoWithItsFavouriteList()
 		{
-			main.AppMain app = Play(NEW_GAME);
-			data.GuestData guest = app.apdat_.guestData_[1];
-			form.SubForm info = new form.SubForm(form.SubForm.TYPE_CHARA_INFO);
-			info.guestData_ = guest;
-			app.formMan_.Push(info);
+			main.AppMain app = Play(NEW_GAME + INFO_MENU + " DOWN 1 A 3 A 3");
+			form.SubForm info = Top(app);
+			Assert.Equal(form.SubForm.TYPE_CHARA_INFO, info.type_);
+			data.GuestData guest = info.guestData_;
+			Assert.True(Drew(app, "人物情报 1/4"));
 			Play("DOWN 1 DOWN 1", app);
 			Assert.True(Drew(app, "人物情报 3/4"));
-			// Its favourite games, most liked first: gameFavor_ of this guest puts game 2 first.
-			Assert.True(Drew(app, app.apdat_.baseGameData_[2].name_));
+			// Its favourite games, most liked first: this guest likes game 4 most.
+			Assert.True(Drew(app, app.apdat_.baseGameData_[4].name_));
 			Play("A 1", app);
 			Assert.Equal(form.SubForm.TYPE_CHARA_INFO_FAVORGAME_LIST, Top(app).type_);
 			Assert.True(Drew(app, guest.name_ + "最喜欢的类型"));
@@ -58,13 +58,9 @@ namespace tests
 		[Fact]
 		public void CharaInfoFollowWithoutTheCharacterInTownTalks()
 		{
-			main.AppMain app = Play(NEW_GAME);
-			form.SubForm info = new form.SubForm(form.SubForm.TYPE_CHARA_INFO);
-			info.guestData_ = app.apdat_.guestData_[1];
-			app.formMan_.Push(info);
-			Play("A 3", app);
+			main.AppMain app = Play(NEW_GAME + INFO_MENU + " DOWN 1 A 3 A 3 A 3");
 			Assert.Equal(form.SubForm.TYPE_TALK, Top(app).type_);
-			Assert.True(Drew(app, app.apdat_.guestData_[1].name_ + "现在不能跟随。"));
+			Assert.True(Drew(app, app.apdat_.guestData_[0].name_ + "现在不能跟随。"));
 		}
 
 		/// <summary>The UFO prize list shows every prize, the ones the guest has not won hidden.</summary>
