@@ -98,23 +98,34 @@ namespace tests
 			Assert.Equal(form.SubForm.TYPE_CLERK_MANAGE, Top(app).type_);
 		}
 
-		/// <summary>Hiring and firing: a hired clerk leaves the candidates, a fired one joins them again.</summary>
+		/// <summary>
+		/// Hiring from the recruit page (as the debug menu opens it): the clerk joins the staff and
+		/// no candidate is left; the last clerk cannot be fired; a fired clerk can be hired again.
+		/// </summary>
 		[Fact]
-		public void ClerkHiredAndFiredChangesTheRecruitList()
+		public void RecruitHiresTheClerkWhoCannotBeFiredAsTheLast()
 		{
 			main.AppMain app = Play(NEW_GAME);
 			data.GuestData clerk = app.apdat_.guestData_[8];
-			form.SubForm recruit = new form.SubForm(form.SubForm.TYPE_CLERK_INFO_RECRUIT);
-			app.formMan_.Push(recruit);
-			Assert.Same(clerk, recruit.ary1.ElementAt(0));
 			game.UserData udat = game.UserData.GetInstance();
-			udat.AppearClerk(clerk, false);
+			app.formMan_.Push(new form.SubForm(form.SubForm.TYPE_CLERK_INFO_RECRUIT));
+			Play("1", app);
+			Assert.True(Drew(app, "雇佣店员 1/1"));
+			Play("A 3 A 3", app);
 			Assert.Equal(1, clerk.state_);
-			Assert.Same(clerk, udat.GetCharaInTownFromCharaInfoWindow(clerk).GetCharaData());
+			Assert.Equal(1, udat.clerkList_.Size());
+			Assert.Equal(form.SubForm.TYPE_TALK, Top(app).type_);
 			// No candidate is left: the recruit page closes at once.
 			form.SubForm none = new form.SubForm(form.SubForm.TYPE_CLERK_INFO_RECRUIT);
 			app.formMan_.Push(none);
 			Assert.NotSame(none, Top(app));
+			// Firing the only clerk only tells that it cannot be done.
+			form.SubForm info = new form.SubForm(form.SubForm.TYPE_CLERK_INFO);
+			info.guestData_ = clerk;
+			app.formMan_.Push(info);
+			Play("UP 1 A 3", app);
+			Assert.Equal(form.SubForm.TYPE_TALK, Top(app).type_);
+			Assert.Equal(1, clerk.state_);
 			udat.GetCharaInTownFromCharaInfoWindow(clerk).DeleteChara();
 			Assert.Equal(0, clerk.state_);
 			Assert.Null(udat.GetCharaInTownFromCharaInfoWindow(clerk));
