@@ -194,6 +194,32 @@ namespace tests
 			Assert.Equal(app.apdat_.itemData_[5].ufoParam_[0] + app.apdat_.baseGameData_[4].param_[1], gm.GetParam(1));
 		}
 
+		/// <summary>
+		/// An item used on a machine: its animation, then the count-up of the machine's params;
+		/// confirm adds the item's ups only once the count-up has finished.
+		/// </summary>
+		[Fact]
+		public void ItemUsedOnAMachineRaisesItsParamsAfterTheCountUp()
+		{
+			main.AppMain app = Play(NEW_GAME);
+			game.GameMachine gm = new game.GameMachine(data.GameData.GetPlainGameData(0));
+			int popular = gm.GetParam(0);
+			form.SubForm select = new form.SubForm(form.SubForm.TYPE_TENANT_INFO_ITEMSELECT);
+			select.gameMachine_ = gm;
+			select.baseGameData_ = gm.GetBaseGameData();
+			app.formMan_.Push(select);
+			Play("1 A 1", app);
+			Assert.Equal(form.SubForm.TYPE_TENANT_ITEM_ANIME, Top(app).type_);
+			data.ItemData item = Top(app).itemData_;
+			Play("A 1 A 1", app);
+			Assert.Equal(popular, gm.GetParam(0));
+			Play("80", app);
+			Assert.True(Drew(app, "+" + item.tenantItemUp_[0]));
+			Play("A 1", app);
+			Assert.Equal(popular + item.tenantItemUp_[0], gm.GetParam(0));
+			Assert.IsType<form.GameForm>(app.formMan_.GetTopForm());
+		}
+
 		/// <summary>The kinds of machine info: facility, UFO catcher, medal game, plain game.</summary>
 		[Fact]
 		public void InfoTypeFollowsHowTheGameIsPlayed()

@@ -852,13 +852,24 @@ namespace form
 			select_ = 0;
 			// The animation the event plays (Update_anime) starts from its first state.
 			Init_anime(type);
-			if (type == TYPE_APLAN_TOP_NEWVER_P2 || type == TYPE_DEVEL_NV_ANIME) {
+			if (type == TYPE_APLAN_TOP_NEWVER_P2 || type == TYPE_DEVEL_NV_ANIME || type == TYPE_TENANT_ITEM_ANIME) {
 				// The clerks who take part stand on the right of the picture, three at most.
 				ary1 = new Vector();
 				for (int i = 0; i < udat_.clerkList_.Size() && i < 3; i++) {
 					Human human = (Human)udat_.clerkList_.ElementAt(i);
 					ary1.AddElement(human.GetCharaData());
 				}
+			}
+			if (type == TYPE_TENANT_ITEM_ANIME) {
+				// The machine's params 0 to 2 (popularity, fun, difficulty) before and after the
+				// item's ups (tenantItemUp_), which page 1 counts up and the confirm adds.
+				int[][] values = new int[3][];
+				for (int i = 0; i < values.Length; i++) {
+					int now = gameMachine_.GetParam(i);
+					int up = itemData_.tenantItemUp_[i];
+					values[i] = new int[] { now, now, AppData.Clamp(now + up, 0, BaseGameData.PARAM_MAXVALUE[i]), up, now, 0 };
+				}
+				Init_effValue(type, values, null);
 			}
 			if (type == TYPE_ASSO_CHALLENGE_ANIME_NEWVER) {
 				// After the play-by-play of the three challengers, page 1 tells the result.
@@ -1432,9 +1443,45 @@ namespace form
 			}
 		}
 
+		/// <summary>
+		/// The count-up of the effValue_ rows, a step of effData_ (EFFDATASTATE_*) at a time: a
+		/// wait, the ups jump in (EFFADD_JAMP_TIME), a wait, the shown values count from start to
+		/// goal (longer for a bigger up, EFFCNTANIME_TIME_MIN to _MAX frames), a wait, finished.
+		/// True once finished.
+		/// </summary>
 		public bool Update_effValue(int type)
 		{
-			throw new System.NotImplementedException();
+			int state = effData_[EFFDATA_STATE];
+			int cnt = ++effData_[EFFDATA_STATECNT];
+			int time = 0;
+			if (state == EFFDATASTATE_0_NONE) {
+				time = 0;
+			}
+			else if (state == EFFDATASTATE_1_WAIT || state == EFFDATASTATE_3_WAIT || state == EFFDATASTATE_5_WAIT) {
+				time = EFFADD_WAIT;
+			}
+			else if (state == EFFDATASTATE_2_ADD) {
+				time = EFFADD_JAMP_TIME;
+			}
+			else if (state == EFFDATASTATE_4_CNTANIME) {
+				int maxAdd = 0;
+				for (int i = 0; i < effValue_.Length; i++) {
+					maxAdd = Math.Max(maxAdd, Math.Abs(effValue_[i][EFFVALUE_VALUE_GOAL] - effValue_[i][EFFVALUE_VALUE_START]));
+				}
+				time = AppData.Clamp(maxAdd, EFFCNTANIME_TIME_MIN, EFFCNTANIME_TIME_MAX);
+				for (int i = 0; i < effValue_.Length; i++) {
+					effValue_[i][EFFVALUE_VALUE_DISP] = GameUtil.RateConvert(cnt, 0, time,
+						effValue_[i][EFFVALUE_VALUE_START], effValue_[i][EFFVALUE_VALUE_GOAL], true);
+				}
+			}
+			else {
+				return true;
+			}
+			if (cnt >= time) {
+				effData_[EFFDATA_STATE] = state + 1;
+				effData_[EFFDATA_STATECNT] = 0;
+			}
+			return effData_[EFFDATA_STATE] == EFFDATASTATE_6_FINISH;
 		}
 
 		public void UpdateDevelRoadItem()
@@ -1851,9 +1898,32 @@ namespace form
 			}
 		}
 
+		/// <summary>
+		/// The effValue_ rows in the event's lower box, 18 px apart: the name (the machine's params
+		/// on TYPE_TENANT_ITEM_ANIME), the shown value, and from EFFDATASTATE_2_ADD on the up,
+		/// which jumps in by EFFADD_JAMP_DIS px.
+		/// </summary>
 		public void Draw_effValue(Graphics g, int type)
 		{
-			throw new System.NotImplementedException();
+			if (effValue_ == null) {
+				return;
+			}
+			int state = effData_[EFFDATA_STATE];
+			for (int i = 0; i < effValue_.Length; i++) {
+				int y = 146 + 18 * i;
+				g.SetColor(SC_WINDOW_BLACK);
+				if (type == TYPE_TENANT_ITEM_ANIME) {
+					Draw_icon(g, 30, y - 2, BaseGameData.PARAM_ICON_DATA[i][0], BaseGameData.PARAM_ICON_DATA[i][1]);
+					g.SetColor(SC_WINDOW_BLACK);
+					g.DrawString(BaseGameData.PARAM_NAME[i], 48, y);
+				}
+				apdat_.DrawNumImage(g, 11, effValue_[i][EFFVALUE_VALUE_DISP], 150, y + 1, 0, MyFormBase.WINDOW_TOP_RIGHT);
+				if (state >= EFFDATASTATE_2_ADD) {
+					int jump = state == EFFDATASTATE_2_ADD
+						? GameUtil.RateConvert(effData_[EFFDATA_STATECNT], 0, EFFADD_JAMP_TIME, EFFADD_JAMP_DIS, 0, true) : 0;
+					apdat_.Draw_plusValue(g, 210, y + 1 - jump, effValue_[i][EFFVALUE_ADD], 11, MyFormBase.WINDOW_TOP_RIGHT);
+				}
+			}
 		}
 
 		public void Draw_gameRoomSpBonus(Graphics g, int y, int[] bonusData)
