@@ -11,15 +11,16 @@ namespace data
 		public static int AUTODOOR_ALPHA = 128;
 		public static int WINDOW_ALPHA = 128;
 		/// <summary>
-		/// Auto door offsets { x, y } per door frame, open and closed.
+		/// Auto door offsets, three values for each of the six door patterns the debug menu steps
+		/// through, open and closed. The door art is missing, so past the first two they are 0.
 		/// </summary>
 		public static int[][] AUTODOOR_OFFPOS_OPEN = new int[][] {
-			new int[] { -8, 0 },
-			new int[] { 8, 0 },
+			new int[] { -8, 0, 0 },
+			new int[] { 8, 0, 0 },
+			new int[3], new int[3], new int[3], new int[3],
 		};
 		public static int[][] AUTODOOR_OFFPOS_CLOSE = new int[][] {
-			new int[] { 0, 0 },
-			new int[] { 0, 0 },
+			new int[3], new int[3], new int[3], new int[3], new int[3], new int[3],
 		};
 		/// <summary>
 		/// Mapchip data ids of the floors a store can have, chosen by UserData.mapchipFloorId_.

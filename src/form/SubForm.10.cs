@@ -303,8 +303,6 @@ namespace form
 		private string err_method;
 		/// <summary>What a yes/no dialog asks, so its opener can tell the answers apart.</summary>
 		public int dialogId_;
-		/// <summary>Soft labels shown: left, right and the two extra ones SetSoftLabel takes.</summary>
-		private string[] softLabel_ = new string[4];
 
 		public SubForm(int type)
 		{
@@ -393,24 +391,6 @@ namespace form
 		public bool IsDrawWindow()
 		{
 			return dialog_ != null;
-		}
-
-		public void SetSoftLabel(string left, string right, string left2, string right2)
-		{
-			softLabel_[0] = left;
-			softLabel_[1] = right;
-			softLabel_[2] = left2;
-			softLabel_[3] = right2;
-		}
-
-		public string GetLeftSoftLabel()
-		{
-			return softLabel_[0];
-		}
-
-		public string GetRightSoftLabel()
-		{
-			return softLabel_[1];
 		}
 
 		/// <summary>A yes/no dialog (TYPE_DIALOG) with the message.</summary>

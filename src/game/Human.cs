@@ -9,9 +9,12 @@ namespace game
 		/// </summary>
 		public static int[][] HUMAN_ANIME;
 		/// <summary>Names of the character sprite sets.</summary>
-		public static string[] SEB_NAME;
+		public static string[] SEB_NAME = { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12", "13", "14" };
 		/// <summary>Face offsets of a sitting character, indexed [direction][anime index].</summary>
-		public static int[][][] face_off_sit;
+		public static int[][][] face_off_sit = {
+			new int[][] { new int[2], new int[2] }, new int[][] { new int[2], new int[2] },
+			new int[][] { new int[2], new int[2] }, new int[][] { new int[2], new int[2] },
+		};
 		/// <summary>Walking speed of the characters on the map.</summary>
 		public static float MOVE_SPEED;
 

@@ -12,8 +12,10 @@ namespace game
 		public static int[] DEBUG_CHARACHANGE_DATA = new int[2];
 		public static bool DEBUG_FLG_CHANGECHARA;
 		public static int DEBUG_DISP_COLLISON;
-		public static string[] DEBUG_DISPMODE_NAME;
-		public static string[] OPERATIONMODE_NAME;
+		// The names of the two position display modes and of the one operation mode the battle
+		// has (nothing reads another) are their numbers.
+		public static string[] DEBUG_DISPMODE_NAME = { "0", "1" };
+		public static string[] OPERATIONMODE_NAME = { "0" };
 		public static int operationMode;
 		public static int autoGuardMode;
 

@@ -3,7 +3,10 @@ namespace game
 	public class TournamentPlayer
 	{
 		/// <summary>Names of the 17 battle actions, indexed by the ACTKEY values.</summary>
-		public static string[] ACT_NAME;
+		// The names are missing with the art and data of the acts, so each is its action number.
+		public static string[] ACT_NAME = {
+			"0", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12", "13", "14", "15", "16",
+		};
 		/// <summary>The action given to each of the three action keys (debug setting).</summary>
 		public static int[] ACTKEY = new int[3];
 

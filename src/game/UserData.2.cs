@@ -24,7 +24,8 @@ public partial class UserData {
 	/// <summary>Names of the EXTENSIONMODE_* directions.</summary>
 	public static string[] EXTENSIONMODE_NAME = new string[]{ "LEFT", "UP", "RIGHT" };
 	/// <summary>The store's extensions in order, each {EXTENSIONMODE_* direction, distance}.</summary>
-	public static int[][] EXTEND_DATA;
+	// Its plainest form: one extension a direction, each of one step.
+	public static int[][] EXTEND_DATA = { new int[] { 0, 1 }, new int[] { 1, 1 }, new int[] { 2, 1 } };
 	/// <summary>Names of the RTWINTYPE_* window types.</summary>
 	public static string[] RTWIN_TYPE_NAME = new string[]{ "GOODFRIEND" };
 	/// <summary>Names of the clerks' uniforms; bit i of uniformFlag_ unlocks uniform i.</summary>

@@ -210,7 +210,7 @@ namespace main {
         /// </summary>
         public bool IsPushSoftLabel(int label) {
             kairo.unity.form.FormManager formMan = kairo.unity.form.FormManager.instance_;
-            SubForm top = formMan.GetTopForm() as SubForm;
+            kairo.unity.form.MyFormBase top = formMan.GetTopForm() as kairo.unity.form.MyFormBase;
             if (top == null) {
                 return false;
             }
@@ -299,8 +299,11 @@ namespace main {
             throw new System.NotImplementedException();
         }
 
+        /// <summary>
+        /// Advances the hero's effects a frame. The effects are art that is missing here, so none
+        /// are kept to advance.
+        /// </summary>
         public void UpdateEffect() {
-            throw new System.NotImplementedException();
         }
 
         public void RemoveeEffect() {

@@ -36,6 +36,12 @@ namespace kairo.unity.form
 			}
 			return true;
 		}
+		/// <summary>Takes f off the stack if it is there; true.</summary>
+		public bool Pop(FormBase f)
+		{
+			forms_.Remove(f);
+			return true;
+		}
 		public FormBase GetTopForm()
 		{
 			return forms_.Count > 0 ? forms_[forms_.Count - 1] : null;

@@ -26,7 +26,20 @@ namespace kairo.unity.form
 			udat_ = game.UserData.GetInstance();
 		}
 		public bool Push(FormBase f) { return formMan_.Push(f); }
-		public bool Pop() { return formMan_.Pop(); }
+		/// <summary>Takes this form off the stack, wherever it stands: a form that pushed another first pops itself, not the new one.</summary>
+		public bool Pop() { return formMan_.Pop(this); }
+
+		/// <summary>Soft labels shown while this form is on top: left, right and the two extra ones.</summary>
+		private string[] softLabel_ = new string[4];
+		public void SetSoftLabel(string left, string right, string left2, string right2)
+		{
+			softLabel_[0] = left;
+			softLabel_[1] = right;
+			softLabel_[2] = left2;
+			softLabel_[3] = right2;
+		}
+		public string GetLeftSoftLabel() { return softLabel_[0]; }
+		public string GetRightSoftLabel() { return softLabel_[1]; }
 
 		/// <summary>Whether this is the Japanese build.</summary>
 		public static bool Jp() { return language_ == "ja"; }
