@@ -1896,6 +1896,63 @@ public partial class SubForm:MyFormBase {
 				Draw_btmCursor(g,209,174,frame_-10);
 			}
 			surface.GameView.AddTouch(2,TouchOption.Create(2));
+		} else if( type_ == TYPE_AS_RANKUP_TOWN || type_ == TYPE_AS_RANKUP_TOWN_AUTO ) {
+			// The terms of the rank now, as Init's ChRankUpTerm found them: row 0 asks for the
+			// rank-up, rows 1 to 4 (select_ - 1 in the rank's terms_) are the terms with the town's
+			// value, the value needed and whether it is met. The automatic window moves no cursor.
+			RankUpTerm rankUpTerm = apdat_.rankUpTerm_[udat_.nowRank_];
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "店铺等级提升条件" );
+			apdat_.DrawBox( g , 17 , 56 , 223 , 186 );
+			g.SetColor( SC_WINDOW_BLACK );
+			apdat_.Draw_star( g , 120 , 62 , udat_.nowRank_ , 5 , Graphics.HCENTER );
+			for( int i = 0 ; i < 5 ; i++ ) {
+				posY = 84 + i * 20;
+				if( type_ == TYPE_AS_RANKUP_TOWN && select_ == i ) {
+					g.SetColor( SC_WINDOW_SELECT );
+					g.FillRect( 22 , posY - 2 , 196 , 16 );
+				}
+				g.SetColor( SC_WINDOW_BLACK );
+				if( i == 0 ) {
+					if( type_ == TYPE_AS_RANKUP_TOWN ) {
+						g.DrawString( "申请等级提升" , 120 , posY , Graphics.HCENTER );
+					}
+					continue;
+				}
+				int t = i - 1;
+				if( t >= rankUpTerm.terms_.Length ) {
+					continue;
+				}
+				int kind = rankUpTerm.terms_[t];
+				g.DrawString( RankUpTerm.GetTermName( kind ) , 28 , posY );
+				g.DrawString( RankUpTerm.GetTermValue( kind ) + "/" + rankUpTerm.values_[t] , 190 , posY , Graphics.RIGHT );
+				g.SetColor( RankUpTerm.rankUpTerm_ch[t] ? SC_WINDOW_BLUE : SC_WINDOW_RED );
+				g.DrawString( RankUpTerm.rankUpTerm_ch[t] ? "○" : "×" , 208 , posY , Graphics.HCENTER );
+			}
+			if( type_ == TYPE_AS_RANKUP_TOWN_AUTO ) {
+				Draw_btmCursor( g , 209 , 178 , frame_ );
+			}
+		} else if( type_ == TYPE_AS_RANKUP_TOWN_ANIME ) {
+			// The town's picture: the stars of the rank it had on page 0, of the rank it has now
+			// from the jingle on page 1, then on page 2 the new rank said and the cursor. The guests
+			// Init picked (ary1: x, y, guest id) stand in front; their art is missing, so their
+			// names stand there.
+			bool risen = page_ == 2 || ( page_ == 1 && frame_ >= TOWNRANKUP_ANIME_ALL[1][0] );
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "店铺等级提升" );
+			apdat_.DrawBox( g , 17 , 56 , 223 , 186 );
+			g.SetColor( risen ? SC_WINDOW_RED : SC_WINDOW_BLACK );
+			apdat_.Draw_star( g , 120 , 80 , risen ? udat_.nowRank_ : udat_.nowRank_ - 1 , 5 , Graphics.HCENTER );
+			if( page_ == 2 ) {
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( "店铺等级变成了" + udat_.nowRank_ + "!" , 120 , 104 , Graphics.HCENTER );
+			}
+			g.SetColor( SC_WINDOW_BLACK );
+			for( int i = 0 ; i < ary1.Size() ; i++ ) {
+				int[] point = (int[])ary1.ElementAt( i );
+				g.DrawString( apdat_.guestData_[ point[2] ].name_ , point[0] , point[1] - 14 , Graphics.HCENTER );
+			}
+			if( page_ == 2 && frame_ >= TOWNRANKUP_ANIME_ALL[2][TOWNRANKUP_ANIME_ALL[2].Length - 1] ) {
+				Draw_btmCursor( g , 209 , 178 , frame_ - TOWNRANKUP_ANIME_ALL[2][TOWNRANKUP_ANIME_ALL[2].Length - 1] );
+			}
 		}
 	}
 }

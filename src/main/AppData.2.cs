@@ -187,6 +187,7 @@ namespace main {
             for (int i = 0; i < rows.Count; i++) {
                 RankUpTerm d = new RankUpTerm();
                 d.terms_ = TableInts(rows[i], "terms");
+                d.values_ = TableInts(rows[i], "values");
                 if (d.terms_.Length > termMax) termMax = d.terms_.Length;
                 rankUpTerm_[i] = d;
             }
