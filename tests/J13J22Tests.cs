@@ -1,0 +1,84 @@
+using System.Linq;
+using Xunit;
+using kairo.unity.ui;
+
+namespace tests
+{
+	/// <summary>The debug menu (J22) and the town rank-up (J13).</summary>
+	public class J13J22Tests
+	{
+		private static main.AppMain Start()
+		{
+			var app = new main.AppMain();
+			app.Start();
+			for (int i = 0; i < 5; i++) {
+				app.Update(0);
+			}
+			return app;
+		}
+
+		private static void Keys(main.AppMain app, params string[] keys)
+		{
+			foreach (string k in keys) {
+				app.Update(Canvas.KeyOf(k));
+				app.Update(0);
+			}
+		}
+
+		private static bool Drew(main.AppMain app, string text)
+		{
+			return app.graphics_.texts_.Any(s => s.EndsWith(" " + text));
+		}
+
+		[Fact]
+		public void DebugMenuStepsModesChangesTheBgmVolumeAndClosesOnBack()
+		{
+			var app = Start();
+			var menu = new form.DebugForm();
+			app.formMan_.Push(menu);
+			app.Update(0);
+			Assert.True(Drew(app, "BGM音量"));
+			// Row 4 of the parameters is the BGM volume: RIGHT steps it and the sound player.
+			Keys(app, "DOWN", "DOWN", "DOWN", "DOWN", "RIGHT");
+			Assert.Equal(1, app.apdat_.sysSave_.ints[3]);
+			Assert.Equal(51, SoundPlayer.GetInstance().volume_[0]);
+			// The debug key goes on to the game parameters, back closes the menu.
+			Keys(app, "UI_KEY_0");
+			Assert.Equal(1, menu.mode);
+			Assert.True(Drew(app, "大赛point"));
+			Keys(app, "B");
+			Assert.NotSame(menu, app.formMan_.GetTopForm());
+		}
+
+		[Fact]
+		public void RankUpTermsShowWhichTermsTheTownMeets()
+		{
+			var app = Start();
+			var udat = game.UserData.GetInstance();
+			udat.nowRank_ = 0;
+			udat.actMeter_[2] = app.apdat_.rankUpTerm_[0].values_[3];
+			app.formMan_.Push(new form.SubForm(form.SubForm.TYPE_AS_RANKUP_TOWN));
+			app.Update(0);
+			Assert.True(Drew(app, "活动点数"));
+			Assert.False(data.RankUpTerm.rankUpTerm_ch[2]);
+			Assert.True(data.RankUpTerm.rankUpTerm_ch[3]);
+			// Back closes the terms.
+			Keys(app, "B");
+			var top = app.formMan_.GetTopForm() as form.SubForm;
+			Assert.True(top == null || top.type_ != form.SubForm.TYPE_AS_RANKUP_TOWN);
+		}
+
+		[Fact]
+		public void DebugWindowRowOpensTheRankUpTermsInPlaceOfTheMenu()
+		{
+			var app = Start();
+			app.formMan_.Push(new form.DebugForm());
+			// Mode 2 (windows), page 1, row 5 opens the rank-up terms; the menu takes itself off.
+			Keys(app, "UI_KEY_0", "UI_KEY_0", "RIGHT", "DOWN", "DOWN", "DOWN", "DOWN", "DOWN", "A");
+			var top = app.formMan_.GetTopForm() as form.SubForm;
+			Assert.NotNull(top);
+			Assert.Equal(form.SubForm.TYPE_AS_RANKUP_TOWN, top.type_);
+			Assert.DoesNotContain(app.graphics_.texts_, s => s.Contains("debug键"));
+		}
+	}
+}
