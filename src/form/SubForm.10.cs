@@ -26,12 +26,12 @@ namespace form
 			softLabels_ = new int[][] {
 				new int[] { 0, 0 },	// 0
 				new int[] { 0, 0 },	// 1
-				new int[] { 0, 0 },	// 2
-				new int[] { 0, 0 },	// 3
-				new int[] { 0, 0 },	// 4
-				new int[] { 0, 0 },	// 5
-				new int[] { 0, 0 },	// 6
-				new int[] { 0, 0 },	// 7
+				new int[] { 0, 3 },	// 2
+				new int[] { 0, 3 },	// 3
+				new int[] { 0, 3 },	// 4
+				new int[] { 0, 3 },	// 5
+				new int[] { 0, 3 },	// 6
+				new int[] { 0, 3 },	// 7
 				new int[] { 0, 0 },	// 8
 				new int[] { 0, 0 },	// 9
 				new int[] { 0, 0 },	// 10
@@ -41,8 +41,8 @@ namespace form
 				new int[] { 0, 0 },	// 14
 				new int[] { 0, 0 },	// 15
 				new int[] { 0, 0 },	// 16
-				new int[] { 0, 0 },	// 17
-				new int[] { 0, 0 },	// 18
+				new int[] { 0, 3 },	// 17
+				new int[] { 0, 3 },	// 18
 				new int[] { 0, 0 },	// 19
 				new int[] { 0, 0 },	// 20
 				new int[] { 0, 0 },	// 21
@@ -187,6 +187,23 @@ namespace form
 		/// tournament (value1_ 1) starts at the first.
 		/// </summary>
 		public static readonly int[] MANUAL_HINT_PAGE = { 3, 4 };
+		/// <summary>
+		/// Rows of the config window, the system-save ints they set and the sound channel each
+		/// level drives (its index). A level runs 0 (mute) to CONFIG_LEVEL_MAX, the volume is
+		/// level * 51, as the debug menu sets it.
+		/// </summary>
+		public static readonly string[] CONFIG_NAME = { "BGM音量", "SE音量" };
+		public static readonly int[] CONFIG_SAVEI = { AppData.SYSSAVEI_BGM_LEVEL, AppData.SYSSAVEI_SE_LEVEL };
+		public const int CONFIG_LEVEL_MAX = 5;
+		/// <summary>
+		/// The news text: where a value of the news' argument goes, the width of its box (31 to
+		/// 210, less the margins) and the height of a line, 18 as the draw scrolls a page by 18 * 6.
+		/// </summary>
+		public const string NEWS_ARG = "<x>";
+		/// <summary>Rows of the clear point window, one for each UserData.CP_* in its order.</summary>
+		public static readonly string[] CLEARPOINT_NAME = { "资金", "店铺的人气", "活动等级", "客人等级合计", "好友数", "游戏发现数", "大赛优胜数", "挑战达成数" };
+		public const int NEWS_W = 160;
+		public const int NEWS_LINE_H = 18;
 		/// <summary>Labels of the rows of the town information page 0 (guests, machines, clerks, tournament wins, challenges achieved).</summary>
 		public static readonly string[] INFOTOWN_STR_FRONT = { "来客数", "游戏机数", "店员数", "大赛优胜数", "挑战达成数" };
 		/// <summary>Rows of the lower part of town information page 0: store popularity and activity meter.</summary>
@@ -419,14 +436,215 @@ namespace form
 			}
 		}
 
+		/// <summary>
+		/// The news panel (TYPE_NEWS) of the news table's row: its title, and its text with each
+		/// "&lt;x&gt;" in turn given the next of arg's tab-separated values, in pages of NEWS_LINES
+		/// lines.
+		/// </summary>
 		public static SubForm MakeNews(int newsId, string arg)
 		{
-			throw new System.NotImplementedException();
+			AppData apdat = UserData.apdat_;
+			SubForm form = new SubForm(TYPE_NEWS);
+			form.name_ = apdat.newsTitles_[newsId];
+			string text = apdat.newsTexts_[newsId];
+			if (arg != null) {
+				foreach (string value in arg.Split('\t')) {
+					int index = text.IndexOf(NEWS_ARG);
+					if (index < 0) {
+						break;
+					}
+					text = text.Substring(0, index) + value + text.Substring(index + NEWS_ARG.Length);
+				}
+			}
+			form.textLay_ = new TextLayout();
+			form.textLay_.SetSize(NEWS_W, NEWS_LINES * NEWS_LINE_H);
+			form.textLay_.SetLineSpace(NEWS_LINE_H - Font.DEFAULT_SIZE);
+			form.textLay_.SetColor(SC_WINDOW_BLACK);
+			form.textLay_.SetText(text);
+			form.textLay_.Flush();
+			int lines = TextLayout.Wrap(new Font(Font.DEFAULT_SIZE), text, NEWS_W).Count;
+			form.pagesNum_ = AppData.ClampMin((lines + NEWS_LINES - 1) / NEWS_LINES, 1);
+			return form;
 		}
 
+		/// <summary>
+		/// A talk window (TYPE_TALK) of the talk talkId: its first field is the speaker (a
+		/// humanCharaIndex_ of the people's talks, -1 the secretary), the others its pages. Each
+		/// "&lt;x&gt;" in the text takes the next tab-separated value of arg.
+		/// </summary>
 		public static SubForm MakeTalkForm(int talkId, string arg)
 		{
-			throw new System.NotImplementedException();
+			string[] fields = AppData.talks_[talkId].Split('\t');
+			string[] args = arg == null ? new string[0] : arg.Split('\t');
+			SubForm form = new SubForm(TYPE_TALK);
+			form.humanCharaType_ = 0;
+			form.humanCharaIndex_ = int.Parse(fields[0]);
+			form.textAry_ = new string[fields.Length - 1];
+			for (int i = 0; i < form.textAry_.Length; i++) {
+				string text = fields[i + 1];
+				for (int a = 0, at = text.IndexOf("<x>"); a < args.Length && at >= 0; at = text.IndexOf("<x>", at + args[a++].Length)) {
+					text = text.Substring(0, at) + args[a] + text.Substring(at + 3);
+				}
+				form.textAry_[i] = text;
+			}
+			form.talkArg_ = arg;
+			form.SetTalkPage(0);
+			return form;
+		}
+
+		/// <summary>Shows page index of the talk's textAry_.</summary>
+		private void SetTalkPage(int index)
+		{
+			textIdx_ = index;
+			textLay_ = new TextLayout();
+			textLay_.SetSize(170f, 54f);
+			textLay_.SetLineSpace(4);
+			textLay_.SetColor(SC_WINDOW_BLACK);
+			textLay_.SetText(textAry_[index]);
+			textLay_.Flush();
+		}
+
+		// ---- Menus, talks, dialogs and the wait ----
+
+		/// <summary>
+		/// The talk: confirm shows the next page, and closes the window after the last one.
+		/// </summary>
+		private bool Update_talk()
+		{
+			if (canvas_.CheckKeyPulse(canvas_.B_B)) {
+				if (textIdx_ + 1 < textAry_.Length) {
+					SetTalkPage(textIdx_ + 1);
+					return true;
+				}
+				return Pop();
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// The dialogs (TYPE_DIALOG, TYPE_NO_MYMENU, TYPE_DIALOG_SYSTEM): left and right move over
+		/// the buttons, confirm closes with the chosen button in result_ (0 for a dialog without
+		/// buttons), which the panel that opened it reads in dialog_.
+		/// </summary>
+		private bool Update_dialog()
+		{
+			int size = selectButtons_ == null ? 0 : selectButtons_.Length;
+			if (size > 1) {
+				if (canvas_.CheckKeyRepeat(canvas_.B_LEFT)) {
+					select_ = (select_ - 1 + size) % size;
+				}
+				if (canvas_.CheckKeyRepeat(canvas_.B_RIGHT)) {
+					select_ = (select_ + 1) % size;
+				}
+			}
+			if (canvas_.CheckKeyPulse(canvas_.B_B)) {
+				result_ = size == 0 ? 0 : select_;
+				return Pop();
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// The menus: up and down move over the items AddMenu added, confirm runs the item when its
+		/// state is not 0, back closes the menu. A menu whose Init added no items says so
+		/// (TYPE_NO_MYMENU) and closes.
+		/// </summary>
+		private bool Update_menu()
+		{
+			if (subForm_ != null) {
+				SubForm child = subForm_;
+				subForm_ = null;
+				if (child.type_ == TYPE_NEWGAME && child.result_ == 1) {
+					Start_newGame();
+					return formMan_.ChangeCurrentForm(apdat_.frmGame_);
+				}
+			}
+			int size = menus_ == null ? 0 : menus_.Length;
+			if (size == 0) {
+				Pop();
+				SubForm form = new SubForm(TYPE_NO_MYMENU);
+				form.InitDialog("没有可以选择的项目\0", "确定");
+				return Push(form);
+			}
+			if (canvas_.CheckKeyRepeat(canvas_.B_UP)) {
+				select_ = (select_ - 1 + size) % size;
+			}
+			if (canvas_.CheckKeyRepeat(canvas_.B_DOWN)) {
+				select_ = (select_ + 1) % size;
+			}
+			if (canvas_.CheckKeyPulse(canvas_.B_B)) {
+				if (menus_[select_][1] == 0) {
+					return true;
+				}
+				return ExecMenu(menus_[select_][0]);
+			}
+			if (apdat_.IsPushSoftLabel(3)) {
+				return Pop();
+			}
+			return true;
+		}
+
+		/// <summary>The panel each MENU_ id opens, or -1 for the ids that act instead.</summary>
+		private static readonly int[] MENU_PANEL = {
+			TYPE_BUILD, TYPE_TM_TOP, TYPE_GAME_MENU, TYPE_ACT_MENU, TYPE_INFO_GUESTLIST,
+			TYPE_DEVEL_NV_TOP, -1, TYPE_APLAN_TOP_NEWVER, TYPE_ASSO_CHALLENGE_TOP, TYPE_INFO_MENU,
+			TYPE_SYSTEM_MENU, -1, TYPE_INFO_GAMELIST, TYPE_INFO_GAMEMACHINE_SETUP, TYPE_DEVEL_NV_TOP,
+			-1, -1, TYPE_GAMEROOM2_TOP, -1, -1,
+			TYPE_TM_TOP, -1, TYPE_APLAN_TOP_NEWVER, TYPE_SHOPPING_TOP, TYPE_ASSO_CHALLENGE_TOP,
+			TYPE_CLERK_MANAGE, TYPE_DEVEL_NV_TOP, TYPE_TM_TOP, TYPE_VACATION_TOP, TYPE_SETTING_MENU,
+			TYPE_SHOPPING_TOP, TYPE_TM_TOP, TYPE_INFO_TOWN, TYPE_INFO_GAMELIST, TYPE_INFO_INCOME,
+			TYPE_INFO_ITEM, TYPE_CLERK_MANAGE, TYPE_INFO_GUESTLIST, TYPE_INFO_SPCORNER_TOP, TYPE_SAVE,
+			TYPE_CONFIG, TYPE_MANUAL, TYPE_CLEARPOINT, -1, -1,
+			-1, -1, -1, -1,
+		};
+
+		/// <summary>Runs the menu item: opens its panel, or does what its MENU_ id says.</summary>
+		private bool ExecMenu(int menuId)
+		{
+			if (menuId == MENU_EXIT) {
+				return formMan_.ChangeCurrentForm(apdat_.frmTitle_);
+			}
+			if (menuId == MENU_NEWGAME) {
+				subForm_ = new SubForm(TYPE_NEWGAME);
+				return Push(subForm_);
+			}
+			if (menuId == MENU_CONTINUE) {
+				UserData.NewGame();
+				if (!apdat_.LoadData(GetTitleSaveSlot())) {
+					return Push(MakeDialog("没有存档数据\0", AppData.softLabels_[6]));
+				}
+				return formMan_.ChangeCurrentForm(apdat_.frmGame_);
+			}
+			if (menuId == MENU_DELETE) {
+				bool deleted = apdat_.IsExistSaveData(GetTitleSaveSlot()) && apdat_.DeleteData(GetTitleSaveSlot());
+				return Push(MakeDialog(deleted ? "存档已删除\0" : "没有存档数据\0", AppData.softLabels_[6]));
+			}
+			if (MENU_PANEL[menuId] < 0) {
+				return true;
+			}
+			return Push(new SubForm(MENU_PANEL[menuId]));
+		}
+
+		/// <summary>The save record the title continues or deletes: the one last saved or loaded, the first at first.</summary>
+		private int GetTitleSaveSlot()
+		{
+			int record = apdat_.sysSave_.ints[AppData.SYSSAVEI_CURRENT_SAVE];
+			return record == 0 ? AppData.RSSYS_SAVE1 : record;
+		}
+
+		/// <summary>
+		/// A new game: the data tables and the save start afresh, the store takes the name typed on
+		/// the title, and the store's starting money comes from the new-game table.
+		/// </summary>
+		private void Start_newGame()
+		{
+			apdat_.LoadTables(System.IO.Path.Combine(System.AppContext.BaseDirectory, "res"));
+			apdat_.save_ = new kairo.unity.util.Property(AppData.SAVEI_END, AppData.SAVEL_END, AppData.SAVES_END, AppData.SAVEB_END);
+			apdat_.save_.strs[AppData.SAVES_NAME] = apdat_.frmTitle_.newGameName_;
+			apdat_.save_.lngs[AppData.SAVEL_MONEY] = AppData.newGameMoney_;
+			apdat_.eventNum_ = new int[AppData.EVENT_NUM];
+			AppData.currentSaveSlot_ = GetTitleSaveSlot();
+			UserData.NewGame();
 		}
 
 		// ---- Text entry answers, new game, shop help ----
@@ -827,14 +1045,65 @@ namespace form
 			}
 		}
 
+		/// <summary>
+		/// Draws the config window: a row for the BGM and for the SE volume (0 to 5, kept in the
+		/// system save), with the cursor on select_ and arrows on the row being changed.
+		/// </summary>
 		public void DrawConfig(Graphics g)
 		{
-			throw new System.NotImplementedException();
+			const int rowH = 24;
+			apdat_.DrawWindow(g, DEF_WSIZE_W1, DEF_WSIZE_H2, 0, MENU_NAME[MENU_CONFIG]);
+			apdat_.DrawBox(g, 20, 104, 220, 104 + CONFIG_NAME.Length * rowH + 4);
+			for (int i = 0; i < CONFIG_NAME.Length; i++) {
+				int y = 108 + i * rowH;
+				if (i == select_) {
+					g.SetColor(SC_WINDOW_SELECT);
+					g.FillRect(24, y, 192, rowH - 2);
+				}
+				g.SetColor(SC_WINDOW_BLACK);
+				g.DrawString(CONFIG_NAME[i], 30, y + 5);
+				g.DrawString("" + apdat_.sysSave_.ints[CONFIG_SAVEI[i]], 180, y + 5, Graphics.HCENTER);
+				if (i == select_) {
+					g.DrawString(AppData.softLabels_[14], 160, y + 5, Graphics.HCENTER);
+					g.DrawString(AppData.softLabels_[15], 200, y + 5, Graphics.HCENTER);
+				}
+				surface.GameView.AddTouch(g, 3, 24, y, 192, rowH - 2, 131072 | i);
+			}
 		}
 
+		/// <summary>
+		/// Draws the clear point window as far as clearPoint_mode has come: the store name, the
+		/// CP_* rows added so far (amount and points), the total, the high score (with the new
+		/// record marked), and the cursor once it waits for confirm.
+		/// </summary>
 		public void Draw_clearPoint(Graphics g)
 		{
-			throw new System.NotImplementedException();
+			apdat_.DrawWindow(g, DEF_WSIZE_W3, DEF_WSIZE_H3, 0, "通关点数");
+			if (clearPoint_mode >= CLEARPOINT_MODE_NAME) {
+				g.SetColor(SC_WINDOW_BLUE);
+				g.DrawString(apdat_.save_.strs[AppData.SAVES_NAME], 120, 42, Graphics.HCENTER);
+			}
+			g.SetColor(SC_WINDOW_BLACK);
+			for (int i = 0; i < clearPoint_index && i < UserData.CP_MAX; i++) {
+				int y = 60 + i * 15;
+				g.DrawString(CLEARPOINT_NAME[i], 16, y);
+				g.DrawString(AppData.CommaSeparate(udat_.clear_point[i][0]), 160, y, Graphics.RIGHT);
+				g.DrawString(AppData.CommaSeparate(udat_.clear_point[i][1]), 224, y, Graphics.RIGHT);
+			}
+			if (clearPoint_mode >= CLEARPOINT_MODE_SCORE) {
+				g.DrawString("总分", 16, 182);
+				g.DrawString(AppData.CommaSeparate(clearPoint_score), 224, 182, Graphics.RIGHT);
+			}
+			if (clearPoint_mode >= CLEARPOINT_MODE_NEXT) {
+				g.DrawString("最高分", 16, 200);
+				g.DrawString(AppData.CommaSeparate(clearPoint_highScore_disp), 224, 200, Graphics.RIGHT);
+				if (udat_.ranking_point > clearPoint_highScore) {
+					g.SetColor(SC_WINDOW_RED);
+					g.DrawString("新纪录!", 120, 200, Graphics.HCENTER);
+				}
+				Draw_btmCursor(g);
+			}
+			surface.GameView.AddTouch(2, TouchOption.Create(2));
 		}
 
 		public void Draw_buildWindow(Graphics g)
@@ -874,27 +1143,40 @@ namespace form
 
 		public void Draw_icon(Graphics g, int x, int y, int iconType)
 		{
-			throw new System.NotImplementedException();
+			Draw_icon(g, x, y, iconType, 0);
 		}
 
+		/// <summary>Draws the icon of the kind iconType: frame iconType of the menu-icon sequence, its part index.</summary>
 		public void Draw_icon(Graphics g, int x, int y, int iconType, int index)
 		{
-			throw new System.NotImplementedException();
+			apdat_.resCom_.seb[AppData.RESCOM_SEB_WND_MENUICON].DrawFrame(g, x, y, apdat_.resCom_.img, iconType, index);
 		}
 
+		/// <summary>Frames of the event charas' sequences each picture of an animation is held.</summary>
+		private const int EVENTCHARA_ANIME_TIME = 6;
+
+		/// <summary>
+		/// Draws event chara charaId (0 president, 1 secretary, 2 association, ...) in animation
+		/// animeState (RESCOM_SEB_EVENTCHARA_MOVE00 on), running from frame.
+		/// </summary>
 		public void Draw_eventChara(Graphics g, int x, int y, int charaId, int animeState, int layer, int frame)
 		{
-			throw new System.NotImplementedException();
+			Draw_eventCharaFrame(g, x, y, charaId, animeState, layer, frame < 0 ? 0 : frame / EVENTCHARA_ANIME_TIME);
 		}
 
+		/// <summary>Draws frame `frame` of event chara charaId's animation animeState.</summary>
 		public void Draw_eventCharaFrame(Graphics g, int x, int y, int charaId, int animeState, int layer, int frame)
 		{
-			throw new System.NotImplementedException();
+			apdat_.DrawSeb(g, x, y, apdat_.resCom_.seb[AppData.RESCOM_SEB_EVENTCHARA_MOVE00 + animeState],
+				apdat_.resCom_.img[AppData.RESCOM_IMG_EVENTCHARA_PRESIDENT + charaId], frame);
 		}
 
+		/// <summary>The event chara (EVENTCHARA_ID_*) in the animation state, cut to the w by h box at (x, y).</summary>
 		public void Draw_eventCharaClip(Graphics g, int x, int y, int charaId, int animeState, int w, int h)
 		{
-			throw new System.NotImplementedException();
+			g.ClipRect(x, y, w, h, true);
+			Draw_eventChara(g, x, y, charaId, animeState, 0, frame_);
+			g.PopClip();
 		}
 
 		public void Draw_spChara(Graphics g, int x, int y, int spCharaId, int animeState, int layer, int frame)
@@ -917,9 +1199,10 @@ namespace form
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>A small w by h frame at (x, y), in the box colours of colorMode (0 grey, 1 dark).</summary>
 		public void Draw_miniRectWindow(Graphics g, int x, int y, int w, int h, int colorMode)
 		{
-			throw new System.NotImplementedException();
+			apdat_.DrawBox(g, x, y, x + w, y + h, colorMode);
 		}
 
 		public void Draw_tmParamMeter(Graphics g, int x, int y, int value)
@@ -932,24 +1215,38 @@ namespace form
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>A selected, active button with the message in black.</summary>
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, int touchNo)
 		{
-			throw new System.NotImplementedException();
+			Draw_btmMsg_touch(g, msg, x, y, true, true, SC_WINDOW_BLACK, touchNo, null);
 		}
 
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int touchNo)
 		{
-			throw new System.NotImplementedException();
+			Draw_btmMsg_touch(g, msg, x, y, isSelect, isActive, SC_WINDOW_BLACK, touchNo, null);
 		}
 
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int color, int touchNo)
 		{
-			throw new System.NotImplementedException();
+			Draw_btmMsg_touch(g, msg, x, y, isSelect, isActive, color, touchNo, null);
 		}
 
+		/// <summary>
+		/// A button along the bottom of a window: the message centred on x with its top at y,
+		/// highlighted when selected and grey when not active. Its touch area sends the 131072 flag
+		/// with touchNo, like the dialog buttons.
+		/// </summary>
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int color, int touchNo, TouchOption option)
 		{
-			throw new System.NotImplementedException();
+			int w = g.GetFont(null).StringWidth(msg) + 12;
+			const int h = 17;
+			if (isSelect) {
+				g.SetColor(SC_WINDOW_SELECT);
+				g.FillRect(x - w / 2, y - 3, w, h);
+			}
+			g.SetColor(isActive ? color : SC_WINDOW_GRAY);
+			g.DrawString(msg, x, y, Graphics.HCENTER);
+			surface.GameView.AddTouch(g, 3, x - w / 2, y - 3, w, h, 131072 | touchNo, option);
 		}
 	}
 }

@@ -36,7 +36,10 @@ namespace kairo.unity.form
 			}
 			return true;
 		}
-		/// <summary>Takes f off the stack if it is there; true.</summary>
+		/// <summary>
+		/// Takes f off the stack wherever it stands, so a form that pushed another before it closes
+		/// leaves that one on top; true.
+		/// </summary>
 		public bool Pop(FormBase f)
 		{
 			forms_.Remove(f);

@@ -26,7 +26,7 @@ namespace kairo.unity.form
 			udat_ = game.UserData.GetInstance();
 		}
 		public bool Push(FormBase f) { return formMan_.Push(f); }
-		/// <summary>Takes this form off the stack, wherever it stands: a form that pushed another first pops itself, not the new one.</summary>
+		/// <summary>Closes this form, wherever it stands on the stack.</summary>
 		public bool Pop() { return formMan_.Pop(this); }
 
 		/// <summary>Soft labels shown while this form is on top: left, right and the two extra ones.</summary>
