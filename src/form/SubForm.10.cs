@@ -44,9 +44,9 @@ namespace form
 				new int[] { 0, 3 },	// 17
 				new int[] { 0, 3 },	// 18
 				new int[] { 0, 0 },	// 19
-				new int[] { 0, 0 },	// 20
+				new int[] { 0, 3 },	// 20
 				new int[] { 0, 0 },	// 21
-				new int[] { 0, 0 },	// 22
+				new int[] { 0, 3 },	// 22
 				new int[] { 0, 3 },	// 23
 				new int[] { 0, 3 },	// 24
 				new int[] { 0, 3 },	// 25
@@ -90,7 +90,7 @@ namespace form
 				new int[] { 0, 0 },	// 63
 				new int[] { 0, 0 },	// 64
 				new int[] { 0, 0 },	// 65
-				new int[] { 0, 0 },	// 66
+				new int[] { 0, 3 },	// 66
 				new int[] { 0, 0 },	// 67
 				new int[] { 0, 0 },	// 68
 				new int[] { 0, 3 },	// 69
@@ -375,6 +375,12 @@ namespace form
 			}
 			else if (type_ == TYPE_DEVEL_NV_SELE_ITEM || type_ == TYPE_CHARA_INFO_ITEMSELECT || type_ == TYPE_CHARA_INFO_ITEMSELECT_UFO) {
 				Draw_itemSelectCommon(g, type_);
+			}
+			else if (type_ == TYPE_ASSO_CHALLENGE_TOP) {
+				Draw_hscTopSelectCommon(g, type_);
+			}
+			else if (type_ == TYPE_ASSO_CHALLENGE_P2) {
+				Draw_3GuestSelectCommon(g, type_);
 			}
 			else {
 				_draw4(g);
@@ -776,7 +782,26 @@ namespace form
 
 		public void CreateBuldList()
 		{
-			throw new System.NotImplementedException();
+			// One tab a BaseGameData.buildTabType_ (machines, then the rest); each lists the game
+			// data of the open base games (state_ 1) of that tab, in base-game order.
+			int tabNum = 1;
+			for (int i = 0; i < apdat_.baseGameData_.Length; i++) {
+				tabNum = Math.Max(tabNum, apdat_.baseGameData_[i].buildTabType_ + 1);
+			}
+			buildList_ = new Vector[tabNum];
+			for (int i = 0; i < tabNum; i++) {
+				buildList_[i] = new Vector();
+			}
+			for (int i = 0; i < apdat_.baseGameData_.Length; i++) {
+				BaseGameData bgd = apdat_.baseGameData_[i];
+				if (bgd.state_ != 1) {
+					continue;
+				}
+				buildList_[bgd.buildTabType_].AddElement(BaseGameData.GetGame(bgd.id_));
+			}
+			page_ = 0;
+			select_ = 0;
+			scrollValue_ = 0;
 		}
 
 		public void Init_tmSelectCommon(int type)
@@ -786,7 +811,22 @@ namespace form
 
 		public void Init_eventCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			// Every event panel opens on its first page with the first button chosen.
+			page_ = 0;
+			select_ = 0;
+			// The animation the event plays (Update_anime) starts from its first state.
+			Init_anime(type);
+			if (type == TYPE_ASSO_CHALLENGE_ANIME_NEWVER) {
+				// After the play-by-play of the three challengers, page 1 tells the result.
+				textLay_ = new TextLayout();
+				textLay_.SetSize(168f, 40f);
+				textLay_.SetLineSpace(6);
+				textLay_.SetColor(SC_WINDOW_BLACK);
+				textLay_.SetText(IsAchieveHighScore(hscData_)
+					? "合计得分超过了最高得分!<br>挑战成功了!!"
+					: "没能超过最高得分…<br>挑战失败了。");
+				textLay_.Flush();
+			}
 		}
 
 		public void SetTwoFaceChara(int mode)
@@ -794,14 +834,69 @@ namespace form
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>
+		/// generationGuestAry, sized to the generations: for each, the ids of the guests of that
+		/// generation who come to the store (charaType_ 0, state_ 1).
+		/// </summary>
 		public void SetGenerationGuestAry()
 		{
-			throw new System.NotImplementedException();
+			generationGuestAry = new int[apdat_.generationData_.Length][];
+			for (int gen = 0; gen < generationGuestAry.Length; gen++) {
+				Vector ids = new Vector();
+				for (int i = 0; i < apdat_.guestData_.Length; i++) {
+					GuestData gd = apdat_.guestData_[i];
+					if (gd.charaType_ == 0 && gd.state_ == 1 && gd.generation_ == gen) {
+						ids.AddElement(gd.id_);
+					}
+				}
+				generationGuestAry[gen] = new int[ids.Size()];
+				for (int i = 0; i < ids.Size(); i++) {
+					generationGuestAry[gen][i] = (int)ids.ElementAt(i);
+				}
+			}
 		}
 
+		/// <summary>
+		/// Builds ary1, the ItemData rows of an item-select screen: a guest's items (all but the
+		/// flag-4 specials), the UFO prizes (ufoItemType_ not -1; the guest's list shows the ones not
+		/// yet won too, the machine's only those released), the items that raise a machine
+		/// (tenantItemUp_), or the development items (develGenreCost_). An empty list closes it.
+		/// </summary>
 		public void Init_itemSelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			ary1 = new Vector();
+			for (int i = 0; i < apdat_.itemData_.Length; i++) {
+				ItemData item = apdat_.itemData_[i];
+				if (type == TYPE_CHARA_INFO_ITEMSELECT_UFO) {
+					if (item.ufoItemType_ != -1) ary1.AddElement(item);
+					continue;
+				}
+				if (item.state_ != 1) continue;
+				if (type == TYPE_CHARA_INFO_ITEMSELECT) {
+					if (!kairo.unity.util.BitUtil.Check(item.flag_, 4)) ary1.AddElement(item);
+				}
+				else if (type == TYPE_TENANT_INFO_ITEMSELECT_UFO) {
+					if (item.ufoItemType_ != -1) ary1.AddElement(item);
+				}
+				else if (type == TYPE_TENANT_INFO_ITEMSELECT) {
+					bool up = false;
+					for (int j = 0; j < item.tenantItemUp_.Length; j++) {
+						if (item.tenantItemUp_[j] != 0) up = true;
+					}
+					if (up) ary1.AddElement(item);
+				}
+				else if (type == TYPE_DEVEL_NV_SELE_ITEM) {
+					if (item.develGenreCost_ > 0) ary1.AddElement(item);
+				}
+			}
+			if (ary1.Size() == 0) {
+				Pop();
+				return;
+			}
+			if (type == TYPE_DEVEL_NV_SELE_ITEM) {
+				ary2 = new Vector();
+				Update_popularGuestList(select_, ary2);
+			}
 		}
 
 		public void Init_develItem()
@@ -846,22 +941,81 @@ namespace form
 
 		public void Init_hscTopSelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			// The challenges on offer: those whose game has come out (state 1), in table order.
+			ary1 = new Vector();
+			for (int i = 0; i < apdat_.hscData_.Length; i++) {
+				HscData hscData = apdat_.hscData_[i];
+				if (apdat_.baseGameData_[hscData.game_].state_ != 1) {
+					continue;
+				}
+				ary1.AddElement(hscData);
+			}
+			select_ = 0;
+			scrollValue_ = 0;
 		}
 
 		public void SetHscGuestFavorList(Vector guestList, HscData hscData)
 		{
-			throw new System.NotImplementedException();
+			// The guests who have come (state 1, charaType 0), the ones who like the challenge's
+			// game most first; between equal liking, the higher parameter the game needs first.
+			BaseGameData baseGameData = apdat_.baseGameData_[hscData.game_];
+			int paramId = baseGameData.GetHscNeedParamId();
+			for (int i = 0; i < apdat_.guestData_.Length; i++) {
+				GuestData guestData = apdat_.guestData_[i];
+				if (guestData.state_ != 1 || guestData.charaType_ != 0) {
+					continue;
+				}
+				guestData.tempPoint_ = guestData.gameFavor_[baseGameData.id_] * 1000 + guestData.GetParam(paramId);
+				guestList.AddElement(guestData);
+			}
+			for (int i = 0; i < guestList.Size() - 1; i++) {
+				for (int j = guestList.Size() - 1; j > i; j--) {
+					GuestData guestData1 = (GuestData)guestList.ElementAt(i);
+					GuestData guestData2 = (GuestData)guestList.ElementAt(j);
+					if (guestData2.tempPoint_ > guestData1.tempPoint_) {
+						guestList.SetElementAt(guestData2, i);
+						guestList.SetElementAt(guestData1, j);
+					}
+				}
+			}
 		}
 
 		public void Init_hscValue()
 		{
-			throw new System.NotImplementedException();
+			// One row of HSC_MAX a challenger, in hscGuestAry_ order. The score grows with the
+			// parameter the game needs and, HSC_GETSCORENUM times as much, with the liking of the
+			// game ("the higher, the higher the score"), plus up to half of that by luck.
+			HscData hscData = hscData_;
+			BaseGameData baseGameData = apdat_.baseGameData_[hscData.game_];
+			int paramId = baseGameData.GetHscNeedParamId();
+			int share = hscData.GetPurposValue() / udat_.hscGuestAry_.Length;
+			hscValue_ = new int[udat_.hscGuestAry_.Length][];
+			for (int i = 0; i < hscValue_.Length; i++) {
+				GuestData guestData = apdat_.guestData_[udat_.hscGuestAry_[i]];
+				int favor = guestData.gameFavor_[baseGameData.id_];
+				int baseScore = (guestData.GetParam(paramId) + favor * HSC_GETSCORENUM) * 15;
+				int score = baseScore + GameUtil.Random(baseScore / 2 + 1);
+				int[] value = new int[HSC_MAX];
+				value[HSC_DISP] = score;
+				value[HSC_DISPGOAL] = score;
+				value[HSC_GOAL] = score;
+				value[HSC_FUKIDASHI_START] = GameUtil.Random(HSCFUKIDASHI_STR.Length);
+				// A challenger who made a third of the target is pleased, the others are not.
+				value[HSC_FUKIDASHI_END_DATA] = score >= share ? 0 : 1;
+				value[HSC_FUKIDASHI_END_INDEX] = GameUtil.Random(HSCFUKIDASHI_END_STR[0].Length);
+				// In good condition (0, the notes over the machine) when the game is a liked one.
+				value[HSC_CONDITION] = favor > 0 ? 0 : 1;
+				value[HSC_FACEICON] = guestData.id_;
+				value[HSC_IS_FIRE] = 0;
+				hscValue_[i] = value;
+			}
 		}
 
 		public void Init_anime(int type)
 		{
-			throw new System.NotImplementedException();
+			// Every animation starts in its first state with its counters at 0.
+			animeData_ = new int[ANIME_MAX];
+			ChangeAnimeState(0);
 		}
 
 
@@ -884,12 +1038,58 @@ namespace form
 
 		public void Proc_changeBuildState(GameData gameData, int uid)
 		{
-			throw new System.NotImplementedException();
+			// The game data goes up for building and its machine is set on the first free build
+			// square of the store (buildAreaInfo_ 0, no machine); then the store shows it.
+			BaseGameData.buildGameData = gameData;
+			BaseGameData.buildGameDataIndex = udat_.gameDataList_.IndexOf(gameData);
+			Mapchip[][] map = apdat_.mapchip_;
+			for (int x = 0; map != null && x < map.Length; x++) {
+				for (int y = 0; y < map[x].Length; y++) {
+					Mapchip m = map[x][y];
+					if (m.GetGameMachine() != null || m.GetMapchipData().buildAreaInfo_ != 0) {
+						continue;
+					}
+					BaseGameData.buildMapchipFrame = SpCornerData.GetSetMathDirectInfo(m);
+					GameMachine gameMachine = BaseGameData.Build(new int[] { y, x }, gameData, BaseGameData.buildMapchipFrame, true, true);
+					formMan_.ChangeCurrentForm(apdat_.frmGame_);
+					apdat_.frmGame_.ChangeState(4);
+					apdat_.camera.subGameMachine_ = gameMachine;
+					apdat_.camera.ChangeState(0);
+					return;
+				}
+			}
+			apdat_.ExecEvent(AppData.EVENT_BUILDSPACE_NONE, gameData.name_, null);
 		}
 
 		public bool Update_anime(int type)
 		{
-			throw new System.NotImplementedException();
+			// Frame lengths of the states of the type's animation; after the last state the
+			// animation stops at ANIMESTATE_FINISH, which it answers with true.
+			int[] stateTime = null;
+			if (type == TYPE_BEFRIEND_ACTIVITY) {
+				stateTime = ANIME_ACTLVUP_BEFRIEND;
+			}
+			else if (type == TYPE_ASSO_CHALLENGE_ANIME_NEWVER) {
+				stateTime = ANIME_HIGHSCORE_CHALLENGE_NEWVER;
+			}
+			else if (type == TYPE_DEVEL_NV_ANIME) {
+				stateTime = ANIME_DEVEL;
+			}
+			else if (type == TYPE_TENANT_ITEM_ANIME) {
+				stateTime = ANIME_GAMESTREN;
+			}
+			else {
+				throw new System.NotImplementedException();
+			}
+			if (animeData_[ANIME_STATE] >= ANIMESTATE_FINISH) {
+				return true;
+			}
+			animeData_[ANIME_STATECNT]++;
+			if (animeData_[ANIME_STATECNT] >= stateTime[animeData_[ANIME_STATE]]) {
+				int next = animeData_[ANIME_STATE] + 1;
+				ChangeAnimeState(next < stateTime.Length ? next : ANIMESTATE_FINISH);
+			}
+			return animeData_[ANIME_STATE] >= ANIMESTATE_FINISH;
 		}
 
 		public void Update_devel()
@@ -909,7 +1109,84 @@ namespace form
 
 		public void Update_eventCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			bool confirm = canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH));
+			if (type == TYPE_ASSO_CHALLENGE) {
+				// Two buttons side by side: 0 takes the challenge, 1 thinks again.
+				if (canvas_.CheckKeyRepeat(canvas_.B_LEFT) || canvas_.CheckKeyRepeat(canvas_.B_RIGHT)) {
+					select_ = (select_ + 1) % 2;
+				}
+				if (!confirm) {
+					return;
+				}
+				if (select_ == 1) {
+					Pop();
+					return;
+				}
+				HscData hscData = hscData_;
+				// The cost is paid in hearts (COSTMODE 0) or in money (COSTMODE 1); event 8 or 7
+				// tells the player it is short, as for the game room and the tournament.
+				if (HscData.COSTMODE == 0) {
+					if (!udat_.ChPayHeart(hscData.GetCost())) {
+						apdat_.ExecEvent(8, null, null);
+						return;
+					}
+					udat_.SubHeart(hscData.GetCost());
+				}
+				else {
+					if (!apdat_.ChPayMoney(hscData.GetCost())) {
+						apdat_.ExecEvent(7, null, null);
+						return;
+					}
+					apdat_.SubMoney(hscData.GetCost(), 4);
+				}
+				SubForm form = new SubForm(TYPE_ASSO_CHALLENGE_P2);
+				form.hscData_ = hscData;
+				form.baseGameData_ = baseGameData_;
+				Pop();
+				Push(form);
+			}
+			else if (type == TYPE_ASSO_CHALLENGE_ANIME_NEWVER) {
+				if (page_ == 0) {
+					Update_anime(type);
+					if (!confirm) {
+						return;
+					}
+					// The first press skips the play to its end (999), the next shows the result.
+					if (animeData_[ANIME_STATE] != ANIMESTATE_FINISH) {
+						ChangeAnimeState(ANIMESTATE_FINISH);
+					}
+					else {
+						frame_ = 0;
+						page_ = 1;
+					}
+				}
+				else if (page_ == 1) {
+					if (!confirm) {
+						return;
+					}
+					if (frame_ < 40) {
+						frame_ = 40;
+						return;
+					}
+					HscData hscData = hscData_;
+					bool achieve = IsAchieveHighScore(hscData);
+					Pop();
+					apdat_.PlayBgmMain();
+					if (achieve) {
+						// An achieved challenge counts for the town information and hands on to the
+						// bonus, which raises the game's price by the rank's RANKUP_ADDPRICE.
+						udat_.hscAchieveNum_++;
+						SubForm form = new SubForm(TYPE_ASSO_CHALLENGE_BONUS);
+						form.hscData_ = hscData;
+						form.baseGameData_ = apdat_.baseGameData_[hscData.game_];
+						form.value1_ = hscData.rank_;
+						Push(form);
+					}
+				}
+			}
+			else {
+				throw new System.NotImplementedException();
+			}
 		}
 
 		public void Update_vacationEventSelectCommon(int type)
@@ -919,12 +1196,59 @@ namespace form
 
 		public void Update_hscTopSelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			int size = ary1.Size();
+			if (size > 0) {
+				if (canvas_.CheckKeyRepeat(canvas_.B_UP)) {
+					select_ = (select_ - 1 + size) % size;
+				}
+				if (canvas_.CheckKeyRepeat(canvas_.B_DOWN)) {
+					select_ = (select_ + 1) % size;
+				}
+				// Keeps the cursor in the five rows shown.
+				if (select_ < scrollValue_) {
+					scrollValue_ = select_;
+				}
+				else if (select_ >= scrollValue_ + 5) {
+					scrollValue_ = select_ - 4;
+				}
+			}
+			if (apdat_.IsPushSoftLabel(3)) {
+				Pop();
+				return;
+			}
+			if (size > 0 && (canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH)))) {
+				// The chosen challenge opens its entry: the game, the difficulty and the cost.
+				HscData hscData = (HscData)ary1.ElementAt(select_);
+				SubForm form = new SubForm(TYPE_ASSO_CHALLENGE);
+				form.hscData_ = hscData;
+				form.baseGameData_ = apdat_.baseGameData_[hscData.game_];
+				form.value1_ = hscData.rank_;
+				Push(form);
+			}
 		}
 
 		public void Update_3GuestSelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			// The three challengers are set; the cost is paid, so there is no way back. Button 0
+			// starts the challenge, button 1 shows the members (TYPE_ASSO_CHALLENGE_SELE_G).
+			if (canvas_.CheckKeyRepeat(canvas_.B_LEFT) || canvas_.CheckKeyRepeat(canvas_.B_RIGHT)) {
+				select_ = (select_ + 1) % 2;
+			}
+			if (!(canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH)))) {
+				return;
+			}
+			if (select_ == 1) {
+				SubForm form = new SubForm(TYPE_ASSO_CHALLENGE_SELE_G);
+				form.hscData_ = hscData_;
+				Push(form);
+				return;
+			}
+			SubForm anime = new SubForm(TYPE_ASSO_CHALLENGE_ANIME_NEWVER);
+			anime.hscData_ = hscData_;
+			anime.baseGameData_ = baseGameData_;
+			anime.hscValue_ = hscValue_;
+			Pop();
+			Push(anime);
 		}
 
 		public void Update_popularGuestList(int select, Vector guestList)
@@ -969,7 +1293,16 @@ namespace form
 
 		public bool IsAchieveHighScore(HscData hscData)
 		{
-			throw new System.NotImplementedException();
+			// Achieved when the challengers' scores together reach the target, or always with
+			// the debug switch CH_HSC_OK.
+			if (HscData.CH_HSC_OK == 1) {
+				return true;
+			}
+			int total = 0;
+			for (int i = 0; i < hscValue_.Length; i++) {
+				total += hscValue_[i][HSC_GOAL];
+			}
+			return total >= hscData.GetPurposValue();
 		}
 
 		public bool IsFinishGRSimpleAnime()
@@ -1108,22 +1441,126 @@ namespace form
 
 		public void Draw_buildWindow(Graphics g)
 		{
-			throw new System.NotImplementedException();
+			// Tabs of buildList_ (page_), five rows from scrollValue_, each the game's name, the
+			// machines in stock and the price; the money held below.
+			Vector list = buildList_[page_];
+			apdat_.DrawWindow(g, 220, DEF_WSIZE_H1, 0, "建设 " + (page_ + 1) + "/" + buildList_.Length);
+			apdat_.DrawBox(g, 17, 74, 219, 184);
+			Draw_titleBarArrow(g, 220, DEF_WSIZE_H1);
+			int py = 78;
+			g.SetColor(SC_WINDOW_BLACK);
+			g.DrawString("名称", 30, py);
+			g.DrawString("库存", 150, py, 4);
+			g.DrawString(BaseGameData.PARAM_NAME[3], 210, py, 4);
+			if (list.Size() == 0) {
+				g.DrawString("没有可以建设的游戏机", 120, 110, 2);
+			}
+			for (int i = scrollValue_; i < list.Size() && i - scrollValue_ < 5; i++) {
+				GameData gameData = (GameData)list.ElementAt(i);
+				int y = 97 + (i - scrollValue_) * 17;
+				if (i == select_) {
+					g.SetColor(SC_WINDOW_SELECT);
+					g.FillRect(23, y - 2, 191, 16);
+				}
+				surface.GameView.AddTouch(g, list.Size() <= 5 ? 10 : 11, 23, y - 2, 191, 16, 131072 | i);
+				int price = gameData.GetBaseGameData().GetParam(3);
+				g.SetColor(gameData.num_ > 0 || apdat_.ChPayMoney(price) ? SC_WINDOW_BLACK : SC_WINDOW_GRAY);
+				g.DrawString(gameData.name_, 30, y);
+				apdat_.DrawNumImage(g, 11, gameData.num_, 150, y + 1, 0, 4);
+				apdat_.Draw_money(g, 210, y + 1, price, apdat_.ChPayMoney(price) ? 11 : 14, 4);
+			}
+			g.SetColor(SC_WINDOW_BLACK);
+			g.DrawString("资金", 30, 188);
+			apdat_.Draw_money(g, 210, 188, apdat_.save_.lngs[AppData.SAVEL_MONEY], 11, 4);
 		}
 
 		public void Draw_incomeWindow(Graphics g, int index, int anchor)
 		{
-			throw new System.NotImplementedException();
+			// Index 0 is this month's money by what it came from or went on (UserData.records_),
+			// index 1 the sum of the year's months; the amounts are drawn by the anchor at x 210.
+			int month = apdat_.save_.ints[AppData.SAVEI_MONTH] % udat_.records_.Length;
+			int py = 88;
+			g.SetColor(SC_WINDOW_BLUE);
+			g.DrawString(index == 0 ? "本月收支" : "本年收支", 30, py);
+			long sum = 0;
+			for (int kind = 0; kind < UserData.RECORD_ID_END; kind++) {
+				long value = 0;
+				for (int m = 0; m < udat_.records_.Length; m++) {
+					if (index == 1 || m == month) {
+						value += udat_.records_[m][kind][0];
+					}
+				}
+				sum += value;
+				int y = py + 18 + kind * 16;
+				g.SetColor(SC_WINDOW_BLACK);
+				g.DrawString(UserData.RECORD_NAME[kind], 30, y);
+				Draw_signedMoney(g, 210, y + 1, value, anchor);
+			}
+			int sy = py + 18 + UserData.RECORD_ID_END * 16 + 4;
+			g.SetColor(SC_WINDOW_BLACK);
+			g.FillRect(28, sy - 3, 184, 1);
+			g.DrawString("合计", 30, sy);
+			Draw_signedMoney(g, 210, sy + 1, sum, anchor);
 		}
 
+		/// <summary>
+		/// The machine's income this year: the label at x1 and the money right-aligned at x2, a
+		/// loss in colour 14 without its sign.
+		/// </summary>
 		public void Draw_yearIncome(Graphics g, int x1, int x2, int y, GameMachine gameMachine)
 		{
-			throw new System.NotImplementedException();
+			int income = gameMachine.GetRecordIncome(true);
+			g.SetColor(SC_WINDOW_BLACK);
+			g.DrawString("年利润", x1, y - 1);
+			apdat_.Draw_money(g, x2, y, income >= 0 ? income : -income, income >= 0 ? 9 : 14, MyFormBase.WINDOW_TOP_RIGHT);
 		}
 
+		/// <summary>
+		/// Mode 1: the popularity (0 to 10 stars) with each generation and each gender, of the game
+		/// data, or of the whole store (storePopularData_) when it is null, with the number of the
+		/// generation's guests (generationGuestAry, when set up) beside it.
+		/// </summary>
 		public void Draw_gameDevelInfoInBody(Graphics g, int type, int mode, GameData gameData)
 		{
-			throw new System.NotImplementedException();
+			if (type == TYPE_GENERATION_ALLINFO && page_ == 1) {
+				// The second page of the store's popularity: the generation that likes the store
+				// most (value1_) and its guests (ary2).
+				g.SetColor(SC_WINDOW_BLACK);
+				g.DrawString("最有人气的年龄层", 120, 64, 2);
+				g.DrawString2("<co=0064FF>" + apdat_.generationData_[value1_].name_ + "</co>", 120, 82, 2);
+				for (int i = 0; i < ary2.Size() && i < 4; i++) {
+					GuestData guestData = (GuestData)ary2.ElementAt(i);
+					g.SetColor(SC_WINDOW_BLACK);
+					g.DrawString(guestData.name_, 120, 106 + 18 * i, 2);
+				}
+				return;
+			}
+			// Mode 1 draws the popularity of each generation, mode 2 of each gender: the game's own
+			// when gameData is given, else the whole store's (UserData.storePopularData_ as
+			// GetStorePopular last counted it).
+			int num = mode == 1 ? apdat_.generationData_.Length : GuestData.GENDER_STR2.Length;
+			int top = 0;
+			int[] values = new int[num];
+			for (int i = 0; i < num; i++) {
+				if (gameData != null) {
+					values[i] = mode == 1 ? gameData.GetGenerationPopular(i) : gameData.GetGenderPopular(i);
+				}
+				else {
+					values[i] = UserData.storePopularData_[(mode == 1 ? UserData.STOREPOPULAR_GENE00 : UserData.STOREPOPULAR_GENDER00) + i];
+				}
+				top = Math.Max(top, values[i]);
+			}
+			int py = 92;
+			for (int i = 0; i < num; i++) {
+				int y = py + i * 15;
+				g.SetColor(SC_WINDOW_BLACK);
+				g.DrawString(mode == 1 ? apdat_.generationData_[i].name_ : GuestData.GENDER_STR2[i], 30, y);
+				int barW = top > 0 ? 100 * values[i] / top : 0;
+				g.SetColor(SC_WINDOW_BLUE);
+				g.FillRect(80, y + 2, barW, 8);
+				g.SetColor(SC_WINDOW_BLACK);
+				apdat_.DrawNumImage(g, 9, values[i], 210, y, 0, 4);
+			}
 		}
 
 		public void Draw_effValue(Graphics g, int type)
@@ -1184,14 +1621,24 @@ namespace form
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>The framed white back of a character's face icon.</summary>
 		public void Draw_charaBackRect(Graphics g, int x, int y, int w, int h)
 		{
-			throw new System.NotImplementedException();
+			g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
+			g.FillRect(x, y, w, h);
+			g.SetColor(SC_WINDOW_BLACK);
+			g.DrawRect(x, y, w - 1, h - 1);
 		}
 
+		/// <summary>
+		/// The character's body and face images (resHuman_) drawn inside the w by h rectangle at x, y.
+		/// </summary>
 		public void Draw_charaClip(Graphics g, int x, int y, int faceImg, int bodyImg, int mode, int w, int h)
 		{
-			throw new System.NotImplementedException();
+			g.ClipRect(x, y, w, h, true);
+			g.DrawImage(apdat_.resHuman_.img[bodyImg], x, y);
+			g.DrawImage(apdat_.resHuman_.img[faceImg], x, y);
+			g.PopClip();
 		}
 
 		public void Draw_twoFaceCharaIcon_president(Graphics g, int x1, int x2, int y)
@@ -1221,6 +1668,7 @@ namespace form
 			Draw_btmMsg_touch(g, msg, x, y, true, true, SC_WINDOW_BLACK, touchNo, null);
 		}
 
+		/// <summary>An inactive button is drawn grey.</summary>
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int touchNo)
 		{
 			Draw_btmMsg_touch(g, msg, x, y, isSelect, isActive, SC_WINDOW_BLACK, touchNo, null);
@@ -1247,6 +1695,17 @@ namespace form
 			g.SetColor(isActive ? color : SC_WINDOW_GRAY);
 			g.DrawString(msg, x, y, Graphics.HCENTER);
 			surface.GameView.AddTouch(g, 3, x - w / 2, y - 3, w, h, 131072 | touchNo, option);
+		}
+
+		/// <summary>An amount of money by the anchor: a loss as its size in colour 14.</summary>
+		private void Draw_signedMoney(Graphics g, int x, int y, long value, int anchor)
+		{
+			if (value >= 0) {
+				apdat_.Draw_money(g, x, y, value, 9, anchor);
+			}
+			else {
+				apdat_.Draw_minusMoney(g, x, y, -value, 14, anchor);
+			}
 		}
 	}
 }

@@ -1953,6 +1953,351 @@ public partial class SubForm:MyFormBase {
 			if( page_ == 2 && frame_ >= TOWNRANKUP_ANIME_ALL[2][TOWNRANKUP_ANIME_ALL[2].Length - 1] ) {
 				Draw_btmCursor( g , 209 , 178 , frame_ - TOWNRANKUP_ANIME_ALL[2][TOWNRANKUP_ANIME_ALL[2].Length - 1] );
 			}
+		} else if( type_ == 24 ) {
+			// The guests of the town, with how much each likes the game of the page (ary2).
+			// A game not yet open shows no name.
+			BaseGameData bgd = (BaseGameData)ary2.ElementAt( page_ );
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "游戏列表 "+(page_+1)+"/"+ary2.Size() );
+			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
+			Draw_titleBarArrow( g , 220 , DEF_WSIZE_H1 );
+			posY = 78;
+			g.SetColor( SC_WINDOW_BLUE );
+			g.DrawString( bgd.state_ == 1 ? bgd.name_ : "？？？" , 30 , posY );
+			g.SetColor( SC_WINDOW_BLACK );
+			g.DrawString( "喜好" , 210 , posY , 4 );
+			posY = 97;
+			for( int i = scrollValue_ ; i < ary1.Size() && i-scrollValue_ < 5 ; i++ ) {
+				GuestData gd = (GuestData)ary1.ElementAt(i);
+				tmpValY = posY + (i-scrollValue_)*17;
+				if( i == select_ ) {
+					g.SetColor( SC_WINDOW_SELECT );
+					g.FillRect( 23 , tmpValY-2 , 191 , 16 );
+				}
+				surface.GameView.AddTouch( g , ary1.Size() <= 5 ? 10 : 11 , 23 , tmpValY-2 , 191 , 16 , 131072|i );
+				if( gd.new_ ) {
+					g.DrawImage( apdat_.resCom_.img[147] , 10 , tmpValY+2 );
+				}
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( gd.name_ , 30 , tmpValY );
+				if( bgd.state_ == 1 ) {
+					apdat_.DrawNumImage( g , 11 , gd.gameFavor_[bgd.id_] , 210 , tmpValY+1 , 0 , 4 );
+				} else {
+					g.DrawString( "-" , 210 , tmpValY , 4 );
+				}
+			}
+		} else if( type_ == 25 ) {
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "收入 "+(page_+1)+"/2" );
+			apdat_.DrawBox( g , 17 , 74 , 219 , 190 );
+			Draw_titleBarArrow( g , 220 , DEF_WSIZE_H1 );
+			Draw_incomeWindow( g , page_ , 4 );
+		} else if( type_ == 26 ) {
+			// The items held, five rows from scrollValue_: name, number held and whether the
+			// shop restocks it by itself.
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "道具列表" );
+			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
+			posY = 78;
+			g.SetColor( SC_WINDOW_BLACK );
+			g.DrawString( "名称" , 30 , posY );
+			g.DrawString( "所持" , 210 , posY , 4 );
+			posY = 97;
+			for( int i = scrollValue_ ; i < ary1.Size() && i-scrollValue_ < 5 ; i++ ) {
+				ItemData itemData = (ItemData)ary1.ElementAt(i);
+				tmpValY = posY + (i-scrollValue_)*17;
+				if( i == select_ ) {
+					g.SetColor( SC_WINDOW_SELECT );
+					g.FillRect( 23 , tmpValY-2 , 191 , 16 );
+				}
+				surface.GameView.AddTouch( g , ary1.Size() <= 5 ? 10 : 11 , 23 , tmpValY-2 , 191 , 16 , 131072|i );
+				if( itemData.new_ ) {
+					g.DrawImage( apdat_.resCom_.img[147] , 10 , tmpValY+2 );
+				}
+				itemData.Draw_icon( g , 30 , tmpValY-2 , 0 );
+				if( itemData.IsAutoStockChangeAble() ) {
+					apdat_.DrawSeb( g , 29 , tmpValY-6 , apdat_.resCom_.seb[TYPE_TENANT_SETUP_CHANGE] , apdat_.resCom_.img[381] , itemData.isAutoStock_ ? 0 : 1 );
+				}
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( itemData.name_ , 50 , tmpValY );
+				apdat_.DrawNumImage( g , 11 , itemData.haveNum_ , 210 , tmpValY+1 , 0 , 4 );
+			}
+		} else if( type_ == 27 ) {
+			// The machines of the store, one tab a kind (arys[page_]), with their difficulty and
+			// popularity.
+			java.util.Vector list = arys[page_];
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "游戏机 "+(page_+1)+"/"+arys.Length );
+			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
+			Draw_titleBarArrow( g , 220 , DEF_WSIZE_H1 );
+			posY = 78;
+			g.SetColor( SC_WINDOW_BLACK );
+			g.DrawString( "名称" , 30 , posY );
+			g.DrawString( BaseGameData.INFO_DIFFICULTSTR4[0] , 150 , posY , 4 );
+			g.DrawString( BaseGameData.PARAM_NAME[0] , 210 , posY , 4 );
+			if( list.Size() == 0 ) {
+				g.DrawString( "没有游戏机\0\0\0\0\0\0" , 120 , 110 , 2 );
+			}
+			posY = 97;
+			for( int i = scrollValue_ ; i < list.Size() && i-scrollValue_ < 5 ; i++ ) {
+				GameMachine gm = (GameMachine)list.ElementAt(i);
+				tmpValY = posY + (i-scrollValue_)*17;
+				if( i == select_ ) {
+					g.SetColor( SC_WINDOW_SELECT );
+					g.FillRect( 23 , tmpValY-2 , 191 , 16 );
+				}
+				surface.GameView.AddTouch( g , list.Size() <= 5 ? 10 : 11 , 23 , tmpValY-2 , 191 , 16 , 131072|i );
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( gm.GetGameData().name_ , 30 , tmpValY );
+				g.DrawString( BaseGameData.INFO_DIFFICULTSTR3[0][gm.gameDifficult_] , 150 , tmpValY , 4 );
+				apdat_.DrawNumImage( g , 11 , gm.GetPopular() , 210 , tmpValY+1 , 0 , 4 );
+			}
+		} else if( type_ == 28 ) {
+			// The machines whose difficulty can be set; left and right change the one under the
+			// cursor (value1_).
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "游戏机设置" );
+			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
+			posY = 78;
+			g.SetColor( SC_WINDOW_BLACK );
+			g.DrawString( "名称" , 30 , posY );
+			g.DrawString( BaseGameData.INFO_DIFFICULTSTR4[0] , 190 , posY , 2 );
+			posY = 97;
+			for( int i = scrollValue_ ; i < ary1.Size() && i-scrollValue_ < 5 ; i++ ) {
+				GameMachine gm = (GameMachine)ary1.ElementAt(i);
+				tmpValY = posY + (i-scrollValue_)*17;
+				if( i == select_ ) {
+					g.SetColor( SC_WINDOW_SELECT );
+					g.FillRect( 23 , tmpValY-2 , 191 , 16 );
+				}
+				surface.GameView.AddTouch( g , ary1.Size() <= 5 ? 10 : 11 , 23 , tmpValY-2 , 191 , 16 , 131072|i );
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( gm.GetGameData().name_ , 30 , tmpValY );
+				string str = BaseGameData.INFO_DIFFICULTSTR3[0][ i == select_ ? value1_ : gm.gameDifficult_ ];
+				g.DrawString( i == select_ ? "< "+str+" >" : str , 190 , tmpValY , 2 );
+			}
+		} else if( type_ == 29 ) {
+			// One difficulty for every machine: row 0 the setting with its arrows (their places
+			// go to workI_ for the arrow effect), row 1 the request.
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H2+40 , 0 , "全部设置" );
+			posY = 92;
+			if( select_ == 0 ) {
+				g.SetColor( SC_WINDOW_SELECT );
+				g.FillRect( 23 , posY-2 , 191 , 16 );
+			}
+			g.SetColor( SC_WINDOW_BLACK );
+			g.DrawString( BaseGameData.INFO_DIFFICULTSTR4[0] , 30 , posY );
+			g.DrawString( BaseGameData.INFO_DIFFICULTSTR3[0][workI_[WORKI_SETTING_VALUE]] , 160 , posY , 2 );
+			workI_[WORKI_SETTING_ARROW1_X] = 110;
+			workI_[WORKI_SETTING_ARROW1_Y] = posY+6;
+			workI_[WORKI_SETTING_ARROW2_X] = 210;
+			workI_[WORKI_SETTING_ARROW2_Y] = posY+6;
+			g.DrawString( "<" , workI_[WORKI_SETTING_ARROW1_X] , posY , 2 );
+			g.DrawString( ">" , workI_[WORKI_SETTING_ARROW2_X] , posY , 2 );
+			surface.GameView.AddTouch( g , 3 , 23 , posY-2 , 191 , 16 , 131072|0 );
+			Draw_btmMsg_touch( g , "拜托了" , 120 , 130 , select_ == 1 , true , 1 );
+		} else if( type_ == 30 ) {
+			// The special corners the store has, with what each adds to popularity and money.
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "专门区 "+SpCornerData.spFloorNum_ );
+			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
+			posY = 97;
+			for( int i = scrollValue_ ; i < ary1.Size() && i-scrollValue_ < 5 ; i++ ) {
+				SpCornerData d = (SpCornerData)ary1.ElementAt(i);
+				tmpValY = posY + (i-scrollValue_)*17;
+				if( i == select_ ) {
+					g.SetColor( SC_WINDOW_SELECT );
+					g.FillRect( 23 , tmpValY-2 , 191 , 16 );
+				}
+				surface.GameView.AddTouch( g , ary1.Size() <= 5 ? 10 : 11 , 23 , tmpValY-2 , 191 , 16 , 131072|i );
+				if( d.new_ ) {
+					g.DrawImage( apdat_.resCom_.img[147] , 10 , tmpValY+2 );
+				}
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( d.name_ , 30 , tmpValY );
+				apdat_.Draw_plusValue( g , 155 , tmpValY+1 , d.efValue1_ , 11 , 4 );
+				apdat_.Draw_plusMoney( g , 210 , tmpValY+1 , d.efValue2_ , 11 , 4 );
+			}
+		} else if( type_ == 31 || type_ == 32 || type_ == 33 ) {
+			// One corner a page: the dictionary (31) pages through the open corners, the confirm
+			// (32) and the discovery (33) show one.
+			SpCornerData d = (SpCornerData)ary1.ElementAt( page_ < 0 ? 0 : page_ );
+			string title = type_ == 31 ? "专门区图鉴 "+(page_+1)+"/"+ary1.Size() : type_ == 33 ? "发现专门区!" : "专门区";
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , title );
+			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
+			if( ary1.Size() > 1 ) {
+				Draw_titleBarArrow( g , 220 , DEF_WSIZE_H1 );
+			}
+			posY = 84;
+			g.SetColor( SC_WINDOW_BLUE );
+			g.DrawString( d.name_ , 120 , posY , 2 );
+			g.SetColor( SC_WINDOW_BLACK );
+			g.DrawString( BaseGameData.PARAM_NAME[0] , 30 , posY+24 );
+			apdat_.Draw_plusValue( g , 210 , posY+25 , d.efValue1_ , 11 , 4 );
+			g.DrawString( "收入" , 30 , posY+44 );
+			apdat_.Draw_plusMoney( g , 210 , posY+45 , d.efValue2_ , 11 , 4 );
+			g.DrawString( d.buildable_ ? "可以设置" : "没有空位" , 120 , posY+70 , 2 );
+			Draw_btmMsg_touch( g , "明白" , 120 , 188 , 0 );
+		} else if( type_ == TYPE_CHARA_INFO ) {
+			// Four pages, turned with up and down: the character, its UFO prizes, its favourite
+			// games (ary1, {game index, favor}) and its good friends (ary3). Confirm acts on the
+			// page: follows the character, or opens the page's full list.
+			GuestData gd = guestData_;
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "人物情报 "+(page_+1)+"/4" );
+			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
+			posX = 27;
+			posY = 70;
+			Draw_icon( g , posX , posY-2 , 24 , gd.id_ );
+			g.SetColor( SC_WINDOW_BLACK );
+			g.DrawString( gd.name_ , posX+18 , posY );
+			g.DrawString( apdat_.generationData_[gd.generation_].name_+" "+GuestData.GENDER_STR2[gd.gender_] , 210 , posY , 4 );
+			posY = 92;
+			string msg = string.Empty;
+			if( page_ == 0 ) {
+				for( int i = 0 ; i < 4 ; i++ ) {
+					tmpValX = posX;
+					tmpValY = posY + 20*i;
+					Draw_icon( g , tmpValX , tmpValY-2 , 19 , i );
+					g.SetColor( SC_WINDOW_BLACK );
+					g.DrawString( GuestData.PARAM_NAME[i] , tmpValX+18 , tmpValY );
+					apdat_.DrawNumImage( g , 11 , gd.GetParam(i) , 130 , tmpValY+1 , 0 , 4 );
+				}
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( "游戏等级" , 140 , posY );
+				apdat_.DrawNumImage( g , 17 , gd.gameLv_ , 210 , posY+21 , 0 , 4 );
+				msg = isConfirm_ ? "明白" : "跟随";
+			} else if( page_ == 1 ) {
+				int[] ufo = gd.GetUfoGetParam();
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( "抓取游戏奖品" , 120 , posY , 2 );
+				g.DrawString( "获得" , posX , posY+30 );
+				g.DrawString2( "<co=0065FF>"+ufo[0]+"</co>种" , posX+30 , posY+30 );
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( "1次游戏费用" , posX , posY+55 );
+				apdat_.Draw_plusMoney( g , 210 , posY+56 , ufo[1] , 9 , 4 );
+				msg = "奖品列表";
+			} else if( page_ == 2 ) {
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( "喜好的游戏" , 120 , posY , 2 );
+				for( int i = 0 ; i < ary1.Size() && i < 4 ; i++ ) {
+					int[] favor = (int[])ary1.ElementAt(i);
+					BaseGameData bgd = apdat_.baseGameData_[favor[0]];
+					tmpValY = posY + 20 + 19*i;
+					Draw_icon( g , posX , tmpValY-2 , 6 , bgd.icon_ );
+					g.SetColor( SC_WINDOW_BLACK );
+					g.DrawString( bgd.name_ , posX+18 , tmpValY );
+					apdat_.DrawNumImage( g , 11 , favor[1] , 210 , tmpValY+1 , 0 , 4 );
+				}
+				msg = "喜好列表";
+			} else if( page_ == 3 ) {
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( "好友" , 120 , posY , 2 );
+				if( ary3.Size() == 0 ) {
+					g.SetColor( SC_WINDOW_GRAY );
+					g.DrawString( "还没有好友" , 120 , posY+30 , 2 );
+				}
+				for( int i = 0 ; i < ary3.Size() && i < 4 ; i++ ) {
+					GuestData friend = (GuestData)ary3.ElementAt(i);
+					tmpValY = posY + 20 + 19*i;
+					Draw_icon( g , posX , tmpValY-2 , 24 , friend.id_ );
+					g.SetColor( SC_WINDOW_BLACK );
+					g.DrawString( friend.name_ , posX+18 , tmpValY );
+					apdat_.DrawNumImage( g , 11 , gd.goodFriend_[friend.id_] , 210 , tmpValY+1 , 0 , 4 );
+				}
+				msg = "好友列表";
+			}
+			Draw_btmMsg_touch( g , msg , 120 , 199 , 0 );
+		} else if( type_ == TYPE_CLERK_INFO || type_ == TYPE_CLERK_INFO_RECRUIT || type_ == TYPE_CLERK_INFO2 ) {
+			// The clerk's data: the one shown (guestData_), or on the recruit page the candidate
+			// page_ of ary1, turned with left and right.
+			GuestData gd = guestData_;
+			string title = "店员情报";
+			if( type_ == TYPE_CLERK_INFO_RECRUIT ) {
+				gd = (GuestData)ary1.ElementAt( page_ );
+				title = "雇佣店员 "+(page_+1)+"/"+ary1.Size();
+			}
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , title );
+			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
+			if( type_ == TYPE_CLERK_INFO_RECRUIT ) {
+				Draw_titleBarArrow( g , 220 , DEF_WSIZE_H1 );
+			}
+			posX = 27;
+			posY = 70;
+			Draw_icon( g , posX , posY-2 , 24 , gd.id_ );
+			g.SetColor( SC_WINDOW_BLACK );
+			g.DrawString( gd.name_ , posX+18 , posY );
+			g.DrawString( "人气" , 150 , posY );
+			apdat_.DrawNumImage( g , 11 , gd.GetClerkPopular() , 210 , posY+1 , 0 , 4 );
+			string[] clerkName = { "工资" , "接客" , "清扫" };
+			for( int i = 0 ; i < 3 ; i++ ) {
+				tmpValX = posX + 64*i;
+				tmpValY = posY + 20;
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( clerkName[i] , tmpValX , tmpValY );
+				if( i == 0 ) {
+					apdat_.Draw_money( g , tmpValX+60 , tmpValY+15 , gd.GetClerkData(0) , 11 , 4 );
+				} else {
+					apdat_.DrawNumImage( g , 11 , gd.GetClerkData(i) , tmpValX+60 , tmpValY+16 , 0 , 4 );
+				}
+			}
+			posY = 124;
+			string msg = string.Empty;
+			if( type_ == TYPE_CLERK_INFO_RECRUIT ) {
+				for( int i = 0 ; i < 4 ; i++ ) {
+					tmpValX = posX + 48*i;
+					g.SetColor( SC_WINDOW_BLACK );
+					g.DrawString( GuestData.PARAM_NAME[i] , tmpValX , posY );
+					apdat_.DrawNumImage( g , 11 , gd.GetParam(i) , tmpValX+40 , posY+20 , 0 , 4 );
+				}
+				msg = "雇佣";
+			} else {
+				// Two rows: TYPE_CLERK_INFO has fire (select_ 0) and the clerk's uniform (ary2),
+				// TYPE_CLERK_INFO2 the uniform of all clerks (ary1) and the good friends (ary3);
+				// the row is select_ or scrollValue_.
+				int row = type_ == TYPE_CLERK_INFO ? select_ : scrollValue_;
+				for( int i = 0 ; i < 2 ; i++ ) {
+					tmpValY = posY + 24*i;
+					if( i == row ) {
+						g.SetColor( SC_WINDOW_SELECT );
+						g.FillRect( posX-7 , tmpValY-3 , 191 , 18 );
+					}
+					string str = string.Empty;
+					int uniform = -1;
+					if( type_ == TYPE_CLERK_INFO ) {
+						if( i == 0 ) {
+							str = "解雇";
+						} else {
+							str = "制服";
+							if( ary2.Size() > 0 ) {
+								uniform = ((java.lang.JInteger)ary2.ElementAt( value1_ )).IntValue();
+							}
+						}
+					} else {
+						if( i == 0 ) {
+							str = "全员制服";
+							// No uniform is listed until one is unlocked (uniformFlag_).
+							if( ary1.Size() > 0 ) {
+								uniform = (int)ary1.ElementAt( value1_ );
+							}
+						} else {
+							str = "好友 "+ary3.Size()+"人";
+						}
+					}
+					g.SetColor( SC_WINDOW_BLACK );
+					g.DrawString( str , posX , tmpValY );
+					if( uniform >= 0 ) {
+						g.DrawString( "< "+game.UserData.UNIFORM_NAME[uniform]+" >" , 150 , tmpValY , 2 );
+					}
+					if( i == row ) {
+						apdat_.resCom_.seb[21].Draw( g , posX-9 , tmpValY+8 , apdat_.resCom_.img , -1 );
+					}
+				}
+				// The button names what confirm does on the row; a row where it does nothing has none.
+				if( isConfirm_ && (type_ == TYPE_CLERK_INFO || scrollValue_ == 0) ) {
+					msg = "明白";
+				} else if( type_ == TYPE_CLERK_INFO ) {
+					msg = select_ == 0 ? "解雇" : string.Empty;
+				} else {
+					msg = scrollValue_ == 1 ? "好友列表" : (charaInfoChase_ == 1 ? "跟随" : string.Empty);
+				}
+			}
+			if( msg.Length > 0 ) {
+				Draw_btmMsg_touch( g , msg , 120 , 199 , 0 );
+			}
 		}
 	}
 }

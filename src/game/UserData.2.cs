@@ -76,6 +76,8 @@ public partial class UserData {
 		autoDoorList_ = new Vector();
 		grData_ = new int[GRDATA_MAX];
 		grData_[GRDATA_GAME] = DATA_NONE;
+		// The three challengers of a high-score challenge.
+		hscGuestAry_ = new int[3];
 		upKeep_ = new int[UPKEEPIDX_MAX];
 		mPlan_ = new int[MPLAN_MAX];
 		monthDispData_ = new int[MDISP_MAX];
@@ -127,6 +129,12 @@ public partial class UserData {
 
 	public void AddPopularActBonus(int value){
 		popularActBonus_ += value;
+	}
+
+	/// <summary>Books money of the RECORD_ID_* kind in this month's record (records_[month][kind][0]).</summary>
+	public void AddRecord(int kind, long value){
+		int month = apdat_.save_.ints[AppData.SAVEI_MONTH] % records_.Length;
+		records_[month][kind][0] += (int)value;
 	}
 
 	public void AddActivityMeter(int mode, int value){
@@ -270,20 +278,36 @@ public partial class UserData {
 		throw new System.NotImplementedException();
 	}
 
+	/// <summary>Hires the guest as a clerk: a Human for it joins clerkList_.</summary>
 	public void AppearClerk(GuestData guestData, bool flg){
-		throw new System.NotImplementedException();
+		Human human = new Human();
+		human.SetCharaData(guestData);
+		guestData.ChangeState(1);
+		clerkList_.AddElement(human);
 	}
 
 	public void SetInitPosData(int[] address, Human human){
 		throw new System.NotImplementedException();
 	}
 
+	/// <summary>The clerk or the character in town (apdat_.humans_) that the info window shows, or null.</summary>
 	public Human GetCharaInTownFromCharaInfoWindow(GuestData guestData){
-		throw new System.NotImplementedException();
+		for (int i = 0; i < clerkList_.Size(); i++) {
+			Human human = (Human)clerkList_.ElementAt(i);
+			if (human.GetCharaData().id_ == guestData.id_) return human;
+		}
+		if (apdat_.humans_ != null) {
+			for (int i = 0; i < apdat_.humans_.Size(); i++) {
+				Human human = (Human)apdat_.humans_.ElementAt(i);
+				if (human.GetCharaData().id_ == guestData.id_) return human;
+			}
+		}
+		return null;
 	}
 
 	public int GetAuraFrame(int frame){
-		throw new System.NotImplementedException();
+		// The aura's three cels, each shown for 4 frames.
+		return frame % 12 / 4;
 	}
 
 	/// <summary>The character DrawDispPlayer shows, and its {anime mode, anime index, layer, frame}.</summary>
@@ -375,12 +399,19 @@ public partial class UserData {
 	/// <summary>The build tabs (BaseGameData.buildTabType_ 0 to 2).</summary>
 	private const int BUILDTAB_NUM = 3;
 
+	/// <summary>The guests have been seen in a list: none is marked new any more.</summary>
 	public void RefreshNewGuest(){
-		throw new System.NotImplementedException();
+		// The guest list has been seen: no guest is new any more.
+		for (int i = 0; i < apdat_.guestData_.Length; i++) {
+			apdat_.guestData_[i].new_ = false;
+		}
 	}
 
 	public void RefreshNewItem(){
-		throw new System.NotImplementedException();
+		// The item list has been seen: no item is new any more.
+		for (int i = 0; i < apdat_.itemData_.Length; i++) {
+			apdat_.itemData_[i].new_ = false;
+		}
 	}
 
 	/// <summary>Marks new each item the shop sells that the player has not yet seen there.</summary>
@@ -393,7 +424,10 @@ public partial class UserData {
 	}
 
 	public void RefreshNew_spCornerData(){
-		throw new System.NotImplementedException();
+		// The special corners have been seen: none is new any more.
+		for (int i = 0; i < apdat_.spCornerData_.Length; i++) {
+			apdat_.spCornerData_[i].new_ = false;
+		}
 	}
 }
 }
