@@ -34,9 +34,13 @@ namespace tests
 		public void DebugMenuStepsModesChangesTheBgmVolumeAndClosesOnBack()
 		{
 			var app = Start();
-			var menu = new form.DebugForm();
-			app.formMan_.Push(menu);
-			app.Update(0);
+			// The debug key of the tournament battle opens the menu while the debug commands are on.
+			kairo.common.cfg.Config.DEBUG_CMD = true;
+			app.formMan_.Push(new form.SubForm(form.SubForm.TYPE_TM));
+			Keys(app, "UI_KEY_0");
+			kairo.common.cfg.Config.DEBUG_CMD = false;
+			var menu = app.formMan_.GetTopForm() as form.DebugForm;
+			Assert.NotNull(menu);
 			Assert.True(Drew(app, "BGM音量"));
 			// Row 4 of the parameters is the BGM volume: RIGHT steps it and the sound player.
 			Keys(app, "DOWN", "DOWN", "DOWN", "DOWN", "RIGHT");
@@ -46,8 +50,39 @@ namespace tests
 			Keys(app, "UI_KEY_0");
 			Assert.Equal(1, menu.mode);
 			Assert.True(Drew(app, "大赛point"));
-			Keys(app, "B");
-			Assert.NotSame(menu, app.formMan_.GetTopForm());
+			// Back hands the screen back to the battle.
+			app.Update(Canvas.KeyOf("B"));
+			var battle = app.formMan_.GetTopForm() as form.SubForm;
+			Assert.Equal(form.SubForm.TYPE_TM, battle.type_);
+		}
+
+		[Fact]
+		public void RankUpAskedWithTermsUnmetSaysNotYetAndKeepsTheRank()
+		{
+			var app = StartMenuTalkTests.NewGame("店");
+			var udat = game.UserData.GetInstance();
+			game.UserData.rankup_ok = 0;
+			int rank = udat.nowRank_;
+			var terms = new form.SubForm(form.SubForm.TYPE_AS_RANKUP_TOWN);
+			app.formMan_.Push(terms);
+			Keys(app, "A");
+			Assert.True(Drew(app, "还没有达成等级提升的条件。"));
+			Assert.Equal(rank, udat.nowRank_);
+			Keys(app, "A");
+			Assert.Same(terms, app.formMan_.GetTopForm());
+		}
+
+		[Fact]
+		public void GameElementsRowMakesEveryBaseGameTheStores()
+		{
+			var app = Start();
+			var menu = new form.DebugForm();
+			app.formMan_.Push(menu);
+			// Mode 1 (game parameters), row 15: the game elements open.
+			Keys(app, "UI_KEY_0", "UP", "A");
+			var udat = game.UserData.GetInstance();
+			Assert.Equal(app.apdat_.baseGameData_.Length, udat.gameDataList_.Size());
+			Assert.All(app.apdat_.baseGameData_, b => Assert.Equal(1, b.state_));
 		}
 
 		[Fact]

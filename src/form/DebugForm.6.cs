@@ -510,20 +510,40 @@ public partial class DebugForm : MyFormBase{
 		return null;
 	}
 
+	/// <summary>
+	/// Opens the game's elements: every base game becomes the store's (BaseGameData.GetGame, so
+	/// the later rows find its game data to place); the second opening (open2) also opens every
+	/// item, as the item resource row of the game parameters does.
+	/// </summary>
 	public void OpenGameElement(bool open2 = false){
-		throw new System.NotImplementedException();
+		for( int i = 0 ; i < apdat_.baseGameData_.Length ; i++ ) {
+			apdat_.baseGameData_[i].ChangeState( 1 );
+			BaseGameData.GetGame( apdat_.baseGameData_[i].id_ );
+		}
+		if( open2 ) {
+			for( int i = 0 ; i < apdat_.itemData_.Length ; i++ ) {
+				apdat_.itemData_[i].ChangeState( 1 );
+			}
+		}
 	}
 
+	/// <summary>Opens (ch_rival 1) or closes (0) the rival, the act menu's rival item.</summary>
 	public void OpenGameElement_rival(){
-		throw new System.NotImplementedException();
+		if( ch_rival == 1 ) {
+			udat_.OnEventFlg( UserData.EVENTFLG_MENU_RIVAL );
+		} else {
+			udat_.OffEventFlg( UserData.EVENTFLG_MENU_RIVAL );
+		}
 	}
 
 	public void OpenGamePoint(){
 		throw new System.NotImplementedException();
 	}
 
+	/// <summary>Page 16's game elements switch: opens them as the "游戏要素open" rows do.</summary>
 	public void Proc_gameElementOpen(){
-		throw new System.NotImplementedException();
+		ch_gameElement = 1;
+		OpenGameElement();
 	}
 }
 } //package formから抜いて

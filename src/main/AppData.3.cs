@@ -472,8 +472,11 @@ namespace main {
         public void UpdateEffect() {
         }
 
+        /// <summary>
+        /// Discards the hero's effects before the tournament. The effects are art that is missing
+        /// here, so none are kept to discard.
+        /// </summary>
         public void RemoveeEffect() {
-            throw new System.NotImplementedException();
         }
 
         /// <summary>
