@@ -286,7 +286,7 @@ public partial class DebugForm : MyFormBase{
 		} else if ( state_ == 11 || state_ == 14 ) {
 			rowNum = state_ == 11 ? 8 : 12;
 			MapchipData md = apdat_.mapchipData_[cmapchipDataIndex];
-			int[] option = md.depthOption_ != null ? md.depthOption_[ch_mapchipFrame] : null;
+			int[] option = md.depthOption_ != null && ch_mapchipFrame < md.depthOption_.Length ? md.depthOption_[ch_mapchipFrame] : null;
 			txt = new string[][] {
 				PageRow(),
 				new string[] { "cmapchipDataIndex", "" + cmapchipDataIndex },

@@ -34,9 +34,9 @@ namespace form
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>Has the whole store drawn anew; Draw draws it whole every frame, so nothing waits.</summary>
 		public void SetAllDraw()
 		{
-			throw new System.NotImplementedException();
 		}
 
 		/// <summary>Takes the user data of the game now started (a new game makes them anew).</summary>
