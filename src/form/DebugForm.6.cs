@@ -187,11 +187,6 @@ public partial class DebugForm : MyFormBase{
 		}
 	}
 
-	/// <summary>The name at index, or the index itself where the table has no such name.</summary>
-	private static string NameOf(string[] names, int index){
-		return names != null && index >= 0 && index < names.Length ? names[index] : "" + index;
-	}
-
 	/// <summary>Mode 0: the rows of Update_param's 18 pages, in the order its select_ handlers take them.</summary>
 	public void Draw_param(kairo.unity.ui.Graphics g){
 		string[][] txt = null;
@@ -217,24 +212,24 @@ public partial class DebugForm : MyFormBase{
 			};
 		} else if ( state_ == 1 ) {
 			rowNum = 11;
-			int[] sit = Human.face_off_sit != null ? Human.face_off_sit[human_direct][human_animeIndex] : null;
+			int[] sit = Human.face_off_sit[human_direct][human_animeIndex];
 			txt = new string[][] {
 				PageRow(),
 				new string[] { "human_dataId", human_dataId + ":" + apdat_.guestData_[human_dataId].name_ },
 				new string[] { "human_direct", "" + human_direct },
-				new string[] { "human_seb", NameOf(Human.SEB_NAME, human_seb) },
+				new string[] { "human_seb", Human.SEB_NAME[human_seb] },
 				new string[] { "human_animeIndex", "" + human_animeIndex },
 				new string[] { "human_anime", on_off[human_anime] },
 				new string[] { "human_haveObj", "" + human_haveObjIndex },
-				new string[] { "face_off_sit x", sit != null ? "" + sit[0] : "-" },
-				new string[] { "face_off_sit y", sit != null ? "" + sit[1] : "-" },
-				new string[] { "face_off_sit x", sit != null ? "" + sit[0] : "-" },
-				new string[] { "face_off_sit y", sit != null ? "" + sit[1] : "-" },
+				new string[] { "face_off_sit x", "" + sit[0] },
+				new string[] { "face_off_sit y", "" + sit[1] },
+				new string[] { "face_off_sit x", "" + sit[0] },
+				new string[] { "face_off_sit y", "" + sit[1] },
 			};
 		} else if ( state_ == 2 ) {
 			rowNum = 11;
 			ActData actData = ActData.GetActData(kairo_charaId_, kairo_actId_);
-			int[] range = actData != null ? actData.GetAttackData().atk_range_ : null;
+			int[] range = actData.GetAttackData().atk_range_;
 			txt = new string[][] {
 				PageRow(),
 				new string[] { "kairo_direct", "" + kairo_direct },
@@ -242,11 +237,11 @@ public partial class DebugForm : MyFormBase{
 				new string[] { "kairo_animeIndex", "" + kairo_animeIndex },
 				new string[] { "kairo_anime", on_off[kairo_anime] },
 				new string[] { "DEBUG_DISP_COLLISON", on_off[TournamentManager.DEBUG_DISP_COLLISON] },
-				new string[] { "kairo_actId_", NameOf(TournamentPlayer.ACT_NAME, kairo_actId_) },
-				new string[] { "atk_range_[0]", range != null ? "" + range[0] : "-" },
-				new string[] { "atk_range_[1]", range != null ? "" + range[1] : "-" },
-				new string[] { "atk_range_[2]", range != null ? "" + range[2] : "-" },
-				new string[] { "atk_range_[3]", range != null ? "" + range[3] : "-" },
+				new string[] { "kairo_actId_", TournamentPlayer.ACT_NAME[kairo_actId_] },
+				new string[] { "atk_range_[0]", "" + range[0] },
+				new string[] { "atk_range_[1]", "" + range[1] },
+				new string[] { "atk_range_[2]", "" + range[2] },
+				new string[] { "atk_range_[3]", "" + range[3] },
 			};
 		} else if ( state_ == 3 ) {
 			rowNum = 10;
@@ -361,11 +356,11 @@ public partial class DebugForm : MyFormBase{
 				PageRow(), null,
 				new string[] { "人物1P", apdat_.actChara_[TournamentManager.DEBUG_CHARACHANGE_DATA[0]].name_ },
 				new string[] { "人物2P", apdat_.actChara_[TournamentManager.DEBUG_CHARACHANGE_DATA[1]].name_ },
-				new string[] { "key_1", NameOf(TournamentPlayer.ACT_NAME, TournamentPlayer.ACTKEY[0]) },
-				new string[] { "key_2", NameOf(TournamentPlayer.ACT_NAME, TournamentPlayer.ACTKEY[1]) },
-				new string[] { "key_3", NameOf(TournamentPlayer.ACT_NAME, TournamentPlayer.ACTKEY[2]) },
-				new string[] { "表示模式", NameOf(TournamentManager.DEBUG_DISPMODE_NAME, ch_posEva_dispMode) },
-				new string[] { "操作模式", NameOf(TournamentManager.OPERATIONMODE_NAME, TournamentManager.operationMode) },
+				new string[] { "key_1", TournamentPlayer.ACT_NAME[TournamentPlayer.ACTKEY[0]] },
+				new string[] { "key_2", TournamentPlayer.ACT_NAME[TournamentPlayer.ACTKEY[1]] },
+				new string[] { "key_3", TournamentPlayer.ACT_NAME[TournamentPlayer.ACTKEY[2]] },
+				new string[] { "表示模式", TournamentManager.DEBUG_DISPMODE_NAME[ch_posEva_dispMode] },
+				new string[] { "操作模式", TournamentManager.OPERATIONMODE_NAME[TournamentManager.operationMode] },
 				new string[] { "自动保护模式", on_off[TournamentManager.autoGuardMode] },
 			};
 		}
