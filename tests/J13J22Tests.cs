@@ -73,6 +73,32 @@ namespace tests
 		}
 
 		[Fact]
+		public void RankUpWithTermsMetRaisesTheRankAndHandsOnToTheAnimation()
+		{
+			var app = StartMenuTalkTests.NewGame("店");
+			var udat = game.UserData.GetInstance();
+			int rank = udat.nowRank_;
+			game.UserData.rankup_ok = 1;
+			try {
+				app.formMan_.Push(new form.SubForm(form.SubForm.TYPE_AS_RANKUP_TOWN));
+				Keys(app, "A");
+			} finally {
+				game.UserData.rankup_ok = 0;
+			}
+			Assert.Equal(rank + 1, udat.nowRank_);
+			// The two talks of the rank-up stand over the animation, which the terms left behind.
+			Keys(app, "A", "A");
+			var top = app.formMan_.GetTopForm() as form.SubForm;
+			Assert.Equal(form.SubForm.TYPE_AS_RANKUP_TOWN_ANIME, top.type_);
+			for (int i = 0; i < 200; i++) {
+				app.Update(0);
+			}
+			Assert.True(Drew(app, "店铺等级变成了" + (rank + 1) + "!"));
+			Keys(app, "A");
+			Assert.Same(app.apdat_.frmGame_, app.formMan_.GetTopForm());
+		}
+
+		[Fact]
 		public void GameElementsRowMakesEveryBaseGameTheStores()
 		{
 			var app = Start();
