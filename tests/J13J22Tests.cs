@@ -109,6 +109,9 @@ namespace tests
 			var udat = game.UserData.GetInstance();
 			Assert.Equal(app.apdat_.baseGameData_.Length, udat.gameDataList_.Size());
 			Assert.All(app.apdat_.baseGameData_, b => Assert.Equal(1, b.state_));
+			// Row 8: a hundred level-ups take every guest to the top level and no further.
+			Keys(app, "UP", "UP", "UP", "UP", "UP", "UP", "UP", "RIGHT");
+			Assert.All(app.apdat_.guestData_.Where(d => d.charaType_ == 0), d => Assert.Equal(99, d.gameLv_));
 		}
 
 		[Fact]

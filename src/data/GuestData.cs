@@ -151,9 +151,10 @@ namespace data
 			tmEva_ += exp;
 		}
 
+		/// <summary>Adds point to this guest's friendship with the guest of guestId (goodFriend_).</summary>
 		public void AddGoodFriendPoint(int guestId, int point)
 		{
-			throw new System.NotImplementedException();
+			goodFriend_[guestId] += point;
 		}
 
 		public void AddPlayMoney(int money, int type)
@@ -233,9 +234,10 @@ namespace data
 			return tmInfo_[0] != 0;
 		}
 
+		/// <summary>The guest's game level (gameLv_) goes up one, to 99 at most, the level the debug menu's skill maximum sets.</summary>
 		public void LvUp()
 		{
-			throw new System.NotImplementedException();
+			gameLv_ = main.AppData.ClampMax(gameLv_ + 1, 99);
 		}
 
 		public void SetFireParam(int value)

@@ -56,9 +56,12 @@ namespace game
 			return limits.Length - 1;
 		}
 
+		/// <summary>
+		/// Advances the character's effects a frame. The effects are art that is missing here, so
+		/// none are kept to advance.
+		/// </summary>
 		public void UpdateEffect()
 		{
-			throw new System.NotImplementedException();
 		}
 
 		/// <summary>
