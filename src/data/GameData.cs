@@ -94,9 +94,12 @@ namespace data
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>
+		/// Money the game costs a vacation campaign: one play at its price (param 3).
+		/// </summary>
 		public int GetActivityJoinCost()
 		{
-			throw new System.NotImplementedException();
+			return GetParam(3);
 		}
 
 		public int GetDevelCapacity()

@@ -147,9 +147,12 @@ namespace data
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>
+		/// Money one member costs to take on a vacation campaign: the join cost of an event day.
+		/// </summary>
 		public int GetActivityJoinCost()
 		{
-			throw new System.NotImplementedException();
+			return game.UserData.GAMEDAY_JOINCOST;
 		}
 
 		public int GetClerkData(int index)
@@ -157,9 +160,10 @@ namespace data
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>Hearts it costs to have the guest in the game room: one per game level.</summary>
 		public int GetGRCost()
 		{
-			throw new System.NotImplementedException();
+			return gameLv_;
 		}
 
 		public int GetTmCharaEva()

@@ -89,7 +89,7 @@ namespace form
 				new int[] { 0, 0 },	// 62
 				new int[] { 0, 0 },	// 63
 				new int[] { 0, 0 },	// 64
-				new int[] { 0, 0 },	// 65
+				new int[] { 0, 3 },	// 65
 				new int[] { 0, 0 },	// 66
 				new int[] { 0, 0 },	// 67
 				new int[] { 0, 0 },	// 68
@@ -254,6 +254,11 @@ namespace form
 		public static readonly int[] ANIME_GAMESTREN = { 10, 20, 10 };
 		/// <summary>Frame lengths of the states ANIMESTATE_ACTBEFRIEND_0 to _6.</summary>
 		public static readonly int[] ANIME_ACTLVUP_BEFRIEND = { 10, 20, 10, 30, 10, 30, 10 };
+		/// <summary>
+		/// Frame lengths of the states ANIMESTATE_ACTLVUP_0 to _2 (wait, move, wait) of the guests
+		/// gained panels; the befriend animation begins with the same three.
+		/// </summary>
+		public static readonly int[] ANIME_ACTLVUP = { 10, 20, 10 };
 		/// <summary>
 		/// Frame lengths of the states ANIMESTATE_HSC2_0 to _40: each player plays HSC_PLAYTIME,
 		/// shows the result, then waits.
@@ -806,6 +811,19 @@ namespace form
 
 		public void Init_eventCommon(int type)
 		{
+			if (type == 47 || type == TYPE_GAMEROOM2_FINISH) {
+				// The campaign or game room members, each with the frame its hop starts at while the
+				// bar fills (page 0); no special bonus rows (ary3) are drawn.
+				page_ = PAGE_GAMEROOM_P00_METER;
+				ary1 = new Vector();
+				ary2 = new Vector();
+				ary3 = new Vector();
+				for (int i = 0; i < udat_.activityCapList_.Size(); i++) {
+					ary1.AddElement(udat_.activityCapList_.ElementAt(i));
+					ary2.AddElement(new int[] { GameUtil.Random(EVENT_GAMEPARTY_BARTIME - CAP_JAMP_TIME[CAP_JAMP_TIME.Length - 1]) });
+				}
+				return;
+			}
 			throw new System.NotImplementedException();
 		}
 
@@ -861,7 +879,19 @@ namespace form
 
 		public void Init_vacationEventSelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			// The campaigns on offer: every activity that has been unlocked (state 1).
+			ary1 = new Vector();
+			for (int i = 0; i < apdat_.activityData_.Length; i++) {
+				if (apdat_.activityData_[i].state_ == 1) {
+					ary1.AddElement(apdat_.activityData_[i]);
+				}
+			}
+			select_ = 0;
+			scrollValue_ = 0;
+			if (ary1.Size() == 0) {
+				apdat_.ExecEvent(main.AppData.EVENT_ACTIVITY_NONE, null, null);
+				Pop();
+			}
 		}
 
 		public void Init_hscTopSelectCommon(int type)
@@ -881,7 +911,8 @@ namespace form
 
 		public void Init_anime(int type)
 		{
-			throw new System.NotImplementedException();
+			animeData_ = new int[ANIME_MAX];
+			ChangeAnimeState(0);
 		}
 
 
@@ -899,7 +930,27 @@ namespace form
 
 		public void Proc_activityCapListSuffle()
 		{
-			throw new System.NotImplementedException();
+			// Draws the members anew at random from the active guests, as many as a campaign takes.
+			Vector list = new Vector();
+			for (int i = 0; i < apdat_.guestData_.Length; i++) {
+				GuestData gd = apdat_.guestData_[i];
+				if (gd.state_ != 1 || gd.charaType_ != 0) {
+					continue;
+				}
+				list.AddElement(gd);
+			}
+			for (int i = 0; i < list.Size(); i++) {
+				object work = list.ElementAt(i);
+				int rnd = GameUtil.Random(list.Size());
+				list.SetElementAt(list.ElementAt(rnd), i);
+				list.SetElementAt(work, rnd);
+			}
+			udat_.activityCapList_.RemoveAllElements();
+			// Seven members at most, as the game room top and the member lists take.
+			int num = main.AppData.ClampMax(list.Size(), 7);
+			for (int i = 0; i < num; i++) {
+				udat_.activityCapList_.AddElement(list.ElementAt(i));
+			}
 		}
 
 		public void Proc_changeBuildState(GameData gameData, int uid)
@@ -909,7 +960,29 @@ namespace form
 
 		public bool Update_anime(int type)
 		{
-			throw new System.NotImplementedException();
+			// Each state lasts its frames in the type's table, then the next begins; after the last
+			// the animation stops (ANIMESTATE_FINISH) and true says it is done.
+			int[] times;
+			if (type == TYPE_GETGUEST_CAP_FINISH || type == TYPE_GETGUEST_POPULAR_BUILD) {
+				times = ANIME_ACTLVUP;
+			}
+			else if (type == TYPE_TENANT_ITEM_ANIME) {
+				times = ANIME_GAMESTREN;
+			}
+			else if (type == TYPE_BEFRIEND_ACTIVITY) {
+				times = ANIME_ACTLVUP_BEFRIEND;
+			}
+			else {
+				throw new System.NotImplementedException();
+			}
+			if (animeData_[ANIME_STATE] >= ANIMESTATE_FINISH) {
+				return true;
+			}
+			animeData_[ANIME_STATECNT]++;
+			if (animeData_[ANIME_STATECNT] >= times[animeData_[ANIME_STATE]]) {
+				ChangeAnimeState(animeData_[ANIME_STATE] + 1 < times.Length ? animeData_[ANIME_STATE] + 1 : ANIMESTATE_FINISH);
+			}
+			return animeData_[ANIME_STATE] >= ANIMESTATE_FINISH;
 		}
 
 		public void Update_devel()
@@ -929,12 +1002,148 @@ namespace form
 
 		public void Update_eventCommon(int type)
 		{
+			if (type == 47 || type == TYPE_GAMEROOM2_FINISH) {
+				if (!canvas_.CheckKeyPulse(canvas_.B_B) && !(kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))) {
+					return;
+				}
+				if (page_ == PAGE_GAMEROOM_P00_METER) {
+					// The first press fills the bar; once it is full the result text follows.
+					if (frame_ < EVENT_GAMEPARTY_BARTIME) {
+						frame_ = EVENT_GAMEPARTY_BARTIME;
+						return;
+					}
+					page_ = PAGE_GAMEROOM_P03_TEXT;
+					frame_ = 0;
+					textLay_ = new TextLayout();
+					textLay_.SetSize(168f, 40f);
+					textLay_.SetLineSpace(6);
+					textLay_.SetColor(SC_WINDOW_BLACK);
+					if (type == 47) {
+						textLay_.SetText(activityData_.explain_);
+					} else {
+						GameData gameData = udat_.GetGameRoomGameData();
+						int paramId = gameData.GetBaseGameData().gameRoomUpValue_[0];
+						textLay_.SetText(gameData.name_ + "<br>" + GuestData.PARAM_NAME[paramId].TrimEnd('\0') + "+" + gameData.GetBaseGameData().gameRoomUpValue_[1]);
+					}
+					textLay_.Flush();
+				}
+				else if (page_ == PAGE_GAMEROOM_P03_TEXT && frame_ >= EVENTMSG_ANIME_TIME) {
+					if (type == 47) {
+						Finish_vacation();
+					} else {
+						Finish_gameRoom();
+					}
+				}
+				return;
+			}
 			throw new System.NotImplementedException();
+		}
+
+		/// <summary>
+		/// The end of a vacation campaign (47): the activity's effect, then the bonus list (48),
+		/// which draws each member's bonus, and each bonus is given; the guests the activity brings
+		/// (appearActGroup_) come after the list, where any of them is still to appear.
+		/// </summary>
+		private void Finish_vacation()
+		{
+			ActivityData act = activityData_;
+			if (act.effect_[0] == 1) {
+				udat_.AddPopularActBonus(act.effect_[1]);
+			}
+			else if (act.effect_[0] == 2) {
+				udat_.AddHeart(act.effect_[1]);
+			}
+			else if (act.effect_[0] == 9) {
+				udat_.AddActivityMeter(0, act.effect_[1]);
+			}
+			Pop();
+			int actId = System.Array.IndexOf(apdat_.activityData_, act);
+			for (int i = 0; i < apdat_.guestData_.Length; i++) {
+				GuestData gd = apdat_.guestData_[i];
+				if (gd.appearActGroup_[0] == actId && gd.state_ != 1) {
+					SubForm getForm = new SubForm(TYPE_GETGUEST_CAP_FINISH);
+					getForm.value1_ = actId;
+					Push(getForm);
+					break;
+				}
+			}
+			Push(new SubForm(48));
+			GameData gameData = udat_.GetVacanceGameData();
+			for (int i = 0; i < udat_.activityCapList_.Size(); i++) {
+				GuestData gd = (GuestData)udat_.activityCapList_.ElementAt(i);
+				int value = gd.activityBonusValue_;
+				// Capture levels the member up, interaction brings hearts, introduction raises the
+				// member's liking of the campaign's game.
+				if (gd.activityBonusContent_ == UserData.ACTCAPCONTENT_CAPTURE) {
+					gd.gameLv_ += value;
+				}
+				else if (gd.activityBonusContent_ == UserData.ACTCAPCONTENT_INTERATION) {
+					udat_.AddHeart(value);
+				}
+				else if (gd.activityBonusContent_ == UserData.ACTCAPCONTENT_INTRODUCTION) {
+					gd.gameFavor_[gameData.baseGameDataId_] += value;
+				}
+			}
+		}
+
+		/// <summary>
+		/// The end of a game room (79): each member's param named by the game's gameRoomUpValue_
+		/// { param, value } rises and the member has now been in the game room; the list of
+		/// members (80) shows { guest id, param before, rise } of each (ary2).
+		/// </summary>
+		private void Finish_gameRoom()
+		{
+			BaseGameData baseGameData = udat_.GetGameRoomGameData().GetBaseGameData();
+			int paramId = baseGameData.gameRoomUpValue_[0];
+			Vector rises = new Vector();
+			for (int i = 0; i < udat_.activityCapList_.Size(); i++) {
+				GuestData gd = (GuestData)udat_.activityCapList_.ElementAt(i);
+				int before = gd.GetParam(paramId);
+				gd.AddParam(paramId, baseGameData.gameRoomUpValue_[1]);
+				gd.isJoinGameRoom_ = true;
+				rises.AddElement(new int[] { gd.id_, before, gd.GetParam(paramId) - before });
+			}
+			Pop();
+			SubForm listForm = new SubForm(TYPE_GAMEROOM2_FINISH_BONUS);
+			listForm.ary2 = rises;
+			Push(listForm);
 		}
 
 		public void Update_vacationEventSelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			// The campaign top (43) answers result_ 0 when the campaign started, which ends this list.
+			if (subForm_ != null) {
+				bool started = subForm_.result_ == 0;
+				subForm_ = null;
+				if (started) {
+					Pop();
+					return;
+				}
+			}
+			int len = ary1.Size();
+			if (canvas_.CheckKeyRepeat(canvas_.B_UP)) {
+				select_ = (select_ - 1 + len) % len;
+			}
+			if (canvas_.CheckKeyRepeat(canvas_.B_DOWN)) {
+				select_ = (select_ + 1) % len;
+			}
+			// Five rows show at a time; the scroll keeps the chosen row inside them.
+			if (scrollValue_ > select_) {
+				scrollValue_ = select_;
+			}
+			if (scrollValue_ + 5 <= select_) {
+				scrollValue_ = select_ - 5 + 1;
+			}
+			if (canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))) {
+				subForm_ = new SubForm(43);
+				subForm_.activityData_ = (ActivityData)ary1.ElementAt(select_);
+				// result_ stays 1 (not started) unless the campaign top starts it.
+				subForm_.result_ = 1;
+				Push(subForm_);
+			}
+			else if (apdat_.IsPushSoftLabel(3)) {
+				Pop();
+			}
 		}
 
 		public void Update_hscTopSelectCommon(int type)

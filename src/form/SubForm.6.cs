@@ -548,8 +548,8 @@ namespace form {
 					if (type == TYPE_DEVEL_NV_SELE_GAME && g0.setInfo_ != 0) {
 						continue;
 					}
-					//自社ゲームは除外
-					if (GameData.Get_develGameData().uid_ == g0.uid_) {
+					//自社ゲームは除外 (none before the first development)
+					if (GameData.Get_develGameData() != null && GameData.Get_develGameData().uid_ == g0.uid_) {
 						continue;
 					}
 					// 除外

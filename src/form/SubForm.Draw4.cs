@@ -1819,6 +1819,124 @@ public partial class SubForm:MyFormBase {
 				apdat_.Draw_fukidashi(g,"谢谢\0\0\0",tmpValX,tmpValY-TYPE_DEVEL_NV_SELE_GAME);
 			}
 			surface.GameView.AddTouch(2,TouchOption.Create(2));
+		} else if( type_ == 43 || type_ == TYPE_GAMEROOM2_TOP ) {
+			// The vacation campaign top (43) and the game room top (75): the game, the members
+			// and what they cost (money for a campaign, hearts for the game room), then the
+			// start and cancel choices (select_ 2 and 3, side by side in the game room).
+			bool isGameRoom = type_ == TYPE_GAMEROOM2_TOP;
+			GameData gameData = isGameRoom ? udat_.GetGameRoomGameData() : udat_.GetVacanceGameData();
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , isGameRoom ? "游戏交流会" : activityData_.name_ );
+			apdat_.DrawBox( g , 17 , 60 , 219 , 184 );
+			int cost = isGameRoom ? 0 : activityData_.GetCost() + (gameData != null ? gameData.GetActivityJoinCost() : 0);
+			for( int i = 0 ; i < udat_.activityCapList_.Size() ; i++ ) {
+				GuestData member = (GuestData)udat_.activityCapList_.ElementAt( i );
+				cost += isGameRoom ? member.GetGRCost() : member.GetActivityJoinCost();
+			}
+			string[] labels = { "选择游戏" , "参加者" };
+			for( int i = 0 ; i < labels.Length ; i++ ) {
+				posX = 30;
+				posY = 68 + i * 29;
+				if( i == select_ ) {
+					g.SetColor( SC_WINDOW_SELECT );
+					g.FillRect( posX - 7 , posY - 3 , 191 , 27 );
+				}
+				surface.GameView.AddTouch( g , 10 , posX - 7 , posY - 3 , 191 , 27 , 0x00020000 | i , TouchOption.Create().Flag(16) );
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( labels[i] , posX , posY );
+				tmpValY = posY + 12;
+				if( i == 0 ) {
+					g.DrawString( gameData != null ? gameData.name_ : "？？？？" , 78 , tmpValY );
+				} else {
+					apdat_.Draw_divValue( g , 210 , tmpValY , udat_.activityCapList_.Size() , 7 , 11 , MyFormBase.WINDOW_TOP_RIGHT );
+				}
+				if( i == select_ ) {
+					apdat_.resCom_.seb[21].Draw( g , posX - 9 , posY + 8 , apdat_.resCom_.img , -1 );
+				}
+			}
+			posY = 130;
+			g.SetColor( SC_WINDOW_BLACK );
+			g.DrawString( "费用" , 30 , posY );
+			if( isGameRoom ) {
+				g.SetColor( udat_.ChPayHeart( cost ) ? SC_WINDOW_BLACK : SC_WINDOW_RED );
+				apdat_.Draw_divValue( g , 210 , posY , cost , udat_.heartNum_ , 11 , MyFormBase.WINDOW_TOP_RIGHT );
+			} else {
+				apdat_.Draw_money( g , 210 , posY , cost , apdat_.ChPayMoney( cost ) ? 11 : 14 , MyFormBase.WINDOW_TOP_RIGHT );
+			}
+			string[] buttons = { "举办" , "取消" };
+			for( int i = 0 ; i < buttons.Length ; i++ ) {
+				posX = isGameRoom ? 76 + i * 88 : 120;
+				posY = isGameRoom ? 160 : 150 + i * 18;
+				if( select_ == i + 2 ) {
+					g.SetColor( SC_WINDOW_SELECT );
+					g.FillRect( posX - 30 , posY - 3 , 60 , 17 );
+				}
+				surface.GameView.AddTouch( g , 10 , posX - 30 , posY - 3 , 60 , 17 , 0x00020000 | (i + 2) , TouchOption.Create().Flag(16) );
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( buttons[i] , posX , posY , 2 );
+			}
+		} else if( type_ == TYPE_VACATION_TOP ) {
+			// The campaigns on offer, five rows at a time, with their cost; the chosen one's
+			// explanation below.
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "举办活动" );
+			apdat_.DrawBox( g , 17 , 60 , 219 , 184 );
+			g.SetColor( SC_WINDOW_BLACK );
+			g.DrawString( "名称" , 30 , 64 );
+			g.DrawString( "费用" , 210 , 64 , MyFormBase.WINDOW_TOP_RIGHT );
+			for( int j = scrollValue_ ; j < ary1.Size() && j - scrollValue_ < 5 ; j++ ) {
+				ActivityData actData = (ActivityData)ary1.ElementAt( j );
+				posX = 30;
+				posY = 84 + (j - scrollValue_) * 19;
+				if( j == select_ ) {
+					g.SetColor( SC_WINDOW_SELECT );
+					g.FillRect( posX - 7 , posY - 3 , 191 , 18 );
+				}
+				surface.GameView.AddTouch( g , 10 , posX - 7 , posY - 3 , 191 , 18 , 0x00020000 | j , TouchOption.Create().Flag(16) );
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( actData.name_ , posX + 20 , posY );
+				apdat_.Draw_money( g , 210 , posY , actData.GetCost() , 11 , MyFormBase.WINDOW_TOP_RIGHT );
+				if( j == select_ ) {
+					apdat_.resCom_.seb[21].Draw( g , posX - 9 , posY + 8 , apdat_.resCom_.img , -1 );
+				}
+			}
+			TextLayout.Draw( g , ((ActivityData)ary1.ElementAt( select_ )).explain_ , 26 , 188 , 187 , 32 , SC_WINDOW_BLACK , 6 , 34 );
+			surface.GameView.AddTouch( 2 , TouchOption.Create(2) );
+		} else if( type_ == TYPE_MANYAPPEAHUMAN ) {
+			// A guest comes to the store: the name shows from MANYHUMAN_ANIME[0], the cursor after
+			// the last mark.
+			GuestData gd = (GuestData)ary1.ElementAt( 0 );
+			apdat_.DrawWindow( g , 210 , 110 , 0 , "新客人" );
+			apdat_.DrawBox( g , 26 , 90 , 213 , 148 );
+			if( frame_ >= MANYHUMAN_ANIME[0] ) {
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( gd.name_ + "来到了店里!" , 120 , 112 , 2 );
+			}
+			if( frame_ >= MANYHUMAN_ANIME[MANYHUMAN_ANIME.Length - 1] ) {
+				Draw_btmCursor( g , 203 , 138 );
+			}
+			surface.GameView.AddTouch( 5 , 65556 );
+		} else if( type_ == TYPE_GETGUEST_CAP_FINISH || type_ == TYPE_GETGUEST_POPULAR_BUILD ) {
+			// The guests gained, one row each, coming in while the animation moves (state 1); the
+			// cursor once it has finished.
+			apdat_.DrawWindow( g , 210 , 110 + ary1.Size() * 8 , 0 , "新客人" );
+			apdat_.DrawBox( g , 26 , 90 - ary1.Size() * 4 , 213 , 148 + ary1.Size() * 4 );
+			for( int i = 0 ; i < ary1.Size() ; i++ ) {
+				GuestData gd = (GuestData)ary1.ElementAt( i );
+				posY = 100 - ary1.Size() * 4 + i * 16;
+				posX = 120;
+				if( animeData_[ANIME_STATE] == 1 ) {
+					posX = GameUtil.RateConvert( animeData_[ANIME_STATECNT] , 0 , ANIME_ACTLVUP[1] , 240 , 120 , true );
+				} else if( animeData_[ANIME_STATE] == 0 ) {
+					continue;
+				}
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( gd.name_ , posX , posY , 2 );
+			}
+			if( animeData_[ANIME_STATE] >= ANIMESTATE_FINISH ) {
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( "成为了常客!" , 120 , 132 + ary1.Size() * 4 , 2 );
+				Draw_btmCursor( g , 203 , 138 + ary1.Size() * 4 );
+			}
+			surface.GameView.AddTouch( 5 , 65556 );
 		} else if( type_ == TYPE_GENERATION_BONUSUP) {
 			Draw_eventCommon(g,type_);
 		} else if( type_ == TYPE_GENERATION_ALLINFO ) {

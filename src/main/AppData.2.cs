@@ -181,6 +181,23 @@ namespace main {
                 activityData_[i] = d;
             }
 
+            // The vacation campaign's contents (ACTCAPCONTENT_* rows) and, in the last row, the
+            // comments common to all of them (ACTCAPCOMMENT_COMMON).
+            rows = ReadTable(dir, "actcap.txt");
+            int contentNum = rows.Count - 1;
+            game.UserData.ACTCAPCONTENT_TALKMSG = new string[contentNum];
+            game.UserData.ACTCAPCONTENT_BONUSRATE = new int[contentNum][];
+            game.UserData.ACTCAPCONTENT_BONUSVALUE = new int[contentNum][];
+            game.UserData.ACTCAPCOMMENT = new string[rows.Count][];
+            for (int i = 0; i < rows.Count; i++) {
+                if (i < contentNum) {
+                    game.UserData.ACTCAPCONTENT_TALKMSG[i] = rows[i]["talkMsg"];
+                    game.UserData.ACTCAPCONTENT_BONUSRATE[i] = TableInts(rows[i], "bonusRate");
+                    game.UserData.ACTCAPCONTENT_BONUSVALUE[i] = TableInts(rows[i], "bonusValue");
+                }
+                game.UserData.ACTCAPCOMMENT[i] = TableStrs(rows[i], "comments");
+            }
+
             rows = ReadTable(dir, "rankupterm.txt");
             rankUpTerm_ = new RankUpTerm[rows.Count];
             int termMax = 0;
