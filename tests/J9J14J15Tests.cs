@@ -36,7 +36,8 @@ namespace tests
 			var app = NewGameWithGame();
 			UserData udat = UserData.GetInstance();
 			udat.heartNum_ = 100;
-			foreach (string s in new[] { "A 1 DOWN 1 A 3", "A 3", "A 3", "A 3", "A 3", "DOWN 1", "A 3", "A 3", "A 3", "A 3", "A 3", "A 3", "A 3", "A 3", "A 3" }) {
+			if (System.Environment.GetEnvironmentVariable("H5PUSH") != null) app.formMan_.Push(new SubForm(int.Parse(System.Environment.GetEnvironmentVariable("H5PUSH"))));
+			foreach (string s in (System.Environment.GetEnvironmentVariable("H5STEPS") ?? "").Split(';')) {
 				Steps(app, s);
 				System.Console.WriteLine("== " + s + " top=" + (Top(app) == null ? "-" : Top(app).type_.ToString()));
 				System.Console.WriteLine(string.Join("\n", app.graphics_.texts_.Skip(4)));

@@ -176,9 +176,10 @@ namespace data
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>Whether the guest's fire (param 2) is at its full, which shows an aura.</summary>
 		public bool IsAura()
 		{
-			throw new System.NotImplementedException();
+			return param_[2] >= PARAM_VALUE_MAX2[2];
 		}
 
 		public bool IsTmHoliday()
@@ -191,9 +192,10 @@ namespace data
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>Sets the guest's fire, param 2 (the aura shows at its full).</summary>
 		public void SetFireParam(int value)
 		{
-			throw new System.NotImplementedException();
+			param_[2] = main.AppData.Clamp(value, 0, PARAM_VALUE_MAX2[2]);
 		}
 	}
 }

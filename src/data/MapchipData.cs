@@ -37,7 +37,7 @@ namespace data
 
 		public static void DrawMapchip(Graphics g, int x, int y, int mapchipDataId, int frame)
 		{
-			throw new System.NotImplementedException();
+			Draw_mapchip(g, x, y, 0, UserData.apdat_.mapchipData_[mapchipDataId], 0, null, frame);
 		}
 
 		public static void DrawMapchip2(Graphics g, int x, int y, int mapchipDataId, int frame)
@@ -47,7 +47,13 @@ namespace data
 
 		public static void Draw_mapchip(Graphics g, int x, int y, int roof, MapchipData mapchipData, int mode, int[] displayParam, int frame)
 		{
-			throw new System.NotImplementedException();
+			// The chip's sprite frame at (x, y); a shaking display (bit 1 of displayParam[0])
+			// lifts it by displayParam[2].
+			if (displayParam != null && kairo.unity.util.BitUtil.Check(displayParam[0], 1 << 1)) {
+				y -= displayParam[2];
+			}
+			ResourceManager res = UserData.apdat_.resMapChip_;
+			res.seb[mapchipData.seb_].DrawFrame(g, x, y, res.img, frame, -1);
 		}
 
 		public static void Setting_mapchipDataOffGPos()

@@ -891,6 +891,17 @@ namespace form
 			if (ary1.Size() == 0) {
 				apdat_.ExecEvent(main.AppData.EVENT_ACTIVITY_NONE, null, null);
 				Pop();
+				return;
+			}
+			// The campaign top shows its game, so one is taken until the player picks another: the
+			// store's first; a store with no game can hold no campaign.
+			if (udat_.GetVacanceGameData() == null) {
+				if (udat_.gameDataList_.Size() == 0) {
+					apdat_.ExecEvent(main.AppData.EVENT_GAMEROOM_NONE_GAME, null, null);
+					Pop();
+					return;
+				}
+				udat_.activityCapData_[UserData.ACTCAP_GAME] = ((GameData)udat_.gameDataList_.ElementAt(0)).uid_;
 			}
 		}
 
@@ -1423,9 +1434,11 @@ namespace form
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>The president's face, a 16 by 16 icon centred on x1 and on x2, either side of a line.</summary>
 		public void Draw_twoFaceCharaIcon_president(Graphics g, int x1, int x2, int y)
 		{
-			throw new System.NotImplementedException();
+			Draw_eventCharaClip(g, x1 - 8, y - 2, SRU_CHARAID_PRESIDENT, 0, 16, 16);
+			Draw_eventCharaClip(g, x2 - 8, y - 2, SRU_CHARAID_PRESIDENT, 0, 16, 16);
 		}
 
 		/// <summary>A small w by h frame at (x, y), in the box colours of colorMode (0 grey, 1 dark).</summary>

@@ -86,9 +86,17 @@ namespace game
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>
+		/// The display flags (as SubForm.gameDisplayParam) of a game machine being played at frame:
+		/// playing (bit 1), display type 2 and the player's frame, 1 and 2 by turns every 6
+		/// frames. Null, drawn idle, for what is not a game (buildType_ other than 0).
+		/// </summary>
 		public static int[] GetGameDisplayModeUpdate(BaseGameData baseGameData, int frame)
 		{
-			throw new System.NotImplementedException();
+			if (baseGameData.buildType_ != 0) {
+				return null;
+			}
+			return new int[] { kairo.unity.util.BitUtil.On(0, 1), 2, frame % 12 / 6 + 1 };
 		}
 
 		public void Start_gameAnime()

@@ -46,14 +46,20 @@ namespace game
 			return rates.Length - 1;
 		}
 
+		/// <summary>
+		/// Height at t of a hop lasting time that peaks at height halfway: 0 at t 0 and t time.
+		/// </summary>
 		public static float GetParabolaPos(float height, int time, int t)
 		{
-			throw new System.NotImplementedException();
+			if (time <= 0) {
+				return 0f;
+			}
+			return 4f * height * t * (time - t) / ((float)time * time);
 		}
 
 		public static float GetParabolaValue(int height, int time, int t)
 		{
-			throw new System.NotImplementedException();
+			return GetParabolaPos((float)height, time, t);
 		}
 	}
 }

@@ -5,9 +5,15 @@ namespace game
 	public class Human
 	{
 		/// <summary>
-		/// Frame tables of the characters' animations, one row per animation mode.
+		/// Frame tables of the characters' animations, one row per animation mode (0 to 14):
+		/// ascending frame limits of its cels, the last being the cycle. The art is missing, so
+		/// every mode is two cels of 8 frames.
 		/// </summary>
-		public static int[][] HUMAN_ANIME;
+		public static int[][] HUMAN_ANIME = {
+			new int[] { 8, 16 }, new int[] { 8, 16 }, new int[] { 8, 16 }, new int[] { 8, 16 }, new int[] { 8, 16 },
+			new int[] { 8, 16 }, new int[] { 8, 16 }, new int[] { 8, 16 }, new int[] { 8, 16 }, new int[] { 8, 16 },
+			new int[] { 8, 16 }, new int[] { 8, 16 }, new int[] { 8, 16 }, new int[] { 8, 16 }, new int[] { 8, 16 },
+		};
 		/// <summary>Names of the character sprite sets.</summary>
 		public static string[] SEB_NAME;
 		/// <summary>Face offsets of a sitting character, indexed [direction][anime index].</summary>
@@ -30,7 +36,16 @@ namespace game
 
 		public static int GetAnimeIndex(int animeMode, int frame)
 		{
-			throw new System.NotImplementedException();
+			// The mode's row holds ascending frame limits, the last being the cycle: the index is
+			// the first limit the frame, taken within the cycle, has not reached.
+			int[] limits = HUMAN_ANIME[animeMode];
+			int time = frame % limits[limits.Length - 1];
+			for (int i = 0; i < limits.Length; i++) {
+				if (time < limits[i]) {
+					return i;
+				}
+			}
+			return limits.Length - 1;
 		}
 
 		public void UpdateEffect()

@@ -281,8 +281,9 @@ public partial class UserData {
 		throw new System.NotImplementedException();
 	}
 
+	/// <summary>The aura's cel at frame: its three cels (AURA00 to 02) by turns, 2 frames each.</summary>
 	public int GetAuraFrame(int frame){
-		throw new System.NotImplementedException();
+		return frame / 2 % 3;
 	}
 
 	/// <summary>The character DrawDispPlayer shows, and its {anime mode, anime index, layer, frame}.</summary>
@@ -374,8 +375,11 @@ public partial class UserData {
 	/// <summary>The build tabs (BaseGameData.buildTabType_ 0 to 2).</summary>
 	private const int BUILDTAB_NUM = 3;
 
+	/// <summary>The guests have been seen in a list: none is marked new any more.</summary>
 	public void RefreshNewGuest(){
-		throw new System.NotImplementedException();
+		for (int i = 0; i < apdat_.guestData_.Length; i++) {
+			apdat_.guestData_[i].new_ = false;
+		}
 	}
 
 	public void RefreshNewItem(){
