@@ -7,8 +7,14 @@ using game;
 namespace tests
 {
 	/// <summary>J9 vacation campaign, J14 game room and J15 guests arriving, as the host runs them.</summary>
-	public class J9J14J15Tests
+	public class J9J14J15Tests : System.IDisposable
 	{
+		/// <summary>The game these tests build is taken away again: UserData outlives a test.</summary>
+		public void Dispose()
+		{
+			UserData.GetInstance().gameDataList_.RemoveAllElements();
+		}
+
 		static void Steps(main.AppMain app, string steps)
 		{
 			StartMenuTalkTests.Steps(app, steps);
