@@ -47,6 +47,7 @@ public partial class UserData {
 	/// <summary>A new game: the user data start afresh.</summary>
 	public static void NewGame(){
 		instance = new UserData();
+		GameData.Clear_develGameData();
 	}
 
 	public static UserData GetInstance(){
@@ -482,6 +483,7 @@ public partial class UserData {
 		return null;
 	}
 
+	/// <summary>The aura's cel at frame: its three cels (AURA00 to 02) by turns, 2 frames each.</summary>
 	public int GetAuraFrame(int frame){
 		// The aura's three cels, each shown for 4 frames.
 		return frame % 12 / 4;
