@@ -27,7 +27,7 @@ namespace tests
 		/// <summary>A new game with plan 1 unlocked and the money given, at the plan list (main menu, act, activity plan).</summary>
 		private static main.AppMain AtPlanList(long money)
 		{
-			var app = StartMenuTalkTests.NewGame("店");
+			var app = StartMenuTalkTests.NewGameNoFlags("店");
 			app.apdat_.activityData_[1].ChangeState(1);
 			app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY] = money;
 			Steps(app, "A 1 DOWN 1 DOWN 1 A 1 A");
@@ -73,7 +73,7 @@ namespace tests
 		/// </summary>
 		private static main.AppMain AtDevelopmentTop(out GameData game)
 		{
-			var app = StartMenuTalkTests.NewGame("店");
+			var app = StartMenuTalkTests.NewGameNoFlags("店");
 			app.apdat_.save_.ints[main.AppData.SAVEI_FLAG] |= UserData.EVENTFLG_MENU_DEVELOP;
 			game = GameData.GetPlainGameData(0);
 			game.uid_ = 1;

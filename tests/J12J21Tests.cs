@@ -28,6 +28,7 @@ namespace tests
 			app.Start();
 			Keys(app, "5 DOWN A 2 UP 1 A 5 A 5 A 5");
 			Assert.IsType<GameForm>(app.formMan_.GetTopForm());
+			app.apdat_.save_.ints[main.AppData.SAVEI_FLAG] = 0;
 			return app;
 		}
 

@@ -59,7 +59,7 @@ namespace tests
 		[Fact]
 		public void RankUpAskedWithTermsUnmetSaysNotYetAndKeepsTheRank()
 		{
-			var app = StartMenuTalkTests.NewGame("店");
+			var app = StartMenuTalkTests.NewGameNoFlags("店");
 			var udat = game.UserData.GetInstance();
 			game.UserData.rankup_ok = 0;
 			int rank = udat.nowRank_;
@@ -75,7 +75,7 @@ namespace tests
 		[Fact]
 		public void RankUpWithTermsMetRaisesTheRankAndHandsOnToTheAnimation()
 		{
-			var app = StartMenuTalkTests.NewGame("店");
+			var app = StartMenuTalkTests.NewGameNoFlags("店");
 			var udat = game.UserData.GetInstance();
 			int rank = udat.nowRank_;
 			game.UserData.rankup_ok = 1;

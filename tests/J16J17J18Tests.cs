@@ -6,7 +6,7 @@ namespace tests
 	public class J16J17J18Tests
 	{
 		const string NEW_GAME = "5 DOWN A 3 A 3 UP A 70";
-		const string INFO_MENU = " A 3 DOWN 1 DOWN 1 DOWN 1 A 3";
+		const string INFO_MENU = " A 3 UP 1 UP 1 A 3";
 
 		static main.AppMain Play(string steps, main.AppMain app = null)
 		{

@@ -205,7 +205,7 @@ namespace tests
 		[Fact]
 		public void ShopBuysAndSellsItemsFromTheMainMenu()
 		{
-			var app = StartMenuTalkTests.NewGame("店");
+			var app = StartMenuTalkTests.NewGameNoFlags("店");
 			app.apdat_.save_.ints[main.AppData.SAVEI_FLAG] |= game.UserData.EVENTFLG_MENU_SHOP;
 			long money = app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY];
 			var drink = app.apdat_.itemData_[1];
@@ -230,7 +230,7 @@ namespace tests
 		[Fact]
 		public void ShopRefusesToSellWithNothingHeldAndToBuyWithoutTheMoney()
 		{
-			var app = StartMenuTalkTests.NewGame("店");
+			var app = StartMenuTalkTests.NewGameNoFlags("店");
 			app.apdat_.save_.ints[main.AppData.SAVEI_FLAG] |= game.UserData.EVENTFLG_MENU_SHOP;
 			app.apdat_.eventNum_[main.AppData.EVENT_INIT_SHOPTOP_RANK0] = 1;
 			Frames(app, "A DOWN DOWN DOWN A DOWN A");
@@ -246,7 +246,7 @@ namespace tests
 		[Fact]
 		public void SystemMenuSavesAndTheTitleContinuesTheGame()
 		{
-			var app = StartMenuTalkTests.NewGame("店");
+			var app = StartMenuTalkTests.NewGameNoFlags("店");
 			app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY] = 4321;
 			Frames(app, "A UP A A 2");
 			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 游戏已保存"));
@@ -264,7 +264,7 @@ namespace tests
 		[Fact]
 		public void ReportShowsThePlayersTrainingAndClosesOnceSlidIn()
 		{
-			var app = StartMenuTalkTests.NewGame("店");
+			var app = StartMenuTalkTests.NewGameNoFlags("店");
 			var form = new SubForm(SubForm.TYPE_REPORT);
 			form.tmData_ = app.apdat_.tmData_[0];
 			Open(app, form);
@@ -287,7 +287,7 @@ namespace tests
 		[Fact]
 		public void EndingTellsItsTalksAroundTheClearPointAndMarksTheSave()
 		{
-			var app = StartMenuTalkTests.NewGame("店");
+			var app = StartMenuTalkTests.NewGameNoFlags("店");
 			var form = Open(app, new SubForm(SubForm.TYPE_ENDING));
 			ConfirmUntil(app, "恭喜!店成为了最棒的游戏中心!");
 			ConfirmUntil(app, " 通关点数");

@@ -145,7 +145,7 @@ namespace tests
 		{
 			var app = NewGameAtBuildList();
 			app.apdat_.AddMoney(1234, UserData.RECORD_ID_SHOP);
-			Keys(app, "B 3 DOWN 1 DOWN 1 DOWN 1 A 3");
+			Keys(app, "B 3 UP 1 UP 1 A 3");
 			Assert.True(Drew(app, "城镇"));
 			Keys(app, "A 3");
 			Assert.True(Drew(app, "店铺情报 1/4"));

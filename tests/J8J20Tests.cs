@@ -19,7 +19,7 @@ namespace tests
 		/// <summary>A new game whose act menu offers the tournaments (its first row).</summary>
 		private static main.AppMain TournamentGame()
 		{
-			var app = StartMenuTalkTests.NewGame("店");
+			var app = StartMenuTalkTests.NewGameNoFlags("店");
 			app.apdat_.save_.ints[main.AppData.SAVEI_FLAG] |= game.UserData.EVENTFLG_MENU_HIGHSCORE;
 			return app;
 		}
@@ -52,7 +52,7 @@ namespace tests
 		[Fact]
 		public void OneMatchTournamentRunsToItsResultsAndTheVictoryPrizes()
 		{
-			var app = StartMenuTalkTests.NewGame("店");
+			var app = StartMenuTalkTests.NewGameNoFlags("店");
 			var apdat = app.apdat_;
 			var udat = apdat.frmGame_.udat_;
 			data.GuestData entrant = apdat.guestData_[2];
@@ -91,7 +91,7 @@ namespace tests
 		[Fact]
 		public void TournamentVictoryMoneyIsAddedWhenTheAwardPanelCloses()
 		{
-			var app = StartMenuTalkTests.NewGame("店");
+			var app = StartMenuTalkTests.NewGameNoFlags("店");
 			long money = app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY];
 			var award = new form.SubForm(form.SubForm.TYPE_GET_OBJ_FROM_TMAWARD);
 			award.getObjType_ = form.SubForm.ITEMGETTYPE_MONEY;
@@ -111,7 +111,7 @@ namespace tests
 		[Fact]
 		public void GetObjectPanelsGiveTheirKindAndManyAwardsGiveTheCount()
 		{
-			var app = StartMenuTalkTests.NewGame("店");
+			var app = StartMenuTalkTests.NewGameNoFlags("店");
 			data.ItemData item = app.apdat_.itemData_[1];
 			int had = item.haveNum_;
 			var many = new form.SubForm(form.SubForm.TYPE_GET_OBJ_FROM_AWARD_MANY);
@@ -143,7 +143,7 @@ namespace tests
 		[Fact]
 		public void MatchEndsWhenAPowerRunsOutAndOnlyOnePScoresItsDamage()
 		{
-			StartMenuTalkTests.NewGame("店");
+			StartMenuTalkTests.NewGameNoFlags("店");
 			var mngr = game.TournamentManager.GetInstance();
 			var guests = game.UserData.apdat_.guestData_;
 			int[] tm = new int[game.UserData.TM_MAX];
@@ -161,7 +161,7 @@ namespace tests
 		[Fact]
 		public void EarnedBonusIsShownOnceAndItsPrizeGivenOnTheLastPress()
 		{
-			var app = StartMenuTalkTests.NewGame("店");
+			var app = StartMenuTalkTests.NewGameNoFlags("店");
 			var udat = app.apdat_.frmGame_.udat_;
 			data.TMBonusData first = app.apdat_.tmBonusData_[0];
 			data.TMBonusData.ChTMBonus();
@@ -183,7 +183,7 @@ namespace tests
 		[Fact]
 		public void EntryRulesFollowGenerationOrGenderAndAnEntrantRests()
 		{
-			StartMenuTalkTests.NewGame("店");
+			StartMenuTalkTests.NewGameNoFlags("店");
 			var apdat = game.UserData.apdat_;
 			data.TMData rookie = apdat.tmData_[0];
 			data.TMData girls = apdat.tmData_[1];

@@ -28,7 +28,7 @@ namespace tests
 		/// <summary>A new game whose store has one game, the first base game, built.</summary>
 		static main.AppMain NewGameWithGame()
 		{
-			var app = StartMenuTalkTests.NewGame("店");
+			var app = StartMenuTalkTests.NewGameNoFlags("店");
 			GameData game = new GameData(app.apdat_.baseGameData_[0]);
 			game.uid_ = 1;
 			UserData.GetInstance().gameDataList_.AddElement(game);

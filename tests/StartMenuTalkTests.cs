@@ -31,6 +31,14 @@ namespace tests
 			return app;
 		}
 
+		/// <summary>A new game with none of the menus behind event flags open: a test opens what it needs.</summary>
+		internal static main.AppMain NewGameNoFlags(string name)
+		{
+			var app = NewGame(name);
+			app.apdat_.save_.ints[main.AppData.SAVEI_FLAG] = 0;
+			return app;
+		}
+
 		private static form.SubForm Top(main.AppMain app)
 		{
 			return app.formMan_.GetTopForm() as form.SubForm;
@@ -97,11 +105,12 @@ namespace tests
 		{
 			var app = NewGame("店");
 			Steps(app, "A");
-			Assert.DoesNotContain(app.graphics_.texts_, s => s.EndsWith(" 购物"));
-			Steps(app, "B");
-			app.apdat_.save_.ints[main.AppData.SAVEI_FLAG] |= game.UserData.EVENTFLG_MENU_SHOP;
-			Steps(app, "A");
 			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 购物"));
+			Assert.DoesNotContain(app.graphics_.texts_, s => s.EndsWith(" 对手"));
+			Steps(app, "B");
+			app.apdat_.save_.ints[main.AppData.SAVEI_FLAG] |= game.UserData.EVENTFLG_MENU_RIVAL;
+			Steps(app, "A");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 对手"));
 		}
 
 		[Fact]

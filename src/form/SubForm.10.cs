@@ -647,7 +647,7 @@ namespace form
 
 		/// <summary>
 		/// A new game: the data tables and the save start afresh, the store takes the name typed on
-		/// the title, and the store's starting money and empty floor come from the new-game table.
+		/// the title, and the store's starting money, open menus and empty floor come from the new-game table.
 		/// </summary>
 		private void Start_newGame()
 		{
@@ -655,6 +655,7 @@ namespace form
 			apdat_.save_ = new kairo.unity.util.Property(AppData.SAVEI_END, AppData.SAVEL_END, AppData.SAVES_END, AppData.SAVEB_END);
 			apdat_.save_.strs[AppData.SAVES_NAME] = apdat_.frmTitle_.newGameName_;
 			apdat_.save_.lngs[AppData.SAVEL_MONEY] = AppData.newGameMoney_;
+			apdat_.save_.ints[AppData.SAVEI_FLAG] = AppData.newGameFlag_;
 			apdat_.eventNum_ = new int[AppData.EVENT_NUM];
 			// The store's floor: empty squares of mapchip 0, Map.MAPCHIP_WNUM by MAPCHIP_HNUM.
 			apdat_.mapchip_ = new Mapchip[Map.MAPCHIP_WNUM][];

@@ -9,6 +9,8 @@ namespace main {
         public const int EVENT_NUM = EVENT_NEWS_INIT_HSC + 1;
         /// <summary>The store's money at the start of a new game (res/newgame.txt, with the floor's size).</summary>
         public static long newGameMoney_;
+        /// <summary>The event flags a new game starts with: the menus the store opens with (UserData.EVENTFLG_*).</summary>
+        public static int newGameFlag_;
         /// <summary>
         /// Soft-key label strings, indexed by the SOFT_* ids 0 to 58. SOFT_NONE is the empty
         /// label, so a side without a label still compares as a string.
