@@ -2008,6 +2008,181 @@ public partial class SubForm:MyFormBase {
 				apdat_.DrawVerticalScroll2( g , 221 , 74 , 4 , 110 , scrollValue_ , ary1.Size()-5 , 5 );
 			}
 			surface.GameView.AddTouch(2,TouchOption.Create(2));
+		} else if( type_ == TYPE_DEVEL_NV_TOP ) {
+			// Page 0: the four choices (game, developer, items, start) with what is chosen; page 1:
+			// the game's params now and what the items put in add.
+			GameData gameData = udat_.GetGameDevelGameData();
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "游戏开发 " + (page_ + 1) + "/2" );
+			Draw_titleBarArrow( g , 220 , DEF_WSIZE_H1 );
+			apdat_.DrawBox( g , 17 , 60 , 219 , 184 );
+			if( page_ == 0 ) {
+				string[] labels = { "要开发的游戏机" , "选择开发者" , "选择道具" , "开发" };
+				for( int i = 0 ; i < labels.Length ; i++ ) {
+					posX = 30;
+					posY = 68 + i * 29;
+					if( i == select_ ) {
+						g.SetColor( SC_WINDOW_SELECT );
+						g.FillRect( posX - 7 , posY - 3 , 191 , 27 );
+					}
+					surface.GameView.AddTouch( g , 10 , posX - 7 , posY - 3 , 191 , 27 , 0x00020000 | i , TouchOption.Create().Flag(16) );
+					g.SetColor( SC_WINDOW_BLACK );
+					g.DrawString( labels[i] , posX , posY );
+					tmpValY = posY + 12;
+					if( i == 0 && gameData != null ) {
+						Draw_icon( g , 60 , tmpValY - 2 , 6 , gameData.GetBaseGameData().icon_ );
+						g.DrawString( gameData.name_ , 78 , tmpValY );
+					} else if( i == 1 ) {
+						g.DrawString( udat_.GetGameDevelDeveloperData().name_ , 78 , tmpValY );
+					} else if( i == 2 && gameData != null ) {
+						apdat_.Draw_divValue( g , 210 , tmpValY , gameData.GetDevelItemNum() , gameData.GetDevelCapacity() , 11 , MyFormBase.WINDOW_TOP_RIGHT );
+					} else if( i == 3 && gameData != null ) {
+						// The items' genre costs against the game's development money; red when short.
+						int cost = udat_.GetDevelItemCost();
+						int money = gameData.GetBaseGameData().GetDataParam(0);
+						g.DrawString( BaseGameData.DATA_NAME[0] , 78 , tmpValY );
+						g.SetColor( cost <= money ? SC_WINDOW_BLACK : SC_WINDOW_RED );
+						apdat_.Draw_divValue( g , 210 , tmpValY , cost , money , cost <= money ? 11 : 14 , MyFormBase.WINDOW_TOP_RIGHT );
+					}
+					if( i == select_ ) {
+						apdat_.resCom_.seb[21].Draw( g , posX - 9 , posY + 8 , apdat_.resCom_.img , -1 );
+					}
+				}
+			} else if( gameData != null ) {
+				g.SetColor( SC_WINDOW_BLACK );
+				Draw_icon( g , 30 , 66 , 6 , gameData.GetBaseGameData().icon_ );
+				g.DrawString( gameData.name_ , 48 , 68 );
+				// Rows of ary_develAdd_ 0-3 are params 3, 0, 1 and 2.
+				int[] paramOf = { 3 , 0 , 1 , 2 };
+				for( int i = 0 ; i < paramOf.Length ; i++ ) {
+					posY = 92 + i * 21;
+					g.SetColor( SC_WINDOW_BLACK );
+					g.DrawString( BaseGameData.PARAM_NAME[paramOf[i]] , 30 , posY );
+					apdat_.DrawNumImage( g , 11 , gameData.GetParam(paramOf[i]) , 150 , posY , 0 , MyFormBase.WINDOW_TOP_RIGHT );
+					apdat_.Draw_plusValue( g , 210 , posY , udat_.ary_develAdd_[i] , 11 , MyFormBase.WINDOW_TOP_RIGHT );
+				}
+			}
+		} else if( type_ == TYPE_DEVEL_NV_PARAMUP || type_ == TYPE_DEVEL_NV_PARAMUP2 ) {
+			// The development result: page 0 the game's params (rows 0-3, params 3, 0, 1, 2) and the
+			// developer's skill (row 4), page 1 the generation and gender popularity (rows 5-12).
+			// Each row shows its start value until ANIME_DEVEL_RESULT[3], then its goal, with the add.
+			GameData gameData = GameData.Get_develGameData();
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , gameData.name_ + " " + (page_ + 1) + "/2" );
+			apdat_.DrawBox( g , 17 , 60 , 219 , 184 );
+			bool finished = workI_[WORKI_DEVEL_PARAMUP_FINISHANIME] == 1;
+			int sta = page_ == 0 ? 0 : 5;
+			int end = page_ == 0 ? 5 : effValue_.Length;
+			int[] paramOf = { 3 , 0 , 1 , 2 };
+			for( int i = sta ; i < end ; i++ ) {
+				string label;
+				if( i < 4 ) {
+					label = BaseGameData.PARAM_NAME[paramOf[i]];
+				} else if( i == 4 ) {
+					label = udat_.GetGameDevelDeveloperData().name_ + " " + GuestData.PARAM_NAME[0];
+				} else if( i < 11 ) {
+					label = apdat_.generationData_[i - 5].name_;
+				} else {
+					label = GuestData.GENDER_STR2[i - 11];
+				}
+				posY = 66 + (i - sta) * (page_ == 0 ? 22 : 14);
+				bool reached = finished || frame_ >= ANIME_DEVEL_RESULT[3];
+				int value = reached ? effValue_[i][EFFVALUE_VALUE_GOAL] : effValue_[i][EFFVALUE_VALUE_START];
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( label , 30 , posY );
+				apdat_.DrawNumImage( g , 11 , value , 160 , posY , 0 , MyFormBase.WINDOW_TOP_RIGHT );
+				if( frame_ >= ANIME_DEVEL_RESULT[1] || finished ) {
+					apdat_.Draw_plusValue( g , 210 , posY , effValue_[i][EFFVALUE_ADD] , 11 , MyFormBase.WINDOW_TOP_RIGHT );
+				}
+			}
+			if( finished || frame_ >= ANIME_DEVEL_RESULT[ANIME_DEVEL_RESULT.Length - 1] ) {
+				Draw_btmCursor( g );
+			}
+			surface.GameView.AddTouch( 5 , 65556 );
+		} else if( type_ == TYPE_DEVEL_NV_NEWGAME ) {
+			// The new game after its location test: page 0 its params, page 1 its generation and
+			// gender popularity; below, keep it as it is (0) or give it a name (1).
+			GameData gameData = gameData_;
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , gameData.name_ + " " + (page_ + 1) + "/2" );
+			Draw_titleBarArrow( g , 220 , DEF_WSIZE_H1 );
+			apdat_.DrawBox( g , 17 , 60 , 219 , 184 );
+			int[] paramOf = { 3 , 0 , 1 , 2 };
+			int rows = page_ == 0 ? paramOf.Length : apdat_.generationData_.Length + 2;
+			for( int i = 0 ; i < rows ; i++ ) {
+				string label;
+				int value;
+				if( page_ == 0 ) {
+					label = BaseGameData.PARAM_NAME[paramOf[i]];
+					value = gameData.GetParam( paramOf[i] );
+				} else if( i < apdat_.generationData_.Length ) {
+					label = apdat_.generationData_[i].name_;
+					value = gameData.GetGenerationPopular( i );
+				} else {
+					label = GuestData.GENDER_STR2[i - apdat_.generationData_.Length];
+					value = gameData.GetGenderPopular( i - apdat_.generationData_.Length );
+				}
+				posY = 66 + i * (page_ == 0 ? 22 : 14);
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( label , 30 , posY );
+				apdat_.DrawNumImage( g , 11 , value , 210 , posY , 0 , MyFormBase.WINDOW_TOP_RIGHT );
+			}
+			for( int i = 0 ; i < 2 ; i++ ) {
+				string label = AppData.softLabels_[i == 0 ? 1 : 48];
+				Draw_btmMsg_touch( g , label , 120 - 44 + 88 * i , 188 , i == select_ , i == select_ , i );
+			}
+		} else if( type_ == TYPE_APLAN_TOP_NEWVER ) {
+			// The activity plans on offer, five rows at a time: name and cost, the chosen one's
+			// explanation below the list.
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "活动计划" );
+			apdat_.DrawBox( g , 17 , 60 , 219 , 184 );
+			g.SetColor( SC_WINDOW_BLACK );
+			g.DrawString( "名称" , 30 , 64 );
+			g.DrawString( "费用" , 210 , 64 , MyFormBase.WINDOW_TOP_RIGHT );
+			for( int j = scrollValue_ ; j < ary1.Size() && j - scrollValue_ < 5 ; j++ ) {
+				ActivityData actData = (ActivityData)ary1.ElementAt( j );
+				posX = 30;
+				posY = 84 + (j - scrollValue_) * 19;
+				if( j == select_ ) {
+					g.SetColor( SC_WINDOW_SELECT );
+					g.FillRect( posX - 7 , posY - 3 , 191 , 18 );
+				}
+				surface.GameView.AddTouch( g , 10 , posX - 7 , posY - 3 , 191 , 18 , 0x00020000 | j , TouchOption.Create().Flag(16) );
+				actData.Draw_icon( g , posX , posY - 2 );
+				g.SetColor( apdat_.ChPayMoney( actData.GetCost() ) ? SC_WINDOW_BLACK : SC_WINDOW_GRAY );
+				g.DrawString( actData.name_ , posX + 20 , posY );
+				apdat_.Draw_money( g , 210 , posY , actData.GetCost() , 11 , MyFormBase.WINDOW_TOP_RIGHT );
+				if( j == select_ ) {
+					apdat_.resCom_.seb[21].Draw( g , posX - 9 , posY + 8 , apdat_.resCom_.img , -1 );
+				}
+			}
+			apdat_.DrawVerticalScroll2( g , 221 , 80 , 4 , 100 , scrollValue_ , ary1.Size() - 1 , 5 );
+			if( select_ < ary1.Size() ) {
+				ActivityData actData = (ActivityData)ary1.ElementAt( select_ );
+				TextLayout.Draw( g , actData.explain_ , 20 , 188 , 200 , -1 , SC_WINDOW_BLACK , 6 , 2 );
+			}
+		} else if( type_ == TYPE_APLAN_TOP_FINISH ) {
+			// The plan is over: what it brought (the kind of effect_[0] and its amount) shows from
+			// frame 5 to 40, then the cursor.
+			ActivityData actData = activityData_;
+			apdat_.DrawWindow( g , 222 , DEVELROAD_PY , 0 , actData.name_ );
+			apdat_.DrawBox( g , 15 , 139 , 224 , 202 );
+			g.DrawImage( apdat_.resEvent_.img[17] , 30 , TYPE_ASSO_CHALLENGE_TOP );
+			string effName = string.Empty;
+			if( actData.effect_[0] == 1 ) {
+				effName = "店铺的人气";
+			} else if( actData.effect_[0] == 2 ) {
+				effName = "满足点数";
+			} else if( actData.effect_[0] == 9 ) {
+				effName = "活动点数";
+			}
+			int clipH = GameUtil.RateConvert( frame_ , 5 , 40 , 0 , TYPE_DEVEL_NV_PARAMUP , true );
+			g.ClipRect( 0 , 154 , 240 , clipH , true );
+			g.SetColor( SC_WINDOW_BLACK );
+			g.DrawString( actData.name_ , 120 , 158 , 2 );
+			g.DrawString2( effName + " <co=0064FF>+" + actData.effect_[1] + "</co>" , 120 , 176 , 2 );
+			g.PopClip();
+			if( frame_ >= 40 ) {
+				Draw_btmCursor( g );
+			}
+			surface.GameView.AddTouch( 5 , 65556 );
 		} else if( type_ == 24 ) {
 			// The guests of the town, with how much each likes the game of the page (ary2).
 			// A game not yet open shows no name.

@@ -481,13 +481,11 @@ namespace main {
         }
 
         /// <summary>
-        /// Queues the pop-up message id, with its tab-separated param, for the game screen to show.
+        /// Queues a pop-up message of the bottom bar: its PUPID_* id and the tab-separated values
+        /// its text shows.
         /// </summary>
         public void AddPopupMessage(int id, string param) {
-            if (popupScriptBuffer_ == null) {
-                popupScriptBuffer_ = new java.util.Vector();
-            }
-            popupScriptBuffer_.AddElement(new object[] { id, param });
+            game.UserData.GetInstance().btmBarMsgList_.AddElement(new object[] { game.UserData.BTMBAR_TYPE_POPUP, id, param });
         }
 
         public void UpdateEffect() {

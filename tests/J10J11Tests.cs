@@ -1,0 +1,137 @@
+using Xunit;
+using data;
+using form;
+using game;
+
+namespace tests
+{
+	/// <summary>J10 game development and J11 activity plan, from the act menu as the host runs them.</summary>
+	public class J10J11Tests
+	{
+		private static SubForm Top(main.AppMain app)
+		{
+			return app.formMan_.GetTopForm() as SubForm;
+		}
+
+		private static void Steps(main.AppMain app, string steps)
+		{
+			StartMenuTalkTests.Steps(app, steps);
+		}
+
+		/// <summary>A new game with plan 1 unlocked and the money given, at the plan list (main menu, act, activity plan).</summary>
+		private static main.AppMain AtPlanList(long money)
+		{
+			var app = StartMenuTalkTests.NewGame("店");
+			app.apdat_.activityData_[1].ChangeState(1);
+			app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY] = money;
+			Steps(app, "A 1 DOWN 1 DOWN 1 A 1 A");
+			return app;
+		}
+
+		[Fact]
+		public void ActivityPlanRunsTheChosenPlanForItsCost()
+		{
+			var app = AtPlanList(1000);
+			ActivityData plan = app.apdat_.activityData_[1];
+			Assert.Equal(SubForm.TYPE_APLAN_TOP_NEWVER, Top(app).type_);
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" " + plan.name_));
+			Steps(app, "DOWN 1 A");
+			Assert.Equal(SubForm.TYPE_APLAN_TOP_NEWVER_P2, Top(app).type_);
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" " + plan.explain_));
+			Steps(app, "A");
+			Assert.Equal(SubForm.TYPE_APLAN_TOP_FINISH, Top(app).type_);
+			Assert.Equal(1000 - plan.cost_, app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY]);
+			int hearts = UserData.GetInstance().heartNum_;
+			Steps(app, "A 1 A");
+			Assert.Equal(hearts + plan.effect_[1], UserData.GetInstance().heartNum_);
+			Assert.Equal(SubForm.TYPE_APLAN_TOP_NEWVER, Top(app).type_);
+			Steps(app, "B");
+			Assert.NotEqual(SubForm.TYPE_APLAN_TOP_NEWVER, Top(app)?.type_);
+		}
+
+		[Fact]
+		public void ActivityPlanShortOfMoneyOrThoughtAgainTakesNothing()
+		{
+			var app = AtPlanList(50);
+			Steps(app, "A 1 A");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 钱不够哦。"));
+			Assert.Equal(50, app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY]);
+			Steps(app, "A 1 RIGHT 1 A");
+			Assert.Equal(SubForm.TYPE_APLAN_TOP_NEWVER, Top(app).type_);
+			Assert.Equal(50, app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY]);
+		}
+
+		/// <summary>
+		/// A new game with development on the act menu, a game of base 0 (uid 1) in the store and
+		/// item 6 (it has a genre cost) held twice, at the development top.
+		/// </summary>
+		private static main.AppMain AtDevelopmentTop(out GameData game)
+		{
+			var app = StartMenuTalkTests.NewGame("店");
+			app.apdat_.save_.ints[main.AppData.SAVEI_FLAG] |= UserData.EVENTFLG_MENU_DEVELOP;
+			game = GameData.GetPlainGameData(0);
+			game.uid_ = 1;
+			UserData.GetInstance().gameDataList_.AddElement(game);
+			app.apdat_.itemData_[6].haveNum_ = 2;
+			Steps(app, "A 1 DOWN 1 DOWN 1 A 1 A");
+			return app;
+		}
+
+		[Fact]
+		public void DevelopmentFromGameAndItemsToTheDevelopedGame()
+		{
+			var app = AtDevelopmentTop(out GameData game);
+			var udat = UserData.GetInstance();
+			ItemData item = app.apdat_.itemData_[6];
+			Assert.Equal(SubForm.TYPE_DEVEL_NV_TOP, Top(app).type_);
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 要开发的游戏机"));
+			Steps(app, "A 1 A");
+			Assert.Equal(1, udat.develParam_[UserData.DEVELPARAM_GAME]);
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" " + game.name_));
+			Steps(app, "DOWN 1 A");
+			Assert.Equal(SubForm.TYPE_DEVEL_NV_SELE_DEVELOPER, Top(app).type_);
+			GuestData developer = (GuestData)Top(app).ary1.ElementAt(0);
+			Steps(app, "A");
+			Assert.Equal(developer.id_, udat.develParam_[UserData.DEVELPARAM_DEVELOPER]);
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" " + developer.name_));
+			Steps(app, "DOWN 1 A");
+			Assert.Equal(SubForm.TYPE_DEVEL_NV_SELE_ITEM, Top(app).type_);
+			Steps(app, "A");
+			Assert.Equal(1, item.haveNum_);
+			Assert.Equal(item.develGenreCost_, udat.GetDevelItemCost());
+			Assert.Equal(1, game.GetDevelItemNum());
+			Steps(app, "UI_KEY_SOFT1 1 DOWN 1 A");
+			Assert.Equal(1, game.GetBaseGameData().develNum_);
+			Assert.Equal(SubForm.TYPE_DEVEL_NV_ANIME_ITEM, Top(app).type_);
+			Steps(app, "200 A");
+			Assert.Equal(SubForm.TYPE_DEVEL_NV_PARAMUP2, Top(app).type_);
+			Steps(app, "A 1 A 1 A 1 A 1 A 1 A 1 A 1 A");
+			Assert.Equal(UserData.DEVELPARAMSTATE_DEVELPARAUP_FINISH, udat.develParam_[UserData.DEVELPARAM_STATE]);
+			int gen = game.GetGenerationPopular(1);
+			Steps(app, "A");
+			Assert.Equal(1, game.setInfo_);
+			Assert.Equal(gen + item.develGenerationPopular_[1], game.GetGenerationPopular(1));
+			Assert.Equal(UserData.DEVELPARAMSTATE_LOCATIONTEST, udat.develParam_[UserData.DEVELPARAM_STATE]);
+			Assert.NotEqual(SubForm.TYPE_DEVEL_NV_PARAMUP2, Top(app).type_);
+		}
+
+		[Fact]
+		public void DevelopmentRefusesAStartWithoutItemsAndBackTakesTheLastItemOut()
+		{
+			var app = AtDevelopmentTop(out GameData game);
+			var udat = UserData.GetInstance();
+			Steps(app, "A 1 A 1 UP 1 A");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 没有开发道具。"));
+			Assert.Equal(0, game.GetBaseGameData().develNum_);
+			Steps(app, "A 1 UP 1 A 1 A 1 A");
+			Assert.Equal(2, game.GetDevelItemNum());
+			Assert.Equal(0, app.apdat_.itemData_[6].haveNum_);
+			Assert.Equal(2 * app.apdat_.itemData_[6].develGenerationPopular_[1], udat.ary_develAdd_[SubForm.DEVELITEMIDX_05_GENERATION01]);
+			Steps(app, "B");
+			Assert.Equal(1, game.GetDevelItemNum());
+			Assert.Equal(1, app.apdat_.itemData_[6].haveNum_);
+			Assert.Equal(app.apdat_.itemData_[6].develGenerationPopular_[1], udat.ary_develAdd_[SubForm.DEVELITEMIDX_05_GENERATION01]);
+			Assert.Equal(SubForm.TYPE_DEVEL_NV_SELE_ITEM, Top(app).type_);
+		}
+	}
+}
