@@ -288,6 +288,7 @@ public partial class UserData {
 	/// decided; the result phase shows the battle score (and, after the last match, the prize
 	/// result). True on the frame the tournament is over: after the first match's curtain when it
 	/// was lost or was the only one, after the final's when it was lost, else at TMSTATE_TM_END.
+	/// It plays the tournament tm_[TM_MAKER] for the entrant first in playerList_[0] (PL_DATA).
 	/// </summary>
 	public bool Update_tm(){
 		TournamentManager mngr = TournamentManager.GetInstance();

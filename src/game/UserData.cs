@@ -816,10 +816,11 @@ public partial class UserData {
 		Init();
 	}
 	/// <summary>
-	/// These static display references start as null, so readers must allow for that before one is
-	/// assigned.
+	/// The human the windows draw (its hand motion is set before DrawDispPlayer) is there from the
+	/// start; the other static display references start as null, so readers must allow for that
+	/// before one is assigned.
 	/// </summary>
-	public static Human dispHuman_ = null;
+	public static Human dispHuman_ = new Human();
 	public static GameMachine dispGameMachine1_ = null;
 	public static GameMachine dispGameMachine2_ = null;
 
