@@ -253,6 +253,8 @@ namespace form
 				{
 					if (this.apdat_.IsPushSoftLabel(3))
 					{
+						// Leaving the tournament ends it, so its stage is no longer drawn.
+						this.udat_.ChangeTmState(UserData.TMSTATE_NONE);
 						return base.Pop();
 					}
 					if (this.apdat_.IsPushSoftLabel(37))
