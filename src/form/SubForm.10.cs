@@ -614,7 +614,7 @@ namespace form
 		private static readonly int[] MENU_PANEL = {
 			TYPE_BUILD, TYPE_TM_TOP, TYPE_GAME_MENU, TYPE_ACT_MENU, TYPE_INFO_GUESTLIST,
 			TYPE_DEVEL_NV_TOP, -1, TYPE_APLAN_TOP_NEWVER, TYPE_ASSO_CHALLENGE_TOP, TYPE_INFO_MENU,
-			TYPE_SYSTEM_MENU, -1, TYPE_INFO_GAMELIST, TYPE_INFO_GAMEMACHINE_SETUP, TYPE_DEVEL_NV_TOP,
+			TYPE_SYSTEM_MENU, -1, TYPE_INFO_GAMEMACHINE_NEW, TYPE_INFO_GAMEMACHINE_SETUP, TYPE_DEVEL_NV_TOP,
 			-1, -1, TYPE_GAMEROOM2_TOP, -1, -1,
 			TYPE_TM_TOP, -1, TYPE_APLAN_TOP_NEWVER, TYPE_SHOPPING_TOP, TYPE_ASSO_CHALLENGE_TOP,
 			TYPE_CLERK_MANAGE, TYPE_DEVEL_NV_TOP, TYPE_TM_TOP, TYPE_VACATION_TOP, TYPE_SETTING_MENU,
@@ -1151,10 +1151,11 @@ namespace form
 					if (m.GetGameMachine() != null || m.GetMapchipData().buildAreaInfo_ != 0) {
 						continue;
 					}
-					BaseGameData.buildMapchipFrame = SpCornerData.GetSetMathDirectInfo(m);
-					GameMachine gameMachine = BaseGameData.Build(new int[] { y, x }, gameData, BaseGameData.buildMapchipFrame, true, true);
+					// The store comes back first, so that the build's first-time talk shows above it.
 					formMan_.ChangeCurrentForm(apdat_.frmGame_);
 					apdat_.frmGame_.ChangeState(4);
+					BaseGameData.buildMapchipFrame = SpCornerData.GetSetMathDirectInfo(m);
+					GameMachine gameMachine = BaseGameData.Build(new int[] { y, x }, gameData, BaseGameData.buildMapchipFrame, true, true);
 					apdat_.camera.subGameMachine_ = gameMachine;
 					apdat_.camera.ChangeState(0);
 					return;
@@ -1766,7 +1767,7 @@ namespace form
 			// Index 0 is this month's money by what it came from or went on (UserData.records_),
 			// index 1 the sum of the year's months; the amounts are drawn by the anchor at x 210.
 			int month = apdat_.save_.ints[AppData.SAVEI_MONTH] % udat_.records_.Length;
-			int py = 88;
+			int py = 86;
 			g.SetColor(SC_WINDOW_BLUE);
 			g.DrawString(index == 0 ? "本月收支" : "本年收支", 30, py);
 			long sum = 0;
@@ -1778,12 +1779,12 @@ namespace form
 					}
 				}
 				sum += value;
-				int y = py + 18 + kind * 16;
+				int y = py + 16 + kind * 15;
 				g.SetColor(SC_WINDOW_BLACK);
 				g.DrawString(UserData.RECORD_NAME[kind], 30, y);
 				Draw_signedMoney(g, 210, y + 1, value, anchor);
 			}
-			int sy = py + 18 + UserData.RECORD_ID_END * 16 + 4;
+			int sy = py + 16 + UserData.RECORD_ID_END * 15 + 4;
 			g.SetColor(SC_WINDOW_BLACK);
 			g.FillRect(28, sy - 3, 184, 1);
 			g.DrawString("合计", 30, sy);
