@@ -89,6 +89,40 @@ namespace tests
 		}
 
 		[Fact]
+		public void FirstMatchLostEndsTheTournamentBeforeTheFinalWithTheLossCounted()
+		{
+			var app = StartMenuTalkTests.NewGame("店");
+			var apdat = app.apdat_;
+			var udat = apdat.frmGame_.udat_;
+			data.GuestData entrant = apdat.guestData_[3];
+			data.TMData girls = apdat.tmData_[1];
+			// Rematch level-ups make the opponent far stronger.
+			girls.tm_[9] = 5000;
+			int[] pl = new int[game.UserData.PL_MAX];
+			pl[game.UserData.PL_DATA] = entrant.id_;
+			udat.playerList_ = new java.util.Vector[] { new java.util.Vector() };
+			udat.playerList_[0].AddElement(pl);
+			udat.tm_[game.UserData.TM_MAKER] = girls.id_;
+			udat.ChangeTmState(game.UserData.TMSTATE_TM_START);
+			apdat.Push(new form.SubForm(form.SubForm.TYPE_TM));
+			int maxState = 0;
+			bool award = false;
+			for (int i = 0; i < 400 && app.formMan_.GetTopForm() != apdat.frmGame_; i++) {
+				form.SubForm top = Top(app);
+				maxState = System.Math.Max(maxState, udat.tm_[game.UserData.TM_STATE]);
+				award |= top != null && top.type_ == form.SubForm.TYPE_GET_OBJ_FROM_TMAWARD;
+				Steps(app, top != null && top.type_ == form.SubForm.TYPE_TM ? "10" : "A 2");
+			}
+			Assert.Equal(game.UserData.TMSTATE_CURTAIN_CLOSE1, maxState);
+			Assert.False(award);
+			Assert.Equal(0, girls.tm_[1]);
+			Assert.Equal(1, girls.tm_[0]);
+			Assert.Equal(1, udat.tmTotalData_[game.UserData.TTD_NUM_LOSE_CONTINUE]);
+			Assert.Equal(1, entrant.tmResult_[1]);
+			Assert.True(apdat.CheckAlreadyEvent(22));
+		}
+
+		[Fact]
 		public void TournamentVictoryMoneyIsAddedWhenTheAwardPanelCloses()
 		{
 			var app = StartMenuTalkTests.NewGame("店");

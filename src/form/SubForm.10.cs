@@ -1627,7 +1627,6 @@ namespace form
 		/// <summary>How far the closed curtain reaches down: its height past its offset.</summary>
 		private const int TM_CURTAIN_FULL = UserData.TM_CURTAION_H - UserData.TM_CURTAION_ADDH;
 
-
 		/// <summary>Menu item names, by MENU_* id.</summary>
 		private static readonly string[] MENU_NAME = {
 			"建设", "大赛", "游戏", "行动", "客人", "开发", "厂商", "活动计划", "协会", "信息",

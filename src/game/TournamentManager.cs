@@ -88,7 +88,7 @@ namespace game
 				if (GameUtil.Random(100) < rate) {
 					int damage = 50 + at.eva_ / 5 + at.GetAttackArea() / 8;
 					damage = damage + GameUtil.Random(damage / 5 + 1) - damage / 10;
-					damage = main.AppData.ClampMax(damage, df.powerP_[0]);
+					damage = main.AppData.Clamp(damage, 1, df.powerP_[0]);
 					df.powerP_[0] = main.AppData.ClampMin(df.powerP_[0] - damage, 0);
 					at.hitNum_++;
 					at.comboNum_++;
