@@ -1617,6 +1617,14 @@ namespace form
 					g.FillRect(x + 40 + (i == 0 ? tp.actFrame_ : -tp.actFrame_), 110, 24, 40);
 				}
 			}
+			// The introduction of the match: the entrant and the opponent.
+			if ((state >= UserData.TMSTATE_INTRODUCT && state <= UserData.TMSTATE_GAME_LETS_START)
+				|| (state >= UserData.TMSTATE_INTRODUCT2_2 && state <= UserData.TMSTATE_GAME_LETS_START2)) {
+				int[] pl = (int[])udat_.playerList_[0].ElementAt(0);
+				int enemy = tmData.ntmGuestData_[udat_.GetTmEnemyIndex(tmData)];
+				g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
+				g.DrawString(apdat_.guestData_[pl[UserData.PL_DATA]].name_ + " VS " + apdat_.guestData_[enemy].name_, 120, 80, Graphics.HCENTER);
+			}
 			// The curtain: closed before it opens, it rises while opening and falls while closing.
 			int curtainH = 0;
 			if (state == UserData.TMSTATE_TM_START) {
