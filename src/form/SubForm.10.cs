@@ -320,8 +320,6 @@ namespace form
 		private string err_method;
 		/// <summary>What a yes/no dialog asks, so its opener can tell the answers apart.</summary>
 		public int dialogId_;
-		/// <summary>Soft labels shown: left, right and the two extra ones SetSoftLabel takes.</summary>
-		private string[] softLabel_ = new string[4];
 
 		public SubForm(int type)
 		{
@@ -418,24 +416,6 @@ namespace form
 			return dialog_ != null;
 		}
 
-		public void SetSoftLabel(string left, string right, string left2, string right2)
-		{
-			softLabel_[0] = left;
-			softLabel_[1] = right;
-			softLabel_[2] = left2;
-			softLabel_[3] = right2;
-		}
-
-		public string GetLeftSoftLabel()
-		{
-			return softLabel_[0];
-		}
-
-		public string GetRightSoftLabel()
-		{
-			return softLabel_[1];
-		}
-
 		/// <summary>A yes/no dialog (TYPE_DIALOG) with the message.</summary>
 		public SubForm MakeDialog(string msg)
 		{
@@ -474,12 +454,14 @@ namespace form
 			form.name_ = apdat.newsTitles_[newsId];
 			string text = apdat.newsTexts_[newsId];
 			if (arg != null) {
+				int index = 0;
 				foreach (string value in arg.Split('\t')) {
-					int index = text.IndexOf(NEWS_ARG);
+					index = text.IndexOf(NEWS_ARG, index);
 					if (index < 0) {
 						break;
 					}
 					text = text.Substring(0, index) + value + text.Substring(index + NEWS_ARG.Length);
+					index += value.Length;
 				}
 			}
 			form.textLay_ = new TextLayout();
@@ -860,13 +842,29 @@ namespace form
 			select_ = 0;
 			// The animation the event plays (Update_anime) starts from its first state.
 			Init_anime(type);
-			if (type == TYPE_APLAN_TOP_NEWVER_P2 || type == TYPE_DEVEL_NV_ANIME) {
+			if (type == TYPE_APLAN_TOP_NEWVER_P2 || type == TYPE_DEVEL_NV_ANIME || type == TYPE_TENANT_ITEM_ANIME) {
 				// The clerks who take part stand on the right of the picture, three at most.
 				ary1 = new Vector();
 				for (int i = 0; i < udat_.clerkList_.Size() && i < 3; i++) {
 					Human human = (Human)udat_.clerkList_.ElementAt(i);
 					ary1.AddElement(human.GetCharaData());
 				}
+			}
+			if (type == TYPE_DEVEL_NV_ANIME) {
+				// The rising value icons of the development, { start frame, direction, speed, wait }
+				// each; nothing gives them yet, so none rise.
+				ary2 = new Vector();
+			}
+			if (type == TYPE_TENANT_ITEM_ANIME) {
+				// The machine's params 0 to 2 (popularity, fun, difficulty) before and after the
+				// item's ups (tenantItemUp_), which page 1 counts up and the confirm adds.
+				int[][] values = new int[3][];
+				for (int i = 0; i < values.Length; i++) {
+					int now = gameMachine_.GetParam(i);
+					int up = itemData_.tenantItemUp_[i];
+					values[i] = new int[] { now, now, AppData.Clamp(now + up, 0, BaseGameData.PARAM_MAXVALUE[i]), up, now, 0 };
+				}
+				Init_effValue(type, values, null);
 			}
 			if (type == TYPE_ASSO_CHALLENGE_ANIME_NEWVER) {
 				// After the play-by-play of the three challengers, page 1 tells the result.
@@ -1148,6 +1146,9 @@ namespace form
 				}
 			}
 			udat_.ChangeDevelParamState(UserData.DEVELPARAMSTATE_LOCATIONTEST);
+			// The items put in went into the game: the development list is done with.
+			udat_.develBtmItemList_.RemoveAllElements();
+			udat_.develRoadItemList.RemoveAllElements();
 			// The game data goes up for building and its machine is set on the first free build
 			// square of the store (buildAreaInfo_ 0, no machine); then the store shows it.
 			BaseGameData.buildGameData = gameData;
@@ -1436,9 +1437,45 @@ namespace form
 			}
 		}
 
+		/// <summary>
+		/// The count-up of the effValue_ rows, a step of effData_ (EFFDATASTATE_*) at a time: a
+		/// wait, the ups jump in (EFFADD_JAMP_TIME), a wait, the shown values count from start to
+		/// goal (longer for a bigger up, EFFCNTANIME_TIME_MIN to _MAX frames), a wait, finished.
+		/// True once finished.
+		/// </summary>
 		public bool Update_effValue(int type)
 		{
-			throw new System.NotImplementedException();
+			int state = effData_[EFFDATA_STATE];
+			int cnt = ++effData_[EFFDATA_STATECNT];
+			int time = 0;
+			if (state == EFFDATASTATE_0_NONE) {
+				time = 0;
+			}
+			else if (state == EFFDATASTATE_1_WAIT || state == EFFDATASTATE_3_WAIT || state == EFFDATASTATE_5_WAIT) {
+				time = EFFADD_WAIT;
+			}
+			else if (state == EFFDATASTATE_2_ADD) {
+				time = EFFADD_JAMP_TIME;
+			}
+			else if (state == EFFDATASTATE_4_CNTANIME) {
+				int maxAdd = 0;
+				for (int i = 0; i < effValue_.Length; i++) {
+					maxAdd = Math.Max(maxAdd, Math.Abs(effValue_[i][EFFVALUE_VALUE_GOAL] - effValue_[i][EFFVALUE_VALUE_START]));
+				}
+				time = AppData.Clamp(maxAdd, EFFCNTANIME_TIME_MIN, EFFCNTANIME_TIME_MAX);
+				for (int i = 0; i < effValue_.Length; i++) {
+					effValue_[i][EFFVALUE_VALUE_DISP] = GameUtil.RateConvert(cnt, 0, time,
+						effValue_[i][EFFVALUE_VALUE_START], effValue_[i][EFFVALUE_VALUE_GOAL], true);
+				}
+			}
+			else {
+				return true;
+			}
+			if (cnt >= time) {
+				effData_[EFFDATA_STATE] = state + 1;
+				effData_[EFFDATA_STATECNT] = 0;
+			}
+			return effData_[EFFDATA_STATE] == EFFDATASTATE_6_FINISH;
 		}
 
 		public void UpdateDevelRoadItem()
@@ -1818,11 +1855,6 @@ namespace form
 			apdat_.Draw_money(g, x2, y, income >= 0 ? income : -income, income >= 0 ? 9 : 14, MyFormBase.WINDOW_TOP_RIGHT);
 		}
 
-		/// <summary>
-		/// Mode 1: the popularity (0 to 10 stars) with each generation and each gender, of the game
-		/// data, or of the whole store (storePopularData_) when it is null, with the number of the
-		/// generation's guests (generationGuestAry, when set up) beside it.
-		/// </summary>
 		public void Draw_gameDevelInfoInBody(Graphics g, int type, int mode, GameData gameData)
 		{
 			if (type == TYPE_GENERATION_ALLINFO && page_ == 1) {
@@ -1866,9 +1898,32 @@ namespace form
 			}
 		}
 
+		/// <summary>
+		/// The effValue_ rows in the event's lower box, 18 px apart: the name (the machine's params
+		/// on TYPE_TENANT_ITEM_ANIME), the shown value, and from EFFDATASTATE_2_ADD on the up,
+		/// which jumps in by EFFADD_JAMP_DIS px.
+		/// </summary>
 		public void Draw_effValue(Graphics g, int type)
 		{
-			throw new System.NotImplementedException();
+			if (effValue_ == null) {
+				return;
+			}
+			int state = effData_[EFFDATA_STATE];
+			for (int i = 0; i < effValue_.Length; i++) {
+				int y = 146 + 18 * i;
+				g.SetColor(SC_WINDOW_BLACK);
+				if (type == TYPE_TENANT_ITEM_ANIME) {
+					Draw_icon(g, 30, y - 2, BaseGameData.PARAM_ICON_DATA[i][0], BaseGameData.PARAM_ICON_DATA[i][1]);
+					g.SetColor(SC_WINDOW_BLACK);
+					g.DrawString(BaseGameData.PARAM_NAME[i], 48, y);
+				}
+				apdat_.DrawNumImage(g, 11, effValue_[i][EFFVALUE_VALUE_DISP], 150, y + 1, 0, MyFormBase.WINDOW_TOP_RIGHT);
+				if (state >= EFFDATASTATE_2_ADD) {
+					int jump = state == EFFDATASTATE_2_ADD
+						? GameUtil.RateConvert(effData_[EFFDATA_STATECNT], 0, EFFADD_JAMP_TIME, EFFADD_JAMP_DIS, 0, true) : 0;
+					apdat_.Draw_plusValue(g, 210, y + 1 - jump, effValue_[i][EFFVALUE_ADD], 11, MyFormBase.WINDOW_TOP_RIGHT);
+				}
+			}
 		}
 
 		public void Draw_gameRoomSpBonus(Graphics g, int y, int[] bonusData)

@@ -26,7 +26,8 @@ public partial class UserData {
 	/// <summary>Names of the EXTENSIONMODE_* directions.</summary>
 	public static string[] EXTENSIONMODE_NAME = new string[]{ "LEFT", "UP", "RIGHT" };
 	/// <summary>The store's extensions in order, each {EXTENSIONMODE_* direction, distance}.</summary>
-	public static int[][] EXTEND_DATA;
+	// Its plainest form: one extension a direction, each of one step.
+	public static int[][] EXTEND_DATA = { new int[] { 0, 1 }, new int[] { 1, 1 }, new int[] { 2, 1 } };
 	/// <summary>Names of the RTWINTYPE_* window types.</summary>
 	public static string[] RTWIN_TYPE_NAME = new string[]{ "GOODFRIEND" };
 	/// <summary>Names of the clerks' uniforms; bit i of uniformFlag_ unlocks uniform i.</summary>
@@ -236,9 +237,19 @@ public partial class UserData {
 		return GetGameDataOfUid(grData_[GRDATA_GAME]);
 	}
 
-	/// <summary>The game picked for development (DEVELPARAM_GAME), or null.</summary>
+	/// <summary>
+	/// The game picked for development (DEVELPARAM_GAME); until one is picked, the store's first
+	/// game that is not a development of its own. Null when the store has none.
+	/// </summary>
 	public GameData GetGameDevelGameData(){
-		return GetGameDataOfUid(develParam_[DEVELPARAM_GAME]);
+		GameData picked = GetGameDataOfUid(develParam_[DEVELPARAM_GAME]);
+		for (int i = 0; picked == null && i < gameDataList_.Size(); i++) {
+			GameData gameData = (GameData)gameDataList_.ElementAt(i);
+			if (gameData.setInfo_ == 0) {
+				picked = gameData;
+			}
+		}
+		return picked;
 	}
 
 	/// <summary>The developer picked for development (DEVELPARAM_DEVELOPER).</summary>
