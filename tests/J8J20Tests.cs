@@ -226,6 +226,12 @@ namespace tests
 			Assert.True(girls.IsEntryAble(apdat.guestData_[3]));
 			Assert.False(girls.IsEntryAble(apdat.guestData_[1]));
 			Assert.True(rookie.IsOneMatch());
+			// A victory makes the next entry a rematch, once: its level-up notes the victories seen.
+			Assert.False(rookie.IsRevenge());
+			rookie.tm_[1] = rookie.tm_[2] = 1;
+			Assert.True(rookie.IsRevenge());
+			rookie.tm_[7] = rookie.tm_[1];
+			Assert.False(rookie.IsRevenge());
 			Assert.False(girls.IsOneMatch());
 			Assert.False(apdat.guestData_[1].IsTmHoliday());
 			apdat.guestData_[1].tmInfo_[0] = 1;

@@ -123,11 +123,12 @@ namespace data
 		}
 
 		/// <summary>
-		/// A rematch: the last time here ended (tm_[3]) with a run of victories (tm_[2]) still going.
+		/// A rematch: a run of victories here (tm_[2]) is still going, and a victory (tm_[1]) has
+		/// come since the last level-up, which noted the victories it saw in tm_[7].
 		/// </summary>
 		public bool IsRevenge()
 		{
-			return tm_[3] == 1 && tm_[2] > 0;
+			return tm_[2] > 0 && tm_[7] != tm_[1];
 		}
 	}
 }
