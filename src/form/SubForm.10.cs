@@ -1155,10 +1155,6 @@ namespace form
 
 		// ---- Panel updates (game logic, filled by later issues) ----
 
-		/// <summary>
-		/// Starts an animation effect (EFTYPE_ANIME) of the effect id at (x, y) on this panel:
-		/// { type, id, x, y, value1, value2, frame }.
-		/// </summary>
 		public void AddEffectAnime(int effectId, int x, int y, int value1, int value2)
 		{
 			// An EFID_ effect playing its animation at x, y, handed to the effect manager.
@@ -1858,6 +1854,14 @@ namespace form
 					g.FillRect(x + 40 + (i == 0 ? tp.actFrame_ : -tp.actFrame_), 110, 24, 40);
 				}
 			}
+			// The introduction of the match: the entrant and the opponent.
+			if ((state >= UserData.TMSTATE_INTRODUCT && state <= UserData.TMSTATE_GAME_LETS_START)
+				|| (state >= UserData.TMSTATE_INTRODUCT2_2 && state <= UserData.TMSTATE_GAME_LETS_START2)) {
+				int[] pl = (int[])udat_.playerList_[0].ElementAt(0);
+				int enemy = tmData.ntmGuestData_[udat_.GetTmEnemyIndex(tmData)];
+				g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
+				g.DrawString(apdat_.guestData_[pl[UserData.PL_DATA]].name_ + " VS " + apdat_.guestData_[enemy].name_, 120, 80, Graphics.HCENTER);
+			}
 			// The curtain: closed before it opens, it rises while opening and falls while closing.
 			int curtainH = 0;
 			if (state == UserData.TMSTATE_TM_START) {
@@ -1875,8 +1879,6 @@ namespace form
 
 		/// <summary>How far the closed curtain reaches down: its height past its offset.</summary>
 		private const int TM_CURTAIN_FULL = UserData.TM_CURTAION_H - UserData.TM_CURTAION_ADDH;
-		/// <summary>The panel's running effects, each { EFTYPE_*, id, x, y, value1, value2, frame }.</summary>
-		private Vector effects_;
 
 		/// <summary>Menu item names, by MENU_* id.</summary>
 		private static readonly string[] MENU_NAME = {
