@@ -89,7 +89,7 @@ namespace form
 				new int[] { 0, 3 },	// 62
 				new int[] { 0, 0 },	// 63
 				new int[] { 0, 0 },	// 64
-				new int[] { 0, 0 },	// 65
+				new int[] { 0, 3 },	// 65
 				new int[] { 0, 3 },	// 66
 				new int[] { 0, 0 },	// 67
 				new int[] { 0, 0 },	// 68
@@ -254,6 +254,11 @@ namespace form
 		public static readonly int[] ANIME_GAMESTREN = { 10, 20, 10 };
 		/// <summary>Frame lengths of the states ANIMESTATE_ACTBEFRIEND_0 to _6.</summary>
 		public static readonly int[] ANIME_ACTLVUP_BEFRIEND = { 10, 20, 10, 30, 10, 30, 10 };
+		/// <summary>
+		/// Frame lengths of the states ANIMESTATE_ACTLVUP_0 to _2 (wait, move, wait) of the guests
+		/// gained panels; the befriend animation begins with the same three.
+		/// </summary>
+		public static readonly int[] ANIME_ACTLVUP = { 10, 20, 10 };
 		/// <summary>
 		/// Frame lengths of the states ANIMESTATE_HSC2_0 to _40: each player plays HSC_PLAYTIME,
 		/// shows the result, then waits.
@@ -642,7 +647,7 @@ namespace form
 
 		/// <summary>
 		/// A new game: the data tables and the save start afresh, the store takes the name typed on
-		/// the title, and the store's starting money and empty floor come from the new-game table.
+		/// the title, and the store's starting money, open menus and empty floor come from the new-game table.
 		/// </summary>
 		private void Start_newGame()
 		{
@@ -650,6 +655,7 @@ namespace form
 			apdat_.save_ = new kairo.unity.util.Property(AppData.SAVEI_END, AppData.SAVEL_END, AppData.SAVES_END, AppData.SAVEB_END);
 			apdat_.save_.strs[AppData.SAVES_NAME] = apdat_.frmTitle_.newGameName_;
 			apdat_.save_.lngs[AppData.SAVEL_MONEY] = AppData.newGameMoney_;
+			apdat_.save_.ints[AppData.SAVEI_FLAG] = AppData.newGameFlag_;
 			apdat_.eventNum_ = new int[AppData.EVENT_NUM];
 			// The store's floor: empty squares of mapchip 0, Map.MAPCHIP_WNUM by MAPCHIP_HNUM.
 			apdat_.mapchip_ = new Mapchip[Map.MAPCHIP_WNUM][];
@@ -877,6 +883,19 @@ namespace form
 					: "没能超过最高得分…<br>挑战失败了。");
 				textLay_.Flush();
 			}
+			if (type == 47 || type == TYPE_GAMEROOM2_FINISH) {
+				// The campaign or game room members, each with the frame its hop starts at while the
+				// bar fills (page 0); no special bonus rows (ary3) are drawn.
+				page_ = PAGE_GAMEROOM_P00_METER;
+				ary1 = new Vector();
+				ary2 = new Vector();
+				ary3 = new Vector();
+				for (int i = 0; i < udat_.activityCapList_.Size(); i++) {
+					ary1.AddElement(udat_.activityCapList_.ElementAt(i));
+					ary2.AddElement(new int[] { GameUtil.Random(EVENT_GAMEPARTY_BARTIME - CAP_JAMP_TIME[CAP_JAMP_TIME.Length - 1]) });
+				}
+				return;
+			}
 		}
 
 		public void SetTwoFaceChara(int mode)
@@ -1028,7 +1047,30 @@ namespace form
 
 		public void Init_vacationEventSelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			// The campaigns on offer: every activity that has been unlocked (state 1).
+			ary1 = new Vector();
+			for (int i = 0; i < apdat_.activityData_.Length; i++) {
+				if (apdat_.activityData_[i].state_ == 1) {
+					ary1.AddElement(apdat_.activityData_[i]);
+				}
+			}
+			select_ = 0;
+			scrollValue_ = 0;
+			if (ary1.Size() == 0) {
+				apdat_.ExecEvent(main.AppData.EVENT_ACTIVITY_NONE, null, null);
+				Pop();
+				return;
+			}
+			// The campaign top shows its game, so one is taken until the player picks another: the
+			// store's first; a store with no game can hold no campaign.
+			if (udat_.GetVacanceGameData() == null) {
+				if (udat_.gameDataList_.Size() == 0) {
+					apdat_.ExecEvent(main.AppData.EVENT_GAMEROOM_NONE_GAME, null, null);
+					Pop();
+					return;
+				}
+				udat_.activityCapData_[UserData.ACTCAP_GAME] = ((GameData)udat_.gameDataList_.ElementAt(0)).uid_;
+			}
 		}
 
 		public void Init_hscTopSelectCommon(int type)
@@ -1113,10 +1155,6 @@ namespace form
 
 		// ---- Panel updates (game logic, filled by later issues) ----
 
-		/// <summary>
-		/// Starts an animation effect (EFTYPE_ANIME) of the effect id at (x, y) on this panel:
-		/// { type, id, x, y, value1, value2, frame }.
-		/// </summary>
 		public void AddEffectAnime(int effectId, int x, int y, int value1, int value2)
 		{
 			// An EFID_ effect playing its animation at x, y, handed to the effect manager.
@@ -1131,7 +1169,27 @@ namespace form
 
 		public void Proc_activityCapListSuffle()
 		{
-			throw new System.NotImplementedException();
+			// Draws the members anew at random from the active guests, as many as a campaign takes.
+			Vector list = new Vector();
+			for (int i = 0; i < apdat_.guestData_.Length; i++) {
+				GuestData gd = apdat_.guestData_[i];
+				if (gd.state_ != 1 || gd.charaType_ != 0) {
+					continue;
+				}
+				list.AddElement(gd);
+			}
+			for (int i = 0; i < list.Size(); i++) {
+				object work = list.ElementAt(i);
+				int rnd = GameUtil.Random(list.Size());
+				list.SetElementAt(list.ElementAt(rnd), i);
+				list.SetElementAt(work, rnd);
+			}
+			udat_.activityCapList_.RemoveAllElements();
+			// Seven members at most, as the game room top and the member lists take.
+			int num = main.AppData.ClampMax(list.Size(), 7);
+			for (int i = 0; i < num; i++) {
+				udat_.activityCapList_.AddElement(list.ElementAt(i));
+			}
 		}
 
 		public void Proc_changeBuildState(GameData gameData, int uid)
@@ -1193,6 +1251,9 @@ namespace form
 			}
 			else if (type == TYPE_TENANT_ITEM_ANIME) {
 				stateTime = ANIME_GAMESTREN;
+			}
+			else if (type == TYPE_GETGUEST_CAP_FINISH || type == TYPE_GETGUEST_POPULAR_BUILD) {
+				stateTime = ANIME_ACTLVUP;
 			}
 			else {
 				throw new System.NotImplementedException();
@@ -1357,14 +1418,149 @@ namespace form
 					Pop();
 				}
 			}
+			else if (type == 47 || type == TYPE_GAMEROOM2_FINISH) {
+				if (!canvas_.CheckKeyPulse(canvas_.B_B) && !(kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))) {
+					return;
+				}
+				if (page_ == PAGE_GAMEROOM_P00_METER) {
+					// The first press fills the bar; once it is full the result text follows.
+					if (frame_ < EVENT_GAMEPARTY_BARTIME) {
+						frame_ = EVENT_GAMEPARTY_BARTIME;
+						return;
+					}
+					page_ = PAGE_GAMEROOM_P03_TEXT;
+					frame_ = 0;
+					textLay_ = new TextLayout();
+					textLay_.SetSize(168f, 40f);
+					textLay_.SetLineSpace(6);
+					textLay_.SetColor(SC_WINDOW_BLACK);
+					if (type == 47) {
+						textLay_.SetText(activityData_.explain_);
+					} else {
+						GameData gameData = udat_.GetGameRoomGameData();
+						int paramId = gameData.GetBaseGameData().gameRoomUpValue_[0];
+						textLay_.SetText(gameData.name_ + "<br>" + GuestData.PARAM_NAME[paramId].TrimEnd('\0') + "+" + gameData.GetBaseGameData().gameRoomUpValue_[1]);
+					}
+					textLay_.Flush();
+				}
+				else if (page_ == PAGE_GAMEROOM_P03_TEXT && frame_ >= EVENTMSG_ANIME_TIME) {
+					if (type == 47) {
+						Finish_vacation();
+					} else {
+						Finish_gameRoom();
+					}
+				}
+			}
 			else {
 				throw new System.NotImplementedException();
 			}
 		}
 
+		/// <summary>
+		/// The end of a vacation campaign (47): the activity's effect, then the bonus list (48),
+		/// which draws each member's bonus, and each bonus is given; the guests the activity brings
+		/// (appearActGroup_) come after the list, where any of them is still to appear.
+		/// </summary>
+		private void Finish_vacation()
+		{
+			ActivityData act = activityData_;
+			if (act.effect_[0] == 1) {
+				udat_.AddPopularActBonus(act.effect_[1]);
+			}
+			else if (act.effect_[0] == 2) {
+				udat_.AddHeart(act.effect_[1]);
+			}
+			else if (act.effect_[0] == 9) {
+				udat_.AddActivityMeter(0, act.effect_[1]);
+			}
+			Pop();
+			int actId = System.Array.IndexOf(apdat_.activityData_, act);
+			for (int i = 0; i < apdat_.guestData_.Length; i++) {
+				GuestData gd = apdat_.guestData_[i];
+				if (gd.appearActGroup_[0] == actId && gd.state_ != 1) {
+					SubForm getForm = new SubForm(TYPE_GETGUEST_CAP_FINISH);
+					getForm.value1_ = actId;
+					Push(getForm);
+					break;
+				}
+			}
+			Push(new SubForm(48));
+			GameData gameData = udat_.GetVacanceGameData();
+			for (int i = 0; i < udat_.activityCapList_.Size(); i++) {
+				GuestData gd = (GuestData)udat_.activityCapList_.ElementAt(i);
+				int value = gd.activityBonusValue_;
+				// Capture levels the member up, interaction brings hearts, introduction raises the
+				// member's liking of the campaign's game.
+				if (gd.activityBonusContent_ == UserData.ACTCAPCONTENT_CAPTURE) {
+					gd.gameLv_ += value;
+				}
+				else if (gd.activityBonusContent_ == UserData.ACTCAPCONTENT_INTERATION) {
+					udat_.AddHeart(value);
+				}
+				else if (gd.activityBonusContent_ == UserData.ACTCAPCONTENT_INTRODUCTION) {
+					gd.gameFavor_[gameData.baseGameDataId_] += value;
+				}
+			}
+		}
+
+		/// <summary>
+		/// The end of a game room (79): each member's param named by the game's gameRoomUpValue_
+		/// { param, value } rises and the member has now been in the game room; the list of
+		/// members (80) shows { guest id, param before, rise } of each (ary2).
+		/// </summary>
+		private void Finish_gameRoom()
+		{
+			BaseGameData baseGameData = udat_.GetGameRoomGameData().GetBaseGameData();
+			int paramId = baseGameData.gameRoomUpValue_[0];
+			Vector rises = new Vector();
+			for (int i = 0; i < udat_.activityCapList_.Size(); i++) {
+				GuestData gd = (GuestData)udat_.activityCapList_.ElementAt(i);
+				int before = gd.GetParam(paramId);
+				gd.AddParam(paramId, baseGameData.gameRoomUpValue_[1]);
+				gd.isJoinGameRoom_ = true;
+				rises.AddElement(new int[] { gd.id_, before, gd.GetParam(paramId) - before });
+			}
+			Pop();
+			SubForm listForm = new SubForm(TYPE_GAMEROOM2_FINISH_BONUS);
+			listForm.ary2 = rises;
+			Push(listForm);
+		}
+
 		public void Update_vacationEventSelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			// The campaign top (43) answers result_ 0 when the campaign started, which ends this list.
+			if (subForm_ != null) {
+				bool started = subForm_.result_ == 0;
+				subForm_ = null;
+				if (started) {
+					Pop();
+					return;
+				}
+			}
+			int len = ary1.Size();
+			if (canvas_.CheckKeyRepeat(canvas_.B_UP)) {
+				select_ = (select_ - 1 + len) % len;
+			}
+			if (canvas_.CheckKeyRepeat(canvas_.B_DOWN)) {
+				select_ = (select_ + 1) % len;
+			}
+			// Five rows show at a time; the scroll keeps the chosen row inside them.
+			if (scrollValue_ > select_) {
+				scrollValue_ = select_;
+			}
+			if (scrollValue_ + 5 <= select_) {
+				scrollValue_ = select_ - 5 + 1;
+			}
+			if (canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))) {
+				subForm_ = new SubForm(43);
+				subForm_.activityData_ = (ActivityData)ary1.ElementAt(select_);
+				// result_ stays 1 (not started) unless the campaign top starts it.
+				subForm_.result_ = 1;
+				Push(subForm_);
+			}
+			else if (apdat_.IsPushSoftLabel(3)) {
+				Pop();
+			}
 		}
 
 		public void Update_hscTopSelectCommon(int type)
@@ -1658,6 +1854,14 @@ namespace form
 					g.FillRect(x + 40 + (i == 0 ? tp.actFrame_ : -tp.actFrame_), 110, 24, 40);
 				}
 			}
+			// The introduction of the match: the entrant and the opponent.
+			if ((state >= UserData.TMSTATE_INTRODUCT && state <= UserData.TMSTATE_GAME_LETS_START)
+				|| (state >= UserData.TMSTATE_INTRODUCT2_2 && state <= UserData.TMSTATE_GAME_LETS_START2)) {
+				int[] pl = (int[])udat_.playerList_[0].ElementAt(0);
+				int enemy = tmData.ntmGuestData_[udat_.GetTmEnemyIndex(tmData)];
+				g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
+				g.DrawString(apdat_.guestData_[pl[UserData.PL_DATA]].name_ + " VS " + apdat_.guestData_[enemy].name_, 120, 80, Graphics.HCENTER);
+			}
 			// The curtain: closed before it opens, it rises while opening and falls while closing.
 			int curtainH = 0;
 			if (state == UserData.TMSTATE_TM_START) {
@@ -1675,8 +1879,6 @@ namespace form
 
 		/// <summary>How far the closed curtain reaches down: its height past its offset.</summary>
 		private const int TM_CURTAIN_FULL = UserData.TM_CURTAION_H - UserData.TM_CURTAION_ADDH;
-		/// <summary>The panel's running effects, each { EFTYPE_*, id, x, y, value1, value2, frame }.</summary>
-		private Vector effects_;
 
 		/// <summary>Menu item names, by MENU_* id.</summary>
 		private static readonly string[] MENU_NAME = {
@@ -2019,9 +2221,11 @@ namespace form
 			g.PopClip();
 		}
 
+		/// <summary>The president's face, a 16 by 16 icon centred on x1 and on x2, either side of a line.</summary>
 		public void Draw_twoFaceCharaIcon_president(Graphics g, int x1, int x2, int y)
 		{
-			throw new System.NotImplementedException();
+			Draw_eventCharaClip(g, x1 - 8, y - 2, SRU_CHARAID_PRESIDENT, 0, 16, 16);
+			Draw_eventCharaClip(g, x2 - 8, y - 2, SRU_CHARAID_PRESIDENT, 0, 16, 16);
 		}
 
 		/// <summary>A small w by h frame at (x, y), in the box colours of colorMode (0 grey, 1 dark).</summary>
