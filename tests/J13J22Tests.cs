@@ -33,12 +33,17 @@ namespace tests
 		[Fact]
 		public void DebugMenuStepsModesChangesTheBgmVolumeAndClosesOnBack()
 		{
-			var app = Start();
-			// The debug key of the tournament battle opens the menu while the debug commands are on.
+			// A new game's act menu, the first tournament, its entry and entrant, then the battle.
+			var app = StartMenuTalkTests.NewGame("店");
+			StartMenuTalkTests.Steps(app, "A 1 DOWN 1 DOWN 1 A 1 DOWN 1 A 2 A 2 A 2 A 2 A 2 A 2");
+			Assert.Equal(form.SubForm.TYPE_TM, ((form.SubForm)app.formMan_.GetTopForm()).type_);
+			// Its debug key opens the menu while the debug commands are on.
 			kairo.common.cfg.Config.DEBUG_CMD = true;
-			app.formMan_.Push(new form.SubForm(form.SubForm.TYPE_TM));
-			Keys(app, "UI_KEY_0");
-			kairo.common.cfg.Config.DEBUG_CMD = false;
+			try {
+				Keys(app, "UI_KEY_0");
+			} finally {
+				kairo.common.cfg.Config.DEBUG_CMD = false;
+			}
 			var menu = app.formMan_.GetTopForm() as form.DebugForm;
 			Assert.NotNull(menu);
 			Assert.True(Drew(app, "BGM音量"));
