@@ -632,6 +632,15 @@ namespace form
 				bool deleted = apdat_.IsExistSaveData(GetTitleSaveSlot()) && apdat_.DeleteData(GetTitleSaveSlot());
 				return Push(MakeDialog(deleted ? "存档已删除\0" : "没有存档数据\0", AppData.softLabels_[6]));
 			}
+			if (menuId == MENU_DEBUG_MATCH_WIN || menuId == MENU_DEBUG_MATCH_LOSE) {
+				// The match under way ends at once: the loser's power runs out.
+				TournamentManager manager = TournamentManager.GetInstance();
+				if (manager.state_ == TournamentManager.STATE_BATTLE) {
+					manager.bp_[menuId == MENU_DEBUG_MATCH_WIN ? 1 : 0].powerP_[0] = 0;
+					manager.ChangeState(TournamentManager.STATE_END);
+				}
+				return Pop();
+			}
 			if (MENU_PANEL[menuId] < 0) {
 				return true;
 			}
