@@ -1874,32 +1874,6 @@ public partial class SubForm:MyFormBase {
 				g.SetColor( SC_WINDOW_BLACK );
 				g.DrawString( buttons[i] , posX , posY , 2 );
 			}
-		} else if( type_ == TYPE_VACATION_TOP ) {
-			// The campaigns on offer, five rows at a time, with their cost; the chosen one's
-			// explanation below.
-			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "举办活动" );
-			apdat_.DrawBox( g , 17 , 60 , 219 , 184 );
-			g.SetColor( SC_WINDOW_BLACK );
-			g.DrawString( "名称" , 30 , 64 );
-			g.DrawString( "费用" , 210 , 64 , MyFormBase.WINDOW_TOP_RIGHT );
-			for( int j = scrollValue_ ; j < ary1.Size() && j - scrollValue_ < 5 ; j++ ) {
-				ActivityData actData = (ActivityData)ary1.ElementAt( j );
-				posX = 30;
-				posY = 84 + (j - scrollValue_) * 19;
-				if( j == select_ ) {
-					g.SetColor( SC_WINDOW_SELECT );
-					g.FillRect( posX - 7 , posY - 3 , 191 , 18 );
-				}
-				surface.GameView.AddTouch( g , 10 , posX - 7 , posY - 3 , 191 , 18 , 0x00020000 | j , TouchOption.Create().Flag(16) );
-				g.SetColor( SC_WINDOW_BLACK );
-				g.DrawString( actData.name_ , posX + 20 , posY );
-				apdat_.Draw_money( g , 210 , posY , actData.GetCost() , 11 , MyFormBase.WINDOW_TOP_RIGHT );
-				if( j == select_ ) {
-					apdat_.resCom_.seb[21].Draw( g , posX - 9 , posY + 8 , apdat_.resCom_.img , -1 );
-				}
-			}
-			TextLayout.Draw( g , ((ActivityData)ary1.ElementAt( select_ )).explain_ , 26 , 188 , 187 , 32 , SC_WINDOW_BLACK , 6 , 34 );
-			surface.GameView.AddTouch( 2 , TouchOption.Create(2) );
 		} else if( type_ == TYPE_MANYAPPEAHUMAN ) {
 			// A guest comes to the store: the name shows from MANYHUMAN_ANIME[0], the cursor after
 			// the last mark.
@@ -2191,10 +2165,10 @@ public partial class SubForm:MyFormBase {
 				string label = AppData.softLabels_[i == 0 ? 1 : 48];
 				Draw_btmMsg_touch( g , label , 120 - 44 + 88 * i , 188 , i == select_ , i == select_ , i );
 			}
-		} else if( type_ == TYPE_APLAN_TOP_NEWVER ) {
-			// The activity plans on offer, five rows at a time: name and cost, the chosen one's
-			// explanation below the list.
-			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "活动计划" );
+		} else if( type_ == TYPE_APLAN_TOP_NEWVER || type_ == TYPE_VACATION_TOP ) {
+			// The activity plans (or the campaigns) on offer, five rows at a time: name and cost, the
+			// chosen one's explanation below the list.
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , type_ == TYPE_VACATION_TOP ? "举办活动" : "活动计划" );
 			apdat_.DrawBox( g , 17 , 60 , 219 , 184 );
 			g.SetColor( SC_WINDOW_BLACK );
 			g.DrawString( "名称" , 30 , 64 );
