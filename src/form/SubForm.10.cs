@@ -1056,15 +1056,8 @@ namespace form
 
 		public void Init_vacationEventSelectCommon(int type)
 		{
-			// The campaigns on offer: every activity that has been unlocked (state 1).
-			ary1 = new Vector();
-			for (int i = 0; i < apdat_.activityData_.Length; i++) {
-				if (apdat_.activityData_[i].state_ == 1) {
-					ary1.AddElement(apdat_.activityData_[i]);
-				}
-			}
-			select_ = 0;
-			scrollValue_ = 0;
+			// The campaigns on offer are the activity plans on offer.
+			Init_activitySelectCommon(type);
 			if (ary1.Size() == 0) {
 				apdat_.ExecEvent(main.AppData.EVENT_ACTIVITY_NONE, null, null);
 				Pop();
