@@ -632,6 +632,15 @@ namespace form
 				bool deleted = apdat_.IsExistSaveData(GetTitleSaveSlot()) && apdat_.DeleteData(GetTitleSaveSlot());
 				return Push(MakeDialog(deleted ? "存档已删除\0" : "没有存档数据\0", AppData.softLabels_[6]));
 			}
+			if (menuId == MENU_DEBUG_MATCH_WIN || menuId == MENU_DEBUG_MATCH_LOSE) {
+				// The match under way ends at once: the loser's power runs out.
+				TournamentManager manager = TournamentManager.GetInstance();
+				if (manager.state_ == TournamentManager.STATE_BATTLE) {
+					manager.bp_[menuId == MENU_DEBUG_MATCH_WIN ? 1 : 0].powerP_[0] = 0;
+					manager.ChangeState(TournamentManager.STATE_END);
+				}
+				return Pop();
+			}
 			if (MENU_PANEL[menuId] < 0) {
 				return true;
 			}
@@ -1047,15 +1056,8 @@ namespace form
 
 		public void Init_vacationEventSelectCommon(int type)
 		{
-			// The campaigns on offer: every activity that has been unlocked (state 1).
-			ary1 = new Vector();
-			for (int i = 0; i < apdat_.activityData_.Length; i++) {
-				if (apdat_.activityData_[i].state_ == 1) {
-					ary1.AddElement(apdat_.activityData_[i]);
-				}
-			}
-			select_ = 0;
-			scrollValue_ = 0;
+			// The campaigns on offer are the activity plans on offer.
+			Init_activitySelectCommon(type);
 			if (ary1.Size() == 0) {
 				apdat_.ExecEvent(main.AppData.EVENT_ACTIVITY_NONE, null, null);
 				Pop();
