@@ -149,9 +149,12 @@ namespace data
 			return setInfo_ == 1;
 		}
 
+		/// <summary>The store's own development whose location test is under way (the game of the development in DEVELPARAMSTATE_LOCATIONTEST).</summary>
 		public bool IsLocationTestGameData()
 		{
-			throw new System.NotImplementedException();
+			int[] develParam = UserData.GetInstance().develParam_;
+			return IsDevelopGameData() && develParam[UserData.DEVELPARAM_STATE] == UserData.DEVELPARAMSTATE_LOCATIONTEST
+				&& develParam[UserData.DEVELPARAM_GAME] == uid_;
 		}
 	}
 }

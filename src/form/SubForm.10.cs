@@ -232,6 +232,8 @@ namespace form
 		public static readonly int[] ANIME_TM_BATTLE_RESULT_DATA = { 20, -1, -1, -1, 20, 20, 10, -1, 20, 30, 0 };
 		/// <summary>Frame lengths of the development animation states ANIMEDEVEL_STATE00 to 04.</summary>
 		public static readonly int[] ANIME_DEVEL = { 20, 60, 20, 40, 30 };
+		/// <summary>Frames of the location test's states ANIMELOCATIONTEST_STATE00 to 05 (state 01 for each of the three words).</summary>
+		public static readonly int[] ANIME_LOCATIONTEST = { 10, 30, 10, 10, 20, 10 };
 		/// <summary>
 		/// Frame marks of the development result (ANMEDEVELRESULT_00 to _05); confirm skips to [1],
 		/// then [3], then the last.
@@ -1038,7 +1040,47 @@ namespace form
 
 		public void Init_locationTest()
 		{
-			throw new System.NotImplementedException();
+			// The store's guests try the developed game in its location test: each one's record of
+			// locationTestParamList_ holds their word on the first three params (MSG_INDEX0 to 2:
+			// 0 risen above the base game, 1 not), the popularity of their generation it raises
+			// (UPICON type 1, by one for each risen param) and their liking of it (SCORE).
+			GameData gameData = udat_.GetGameDevelGameData();
+			if (udat_.develParam_[UserData.DEVELPARAM_STATE] != UserData.DEVELPARAMSTATE_LOCATIONTEST || gameData == null) {
+				apdat_.ExecEvent(AppData.EVENT_LOCATIONTEST_NOTDEVEL, null, null);
+				Pop();
+				return;
+			}
+			gameData_ = gameData;
+			locationTest_ = new int[LOCATIONTEST_MAX];
+			udat_.locationTestParamList_.RemoveAllElements();
+			BaseGameData baseGameData = gameData.GetBaseGameData();
+			for (int i = 0; i < apdat_.guestData_.Length; i++) {
+				GuestData guestData = apdat_.guestData_[i];
+				if (guestData.state_ != 1) {
+					continue;
+				}
+				int[] param = new int[UserData.LOCATIONTESTPARAM_ARY_MAX];
+				param[UserData.LOCATIONTESTPARAM_ARY_GUESTDATAID] = guestData.id_;
+				int up = 0;
+				for (int j = 0; j < 3; j++) {
+					bool risen = gameData.GetParam(j) > baseGameData.GetParam(j);
+					param[UserData.LOCATIONTESTPARAM_ARY_MSG_INDEX0 + j] = risen ? 0 : 1;
+					up += risen ? 1 : 0;
+				}
+				param[UserData.LOCATIONTESTPARAM_ARY_UPICON_TYPE] = 1;
+				param[UserData.LOCATIONTESTPARAM_ARY_UPICON_TYPEINDEX] = guestData.generation_;
+				param[UserData.LOCATIONTESTPARAM_ARY_UPICON_VALUE] = up;
+				param[UserData.LOCATIONTESTPARAM_ARY_SCORE] = gameData.GetGenerationPopular(guestData.generation_) + gameData.GetGenderPopular(guestData.gender_);
+				udat_.locationTestParamList_.AddElement(param);
+			}
+			select_ = 0;
+			ChangeLocationTestState(udat_.locationTestParamList_.Size() > 0 ? ANIMELOCATIONTEST_STATE00_WAIT : ANIMELOCATIONTEST_STATE06_SELECT);
+		}
+
+		private void ChangeLocationTestState(int state)
+		{
+			locationTest_[LOCATIONTEST_STATE] = state;
+			locationTest_[LOCATIONTEST_STATECNT] = 0;
 		}
 
 		public void Init_activitySelectCommon(int type)
@@ -1196,23 +1238,27 @@ namespace form
 
 		public void Proc_changeBuildState(GameData gameData, int uid)
 		{
-			// The developed game (gameData, the development copy) takes the place of the store's game
-			// of uid, now a game of its own development (setInfo_ 1), which is then built; the
-			// development moves on to its location test.
+			// The game of the build list (gameData) is built; a developed game (gameData, the
+			// development copy) first takes the place of the store's game of uid, now a game of its
+			// own development (setInfo_ 1), and once built the development moves on to its location
+			// test.
+			bool devel = false;
 			for (int i = 0; i < udat_.gameDataList_.Size(); i++) {
 				GameData g = (GameData)udat_.gameDataList_.ElementAt(i);
-				if (g.uid_ == uid) {
+				if (g.uid_ == uid && g != gameData) {
 					g.param_ = (int[])gameData.param_.Clone();
 					g.generationPopular_ = (int[])gameData.generationPopular_.Clone();
 					g.genderPopular_ = (int[])gameData.genderPopular_.Clone();
 					g.setInfo_ = 1;
 					gameData = g;
+					devel = true;
 				}
 			}
-			udat_.ChangeDevelParamState(UserData.DEVELPARAMSTATE_LOCATIONTEST);
-			// The items put in went into the game: the development list is done with.
-			udat_.develBtmItemList_.RemoveAllElements();
-			udat_.develRoadItemList.RemoveAllElements();
+			if (devel) {
+				// The items put in went into the game: the development list is done with.
+				udat_.develBtmItemList_.RemoveAllElements();
+				udat_.develRoadItemList.RemoveAllElements();
+			}
 			// The game data goes up for building and its machine is set on the first free build
 			// square of the store (buildAreaInfo_ 0, no machine); then the store shows it.
 			BaseGameData.buildGameData = gameData;
@@ -1224,9 +1270,16 @@ namespace form
 					if (m.GetGameMachine() != null || m.GetMapchipData().buildAreaInfo_ != 0) {
 						continue;
 					}
-					// The store comes back first, so that the build's first-time talk shows above it.
+					// The store comes back first, so that the build's first-time talk shows above it,
+					// and above the location test of a developed game, which the store's guests start
+					// at once.
 					formMan_.ChangeCurrentForm(apdat_.frmGame_);
 					apdat_.frmGame_.ChangeState(4);
+					if (devel) {
+						udat_.ChangeDevelParamState(UserData.DEVELPARAMSTATE_LOCATIONTEST);
+						apdat_.AddPopupMessage(UserData.PUPID_START_LOCATIONTEST, gameData.name_);
+						apdat_.Push(new SubForm(TYPE_DEVEL_NV_LOCATIONTEST));
+					}
 					BaseGameData.buildMapchipFrame = SpCornerData.GetSetMathDirectInfo(m);
 					GameMachine gameMachine = BaseGameData.Build(new int[] { y, x }, gameData, BaseGameData.buildMapchipFrame, true, true);
 					apdat_.camera.subGameMachine_ = gameMachine;
@@ -1290,7 +1343,80 @@ namespace form
 
 		public void Update_locationTest()
 		{
-			throw new System.NotImplementedException();
+			// Each guest in turn: a wait, their three words one by one, two waits, the jump of the
+			// popularity they raise (put into the game), a wait; then the list of them to look over
+			// (cursor up and down) until confirm ends the test. Confirm before that skips a state.
+			int state = locationTest_[LOCATIONTEST_STATE];
+			Vector list = udat_.locationTestParamList_;
+			if (state == ANIMELOCATIONTEST_STATE06_SELECT) {
+				int size = list.Size();
+				if (size > 0 && canvas_.CheckKeyRepeat(canvas_.B_UP)) {
+					select_ = (select_ - 1 + size) % size;
+				}
+				if (size > 0 && canvas_.CheckKeyRepeat(canvas_.B_DOWN)) {
+					select_ = (select_ + 1) % size;
+				}
+				if (canvas_.CheckKeyPulse(canvas_.B_B)) {
+					Finish_locationTest();
+				}
+				return;
+			}
+			locationTest_[LOCATIONTEST_STATECNT]++;
+			bool next = locationTest_[LOCATIONTEST_STATECNT] >= ANIME_LOCATIONTEST[state] || canvas_.CheckKeyPulse(canvas_.B_B);
+			if (!next) {
+				return;
+			}
+			if (state == ANIMELOCATIONTEST_STATE01_MSG && locationTest_[LOCATIONTEST_MSG_CNT] < 2) {
+				locationTest_[LOCATIONTEST_MSG_CNT]++;
+				locationTest_[LOCATIONTEST_STATECNT] = 0;
+				return;
+			}
+			if (state == ANIMELOCATIONTEST_STATE03_WAIT) {
+				int[] param = (int[])list.ElementAt(locationTest_[LOCATIONTEST_MSG_INDEX]);
+				AddLocationTestUp(gameData_, param[UserData.LOCATIONTESTPARAM_ARY_UPICON_TYPE], param[UserData.LOCATIONTESTPARAM_ARY_UPICON_TYPEINDEX], param[UserData.LOCATIONTESTPARAM_ARY_UPICON_VALUE]);
+			}
+			if (state == ANIMELOCATIONTEST_STATE05_WAIT) {
+				locationTest_[LOCATIONTEST_MSG_INDEX]++;
+				locationTest_[LOCATIONTEST_MSG_CNT] = 0;
+				ChangeLocationTestState(locationTest_[LOCATIONTEST_MSG_INDEX] < list.Size() ? ANIMELOCATIONTEST_STATE00_WAIT : ANIMELOCATIONTEST_STATE06_SELECT);
+				return;
+			}
+			ChangeLocationTestState(state + 1);
+		}
+
+		/// <summary>Raises what a location test's up icon names: type 0 a param, 1 a generation's popularity, 2 a gender's.</summary>
+		private static void AddLocationTestUp(GameData gameData, int type, int index, int value)
+		{
+			if (type == 0) {
+				gameData.AddParam(index, value);
+			} else if (type == 1) {
+				gameData.AddGenerationPopuar(index, value);
+			} else if (type == 2) {
+				gameData.AddGenderPopuar(index, value);
+			}
+		}
+
+		/// <summary>
+		/// The location test is over: the development is done (one more developed, free for the next,
+		/// whose game is not picked yet), and the game's completion shows, then the new game to keep
+		/// or name.
+		/// </summary>
+		private void Finish_locationTest()
+		{
+			udat_.ChangeDevelParamState(UserData.DEVELPARAMSTATE_NOTHING);
+			udat_.develParam_[UserData.DEVELPARAM_DEVELNUM]++;
+			udat_.develParam_[UserData.DEVELPARAM_GAME] = -1;
+			udat_.locationTestParamList_.RemoveAllElements();
+			GameData.Copy_develGameData(gameData_);
+			Pop();
+			SubForm newGame = new SubForm(TYPE_DEVEL_NV_NEWGAME);
+			newGame.gameData_ = gameData_;
+			Push(newGame);
+			SubForm complete = new SubForm(TYPE_DEVEL_NV_COMPLETE);
+			complete.getObjType_ = 3;
+			complete.getObjValue_ = gameData_.baseGameDataId_;
+			Push(complete);
+			apdat_.ExecEvent(AppData.EVENT_FINISH_LOCATIONTEST, null, null);
 		}
 
 		public void Update_activitySelectCommon(int type)

@@ -2165,6 +2165,52 @@ public partial class SubForm:MyFormBase {
 				string label = AppData.softLabels_[i == 0 ? 1 : 48];
 				Draw_btmMsg_touch( g , label , 120 - 44 + 88 * i , 188 , i == select_ , i == select_ , i );
 			}
+		} else if( type_ == TYPE_DEVEL_NV_LOCATIONTEST ) {
+			// The guests who tried the game, a row each: name, liking, and once their turn is done
+			// the popularity they raised; below, the words of the guest in turn (or of the one the
+			// cursor picks when all are done), the first MSG_CNT + 1 of them.
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "试运营 " + gameData_.name_ );
+			apdat_.DrawBox( g , 17 , 60 , 219 , 184 );
+			java.util.Vector list = udat_.locationTestParamList_;
+			int state = locationTest_[LOCATIONTEST_STATE];
+			bool selecting = state == ANIMELOCATIONTEST_STATE06_SELECT;
+			int turn = selecting ? select_ : locationTest_[LOCATIONTEST_MSG_INDEX];
+			for( int i = 0 ; i < list.Size() ; i++ ) {
+				int[] param = (int[])list.ElementAt(i);
+				posY = 66 + i * 16;
+				if( i == turn ) {
+					g.SetColor( SC_WINDOW_SELECT );
+					g.FillRect( 23 , posY - 2 , 191 , 16 );
+				}
+				g.SetColor( SC_WINDOW_BLACK );
+				g.DrawString( apdat_.guestData_[param[UserData.LOCATIONTESTPARAM_ARY_GUESTDATAID]].name_ , 30 , posY );
+				apdat_.DrawNumImage( g , 11 , param[UserData.LOCATIONTESTPARAM_ARY_SCORE] , 120 , posY , 0 , MyFormBase.WINDOW_TOP_RIGHT );
+				if( selecting || i < turn || (i == turn && state >= ANIMELOCATIONTEST_STATE04_EFF_JUMP) ) {
+					int oy = 0;
+					if( !selecting && i == turn && state == ANIMELOCATIONTEST_STATE04_EFF_JUMP ) {
+						oy = EVENT_HAPPY_ANIME_OY[locationTest_[LOCATIONTEST_STATECNT] % EVENT_HAPPY_ANIME_OY.Length];
+					}
+					int type = param[UserData.LOCATIONTESTPARAM_ARY_UPICON_TYPE];
+					int index = param[UserData.LOCATIONTESTPARAM_ARY_UPICON_TYPEINDEX];
+					string label = type == 0 ? BaseGameData.PARAM_NAME[index] : type == 1 ? apdat_.generationData_[index].name_ : GuestData.GENDER_STR2[index];
+					g.DrawString( label.TrimEnd('\0') , 130 , posY + oy );
+					apdat_.Draw_plusValue( g , 210 , posY + oy , param[UserData.LOCATIONTESTPARAM_ARY_UPICON_VALUE] , 11 , MyFormBase.WINDOW_TOP_RIGHT );
+				}
+			}
+			if( turn < list.Size() && (selecting || state >= ANIMELOCATIONTEST_STATE01_MSG) ) {
+				int[] param = (int[])list.ElementAt(turn);
+				int words = selecting || state > ANIMELOCATIONTEST_STATE01_MSG ? 3 : locationTest_[LOCATIONTEST_MSG_CNT] + 1;
+				string str = "";
+				for( int j = 0 ; j < words ; j++ ) {
+					str += (j > 0 ? " " : "") + BaseGameData.PARAM_NAME[j].TrimEnd('\0')
+						+ (param[UserData.LOCATIONTESTPARAM_ARY_MSG_INDEX0 + j] == 0 ? "提高了!" : "普通");
+				}
+				apdat_.Draw_fukidashi( g , str , 120 , 162 );
+			}
+			if( selecting ) {
+				Draw_btmCursor( g );
+			}
+			surface.GameView.AddTouch( 5 , 65556 );
 		} else if( type_ == TYPE_APLAN_TOP_NEWVER || type_ == TYPE_VACATION_TOP ) {
 			// The activity plans (or the campaigns) on offer, five rows at a time: name and cost, the
 			// chosen one's explanation below the list.
