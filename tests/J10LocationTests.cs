@@ -54,7 +54,7 @@ namespace tests
 			SubForm test = Top(app);
 			Assert.Equal(SubForm.TYPE_DEVEL_NV_LOCATIONTEST, test.type_);
 			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 试运营 " + game.name_));
-			int testers = System.Array.FindAll(app.apdat_.guestData_, g => g.state_ == 1).Length;
+			int testers = System.Array.FindAll(app.apdat_.guestData_, g => g.state_ == 1 && g.charaType_ == 0).Length;
 			Assert.Equal(testers, udat.locationTestParamList_.Size());
 			int[] first = (int[])udat.locationTestParamList_.ElementAt(0);
 			GuestData firstGuest = app.apdat_.guestData_[first[UserData.LOCATIONTESTPARAM_ARY_GUESTDATAID]];
@@ -65,7 +65,7 @@ namespace tests
 				Steps(app, "A");
 			}
 			// Each guest's one risen param raised their generation's popularity by one.
-			int same = System.Array.FindAll(app.apdat_.guestData_, g => g.state_ == 1 && g.generation_ == firstGuest.generation_).Length;
+			int same = System.Array.FindAll(app.apdat_.guestData_, g => g.state_ == 1 && g.charaType_ == 0 && g.generation_ == firstGuest.generation_).Length;
 			Assert.Equal(popular + same, game.GetGenerationPopular(firstGuest.generation_));
 			Steps(app, "DOWN");
 			Assert.Equal(1, test.select_);

@@ -1040,10 +1040,11 @@ namespace form
 
 		public void Init_locationTest()
 		{
-			// The store's guests try the developed game in its location test: each one's record of
-			// locationTestParamList_ holds their word on the first three params (MSG_INDEX0 to 2:
-			// 0 risen above the base game, 1 not), the popularity of their generation it raises
-			// (UPICON type 1, by one for each risen param) and their liking of it (SCORE).
+			// The store's active guests (charaType_ 0) try the developed game in its location test:
+			// each one's record of locationTestParamList_ holds their word on the first three params
+			// (MSG_INDEX0 to 2: 0 risen above the base game, 1 not), the popularity of their
+			// generation it raises (UPICON type 1, by one for each risen param) and their liking of
+			// it (SCORE).
 			GameData gameData = udat_.GetGameDevelGameData();
 			if (udat_.develParam_[UserData.DEVELPARAM_STATE] != UserData.DEVELPARAMSTATE_LOCATIONTEST || gameData == null) {
 				apdat_.ExecEvent(AppData.EVENT_LOCATIONTEST_NOTDEVEL, null, null);
@@ -1056,7 +1057,7 @@ namespace form
 			BaseGameData baseGameData = gameData.GetBaseGameData();
 			for (int i = 0; i < apdat_.guestData_.Length; i++) {
 				GuestData guestData = apdat_.guestData_[i];
-				if (guestData.state_ != 1) {
+				if (guestData.state_ != 1 || guestData.charaType_ != 0) {
 					continue;
 				}
 				int[] param = new int[UserData.LOCATIONTESTPARAM_ARY_MAX];
