@@ -6,8 +6,14 @@ using game;
 namespace tests
 {
 	/// <summary>J10 game development and J11 activity plan, from the act menu as the host runs them.</summary>
-	public class J10J11Tests
+	public class J10J11Tests : System.IDisposable
 	{
+		/// <summary>The store's games and development these tests leave are not handed to the next test.</summary>
+		public void Dispose()
+		{
+			UserData.NewGame();
+		}
+
 		private static SubForm Top(main.AppMain app)
 		{
 			return app.formMan_.GetTopForm() as SubForm;
@@ -112,6 +118,8 @@ namespace tests
 			Assert.Equal(1, game.setInfo_);
 			Assert.Equal(gen + item.develGenerationPopular_[1], game.GetGenerationPopular(1));
 			Assert.Equal(UserData.DEVELPARAMSTATE_LOCATIONTEST, udat.develParam_[UserData.DEVELPARAM_STATE]);
+			Assert.Equal(0, game.GetDevelItemNum());
+			Assert.Equal(1, item.haveNum_);
 			Assert.NotEqual(SubForm.TYPE_DEVEL_NV_PARAMUP2, Top(app).type_);
 		}
 
@@ -120,7 +128,9 @@ namespace tests
 		{
 			var app = AtDevelopmentTop(out GameData game);
 			var udat = UserData.GetInstance();
-			Steps(app, "A 1 A 1 UP 1 A");
+			// Until a game is picked, the store's first one is the one to develop.
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" " + game.name_));
+			Steps(app, "UP 1 A");
 			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 没有开发道具。"));
 			Assert.Equal(0, game.GetBaseGameData().develNum_);
 			Steps(app, "A 1 UP 1 A 1 A 1 A");
@@ -132,6 +142,11 @@ namespace tests
 			Assert.Equal(1, app.apdat_.itemData_[6].haveNum_);
 			Assert.Equal(app.apdat_.itemData_[6].develGenerationPopular_[1], udat.ary_develAdd_[SubForm.DEVELITEMIDX_05_GENERATION01]);
 			Assert.Equal(SubForm.TYPE_DEVEL_NV_SELE_ITEM, Top(app).type_);
+			// Leaving the development and coming back keeps the item put in.
+			Steps(app, "UI_KEY_SOFT1 1 B 1 A");
+			Assert.Equal(SubForm.TYPE_DEVEL_NV_TOP, Top(app).type_);
+			Assert.Equal(1, game.GetDevelItemNum());
+			Assert.Equal(1, app.apdat_.itemData_[6].haveNum_);
 		}
 	}
 }

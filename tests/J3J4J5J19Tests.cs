@@ -53,6 +53,11 @@ namespace tests
 			var saved = new kairo.unity.util.Property(main.AppData.SYSSAVEI_END, main.AppData.SYSSAVEL_END, main.AppData.SYSSAVES_END, main.AppData.SYSSAVEB_END);
 			Assert.True(saved.Load(main.AppData.RS_SYSTEM, main.AppData.RSSYS_SYSSAVE));
 			Assert.Equal(2, saved.ints[main.AppData.SYSSAVEI_BGM_LEVEL]);
+			SoundPlayer.GetInstance().SetVolume(0, 0);
+			var restarted = new main.AppMain();
+			restarted.Start();
+			Frames(restarted, "2");
+			Assert.Equal(102, SoundPlayer.GetInstance().volume_[0]);
 		}
 
 		[Fact]
@@ -71,6 +76,7 @@ namespace tests
 			gameData.uid_ = 77;
 			udat.gameDataList_.AddElement(gameData);
 			udat.heartNum_ = 42;
+			udat.AppearClerk(apdat.guestData_[2], false);
 			main.AppData.currentSaveSlot_ = main.AppData.RSSYS_SAVE2;
 
 			var form = Open(app, new SubForm(SubForm.TYPE_SAVE));
@@ -88,11 +94,13 @@ namespace tests
 			udat.gameDataList_.RemoveAllElements();
 			udat.heartNum_ = 0;
 			Assert.True(apdat.LoadData(main.AppData.RSSYS_SAVE2));
+			udat = game.UserData.GetInstance();
 			Assert.Equal(12345, apdat.save_.lngs[main.AppData.SAVEL_MONEY]);
 			Assert.Equal(9, apdat.itemData_[3].haveNum_);
 			Assert.Equal(2, apdat.eventNum_[7]);
 			Assert.Equal(42, udat.heartNum_);
 			Assert.Equal(77, ((data.GameData)udat.gameDataList_.ElementAt(0)).uid_);
+			Assert.Equal(2, ((game.Human)udat.clerkList_.ElementAt(0)).GetCharaData().id_);
 
 			Assert.True(apdat.DeleteData(main.AppData.RSSYS_SAVE2));
 			Assert.False(apdat.IsExistSaveData(main.AppData.RSSYS_SAVE2));
@@ -130,11 +138,14 @@ namespace tests
 		public void NewsShowsItsTitleAndTextWithTheArgumentAndClosesOnConfirm()
 		{
 			var app = Start();
-			app.apdat_.newsTexts_[1] = "<x>赢了<x>。";
+			app.apdat_.newsTexts_[1] = "<x>赢了<x>。<br><br><br><br><br><br>完";
 			var form = Open(app, SubForm.MakeNews(1, "小明\t新人杯"));
 			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 大赛公告"));
 			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 小明赢了新人杯。"));
-			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 娱乐通信 1/1"));
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 娱乐通信 1/2"));
+			Frames(app, "A");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 娱乐通信 2/2"));
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 完"));
 			Frames(app, "A");
 			Assert.NotSame(form, app.formMan_.GetTopForm());
 		}
@@ -189,6 +200,103 @@ namespace tests
 			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 99,999,999"));
 			Assert.DoesNotContain(app.graphics_.texts_, s => s.EndsWith(" 新纪录!"));
 			Assert.Equal(99999999, app.apdat_.sysSave_.lngs[main.AppData.SYSSAVEL_HIGHSCORE]);
+		}
+
+		[Fact]
+		public void ShopBuysAndSellsItemsFromTheMainMenu()
+		{
+			var app = StartMenuTalkTests.NewGame("店");
+			app.apdat_.save_.ints[main.AppData.SAVEI_FLAG] |= game.UserData.EVENTFLG_MENU_SHOP;
+			long money = app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY];
+			var drink = app.apdat_.itemData_[1];
+			Frames(app, "A DOWN DOWN DOWN A");
+			while (!(app.formMan_.GetTopForm() is SubForm top && top.type_ == SubForm.TYPE_SHOPPING_TOP)) {
+				Frames(app, "A");
+			}
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 购买道具"));
+			Frames(app, "A");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" " + drink.name_));
+			Frames(app, "A RIGHT RIGHT A");
+			Assert.Equal(3, drink.haveNum_);
+			Assert.Equal(money - 3 * drink.GetPrice(0), app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY]);
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" " + SubForm.TBMODE_HELPMSG_ALLWAYS));
+			Frames(app, "B DOWN A A");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 卖出数"));
+			Frames(app, "A");
+			Assert.Equal(2, drink.haveNum_);
+			Assert.Equal(money - 3 * drink.GetPrice(0) + drink.GetPrice(1), app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY]);
+		}
+
+		[Fact]
+		public void ShopRefusesToSellWithNothingHeldAndToBuyWithoutTheMoney()
+		{
+			var app = StartMenuTalkTests.NewGame("店");
+			app.apdat_.save_.ints[main.AppData.SAVEI_FLAG] |= game.UserData.EVENTFLG_MENU_SHOP;
+			app.apdat_.eventNum_[main.AppData.EVENT_INIT_SHOPTOP_RANK0] = 1;
+			Frames(app, "A DOWN DOWN DOWN A DOWN A");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 没有道具。"));
+			ConfirmUntil(app, " 卖出道具");
+			Assert.Equal(SubForm.TYPE_SHOPPING_TOP, ((SubForm)app.formMan_.GetTopForm()).type_);
+			app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY] = 0;
+			Frames(app, "UP A A");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 钱不够哦。"));
+			Assert.Equal(0, app.apdat_.itemData_[1].haveNum_);
+		}
+
+		[Fact]
+		public void SystemMenuSavesAndTheTitleContinuesTheGame()
+		{
+			var app = StartMenuTalkTests.NewGame("店");
+			app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY] = 4321;
+			Frames(app, "A UP A A 2");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 游戏已保存"));
+			Frames(app, "A");
+			Assert.Equal("店", app.apdat_.sysSave_.strs[main.AppData.SYSSAVES_SAVE1_NAME]);
+			Assert.Equal("4,321", app.apdat_.sysSave_.strs[main.AppData.SYSSAVES_SAVE1_MONEY]);
+
+			var restarted = new main.AppMain();
+			restarted.Start();
+			Frames(restarted, "5 A 3");
+			Assert.Contains("4,4 店", restarted.graphics_.texts_);
+			Assert.Equal(4321, restarted.apdat_.save_.lngs[main.AppData.SAVEL_MONEY]);
+		}
+
+		[Fact]
+		public void ReportShowsThePlayersTrainingAndClosesOnceSlidIn()
+		{
+			var app = StartMenuTalkTests.NewGame("店");
+			var form = new SubForm(SubForm.TYPE_REPORT);
+			form.tmData_ = app.apdat_.tmData_[0];
+			Open(app, form);
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" " + form.tmData_.ntmPlayerName_[0] + "选手的"));
+			Frames(app, "A");
+			Assert.Same(form, app.formMan_.GetTopForm());
+			Frames(app, "10 A");
+			Assert.NotSame(form, app.formMan_.GetTopForm());
+		}
+
+		/// <summary>Presses confirm until a drawn string ends with text (at most 20 times).</summary>
+		private static void ConfirmUntil(main.AppMain app, string text)
+		{
+			for (int i = 0; i < 20 && !app.graphics_.texts_.Exists(s => s.EndsWith(text)); i++) {
+				Frames(app, "A 2");
+			}
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(text));
+		}
+
+		[Fact]
+		public void EndingTellsItsTalksAroundTheClearPointAndMarksTheSave()
+		{
+			var app = StartMenuTalkTests.NewGame("店");
+			var form = Open(app, new SubForm(SubForm.TYPE_ENDING));
+			ConfirmUntil(app, "恭喜!店成为了最棒的游戏中心!");
+			ConfirmUntil(app, " 通关点数");
+			ConfirmUntil(app, "最高分更新了!");
+			ConfirmUntil(app, "游戏中心的故事还在继续。");
+			Assert.Equal(0, app.apdat_.save_.ints[main.AppData.SAVEI_ENDING]);
+			Frames(app, "A 2 A 2");
+			Assert.NotSame(form, app.formMan_.GetTopForm());
+			Assert.Equal(1, app.apdat_.save_.ints[main.AppData.SAVEI_ENDING]);
 		}
 	}
 }

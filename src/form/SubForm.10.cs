@@ -474,12 +474,14 @@ namespace form
 			form.name_ = apdat.newsTitles_[newsId];
 			string text = apdat.newsTexts_[newsId];
 			if (arg != null) {
+				int index = 0;
 				foreach (string value in arg.Split('\t')) {
-					int index = text.IndexOf(NEWS_ARG);
+					index = text.IndexOf(NEWS_ARG, index);
 					if (index < 0) {
 						break;
 					}
 					text = text.Substring(0, index) + value + text.Substring(index + NEWS_ARG.Length);
+					index += value.Length;
 				}
 			}
 			form.textLay_ = new TextLayout();
@@ -660,7 +662,7 @@ namespace form
 
 		/// <summary>
 		/// A new game: the data tables and the save start afresh, the store takes the name typed on
-		/// the title, and the store's starting money comes from the new-game table.
+		/// the title, and the store's starting money and empty floor come from the new-game table.
 		/// </summary>
 		private void Start_newGame()
 		{
@@ -669,6 +671,14 @@ namespace form
 			apdat_.save_.strs[AppData.SAVES_NAME] = apdat_.frmTitle_.newGameName_;
 			apdat_.save_.lngs[AppData.SAVEL_MONEY] = AppData.newGameMoney_;
 			apdat_.eventNum_ = new int[AppData.EVENT_NUM];
+			// The store's floor: empty squares of mapchip 0, Map.MAPCHIP_WNUM by MAPCHIP_HNUM.
+			apdat_.mapchip_ = new Mapchip[Map.MAPCHIP_WNUM][];
+			for (int x = 0; x < Map.MAPCHIP_WNUM; x++) {
+				apdat_.mapchip_[x] = new Mapchip[Map.MAPCHIP_HNUM];
+				for (int y = 0; y < Map.MAPCHIP_HNUM; y++) {
+					apdat_.mapchip_[x][y] = new Mapchip(0);
+				}
+			}
 			AppData.currentSaveSlot_ = GetTitleSaveSlot();
 			UserData.NewGame();
 		}
@@ -870,6 +880,11 @@ namespace form
 					values[i] = new int[] { now, now, AppData.Clamp(now + up, 0, BaseGameData.PARAM_MAXVALUE[i]), up, now, 0 };
 				}
 				Init_effValue(type, values, null);
+			}
+			if (type == TYPE_DEVEL_NV_ANIME) {
+				// The rising value icons of the development, { start frame, direction, speed, wait }
+				// each; nothing gives them yet, so none rise.
+				ary2 = new Vector();
 			}
 			if (type == TYPE_ASSO_CHALLENGE_ANIME_NEWVER) {
 				// After the play-by-play of the three challengers, page 1 tells the result.
@@ -1155,6 +1170,9 @@ namespace form
 				}
 			}
 			udat_.ChangeDevelParamState(UserData.DEVELPARAMSTATE_LOCATIONTEST);
+			// The items put in went into the game: the development list is done with.
+			udat_.develBtmItemList_.RemoveAllElements();
+			udat_.develRoadItemList.RemoveAllElements();
 			// The game data goes up for building and its machine is set on the first free build
 			// square of the store (buildAreaInfo_ 0, no machine); then the store shows it.
 			BaseGameData.buildGameData = gameData;
