@@ -131,27 +131,31 @@ namespace tests
 			Assert.Null(udat.GetCharaInTownFromCharaInfoWindow(clerk));
 		}
 
-		/// <summary>A game's info opened from a game list to look at: its pages, then confirm closes it.</summary>
+		/// <summary>
+		/// A machine built, then the game room's game list shows the info of a game to look at:
+		/// its pages, then confirm closes it back to the list.
+		/// </summary>
 		[Fact]
-		public void MachineInfoOfAGameTurnsPagesAndCloses()
+		public void GameListOpensTheMachineInfoToLookAt()
 		{
-			main.AppMain app = Play(NEW_GAME);
-			data.GameData gameData = data.GameData.GetPlainGameData(0);
-			form.SubForm info = new form.SubForm(form.SubForm.TYPE_TENANT_INFO_NEWVER);
-			info.gameData_ = gameData;
-			info.baseGameData_ = gameData.GetBaseGameData();
-			info.isConfirm_ = true;
-			app.formMan_.Push(info);
-			Play("1", app);
+			main.AppMain app = Play(NEW_GAME + " A 3 A 3 A 3 A 3 A 3 A 3 DOWN 1 A 3 A 3");
+			Assert.Equal(form.SubForm.TYPE_GAMEROOM2_SELE_GAME, Top(app).type_);
+			Play("UI_KEY_SOFT1 3", app);
+			// The first time, a talk tells about the panel first.
+			for (int i = 0; i < 5 && Top(app).type_ == form.SubForm.TYPE_TALK; i++) {
+				Play("A 3", app);
+			}
+			form.SubForm info = Top(app);
+			Assert.Equal(form.SubForm.TYPE_TENANT_INFO_NEWVER, info.type_);
 			Assert.True(Drew(app, "游戏机情报"));
-			Assert.True(Drew(app, gameData.name_));
+			Assert.True(Drew(app, info.gameData_.name_));
 			Assert.True(Drew(app, "明白"));
 			Play("DOWN 1", app);
 			Assert.True(Drew(app, app.apdat_.generationData_[1].name_));
 			Play("DOWN 1", app);
 			Assert.True(Drew(app, "专区"));
 			Play("UP 1 UP 1 A 1", app);
-			Assert.IsType<form.GameForm>(app.formMan_.GetTopForm());
+			Assert.Equal(form.SubForm.TYPE_GAMEROOM2_SELE_GAME, Top(app).type_);
 		}
 
 		/// <summary>
