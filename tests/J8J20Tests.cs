@@ -19,7 +19,7 @@ namespace tests
 		/// <summary>A new game whose act menu offers the tournaments (its first row).</summary>
 		private static main.AppMain TournamentGame()
 		{
-			var app = StartMenuTalkTests.NewGame("店");
+			var app = StartMenuTalkTests.NewGameNoFlags("店");
 			app.apdat_.save_.ints[main.AppData.SAVEI_FLAG] |= game.UserData.EVENTFLG_MENU_HIGHSCORE;
 			return app;
 		}
@@ -52,7 +52,7 @@ namespace tests
 		[Fact]
 		public void OneMatchTournamentRunsToItsResultsAndTheVictoryPrizes()
 		{
-			var app = StartMenuTalkTests.NewGame("店");
+			var app = StartMenuTalkTests.NewGameNoFlags("店");
 			var apdat = app.apdat_;
 			var udat = apdat.frmGame_.udat_;
 			data.GuestData entrant = apdat.guestData_[2];
@@ -89,9 +89,43 @@ namespace tests
 		}
 
 		[Fact]
-		public void TournamentVictoryMoneyIsAddedWhenTheAwardPanelCloses()
+		public void FirstMatchLostEndsTheTournamentBeforeTheFinalWithTheLossCounted()
 		{
 			var app = StartMenuTalkTests.NewGame("店");
+			var apdat = app.apdat_;
+			var udat = apdat.frmGame_.udat_;
+			data.GuestData entrant = apdat.guestData_[3];
+			data.TMData girls = apdat.tmData_[1];
+			// Rematch level-ups make the opponent far stronger.
+			girls.tm_[9] = 5000;
+			int[] pl = new int[game.UserData.PL_MAX];
+			pl[game.UserData.PL_DATA] = entrant.id_;
+			udat.playerList_ = new java.util.Vector[] { new java.util.Vector() };
+			udat.playerList_[0].AddElement(pl);
+			udat.tm_[game.UserData.TM_MAKER] = girls.id_;
+			udat.ChangeTmState(game.UserData.TMSTATE_TM_START);
+			apdat.Push(new form.SubForm(form.SubForm.TYPE_TM));
+			int maxState = 0;
+			bool award = false;
+			for (int i = 0; i < 400 && app.formMan_.GetTopForm() != apdat.frmGame_; i++) {
+				form.SubForm top = Top(app);
+				maxState = System.Math.Max(maxState, udat.tm_[game.UserData.TM_STATE]);
+				award |= top != null && top.type_ == form.SubForm.TYPE_GET_OBJ_FROM_TMAWARD;
+				Steps(app, top != null && top.type_ == form.SubForm.TYPE_TM ? "10" : "A 2");
+			}
+			Assert.Equal(game.UserData.TMSTATE_CURTAIN_CLOSE1, maxState);
+			Assert.False(award);
+			Assert.Equal(0, girls.tm_[1]);
+			Assert.Equal(1, girls.tm_[0]);
+			Assert.Equal(1, udat.tmTotalData_[game.UserData.TTD_NUM_LOSE_CONTINUE]);
+			Assert.Equal(1, entrant.tmResult_[1]);
+			Assert.True(apdat.CheckAlreadyEvent(22));
+		}
+
+		[Fact]
+		public void TournamentVictoryMoneyIsAddedWhenTheAwardPanelCloses()
+		{
+			var app = StartMenuTalkTests.NewGameNoFlags("店");
 			long money = app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY];
 			var award = new form.SubForm(form.SubForm.TYPE_GET_OBJ_FROM_TMAWARD);
 			award.getObjType_ = form.SubForm.ITEMGETTYPE_MONEY;
@@ -111,7 +145,7 @@ namespace tests
 		[Fact]
 		public void GetObjectPanelsGiveTheirKindAndManyAwardsGiveTheCount()
 		{
-			var app = StartMenuTalkTests.NewGame("店");
+			var app = StartMenuTalkTests.NewGameNoFlags("店");
 			data.ItemData item = app.apdat_.itemData_[1];
 			int had = item.haveNum_;
 			var many = new form.SubForm(form.SubForm.TYPE_GET_OBJ_FROM_AWARD_MANY);
@@ -143,7 +177,7 @@ namespace tests
 		[Fact]
 		public void MatchEndsWhenAPowerRunsOutAndOnlyOnePScoresItsDamage()
 		{
-			StartMenuTalkTests.NewGame("店");
+			StartMenuTalkTests.NewGameNoFlags("店");
 			var mngr = game.TournamentManager.GetInstance();
 			var guests = game.UserData.apdat_.guestData_;
 			int[] tm = new int[game.UserData.TM_MAX];
@@ -161,7 +195,7 @@ namespace tests
 		[Fact]
 		public void EarnedBonusIsShownOnceAndItsPrizeGivenOnTheLastPress()
 		{
-			var app = StartMenuTalkTests.NewGame("店");
+			var app = StartMenuTalkTests.NewGameNoFlags("店");
 			var udat = app.apdat_.frmGame_.udat_;
 			data.TMBonusData first = app.apdat_.tmBonusData_[0];
 			data.TMBonusData.ChTMBonus();
@@ -183,7 +217,7 @@ namespace tests
 		[Fact]
 		public void EntryRulesFollowGenerationOrGenderAndAnEntrantRests()
 		{
-			StartMenuTalkTests.NewGame("店");
+			StartMenuTalkTests.NewGameNoFlags("店");
 			var apdat = game.UserData.apdat_;
 			data.TMData rookie = apdat.tmData_[0];
 			data.TMData girls = apdat.tmData_[1];
@@ -192,6 +226,12 @@ namespace tests
 			Assert.True(girls.IsEntryAble(apdat.guestData_[3]));
 			Assert.False(girls.IsEntryAble(apdat.guestData_[1]));
 			Assert.True(rookie.IsOneMatch());
+			// A victory makes the next entry a rematch, once: its level-up notes the victories seen.
+			Assert.False(rookie.IsRevenge());
+			rookie.tm_[1] = rookie.tm_[2] = 1;
+			Assert.True(rookie.IsRevenge());
+			rookie.tm_[7] = rookie.tm_[1];
+			Assert.False(rookie.IsRevenge());
 			Assert.False(girls.IsOneMatch());
 			Assert.False(apdat.guestData_[1].IsTmHoliday());
 			apdat.guestData_[1].tmInfo_[0] = 1;

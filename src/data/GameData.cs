@@ -27,6 +27,12 @@ namespace data
 			genderPopular_ = new int[GuestData.GENDER_STR.Length];
 		}
 
+		/// <summary>A new game has no development copy yet.</summary>
+		public static void Clear_develGameData()
+		{
+			develGameData_ = null;
+		}
+
 		public static void Copy_develGameData(GameData gameData)
 		{
 			GameData d = (GameData)gameData.MemberwiseClone();
@@ -95,9 +101,12 @@ namespace data
 			return param_[0];
 		}
 
+		/// <summary>
+		/// Money the game costs a vacation campaign: one play at its price (param 3).
+		/// </summary>
 		public int GetActivityJoinCost()
 		{
-			throw new System.NotImplementedException();
+			return GetParam(3);
 		}
 
 		public int GetDevelCapacity()

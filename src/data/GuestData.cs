@@ -180,9 +180,12 @@ namespace data
 			return b ? playMoneyAdd_goodFriend_ : 0;
 		}
 
+		/// <summary>
+		/// Money one member costs to take on a vacation campaign: the join cost of an event day.
+		/// </summary>
 		public int GetActivityJoinCost()
 		{
-			throw new System.NotImplementedException();
+			return game.UserData.GAMEDAY_JOINCOST;
 		}
 
 		public int GetClerkData(int index)
@@ -190,9 +193,10 @@ namespace data
 			return clerkData_[index];
 		}
 
+		/// <summary>Hearts it costs to have the guest in the game room: one per game level.</summary>
 		public int GetGRCost()
 		{
-			throw new System.NotImplementedException();
+			return gameLv_;
 		}
 
 		public int GetTmCharaEva()
@@ -218,6 +222,7 @@ namespace data
 			return ret;
 		}
 
+		/// <summary>Whether the guest's fire (param 2) is at its full, which shows an aura.</summary>
 		public bool IsAura()
 		{
 			// A guest whose passion (热情, parameter 2) is full shines with the aura.
@@ -238,6 +243,7 @@ namespace data
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>Sets the guest's fire, param 2 (the aura shows at its full).</summary>
 		public void SetFireParam(int value)
 		{
 			// Sets the passion (parameter 2), which fires the guest up to the aura at its maximum.

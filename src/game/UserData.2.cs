@@ -26,7 +26,8 @@ public partial class UserData {
 	/// <summary>Names of the EXTENSIONMODE_* directions.</summary>
 	public static string[] EXTENSIONMODE_NAME = new string[]{ "LEFT", "UP", "RIGHT" };
 	/// <summary>The store's extensions in order, each {EXTENSIONMODE_* direction, distance}.</summary>
-	public static int[][] EXTEND_DATA;
+	// Its plainest form: one extension a direction, each of one step.
+	public static int[][] EXTEND_DATA = { new int[] { 0, 1 }, new int[] { 1, 1 }, new int[] { 2, 1 } };
 	/// <summary>Names of the RTWINTYPE_* window types.</summary>
 	public static string[] RTWIN_TYPE_NAME = new string[]{ "GOODFRIEND" };
 	/// <summary>Names of the clerks' uniforms; bit i of uniformFlag_ unlocks uniform i.</summary>
@@ -46,6 +47,7 @@ public partial class UserData {
 	/// <summary>A new game: the user data start afresh.</summary>
 	public static void NewGame(){
 		instance = new UserData();
+		GameData.Clear_develGameData();
 	}
 
 	public static UserData GetInstance(){
@@ -282,8 +284,19 @@ public partial class UserData {
 	////////////////////////////
 	//大会
 	////////////////////////////
+	/// <summary>
+	/// Starts the tournament tm_[TM_MAKER]: the guests entered (tHoldList_) make the first team of
+	/// playerList_, each { PL_DATA guest id, PL_INDEX order }, and the stage opens (TMSTATE_TM_START).
+	/// </summary>
 	public void Init_tm(){
-		throw new System.NotImplementedException();
+		playerList_ = new Vector[]{ new Vector() };
+		for (int i = 0; i < tHoldList_.Size(); i++) {
+			int[] pl = new int[PL_MAX];
+			pl[PL_DATA] = ((GuestData)tHoldList_.ElementAt(i)).id_;
+			pl[PL_INDEX] = i;
+			playerList_[0].AddElement(pl);
+		}
+		ChangeTmState(TMSTATE_TM_START);
 	}
 
 	/// <summary>Frames the curtain takes to open or close, moving 5 a frame over its height.</summary>
@@ -298,6 +311,7 @@ public partial class UserData {
 	/// decided; the result phase shows the battle score (and, after the last match, the prize
 	/// result). True on the frame the tournament is over: after the first match's curtain when it
 	/// was lost or was the only one, after the final's when it was lost, else at TMSTATE_TM_END.
+	/// It plays the tournament tm_[TM_MAKER] for the entrant first in playerList_[0] (PL_DATA).
 	/// </summary>
 	public bool Update_tm(){
 		TournamentManager mngr = TournamentManager.GetInstance();
@@ -481,6 +495,7 @@ public partial class UserData {
 		return null;
 	}
 
+	/// <summary>The aura's cel at frame: its three cels (AURA00 to 02) by turns, 2 frames each.</summary>
 	public int GetAuraFrame(int frame){
 		// The aura's three cels, each shown for 4 frames.
 		return frame % 12 / 4;

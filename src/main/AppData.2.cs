@@ -190,12 +190,30 @@ namespace main {
                 activityData_[i] = d;
             }
 
+            // The vacation campaign's contents (ACTCAPCONTENT_* rows) and, in the last row, the
+            // comments common to all of them (ACTCAPCOMMENT_COMMON).
+            rows = ReadTable(dir, "actcap.txt");
+            int contentNum = rows.Count - 1;
+            game.UserData.ACTCAPCONTENT_TALKMSG = new string[contentNum];
+            game.UserData.ACTCAPCONTENT_BONUSRATE = new int[contentNum][];
+            game.UserData.ACTCAPCONTENT_BONUSVALUE = new int[contentNum][];
+            game.UserData.ACTCAPCOMMENT = new string[rows.Count][];
+            for (int i = 0; i < rows.Count; i++) {
+                if (i < contentNum) {
+                    game.UserData.ACTCAPCONTENT_TALKMSG[i] = rows[i]["talkMsg"];
+                    game.UserData.ACTCAPCONTENT_BONUSRATE[i] = TableInts(rows[i], "bonusRate");
+                    game.UserData.ACTCAPCONTENT_BONUSVALUE[i] = TableInts(rows[i], "bonusValue");
+                }
+                game.UserData.ACTCAPCOMMENT[i] = TableStrs(rows[i], "comments");
+            }
+
             rows = ReadTable(dir, "rankupterm.txt");
             rankUpTerm_ = new RankUpTerm[rows.Count];
             int termMax = 0;
             for (int i = 0; i < rows.Count; i++) {
                 RankUpTerm d = new RankUpTerm();
                 d.terms_ = TableInts(rows[i], "terms");
+                d.values_ = TableInts(rows[i], "values");
                 if (d.terms_.Length > termMax) termMax = d.terms_.Length;
                 rankUpTerm_[i] = d;
             }
@@ -273,6 +291,7 @@ namespace main {
 
             Dictionary<string, string> newGame = ReadTable(dir, "newgame.txt")[0];
             newGameMoney_ = TableInt(newGame, "money");
+            newGameFlag_ = TableInt(newGame, "flags");
             game.Map.MAPCHIP_WNUM = TableInt(newGame, "mapW");
             game.Map.MAPCHIP_HNUM = TableInt(newGame, "mapH");
 

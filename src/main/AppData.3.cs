@@ -9,6 +9,8 @@ namespace main {
         public const int EVENT_NUM = EVENT_NEWS_INIT_HSC + 1;
         /// <summary>The store's money at the start of a new game (res/newgame.txt, with the floor's size).</summary>
         public static long newGameMoney_;
+        /// <summary>The event flags a new game starts with: the menus the store opens with (UserData.EVENTFLG_*).</summary>
+        public static int newGameFlag_;
         /// <summary>
         /// Soft-key label strings, indexed by the SOFT_* ids 0 to 58. SOFT_NONE is the empty
         /// label, so a side without a label still compares as a string.
@@ -218,7 +220,7 @@ namespace main {
         /// </summary>
         public bool IsPushSoftLabel(int label) {
             kairo.unity.form.FormManager formMan = kairo.unity.form.FormManager.instance_;
-            SubForm top = formMan.GetTopForm() as SubForm;
+            kairo.unity.form.MyFormBase top = formMan.GetTopForm() as kairo.unity.form.MyFormBase;
             if (top == null) {
                 return false;
             }
@@ -539,8 +541,11 @@ namespace main {
             game.UserData.GetInstance().btmBarMsgList_.AddElement(new object[] { game.UserData.BTMBAR_TYPE_POPUP, id, param });
         }
 
+        /// <summary>
+        /// Advances the hero's effects a frame. The effects are art that is missing here, so none
+        /// are kept to advance.
+        /// </summary>
         public void UpdateEffect() {
-            throw new System.NotImplementedException();
         }
 
         /// <summary>
