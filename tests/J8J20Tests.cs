@@ -50,9 +50,9 @@ namespace tests
 		}
 
 		[Fact]
-		public void OneMatchTournamentRunsToItsResultsAndTheVictoryPrizes()
+		public void EnteredOneMatchTournamentRunsToItsResultsAndTheVictoryPrizes()
 		{
-			var app = StartMenuTalkTests.NewGameNoFlags("店");
+			var app = TournamentGame();
 			var apdat = app.apdat_;
 			var udat = apdat.frmGame_.udat_;
 			data.GuestData entrant = apdat.guestData_[2];
@@ -60,14 +60,13 @@ namespace tests
 			data.TMData rookie = apdat.tmData_[0];
 			long money = apdat.save_.lngs[main.AppData.SAVEL_MONEY];
 			int trophies = data.ItemData.itemData_trophy_.haveNum_;
-			// The state the entry leaves (the entrant first in the first team) until Init_tm sets it.
-			int[] pl = new int[game.UserData.PL_MAX];
-			pl[game.UserData.PL_DATA] = entrant.id_;
-			udat.playerList_ = new java.util.Vector[] { new java.util.Vector() };
-			udat.playerList_[0].AddElement(pl);
-			udat.tm_[game.UserData.TM_MAKER] = rookie.id_;
-			udat.ChangeTmState(game.UserData.TMSTATE_TM_START);
-			apdat.Push(new form.SubForm(form.SubForm.TYPE_TM));
+			// The list, the notice, the talk over the entrants, then the strongest entrant.
+			Steps(app, "A 1 DOWN 1 DOWN 1 A 1 A 1 A 1 A 1 A");
+			Assert.Equal(form.SubForm.TYPE_TM_P3_CHARASELECT, Top(app).type_);
+			Assert.Contains("48,92 " + entrant.name_, app.graphics_.texts_);
+			Steps(app, "A 1 A");
+			Assert.Equal(form.SubForm.TYPE_TM, Top(app).type_);
+			Assert.Equal(money - rookie.joinCost_, apdat.save_.lngs[main.AppData.SAVEL_MONEY]);
 			var seen = new System.Collections.Generic.List<int>();
 			for (int i = 0; i < 400 && app.formMan_.GetTopForm() != apdat.frmGame_; i++) {
 				form.SubForm top = Top(app);
@@ -82,7 +81,10 @@ namespace tests
 			Assert.Equal(1, rookie.tm_[1]);
 			Assert.Equal(1, udat.tmTotalData_[game.UserData.TTD_NUM_VICTORY]);
 			Assert.Equal(1, entrant.tmResult_[0]);
-			Assert.Equal(money + rookie.GetTournamentVictoryMoney(), apdat.save_.lngs[main.AppData.SAVEL_MONEY]);
+			Assert.Equal(money - rookie.joinCost_ + rookie.GetTournamentVictoryMoney(), apdat.save_.lngs[main.AppData.SAVEL_MONEY]);
+			// The tournament is won (state 2) and the entrant rests.
+			Assert.Equal(2, rookie.state_);
+			Assert.True(entrant.IsTmHoliday());
 			// The battle score of a victory and the prize result each give the trophy.
 			Assert.Equal(trophies + 2, data.ItemData.itemData_trophy_.haveNum_);
 			Assert.True(entrant.tmEva_ > 2000);
@@ -98,12 +100,10 @@ namespace tests
 			data.TMData girls = apdat.tmData_[1];
 			// Rematch level-ups make the opponent far stronger.
 			girls.tm_[9] = 5000;
-			int[] pl = new int[game.UserData.PL_MAX];
-			pl[game.UserData.PL_DATA] = entrant.id_;
-			udat.playerList_ = new java.util.Vector[] { new java.util.Vector() };
-			udat.playerList_[0].AddElement(pl);
+			// As the entry leaves it: the entrant held, the tournament chosen, then the start.
+			udat.tHoldList_.AddElement(entrant);
 			udat.tm_[game.UserData.TM_MAKER] = girls.id_;
-			udat.ChangeTmState(game.UserData.TMSTATE_TM_START);
+			udat.Init_tm();
 			apdat.Push(new form.SubForm(form.SubForm.TYPE_TM));
 			int maxState = 0;
 			bool award = false;
