@@ -30,7 +30,10 @@ namespace tests
 		{
 			var app = StartMenuTalkTests.NewGame("店");
 			GameData game = new GameData(app.apdat_.baseGameData_[0]);
-			game.uid_ = 1;
+			// The game under development is static and may be left by another test: the store's game
+			// is another, or the game selection would leave it out.
+			GameData devel = GameData.Get_develGameData();
+			game.uid_ = devel == null ? 1 : devel.uid_ + 1;
 			UserData.GetInstance().gameDataList_.AddElement(game);
 			return app;
 		}

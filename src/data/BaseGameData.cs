@@ -61,6 +61,8 @@ namespace data
 		public int buildTabType_;
 		public int preparation_;
 		public int develNum_;
+		/// <summary>How many items one development of the game can take.</summary>
+		public int develCapacity_;
 		public int hscNeedParamId_;
 		public int[] gameRoomUpValue_;
 		public int[] param_;
@@ -69,22 +71,96 @@ namespace data
 
 		public static GameMachine Build(int[] pos, GameData gameData, int mapchipFrame, bool b1, bool b2)
 		{
-			throw new System.NotImplementedException();
+			// Sets a machine of the game on the square at pos { row, column } of the map
+			// (mapchip_[column][row]). With b1 the machine is paid for: from the stock of the game
+			// (GameData.num_) while there is one, else with its price; with b2 the first build tells
+			// its event. The price is the base game's param 3.
+			UserData udat = UserData.GetInstance();
+			GameMachine gameMachine = new GameMachine(gameData);
+			for (int i = 0; i < udat.gameMachineList_.Size(); i++) {
+				gameMachine.uid_ = System.Math.Max(gameMachine.uid_, ((GameMachine)udat.gameMachineList_.ElementAt(i)).uid_ + 1);
+			}
+			gameMachine.frame_ = mapchipFrame;
+			UserData.apdat_.mapchip_[pos[1]][pos[0]].SetGameMachine(gameMachine);
+			udat.gameMachineList_.AddElement(gameMachine);
+			if (b1) {
+				if (gameData.num_ > 0) {
+					gameData.AddNum(-1);
+				}
+				else {
+					UserData.apdat_.SubMoney(gameData.GetBaseGameData().GetParam(3), UserData.RECORD_ID_GAMEMACHINE);
+				}
+				udat.buildNum_++;
+			}
+			if (b2 && !UserData.apdat_.CheckAlreadyEvent(main.AppData.EVENT_LOCATE_BUILD)) {
+				UserData.apdat_.ExecEvent(main.AppData.EVENT_LOCATE_BUILD, gameData.name_, null);
+			}
+			return gameMachine;
 		}
 
+		/// <summary>
+		/// A facility's line in the machine info: each of its params that is not 0, named, the
+		/// machine's when there is one; the money params (3 and 4) in yen.
+		/// </summary>
 		public static void Draw_explain(Graphics g, int y, GameMachine gm, GameData gameData)
 		{
-			throw new System.NotImplementedException();
+			string str = string.Empty;
+			for (int i = 0; i < PARAM_NAME.Length; i++) {
+				int value = gm != null ? gm.GetParam(i) : gameData.GetParam(i);
+				if (value == 0) continue;
+				str += PARAM_NAME[i].TrimEnd('\0') + " " + value + (i >= 3 ? "円" : "") + "  ";
+			}
+			g.SetColor(form.SubForm.SC_WINDOW_BLACK);
+			g.DrawString(str.TrimEnd(), 120, y, kairo.unity.form.MyFormBase.WINDOW_TOP_MIDDLE);
 		}
 
 		public static GameData GetGame(int id)
 		{
-			throw new System.NotImplementedException();
+			// The store's game data of the base game id; the first time, a plain one joins the list.
+			UserData udat = UserData.GetInstance();
+			int uid = 0;
+			for (int i = 0; i < udat.gameDataList_.Size(); i++) {
+				GameData gameData = (GameData)udat.gameDataList_.ElementAt(i);
+				if (gameData.baseGameDataId_ == id) {
+					return gameData;
+				}
+				uid = System.Math.Max(uid, gameData.uid_ + 1);
+			}
+			GameData newGameData = GameData.GetPlainGameData(id);
+			newGameData.uid_ = uid;
+			udat.gameDataList_.AddElement(newGameData);
+			return newGameData;
 		}
 
 		public static void Update_gameDevelItemList(GameData gameData)
 		{
-			throw new System.NotImplementedException();
+			// Starts the development list anew with the game's own entry: its params (rows 0-3 in
+			// the rotated order income 3, quality 0, difficult 1, charm 2), generation and gender
+			// popularity as the values now, nothing added. No game, no list.
+			UserData udat = UserData.GetInstance();
+			udat.develBtmItemList_ = new java.util.Vector<int[][]>();
+			udat.develRoadItemList = new java.util.Vector();
+			udat.ary_develAdd_ = new int[form.SubForm.DEVELITEMIDX_12_COMBI];
+			if (gameData == null) {
+				return;
+			}
+			int[][] entry = new int[form.SubForm.DEVELITEMIDX_99_MAX][];
+			for (int i = 0; i < entry.Length; i++) {
+				entry[i] = new int[form.SubForm.DEVELITEMIDX0_MAX];
+			}
+			int[] paramOf = { 3, 0, 1, 2 };
+			for (int i = 0; i < 4; i++) {
+				entry[i][form.SubForm.DEVELITEMIDX0_NOW] = gameData.GetParam(paramOf[i]);
+			}
+			for (int i = 0; i < 6; i++) {
+				entry[form.SubForm.DEVELITEMIDX_04_GENERATION00 + i][form.SubForm.DEVELITEMIDX0_NOW] = gameData.GetGenerationPopular(i);
+			}
+			for (int i = 0; i < 2; i++) {
+				entry[form.SubForm.DEVELITEMIDX_10_GENDER00 + i][form.SubForm.DEVELITEMIDX0_NOW] = gameData.GetGenderPopular(i);
+			}
+			entry[form.SubForm.DEVELITEMIDX_13_DATA_TYPE][0] = form.SubForm.DEVELITEM_DATATYPE_GAMEDATA;
+			entry[form.SubForm.DEVELITEMIDX_14_DATA_ID][0] = gameData.uid_;
+			udat.develBtmItemList_.AddElement(entry);
 		}
 
 		public void AddParam(int index, int value)
@@ -117,14 +193,26 @@ namespace data
 			return hscNeedParamId_;
 		}
 
+		/// <summary>
+		/// How the machine info treats the game: 3 a facility that is not played (playInfo_ not 1),
+		/// 2 a UFO catcher (playHow_ 4, its prize is set), 1 a medal game (playHow_ 2), else 0.
+		/// </summary>
 		public int GetInfoType()
 		{
-			throw new System.NotImplementedException();
+			if (playInfo_ != 1) return 3;
+			if (playHow_ == 4) return 2;
+			if (playHow_ == 2) return 1;
+			return 0;
 		}
 
+		/// <summary>
+		/// The row of INFO_DIFFICULTSTR4/3 the setting uses: 0 the difficulty, 1 the payout rate of
+		/// the medal games and UFO catchers.
+		/// </summary>
 		public int GetInfoTypeIndex()
 		{
-			throw new System.NotImplementedException();
+			int infoType = GetInfoType();
+			return (infoType == 1 || infoType == 2) ? 1 : 0;
 		}
 
 		public MapchipData GetMapchipData()

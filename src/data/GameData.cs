@@ -89,9 +89,10 @@ namespace data
 			num_ += num;
 		}
 
+		/// <summary>The game's popularity: its param 0 (BaseGameData.PARAM_NAME).</summary>
 		public int GetPopular()
 		{
-			throw new System.NotImplementedException();
+			return param_[0];
 		}
 
 		/// <summary>
@@ -104,22 +105,42 @@ namespace data
 
 		public int GetDevelCapacity()
 		{
-			throw new System.NotImplementedException();
+			return GetBaseGameData().develCapacity_;
 		}
 
 		public int GetDevelItemNum()
 		{
-			throw new System.NotImplementedException();
+			// The items put into this game's development: the entries after the game's own one in
+			// the development list, while that list is this game's.
+			java.util.Vector<int[][]> list = UserData.GetInstance().develBtmItemList_;
+			if (list.Size() == 0 || ((int[][])list.ElementAt(0))[form.SubForm.DEVELITEMIDX_14_DATA_ID][0] != uid_) {
+				return 0;
+			}
+			return list.Size() - 1;
 		}
 
+		/// <summary>
+		/// The genre points the game gives back when it is recycled: what its development added to
+		/// the popularity, fun and difficulty of its base game. With b they go to the base game's
+		/// development points (data param 0).
+		/// </summary>
 		public int GetGameRecycleGenrePoint(bool b)
 		{
-			throw new System.NotImplementedException();
+			BaseGameData baseGameData = GetBaseGameData();
+			int point = 0;
+			for (int i = 0; i < 3; i++) {
+				point += System.Math.Max(0, param_[i] - baseGameData.GetParam(i));
+			}
+			if (b) {
+				baseGameData.dataParam_[0] += point;
+			}
+			return point;
 		}
 
+		/// <summary>A game the store developed itself (setInfo_ 1).</summary>
 		public bool IsDevelopGameData()
 		{
-			throw new System.NotImplementedException();
+			return setInfo_ == 1;
 		}
 
 		public bool IsLocationTestGameData()

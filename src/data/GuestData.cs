@@ -51,7 +51,15 @@ namespace data
 		/// { group id (-1 none), order in the group }.
 		/// </summary>
 		public int[] appearActGroup_;
+		/// <summary>
+		/// { entered (1 from the entry until the month's rest is over), state count }.
+		/// </summary>
 		public int[] tmInfo_;
+		/// <summary>
+		/// The guest's strength as a tournament player (0..1000 and more), from the guest table;
+		/// battle experience adds to it.
+		/// </summary>
+		public int tmEva_;
 		/// <summary>
 		/// { wins, losses }.
 		/// </summary>
@@ -70,6 +78,10 @@ namespace data
 		public string execsScript_goodFriend1_;
 		public string execsScript_goodFriend2_;
 		public string execsScript_goodFriend3_;
+		/// <summary>
+		/// A clerk's { wage, serving, cleaning }; empty for the other characters.
+		/// </summary>
+		public int[] clerkData_;
 
 		/// <summary>The index-th hero (charaType_ 2, the store manager) in the guest table.</summary>
 		public static GuestData GetHeroData(int index)
@@ -84,17 +96,28 @@ namespace data
 
 		public static int GetGoodFriendBonusHeart(GuestData guestData1, GuestData guestData2)
 		{
-			throw new System.NotImplementedException();
+			// The cheer of two new friends: the mean of their sociability (人缘, parameter 3).
+			return (guestData1.GetParam(3) + guestData2.GetParam(3)) / 2;
 		}
 
 		public static int GetGoodFriendBonusUpMoney(int rank1, int rank2)
 		{
-			throw new System.NotImplementedException();
+			// A friendship bonus { kind, amount } (0 other gender, 1 generation gap, 2 clerk and
+			// guest) raises the one-play fee by 1, and the generation gap by 1 more for each
+			// generation apart.
+			return 1 + rank2;
 		}
 
+		/// <summary>Number of tournament ranks (the rank icons, TMData.TMRET_RANKRATE).</summary>
+		public const int TMCHARA_RANK_NUM = 7;
+
+		/// <summary>
+		/// The rank 0..6 of a tournament strength: the 0..1000 scale split into seven equal steps,
+		/// a strength of 1000 or more is the top rank.
+		/// </summary>
 		public static int GetTmCharaRankIndex(int eva)
 		{
-			throw new System.NotImplementedException();
+			return main.AppData.Clamp(eva * TMCHARA_RANK_NUM / 1000, 0, TMCHARA_RANK_NUM - 1);
 		}
 
 		public void ChangeState(int state)
@@ -122,9 +145,10 @@ namespace data
 			return clerkPopular_;
 		}
 
+		/// <summary>Battle experience raises the tournament strength by exp.</summary>
 		public void AddBattleExp(int exp)
 		{
-			throw new System.NotImplementedException();
+			tmEva_ += exp;
 		}
 
 		public void AddGoodFriendPoint(int guestId, int point)
@@ -134,17 +158,26 @@ namespace data
 
 		public void AddPlayMoney(int money, int type)
 		{
-			throw new System.NotImplementedException();
+			// Raises what one play of this guest brings. type tells where the raise came from
+			// (0 a friendship, 1 the generation bonus).
+			playMoneyAdd_goodFriend_ += money;
 		}
 
+		/// <summary>The number of good friends (goodFriend_appearWin_), right-aligned at x.</summary>
 		public void Draw_goodFriendNum(Graphics g, int x, int y)
 		{
-			throw new System.NotImplementedException();
+			int num = 0;
+			for (int i = 0; i < goodFriend_appearWin_.Length; i++) {
+				if (i != id_ && goodFriend_appearWin_[i]) num++;
+			}
+			main.AppData apdat = game.UserData.apdat_;
+			apdat.DrawNumImage(g, 11, num, x, y, 0, kairo.unity.form.MyFormBase.WINDOW_TOP_RIGHT);
 		}
 
 		public int Get1PlayMoney(bool b)
 		{
-			throw new System.NotImplementedException();
+			// What one play of the guest brings on top of the price: with b, its good friends' add.
+			return b ? playMoneyAdd_goodFriend_ : 0;
 		}
 
 		/// <summary>
@@ -157,7 +190,7 @@ namespace data
 
 		public int GetClerkData(int index)
 		{
-			throw new System.NotImplementedException();
+			return clerkData_[index];
 		}
 
 		/// <summary>Hearts it costs to have the guest in the game room: one per game level.</summary>
@@ -168,23 +201,40 @@ namespace data
 
 		public int GetTmCharaEva()
 		{
-			throw new System.NotImplementedException();
+			return tmEva_;
 		}
 
+		/// <summary>
+		/// { kinds of UFO prize won, play fee they add }: a won prize whose get kind
+		/// (ufoItemGetParam_[0]) is 1 adds its amount to the fee of one play.
+		/// </summary>
 		public int[] GetUfoGetParam()
 		{
-			throw new System.NotImplementedException();
+			int[] ret = new int[2];
+			ItemData[] items = game.UserData.apdat_.itemData_;
+			for (int i = 0; i < ufoGetItem_.Length; i++) {
+				if (!ufoGetItem_[i]) continue;
+				ret[0]++;
+				if (items[i].ufoItemGetParam_[0] == 1) {
+					ret[1] += items[i].ufoItemGetParam_[1];
+				}
+			}
+			return ret;
 		}
 
-		/// <summary>Whether the guest's fire (param 2) is at its full, which shows an aura.</summary>
 		public bool IsAura()
 		{
-			return param_[2] >= PARAM_VALUE_MAX2[2];
+			// A guest whose passion (热情, parameter 2) is full shines with the aura.
+			return GetParam(2) >= PARAM_VALUE_MAX2[2];
 		}
 
+		/// <summary>
+		/// A guest who has entered a tournament (tmInfo_[0] set at the entry) rests until that is
+		/// cleared.
+		/// </summary>
 		public bool IsTmHoliday()
 		{
-			throw new System.NotImplementedException();
+			return tmInfo_[0] != 0;
 		}
 
 		public void LvUp()
@@ -192,9 +242,9 @@ namespace data
 			throw new System.NotImplementedException();
 		}
 
-		/// <summary>Sets the guest's fire, param 2 (the aura shows at its full).</summary>
 		public void SetFireParam(int value)
 		{
+			// Sets the passion (parameter 2), which fires the guest up to the aura at its maximum.
 			param_[2] = main.AppData.Clamp(value, 0, PARAM_VALUE_MAX2[2]);
 		}
 	}

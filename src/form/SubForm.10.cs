@@ -44,9 +44,9 @@ namespace form
 				new int[] { 0, 3 },	// 17
 				new int[] { 0, 3 },	// 18
 				new int[] { 0, 0 },	// 19
-				new int[] { 0, 0 },	// 20
+				new int[] { 0, 3 },	// 20
 				new int[] { 0, 0 },	// 21
-				new int[] { 0, 0 },	// 22
+				new int[] { 0, 3 },	// 22
 				new int[] { 0, 3 },	// 23
 				new int[] { 0, 3 },	// 24
 				new int[] { 0, 3 },	// 25
@@ -60,7 +60,7 @@ namespace form
 				new int[] { 0, 3 },	// 33
 				new int[] { 49, 3 },	// 34
 				new int[] { 0, 0 },	// 35
-				new int[] { 0, 0 },	// 36
+				new int[] { 52, 3 },	// 36
 				new int[] { 0, 0 },	// 37
 				new int[] { 0, 3 },	// 38
 				new int[] { 0, 0 },	// 39
@@ -86,11 +86,11 @@ namespace form
 				new int[] { 0, 0 },	// 59
 				new int[] { 0, 0 },	// 60
 				new int[] { 0, 0 },	// 61
-				new int[] { 0, 0 },	// 62
+				new int[] { 0, 3 },	// 62
 				new int[] { 0, 0 },	// 63
 				new int[] { 0, 0 },	// 64
 				new int[] { 0, 3 },	// 65
-				new int[] { 0, 0 },	// 66
+				new int[] { 0, 3 },	// 66
 				new int[] { 0, 0 },	// 67
 				new int[] { 0, 0 },	// 68
 				new int[] { 0, 3 },	// 69
@@ -382,6 +382,12 @@ namespace form
 			}
 			else if (type_ == TYPE_DEVEL_NV_SELE_ITEM || type_ == TYPE_CHARA_INFO_ITEMSELECT || type_ == TYPE_CHARA_INFO_ITEMSELECT_UFO) {
 				Draw_itemSelectCommon(g, type_);
+			}
+			else if (type_ == TYPE_ASSO_CHALLENGE_TOP) {
+				Draw_hscTopSelectCommon(g, type_);
+			}
+			else if (type_ == TYPE_ASSO_CHALLENGE_P2) {
+				Draw_3GuestSelectCommon(g, type_);
 			}
 			else {
 				_draw4(g);
@@ -801,20 +807,78 @@ namespace form
 
 		public void CreateBuldList()
 		{
-			throw new System.NotImplementedException();
+			// One tab a BaseGameData.buildTabType_ (machines, then the rest); each lists the game
+			// data of the open base games (state_ 1) of that tab, in base-game order.
+			int tabNum = 1;
+			for (int i = 0; i < apdat_.baseGameData_.Length; i++) {
+				tabNum = Math.Max(tabNum, apdat_.baseGameData_[i].buildTabType_ + 1);
+			}
+			buildList_ = new Vector[tabNum];
+			for (int i = 0; i < tabNum; i++) {
+				buildList_[i] = new Vector();
+			}
+			for (int i = 0; i < apdat_.baseGameData_.Length; i++) {
+				BaseGameData bgd = apdat_.baseGameData_[i];
+				if (bgd.state_ != 1) {
+					continue;
+				}
+				buildList_[bgd.buildTabType_].AddElement(BaseGameData.GetGame(bgd.id_));
+			}
+			page_ = 0;
+			select_ = 0;
+			scrollValue_ = 0;
 		}
 
+		/// <summary>
+		/// The tournament list: every tournament open to entry (state_ other than 0, which is
+		/// still closed), in table order. With none open the panel closes.
+		/// </summary>
 		public void Init_tmSelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			ary1 = new Vector();
+			for (int i = 0; i < apdat_.tmData_.Length; i++) {
+				TMData tmData = apdat_.tmData_[i];
+				if (tmData.state_ != 0) {
+					ary1.AddElement(tmData);
+				}
+			}
+			select_ = 0;
+			scrollValue_ = 0;
+			if (ary1.Size() == 0) {
+				Pop();
+			}
 		}
 
+		/// <summary>An event panel starts on its first page, with its first button chosen.</summary>
 		public void Init_eventCommon(int type)
 		{
+			// Every event panel opens on its first page with the first button chosen.
+			page_ = 0;
+			select_ = 0;
+			// The animation the event plays (Update_anime) starts from its first state.
+			Init_anime(type);
+			if (type == TYPE_APLAN_TOP_NEWVER_P2 || type == TYPE_DEVEL_NV_ANIME) {
+				// The clerks who take part stand on the right of the picture, three at most.
+				ary1 = new Vector();
+				for (int i = 0; i < udat_.clerkList_.Size() && i < 3; i++) {
+					Human human = (Human)udat_.clerkList_.ElementAt(i);
+					ary1.AddElement(human.GetCharaData());
+				}
+			}
+			if (type == TYPE_ASSO_CHALLENGE_ANIME_NEWVER) {
+				// After the play-by-play of the three challengers, page 1 tells the result.
+				textLay_ = new TextLayout();
+				textLay_.SetSize(168f, 40f);
+				textLay_.SetLineSpace(6);
+				textLay_.SetColor(SC_WINDOW_BLACK);
+				textLay_.SetText(IsAchieveHighScore(hscData_)
+					? "合计得分超过了最高得分!<br>挑战成功了!!"
+					: "没能超过最高得分…<br>挑战失败了。");
+				textLay_.Flush();
+			}
 			if (type == 47 || type == TYPE_GAMEROOM2_FINISH) {
 				// The campaign or game room members, each with the frame its hop starts at while the
 				// bar fills (page 0); no special bonus rows (ary3) are drawn.
-				page_ = PAGE_GAMEROOM_P00_METER;
 				ary1 = new Vector();
 				ary2 = new Vector();
 				ary3 = new Vector();
@@ -822,49 +886,136 @@ namespace form
 					ary1.AddElement(udat_.activityCapList_.ElementAt(i));
 					ary2.AddElement(new int[] { GameUtil.Random(EVENT_GAMEPARTY_BARTIME - CAP_JAMP_TIME[CAP_JAMP_TIME.Length - 1]) });
 				}
-				return;
 			}
-			throw new System.NotImplementedException();
 		}
 
 		public void SetTwoFaceChara(int mode)
 		{
-			throw new System.NotImplementedException();
+			// The two faces beside a panel's bottom message: the president, and the chara of mode.
+			twoFaceChara1_ = SRU_CHARAID_PRESIDENT;
+			twoFaceChara2_ = mode;
 		}
 
+		/// <summary>
+		/// generationGuestAry, sized to the generations: for each, the ids of the guests of that
+		/// generation who come to the store (charaType_ 0, state_ 1).
+		/// </summary>
 		public void SetGenerationGuestAry()
 		{
-			throw new System.NotImplementedException();
+			generationGuestAry = new int[apdat_.generationData_.Length][];
+			for (int gen = 0; gen < generationGuestAry.Length; gen++) {
+				Vector ids = new Vector();
+				for (int i = 0; i < apdat_.guestData_.Length; i++) {
+					GuestData gd = apdat_.guestData_[i];
+					if (gd.charaType_ == 0 && gd.state_ == 1 && gd.generation_ == gen) {
+						ids.AddElement(gd.id_);
+					}
+				}
+				generationGuestAry[gen] = new int[ids.Size()];
+				for (int i = 0; i < ids.Size(); i++) {
+					generationGuestAry[gen][i] = (int)ids.ElementAt(i);
+				}
+			}
 		}
 
+		/// <summary>
+		/// Builds ary1, the ItemData rows of an item-select screen: a guest's items (all but the
+		/// flag-4 specials), the UFO prizes (ufoItemType_ not -1; the guest's list shows the ones not
+		/// yet won too, the machine's only those released), the items that raise a machine
+		/// (tenantItemUp_), or the development items (develGenreCost_). An empty list closes it.
+		/// </summary>
 		public void Init_itemSelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			ary1 = new Vector();
+			select_ = 0;
+			oldSelect_ = -1;
+			scrollValue_ = 0;
+			page_ = 0;
+			for (int i = 0; i < apdat_.itemData_.Length; i++) {
+				ItemData item = apdat_.itemData_[i];
+				if (type == TYPE_CHARA_INFO_ITEMSELECT_UFO) {
+					if (item.ufoItemType_ != -1) ary1.AddElement(item);
+					continue;
+				}
+				if (item.state_ != 1) continue;
+				if (type == TYPE_CHARA_INFO_ITEMSELECT) {
+					if (!kairo.unity.util.BitUtil.Check(item.flag_, 4)) ary1.AddElement(item);
+				}
+				else if (type == TYPE_TENANT_INFO_ITEMSELECT_UFO) {
+					if (item.ufoItemType_ != -1) ary1.AddElement(item);
+				}
+				else if (type == TYPE_TENANT_INFO_ITEMSELECT) {
+					bool up = false;
+					for (int j = 0; j < item.tenantItemUp_.Length; j++) {
+						if (item.tenantItemUp_[j] != 0) up = true;
+					}
+					if (up) ary1.AddElement(item);
+				}
+				else if (type == TYPE_DEVEL_NV_SELE_ITEM) {
+					if (item.develGenreCost_ > 0) ary1.AddElement(item);
+				}
+			}
+			if (ary1.Size() == 0) {
+				Pop();
+				return;
+			}
+			if (type == TYPE_DEVEL_NV_SELE_ITEM) {
+				ary2 = new Vector();
+				Update_popularGuestList(select_, ary2);
+			}
 		}
 
 		public void Init_develItem()
 		{
-			throw new System.NotImplementedException();
+			UpdateDevelList();
 		}
 
 		public void InitDevelRoadItem()
 		{
-			throw new System.NotImplementedException();
+			// The road under the item list: the game, then each item put in, standing in a row.
+			udat_.develRoadItemList = new Vector();
+			for (int i = 0; i < udat_.develBtmItemList_.Size(); i++) {
+				int[][] entry = (int[][])udat_.develBtmItemList_.ElementAt(i);
+				int[] road = new int[DEVELROAD_MAX];
+				road[DEVELROAD_PX] = DEVELROAD_PX_LEFT + i * DEVELROAD_ONEBLOCK_W;
+				road[DEVELROAD_STATE] = DEVELROADSTATE_STOP;
+				road[DEVELROAD_ISDISP] = DEVELROAD_DISP_ON;
+				road[DEVELROAD_ITEMDATAID] = entry[DEVELITEMIDX_13_DATA_TYPE][0] == DEVELITEM_DATATYPE_ITEMDATA ? entry[DEVELITEMIDX_14_DATA_ID][0] : -1;
+				road[DEVELROAD_COMBIID] = entry[DEVELITEMIDX_12_COMBI][0];
+				udat_.develRoadItemList.AddElement(road);
+			}
 		}
 
 		public void Init_devel()
 		{
-			throw new System.NotImplementedException();
+			// The development animation runs the states ANIMEDEVEL_STATE00 to 04 (ANIME_DEVEL frames
+			// each); animeData_ mirrors the state for the picture.
+			devel_ = new int[DEVEL_MAX];
+			animeData_ = new int[ANIME_MAX];
+			page_ = 0;
+			frame_ = 0;
+			apdat_.PlayBgm(4);
 		}
 
 		public int GetDevelParamUpValue()
 		{
-			throw new System.NotImplementedException();
+			// The developer's skill grows by one for each item developed into the game.
+			return udat_.develBtmItemList_.Size() > 0 ? udat_.develBtmItemList_.Size() - 1 : 0;
 		}
 
 		public void Init_effValue(int type, int[][] values, string[] labels)
 		{
-			throw new System.NotImplementedException();
+			// The rows of values the result shows, each { value, start, goal, add, shown, effect },
+			// and the state of their count-up.
+			effValue_ = JTool.MakeArray<int[][]>(values.Length, EFFVALUE_MAX);
+			for (int i = 0; i < values.Length; i++) {
+				for (int j = 0; j < values[i].Length && j < EFFVALUE_MAX; j++) {
+					effValue_[i][j] = values[i][j];
+				}
+			}
+			effData_ = new int[EFFDATA_MAX];
+			page_ = 0;
+			frame_ = 0;
 		}
 
 		public void Init_locationTest()
@@ -874,7 +1025,15 @@ namespace form
 
 		public void Init_activitySelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			// The plans on offer: every activity that has been unlocked (state 1).
+			ary1 = new Vector();
+			for (int i = 0; i < apdat_.activityData_.Length; i++) {
+				if (apdat_.activityData_[i].state_ == 1) {
+					ary1.AddElement(apdat_.activityData_[i]);
+				}
+			}
+			select_ = 0;
+			scrollValue_ = 0;
 		}
 
 		public void Init_vacationEventSelectCommon(int type)
@@ -907,21 +1066,79 @@ namespace form
 
 		public void Init_hscTopSelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			// The challenges on offer: those whose game has come out (state 1), in table order.
+			ary1 = new Vector();
+			for (int i = 0; i < apdat_.hscData_.Length; i++) {
+				HscData hscData = apdat_.hscData_[i];
+				if (apdat_.baseGameData_[hscData.game_].state_ != 1) {
+					continue;
+				}
+				ary1.AddElement(hscData);
+			}
+			select_ = 0;
+			scrollValue_ = 0;
 		}
 
 		public void SetHscGuestFavorList(Vector guestList, HscData hscData)
 		{
-			throw new System.NotImplementedException();
+			// The guests who have come (state 1, charaType 0), the ones who like the challenge's
+			// game most first; between equal liking, the higher parameter the game needs first.
+			BaseGameData baseGameData = apdat_.baseGameData_[hscData.game_];
+			int paramId = baseGameData.GetHscNeedParamId();
+			for (int i = 0; i < apdat_.guestData_.Length; i++) {
+				GuestData guestData = apdat_.guestData_[i];
+				if (guestData.state_ != 1 || guestData.charaType_ != 0) {
+					continue;
+				}
+				guestData.tempPoint_ = guestData.gameFavor_[baseGameData.id_] * 1000 + guestData.GetParam(paramId);
+				guestList.AddElement(guestData);
+			}
+			for (int i = 0; i < guestList.Size() - 1; i++) {
+				for (int j = guestList.Size() - 1; j > i; j--) {
+					GuestData guestData1 = (GuestData)guestList.ElementAt(i);
+					GuestData guestData2 = (GuestData)guestList.ElementAt(j);
+					if (guestData2.tempPoint_ > guestData1.tempPoint_) {
+						guestList.SetElementAt(guestData2, i);
+						guestList.SetElementAt(guestData1, j);
+					}
+				}
+			}
 		}
 
 		public void Init_hscValue()
 		{
-			throw new System.NotImplementedException();
+			// One row of HSC_MAX a challenger, in hscGuestAry_ order. The score grows with the
+			// parameter the game needs and, HSC_GETSCORENUM times as much, with the liking of the
+			// game ("the higher, the higher the score"), plus up to half of that by luck.
+			HscData hscData = hscData_;
+			BaseGameData baseGameData = apdat_.baseGameData_[hscData.game_];
+			int paramId = baseGameData.GetHscNeedParamId();
+			int share = hscData.GetPurposValue() / udat_.hscGuestAry_.Length;
+			hscValue_ = new int[udat_.hscGuestAry_.Length][];
+			for (int i = 0; i < hscValue_.Length; i++) {
+				GuestData guestData = apdat_.guestData_[udat_.hscGuestAry_[i]];
+				int favor = guestData.gameFavor_[baseGameData.id_];
+				int baseScore = (guestData.GetParam(paramId) + favor * HSC_GETSCORENUM) * 15;
+				int score = baseScore + GameUtil.Random(baseScore / 2 + 1);
+				int[] value = new int[HSC_MAX];
+				value[HSC_DISP] = score;
+				value[HSC_DISPGOAL] = score;
+				value[HSC_GOAL] = score;
+				value[HSC_FUKIDASHI_START] = GameUtil.Random(HSCFUKIDASHI_STR.Length);
+				// A challenger who made a third of the target is pleased, the others are not.
+				value[HSC_FUKIDASHI_END_DATA] = score >= share ? 0 : 1;
+				value[HSC_FUKIDASHI_END_INDEX] = GameUtil.Random(HSCFUKIDASHI_END_STR[0].Length);
+				// In good condition (0, the notes over the machine) when the game is a liked one.
+				value[HSC_CONDITION] = favor > 0 ? 0 : 1;
+				value[HSC_FACEICON] = guestData.id_;
+				value[HSC_IS_FIRE] = 0;
+				hscValue_[i] = value;
+			}
 		}
 
 		public void Init_anime(int type)
 		{
+			// Every animation starts in its first state with its counters at 0.
 			animeData_ = new int[ANIME_MAX];
 			ChangeAnimeState(0);
 		}
@@ -929,14 +1146,20 @@ namespace form
 
 		// ---- Panel updates (game logic, filled by later issues) ----
 
+		/// <summary>
+		/// Starts an animation effect (EFTYPE_ANIME) of the effect id at (x, y) on this panel:
+		/// { type, id, x, y, value1, value2, frame }.
+		/// </summary>
 		public void AddEffectAnime(int effectId, int x, int y, int value1, int value2)
 		{
-			throw new System.NotImplementedException();
+			// An EFID_ effect playing its animation at x, y, handed to the effect manager.
+			surface.GameView.GetInstance().AddEffect(AppData.EFTYPE_ANIME, x, y, -1, new int[] { effectId, value1, value2 });
 		}
 
 		public void AddEffectVStop(int effectId, int x, int y, int value1, int value2, int speed, int wait)
 		{
-			throw new System.NotImplementedException();
+			// An EFID_ effect that rises at speed and stops, then waits out wait frames.
+			surface.GameView.GetInstance().AddEffect(AppData.EFTYPE_VSTOP, x, y, -1, new int[] { effectId, value1, value2, speed, wait });
 		}
 
 		public void Proc_activityCapListSuffle()
@@ -966,22 +1189,62 @@ namespace form
 
 		public void Proc_changeBuildState(GameData gameData, int uid)
 		{
-			throw new System.NotImplementedException();
+			// The developed game (gameData, the development copy) takes the place of the store's game
+			// of uid, now a game of its own development (setInfo_ 1), which is then built; the
+			// development moves on to its location test.
+			for (int i = 0; i < udat_.gameDataList_.Size(); i++) {
+				GameData g = (GameData)udat_.gameDataList_.ElementAt(i);
+				if (g.uid_ == uid) {
+					g.param_ = (int[])gameData.param_.Clone();
+					g.generationPopular_ = (int[])gameData.generationPopular_.Clone();
+					g.genderPopular_ = (int[])gameData.genderPopular_.Clone();
+					g.setInfo_ = 1;
+					gameData = g;
+				}
+			}
+			udat_.ChangeDevelParamState(UserData.DEVELPARAMSTATE_LOCATIONTEST);
+			// The game data goes up for building and its machine is set on the first free build
+			// square of the store (buildAreaInfo_ 0, no machine); then the store shows it.
+			BaseGameData.buildGameData = gameData;
+			BaseGameData.buildGameDataIndex = udat_.gameDataList_.IndexOf(gameData);
+			Mapchip[][] map = apdat_.mapchip_;
+			for (int x = 0; map != null && x < map.Length; x++) {
+				for (int y = 0; y < map[x].Length; y++) {
+					Mapchip m = map[x][y];
+					if (m.GetGameMachine() != null || m.GetMapchipData().buildAreaInfo_ != 0) {
+						continue;
+					}
+					BaseGameData.buildMapchipFrame = SpCornerData.GetSetMathDirectInfo(m);
+					GameMachine gameMachine = BaseGameData.Build(new int[] { y, x }, gameData, BaseGameData.buildMapchipFrame, true, true);
+					formMan_.ChangeCurrentForm(apdat_.frmGame_);
+					apdat_.frmGame_.ChangeState(4);
+					apdat_.camera.subGameMachine_ = gameMachine;
+					apdat_.camera.ChangeState(0);
+					return;
+				}
+			}
+			apdat_.ExecEvent(AppData.EVENT_BUILDSPACE_NONE, gameData.name_, null);
 		}
 
 		public bool Update_anime(int type)
 		{
-			// Each state lasts its frames in the type's table, then the next begins; after the last
-			// the animation stops (ANIMESTATE_FINISH) and true says it is done.
-			int[] times;
+			// Frame lengths of the states of the type's animation; after the last state the
+			// animation stops at ANIMESTATE_FINISH, which it answers with true.
+			int[] stateTime = null;
 			if (type == TYPE_GETGUEST_CAP_FINISH || type == TYPE_GETGUEST_POPULAR_BUILD) {
-				times = ANIME_ACTLVUP;
-			}
-			else if (type == TYPE_TENANT_ITEM_ANIME) {
-				times = ANIME_GAMESTREN;
+				stateTime = ANIME_ACTLVUP;
 			}
 			else if (type == TYPE_BEFRIEND_ACTIVITY) {
-				times = ANIME_ACTLVUP_BEFRIEND;
+				stateTime = ANIME_ACTLVUP_BEFRIEND;
+			}
+			else if (type == TYPE_ASSO_CHALLENGE_ANIME_NEWVER) {
+				stateTime = ANIME_HIGHSCORE_CHALLENGE_NEWVER;
+			}
+			else if (type == TYPE_DEVEL_NV_ANIME) {
+				stateTime = ANIME_DEVEL;
+			}
+			else if (type == TYPE_TENANT_ITEM_ANIME) {
+				stateTime = ANIME_GAMESTREN;
 			}
 			else {
 				throw new System.NotImplementedException();
@@ -990,15 +1253,28 @@ namespace form
 				return true;
 			}
 			animeData_[ANIME_STATECNT]++;
-			if (animeData_[ANIME_STATECNT] >= times[animeData_[ANIME_STATE]]) {
-				ChangeAnimeState(animeData_[ANIME_STATE] + 1 < times.Length ? animeData_[ANIME_STATE] + 1 : ANIMESTATE_FINISH);
+			if (animeData_[ANIME_STATECNT] >= stateTime[animeData_[ANIME_STATE]]) {
+				int next = animeData_[ANIME_STATE] + 1;
+				ChangeAnimeState(next < stateTime.Length ? next : ANIMESTATE_FINISH);
 			}
 			return animeData_[ANIME_STATE] >= ANIMESTATE_FINISH;
 		}
 
 		public void Update_devel()
 		{
-			throw new System.NotImplementedException();
+			devel_[DEVEL_STATECNT]++;
+			animeData_[ANIME_STATECNT]++;
+			if (devel_[DEVEL_STATE] < ANIMEDEVEL_STATE04_WAIT) {
+				if (devel_[DEVEL_STATECNT] >= ANIME_DEVEL[devel_[DEVEL_STATE]]) {
+					devel_[DEVEL_STATE]++;
+					devel_[DEVEL_STATECNT] = 0;
+					ChangeAnimeState(devel_[DEVEL_STATE]);
+				}
+			} else if (devel_[DEVEL_STATECNT] == ANIME_DEVEL[ANIMEDEVEL_STATE04_WAIT]) {
+				// The last wait is over: the development is done and its result can be shown.
+				ChangeAnimeState(ANIMESTATE_FINISH);
+				udat_.ChangeDevelParamState(UserData.DEVELPARAMSTATE_DEVEL_FINISH);
+			}
 		}
 
 		public void Update_locationTest()
@@ -1008,13 +1284,133 @@ namespace form
 
 		public void Update_activitySelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			int len = ary1.Size();
+			if (len > 0) {
+				if (canvas_.CheckKeyRepeat(0x00020000)) {
+					select_ = (select_ - 1 + len) % len;
+				}
+				if (canvas_.CheckKeyRepeat(0x00080000)) {
+					select_ = (select_ + 1) % len;
+				}
+				// Five rows show at a time; the scroll keeps the chosen row inside them.
+				if (scrollValue_ > select_) {
+					scrollValue_ = select_;
+				}
+				if (scrollValue_ + 5 <= select_) {
+					scrollValue_ = select_ - 5 + 1;
+				}
+			}
+			if (len > 0 && canvas_.CheckKeyPulse(0x00100000)) {
+				// The chosen plan goes on to its confirmation page, which runs it.
+				SubForm form = new SubForm(TYPE_APLAN_TOP_NEWVER_P2);
+				form.activityData_ = (ActivityData)ary1.ElementAt(select_);
+				Push(form);
+			} else if (apdat_.IsPushSoftLabel(3)) {
+				Pop();
+			}
 		}
 
 		public void Update_eventCommon(int type)
 		{
-			if (type == 47 || type == TYPE_GAMEROOM2_FINISH) {
-				if (!canvas_.CheckKeyPulse(canvas_.B_B) && !(kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))) {
+			bool confirm = canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH));
+			if (type == TYPE_ASSO_CHALLENGE) {
+				// Two buttons side by side: 0 takes the challenge, 1 thinks again.
+				if (canvas_.CheckKeyRepeat(canvas_.B_LEFT) || canvas_.CheckKeyRepeat(canvas_.B_RIGHT)) {
+					select_ = (select_ + 1) % 2;
+				}
+				if (!confirm) {
+					return;
+				}
+				if (select_ == 1) {
+					Pop();
+					return;
+				}
+				HscData hscData = hscData_;
+				// The cost is paid in hearts (COSTMODE 0) or in money (COSTMODE 1); event 8 or 7
+				// tells the player it is short, as for the game room and the tournament.
+				if (HscData.COSTMODE == 0) {
+					if (!udat_.ChPayHeart(hscData.GetCost())) {
+						apdat_.ExecEvent(8, null, null);
+						return;
+					}
+					udat_.SubHeart(hscData.GetCost());
+				}
+				else {
+					if (!apdat_.ChPayMoney(hscData.GetCost())) {
+						apdat_.ExecEvent(7, null, null);
+						return;
+					}
+					apdat_.SubMoney(hscData.GetCost(), 4);
+				}
+				SubForm form = new SubForm(TYPE_ASSO_CHALLENGE_P2);
+				form.hscData_ = hscData;
+				form.baseGameData_ = baseGameData_;
+				Pop();
+				Push(form);
+			}
+			else if (type == TYPE_ASSO_CHALLENGE_ANIME_NEWVER) {
+				if (page_ == 0) {
+					Update_anime(type);
+					if (!confirm) {
+						return;
+					}
+					// The first press skips the play to its end (999), the next shows the result.
+					if (animeData_[ANIME_STATE] != ANIMESTATE_FINISH) {
+						ChangeAnimeState(ANIMESTATE_FINISH);
+					}
+					else {
+						frame_ = 0;
+						page_ = 1;
+					}
+				}
+				else if (page_ == 1) {
+					if (!confirm) {
+						return;
+					}
+					if (frame_ < 40) {
+						frame_ = 40;
+						return;
+					}
+					HscData hscData = hscData_;
+					bool achieve = IsAchieveHighScore(hscData);
+					Pop();
+					apdat_.PlayBgmMain();
+					if (achieve) {
+						// An achieved challenge counts for the town information and hands on to the
+						// bonus, which raises the game's price by the rank's RANKUP_ADDPRICE.
+						udat_.hscAchieveNum_++;
+						SubForm form = new SubForm(TYPE_ASSO_CHALLENGE_BONUS);
+						form.hscData_ = hscData;
+						form.baseGameData_ = apdat_.baseGameData_[hscData.game_];
+						form.value1_ = hscData.rank_;
+						Push(form);
+					}
+				}
+			}
+			else if (type == TYPE_APLAN_TOP_NEWVER_P2) {
+				// Two buttons side by side: 0 runs the plan, 1 thinks again.
+				if (canvas_.CheckKeyRepeat(0x00010000) || canvas_.CheckKeyRepeat(0x00040000)) {
+					select_ = (select_ + 1) % 2;
+				}
+				if (canvas_.CheckKeyPulse(0x00100000)) {
+					if (select_ == 0) {
+						// The plan's cost is checked before it is taken, so a shortfall shows event 7
+						// and takes nothing.
+						int cost = activityData_.GetCost();
+						if (!apdat_.ChPayMoney(cost)) {
+							apdat_.ExecEvent(7, null, null);
+							return;
+						}
+						apdat_.SubMoney(cost, 4);
+						SubForm form = new SubForm(TYPE_APLAN_TOP_FINISH);
+						form.activityData_ = activityData_;
+						Push(form);
+					}
+					Pop();
+				}
+			}
+			else if (type == 47 || type == TYPE_GAMEROOM2_FINISH) {
+				if (!confirm) {
 					return;
 				}
 				if (page_ == PAGE_GAMEROOM_P00_METER) {
@@ -1045,9 +1441,10 @@ namespace form
 						Finish_gameRoom();
 					}
 				}
-				return;
 			}
-			throw new System.NotImplementedException();
+			else {
+				throw new System.NotImplementedException();
+			}
 		}
 
 		/// <summary>
@@ -1159,17 +1556,76 @@ namespace form
 
 		public void Update_hscTopSelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			int size = ary1.Size();
+			if (size > 0) {
+				if (canvas_.CheckKeyRepeat(canvas_.B_UP)) {
+					select_ = (select_ - 1 + size) % size;
+				}
+				if (canvas_.CheckKeyRepeat(canvas_.B_DOWN)) {
+					select_ = (select_ + 1) % size;
+				}
+				// Keeps the cursor in the five rows shown.
+				if (select_ < scrollValue_) {
+					scrollValue_ = select_;
+				}
+				else if (select_ >= scrollValue_ + 5) {
+					scrollValue_ = select_ - 4;
+				}
+			}
+			if (apdat_.IsPushSoftLabel(3)) {
+				Pop();
+				return;
+			}
+			if (size > 0 && (canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH)))) {
+				// The chosen challenge opens its entry: the game, the difficulty and the cost.
+				HscData hscData = (HscData)ary1.ElementAt(select_);
+				SubForm form = new SubForm(TYPE_ASSO_CHALLENGE);
+				form.hscData_ = hscData;
+				form.baseGameData_ = apdat_.baseGameData_[hscData.game_];
+				form.value1_ = hscData.rank_;
+				Push(form);
+			}
 		}
 
 		public void Update_3GuestSelectCommon(int type)
 		{
-			throw new System.NotImplementedException();
+			// The three challengers are set; the cost is paid, so there is no way back. Button 0
+			// starts the challenge, button 1 shows the members (TYPE_ASSO_CHALLENGE_SELE_G).
+			if (canvas_.CheckKeyRepeat(canvas_.B_LEFT) || canvas_.CheckKeyRepeat(canvas_.B_RIGHT)) {
+				select_ = (select_ + 1) % 2;
+			}
+			if (!(canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH)))) {
+				return;
+			}
+			if (select_ == 1) {
+				SubForm form = new SubForm(TYPE_ASSO_CHALLENGE_SELE_G);
+				form.hscData_ = hscData_;
+				Push(form);
+				return;
+			}
+			SubForm anime = new SubForm(TYPE_ASSO_CHALLENGE_ANIME_NEWVER);
+			anime.hscData_ = hscData_;
+			anime.baseGameData_ = baseGameData_;
+			anime.hscValue_ = hscValue_;
+			Pop();
+			Push(anime);
 		}
 
 		public void Update_popularGuestList(int select, Vector guestList)
 		{
-			throw new System.NotImplementedException();
+			// The guests in town whom the item at select would draw: of a generation or gender it
+			// gives popularity to.
+			guestList.RemoveAllElements();
+			ItemData item = (ItemData)ary1.ElementAt(select);
+			for (int i = 0; i < apdat_.guestData_.Length; i++) {
+				GuestData guest = apdat_.guestData_[i];
+				if (guest.state_ != 1 || guest.charaType_ != 0) {
+					continue;
+				}
+				if (item.develGenerationPopular_[guest.generation_] > 0 || item.develGenderPopular_[guest.gender_] > 0) {
+					guestList.AddElement(guest);
+				}
+			}
 		}
 
 		public bool Update_effValue(int type)
@@ -1179,37 +1635,109 @@ namespace form
 
 		public void UpdateDevelRoadItem()
 		{
-			throw new System.NotImplementedException();
+			// A newly put item comes in from the right at DEVELROAD_MOVE_V a frame and stops at its
+			// place in the row; the row shows DEVELROAD_DISPMAX blocks.
+			for (int i = 0; i < udat_.develRoadItemList.Size(); i++) {
+				int[] road = (int[])udat_.develRoadItemList.ElementAt(i);
+				road[DEVELROAD_STATECNT]++;
+				int goal = DEVELROAD_PX_LEFT + i * DEVELROAD_ONEBLOCK_W;
+				if (road[DEVELROAD_STATE] == DEVELROADSTATE_MOVE) {
+					road[DEVELROAD_PX] = Math.Max(goal, road[DEVELROAD_PX] + DEVELROAD_MOVE_V);
+					if (road[DEVELROAD_PX] == goal) {
+						road[DEVELROAD_STATE] = DEVELROADSTATE_STOP;
+						road[DEVELROAD_STATECNT] = 0;
+					}
+				}
+				road[DEVELROAD_ISDISP] = i < DEVELROAD_DISPMAX ? DEVELROAD_DISP_ON : DEVELROAD_DISP_OFF;
+			}
 		}
 
 		public void Add_develItem(GameData gameData, ItemData itemData)
 		{
-			throw new System.NotImplementedException();
+			// Puts the item into the development (of gameData, or of the game being developed): a new
+			// entry adding the item's generation and gender popularity to the values so far.
+			if (gameData == null) {
+				gameData = udat_.GetGameDevelGameData();
+			}
+			int[][] last = (int[][])udat_.develBtmItemList_.ElementAt(udat_.develBtmItemList_.Size() - 1);
+			int[][] entry = new int[DEVELITEMIDX_99_MAX][];
+			for (int i = 0; i < entry.Length; i++) {
+				entry[i] = new int[DEVELITEMIDX0_MAX];
+				if (i < DEVELITEMIDX_12_COMBI) {
+					int add = 0;
+					if (i >= DEVELITEMIDX_10_GENDER00) {
+						add = itemData.develGenderPopular_[i - DEVELITEMIDX_10_GENDER00];
+					} else if (i >= DEVELITEMIDX_04_GENERATION00) {
+						add = itemData.develGenerationPopular_[i - DEVELITEMIDX_04_GENERATION00];
+					}
+					entry[i][DEVELITEMIDX0_ADD] = add;
+					entry[i][DEVELITEMIDX0_NOW] = last[i][DEVELITEMIDX0_NOW] + add;
+				}
+			}
+			entry[DEVELITEMIDX_12_COMBI][0] = IsDevelItemCombGood(itemData) ? DEVELITEM_COMBI_NORMAL : DEVELITEM_COMBI_BAD;
+			entry[DEVELITEMIDX_13_DATA_TYPE][0] = DEVELITEM_DATATYPE_ITEMDATA;
+			entry[DEVELITEMIDX_14_DATA_ID][0] = itemData.id_;
+			udat_.develBtmItemList_.AddElement(entry);
+			itemData.haveNum_--;
+			UpdateDevelList();
 		}
 
 		public void Add_DevelRoadItem(ItemData itemData)
 		{
-			throw new System.NotImplementedException();
+			int[] road = new int[DEVELROAD_MAX];
+			road[DEVELROAD_PX] = DEVELROAD_PX_RIGHT;
+			road[DEVELROAD_STATE] = DEVELROADSTATE_MOVE;
+			road[DEVELROAD_ISDISP] = DEVELROAD_DISP_ON;
+			road[DEVELROAD_ITEMDATAID] = itemData.id_;
+			road[DEVELROAD_COMBIID] = IsDevelItemCombGood(itemData) ? DEVELITEM_COMBI_NORMAL : DEVELITEM_COMBI_BAD;
+			udat_.develRoadItemList.AddElement(road);
 		}
 
 		public void RemoveDevelRoadItem()
 		{
-			throw new System.NotImplementedException();
+			udat_.develRoadItemList.RemoveElementAt(udat_.develRoadItemList.Size() - 1);
 		}
 
 		public void Remove_develItem()
 		{
-			throw new System.NotImplementedException();
+			// Takes the last item back out of the development and gives it back.
+			int last = udat_.develBtmItemList_.Size() - 1;
+			int[][] entry = (int[][])udat_.develBtmItemList_.ElementAt(last);
+			if (entry[DEVELITEMIDX_13_DATA_TYPE][0] != DEVELITEM_DATATYPE_ITEMDATA) {
+				return;
+			}
+			apdat_.itemData_[entry[DEVELITEMIDX_14_DATA_ID][0]].haveNum_++;
+			udat_.develBtmItemList_.RemoveElementAt(last);
+			UpdateDevelList();
 		}
 
 		public void UpdateDevelList()
 		{
-			throw new System.NotImplementedException();
+			// What the development adds (ary_develAdd_, in the rows of DEVELITEMIDX_00 to _11): the
+			// values of its last entry less those of the game's own first entry.
+			udat_.ary_develAdd_ = new int[DEVELITEMIDX_12_COMBI];
+			if (udat_.develBtmItemList_.Size() == 0) {
+				return;
+			}
+			int[][] first = (int[][])udat_.develBtmItemList_.ElementAt(0);
+			int[][] last = (int[][])udat_.develBtmItemList_.ElementAt(udat_.develBtmItemList_.Size() - 1);
+			for (int i = 0; i < udat_.ary_develAdd_.Length; i++) {
+				udat_.ary_develAdd_[i] = last[i][DEVELITEMIDX0_NOW] - first[i][DEVELITEMIDX0_NOW];
+			}
 		}
 
 		public bool IsAchieveHighScore(HscData hscData)
 		{
-			throw new System.NotImplementedException();
+			// Achieved when the challengers' scores together reach the target, or always with
+			// the debug switch CH_HSC_OK.
+			if (HscData.CH_HSC_OK == 1) {
+				return true;
+			}
+			int total = 0;
+			for (int i = 0; i < hscValue_.Length; i++) {
+				total += hscValue_[i][HSC_GOAL];
+			}
+			return total >= hscData.GetPurposValue();
 		}
 
 		public bool IsFinishGRSimpleAnime()
@@ -1219,7 +1747,15 @@ namespace form
 
 		public bool IsDevelItemCombGood(ItemData itemData)
 		{
-			throw new System.NotImplementedException();
+			// Good when the item adds popularity in the generation the game is most popular with.
+			GameData gameData = udat_.GetGameDevelGameData();
+			int best = 0;
+			for (int i = 1; i < gameData.generationPopular_.Length; i++) {
+				if (gameData.GetGenerationPopular(i) > gameData.GetGenerationPopular(best)) {
+					best = i;
+				}
+			}
+			return itemData.develGenerationPopular_[best] > 0;
 		}
 
 		public int GetGameRoomSpBonusAnimeIndex()
@@ -1244,8 +1780,54 @@ namespace form
 			if (udat_.tm_[UserData.TM_STATE] == UserData.TMSTATE_NONE) {
 				return;
 			}
-			throw new System.NotImplementedException();
+			int state = udat_.tm_[UserData.TM_STATE];
+			int cnt = udat_.tm_[UserData.TM_STATECNT];
+			TMData tmData = apdat_.tmData_[udat_.tm_[UserData.TM_MAKER]];
+			// The hall and its stage.
+			g.SetColor(Graphics.GetColorOfRGB(40, 30, 60));
+			g.FillRect(0, 0, 240, 240);
+			g.SetColor(Graphics.GetColorOfRGB(120, 90, 60));
+			g.FillRect(0, 150, 240, 40);
+			g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
+			g.DrawString(tmData.name_, 120, 4, Graphics.HCENTER);
+			TournamentManager mngr = TournamentManager.GetInstance();
+			if (mngr.bp_ != null && state >= UserData.TMSTATE_GAME_MAIN && state != UserData.TMSTATE_CURTAIN_OPEN2
+				&& state != UserData.TMSTATE_INTRODUCT2_2) {
+				// The two players with their power bars: 1P on the left.
+				for (int i = 0; i < 2; i++) {
+					TournamentPlayer tp = mngr.bp_[i];
+					int x = i == 0 ? 8 : 128;
+					g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
+					g.DrawString(tp.guestData_.name_, x, 24);
+					g.SetColor(Graphics.GetColorOfRGB(60, 60, 60));
+					g.FillRect(x, 40, 104, 8);
+					g.SetColor(Graphics.GetColorOfRGB(250, 200, 40));
+					g.FillRect(x, 40, GameUtil.RateConvert(tp.powerP_[0], 0, tp.GetPowerMax(), 0, 104, true), 8);
+					g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
+					g.DrawString(tp.powerP_[0] + "/" + tp.GetPowerMax(), x + 104, 50, Graphics.RIGHT);
+					g.SetColor(Graphics.GetColorOfRGB(200, 200, 220));
+					g.FillRect(x + 40 + (i == 0 ? tp.actFrame_ : -tp.actFrame_), 110, 24, 40);
+				}
+			}
+			// The curtain: closed before it opens, it rises while opening and falls while closing.
+			int curtainH = 0;
+			if (state == UserData.TMSTATE_TM_START) {
+				curtainH = TM_CURTAIN_FULL;
+			} else if (state == UserData.TMSTATE_CURTAIN_OPEN1 || state == UserData.TMSTATE_CURTAIN_OPEN2 || state == UserData.TMSTATE_CURTAIN_OPEN3) {
+				curtainH = GameUtil.RateConvert(cnt, 0, UserData.TMTIME_CURTAIN, TM_CURTAIN_FULL, 0, true);
+			} else if (state == UserData.TMSTATE_CURTAIN_CLOSE1 || state == UserData.TMSTATE_CURTAIN_CLOSE2) {
+				curtainH = GameUtil.RateConvert(cnt, 0, UserData.TMTIME_CURTAIN, 0, TM_CURTAIN_FULL, true);
+			}
+			if (curtainH > 0) {
+				g.SetColor(Graphics.GetColorOfRGB(170, 20, 30));
+				g.FillRect(0, UserData.TM_CURTAION_ADDH + UserData.TM_CURTAION_H - curtainH, 240, curtainH);
+			}
 		}
+
+		/// <summary>How far the closed curtain reaches down: its height past its offset.</summary>
+		private const int TM_CURTAIN_FULL = UserData.TM_CURTAION_H - UserData.TM_CURTAION_ADDH;
+		/// <summary>The panel's running effects, each { EFTYPE_*, id, x, y, value1, value2, frame }.</summary>
+		private Vector effects_;
 
 		/// <summary>Menu item names, by MENU_* id.</summary>
 		private static readonly string[] MENU_NAME = {
@@ -1348,22 +1930,126 @@ namespace form
 
 		public void Draw_buildWindow(Graphics g)
 		{
-			throw new System.NotImplementedException();
+			// Tabs of buildList_ (page_), five rows from scrollValue_, each the game's name, the
+			// machines in stock and the price; the money held below.
+			Vector list = buildList_[page_];
+			apdat_.DrawWindow(g, 220, DEF_WSIZE_H1, 0, "建设 " + (page_ + 1) + "/" + buildList_.Length);
+			apdat_.DrawBox(g, 17, 74, 219, 184);
+			Draw_titleBarArrow(g, 220, DEF_WSIZE_H1);
+			int py = 78;
+			g.SetColor(SC_WINDOW_BLACK);
+			g.DrawString("名称", 30, py);
+			g.DrawString("库存", 150, py, 4);
+			g.DrawString(BaseGameData.PARAM_NAME[3], 210, py, 4);
+			if (list.Size() == 0) {
+				g.DrawString("没有可以建设的游戏机", 120, 110, 2);
+			}
+			for (int i = scrollValue_; i < list.Size() && i - scrollValue_ < 5; i++) {
+				GameData gameData = (GameData)list.ElementAt(i);
+				int y = 97 + (i - scrollValue_) * 17;
+				if (i == select_) {
+					g.SetColor(SC_WINDOW_SELECT);
+					g.FillRect(23, y - 2, 191, 16);
+				}
+				surface.GameView.AddTouch(g, list.Size() <= 5 ? 10 : 11, 23, y - 2, 191, 16, 131072 | i);
+				int price = gameData.GetBaseGameData().GetParam(3);
+				g.SetColor(gameData.num_ > 0 || apdat_.ChPayMoney(price) ? SC_WINDOW_BLACK : SC_WINDOW_GRAY);
+				g.DrawString(gameData.name_, 30, y);
+				apdat_.DrawNumImage(g, 11, gameData.num_, 150, y + 1, 0, 4);
+				apdat_.Draw_money(g, 210, y + 1, price, apdat_.ChPayMoney(price) ? 11 : 14, 4);
+			}
+			g.SetColor(SC_WINDOW_BLACK);
+			g.DrawString("资金", 30, 188);
+			apdat_.Draw_money(g, 210, 188, apdat_.save_.lngs[AppData.SAVEL_MONEY], 11, 4);
 		}
 
 		public void Draw_incomeWindow(Graphics g, int index, int anchor)
 		{
-			throw new System.NotImplementedException();
+			// Index 0 is this month's money by what it came from or went on (UserData.records_),
+			// index 1 the sum of the year's months; the amounts are drawn by the anchor at x 210.
+			int month = apdat_.save_.ints[AppData.SAVEI_MONTH] % udat_.records_.Length;
+			int py = 88;
+			g.SetColor(SC_WINDOW_BLUE);
+			g.DrawString(index == 0 ? "本月收支" : "本年收支", 30, py);
+			long sum = 0;
+			for (int kind = 0; kind < UserData.RECORD_ID_END; kind++) {
+				long value = 0;
+				for (int m = 0; m < udat_.records_.Length; m++) {
+					if (index == 1 || m == month) {
+						value += udat_.records_[m][kind][0];
+					}
+				}
+				sum += value;
+				int y = py + 18 + kind * 16;
+				g.SetColor(SC_WINDOW_BLACK);
+				g.DrawString(UserData.RECORD_NAME[kind], 30, y);
+				Draw_signedMoney(g, 210, y + 1, value, anchor);
+			}
+			int sy = py + 18 + UserData.RECORD_ID_END * 16 + 4;
+			g.SetColor(SC_WINDOW_BLACK);
+			g.FillRect(28, sy - 3, 184, 1);
+			g.DrawString("合计", 30, sy);
+			Draw_signedMoney(g, 210, sy + 1, sum, anchor);
 		}
 
+		/// <summary>
+		/// The machine's income this year: the label at x1 and the money right-aligned at x2, a
+		/// loss in colour 14 without its sign.
+		/// </summary>
 		public void Draw_yearIncome(Graphics g, int x1, int x2, int y, GameMachine gameMachine)
 		{
-			throw new System.NotImplementedException();
+			int income = gameMachine.GetRecordIncome(true);
+			g.SetColor(SC_WINDOW_BLACK);
+			g.DrawString("年利润", x1, y - 1);
+			apdat_.Draw_money(g, x2, y, income >= 0 ? income : -income, income >= 0 ? 9 : 14, MyFormBase.WINDOW_TOP_RIGHT);
 		}
 
+		/// <summary>
+		/// Mode 1: the popularity (0 to 10 stars) with each generation and each gender, of the game
+		/// data, or of the whole store (storePopularData_) when it is null, with the number of the
+		/// generation's guests (generationGuestAry, when set up) beside it.
+		/// </summary>
 		public void Draw_gameDevelInfoInBody(Graphics g, int type, int mode, GameData gameData)
 		{
-			throw new System.NotImplementedException();
+			if (type == TYPE_GENERATION_ALLINFO && page_ == 1) {
+				// The second page of the store's popularity: the generation that likes the store
+				// most (value1_) and its guests (ary2).
+				g.SetColor(SC_WINDOW_BLACK);
+				g.DrawString("最有人气的年龄层", 120, 64, 2);
+				g.DrawString2("<co=0064FF>" + apdat_.generationData_[value1_].name_ + "</co>", 120, 82, 2);
+				for (int i = 0; i < ary2.Size() && i < 4; i++) {
+					GuestData guestData = (GuestData)ary2.ElementAt(i);
+					g.SetColor(SC_WINDOW_BLACK);
+					g.DrawString(guestData.name_, 120, 106 + 18 * i, 2);
+				}
+				return;
+			}
+			// Mode 1 draws the popularity of each generation, mode 2 of each gender: the game's own
+			// when gameData is given, else the whole store's (UserData.storePopularData_ as
+			// GetStorePopular last counted it).
+			int num = mode == 1 ? apdat_.generationData_.Length : GuestData.GENDER_STR2.Length;
+			int top = 0;
+			int[] values = new int[num];
+			for (int i = 0; i < num; i++) {
+				if (gameData != null) {
+					values[i] = mode == 1 ? gameData.GetGenerationPopular(i) : gameData.GetGenderPopular(i);
+				}
+				else {
+					values[i] = UserData.storePopularData_[(mode == 1 ? UserData.STOREPOPULAR_GENE00 : UserData.STOREPOPULAR_GENDER00) + i];
+				}
+				top = Math.Max(top, values[i]);
+			}
+			int py = 92;
+			for (int i = 0; i < num; i++) {
+				int y = py + i * 15;
+				g.SetColor(SC_WINDOW_BLACK);
+				g.DrawString(mode == 1 ? apdat_.generationData_[i].name_ : GuestData.GENDER_STR2[i], 30, y);
+				int barW = top > 0 ? 100 * values[i] / top : 0;
+				g.SetColor(SC_WINDOW_BLUE);
+				g.FillRect(80, y + 2, barW, 8);
+				g.SetColor(SC_WINDOW_BLACK);
+				apdat_.DrawNumImage(g, 9, values[i], 210, y, 0, 4);
+			}
 		}
 
 		public void Draw_effValue(Graphics g, int type)
@@ -1378,7 +2064,20 @@ namespace form
 
 		public void DrawDevelRoadItem(Graphics g, int y)
 		{
-			throw new System.NotImplementedException();
+			// The road: the game's icon first, then the items put in, each where it has moved to.
+			GameData gameData = udat_.GetGameDevelGameData();
+			for (int i = 0; i < udat_.develRoadItemList.Size(); i++) {
+				int[] road = (int[])udat_.develRoadItemList.ElementAt(i);
+				if (road[DEVELROAD_ISDISP] != DEVELROAD_DISP_ON) {
+					continue;
+				}
+				int x = road[DEVELROAD_PX] / 100;
+				if (road[DEVELROAD_ITEMDATAID] < 0) {
+					Draw_icon(g, x, y - 2, 6, gameData.GetBaseGameData().icon_);
+				} else {
+					apdat_.itemData_[road[DEVELROAD_ITEMDATAID]].Draw_icon(g, x, y - 2, 0);
+				}
+			}
 		}
 
 		public void Draw_icon(Graphics g, int x, int y, int iconType)
@@ -1419,19 +2118,38 @@ namespace form
 			g.PopClip();
 		}
 
+		/// <summary>Image of each SPCHARA_ID_ character.</summary>
+		private static readonly int[] SPCHARA_IMG = {
+			AppData.RESCOM_IMG_EVENTCHARA_HISHO, AppData.RESCOM_IMG_EVENTCHARA_HISHO, AppData.RESCOM_IMG_EVENTCHARA_PRESIDENT,
+			AppData.RESCOM_IMG_CHARA_PUMPKIN, AppData.RESCOM_IMG_EVENTCHARA_AWARD, AppData.RESCOM_IMG_EVENTCHARA_AWARD,
+			AppData.RESCOM_IMG_CHARA_HISHOKO01, AppData.RESCOM_IMG_EVENTCHARA_PRESIDENT, AppData.RESCOM_IMG_EVENTCHARA_AWARD,
+		};
+
+		/// <summary>Draws special character spCharaId in its animation animeState (SPCHARA_SEB_*) at frame.</summary>
 		public void Draw_spChara(Graphics g, int x, int y, int spCharaId, int animeState, int layer, int frame)
 		{
-			throw new System.NotImplementedException();
+			apdat_.DrawSeb(g, x, y, apdat_.resCom_.seb[AppData.RESCOM_SEB_EVENTCHARA_MOVE00 + animeState],
+				apdat_.resCom_.img[SPCHARA_IMG[spCharaId]], frame < 0 ? 0 : frame / EVENTCHARA_ANIME_TIME);
 		}
 
+		/// <summary>The framed white back of a character's face icon.</summary>
 		public void Draw_charaBackRect(Graphics g, int x, int y, int w, int h)
 		{
-			throw new System.NotImplementedException();
+			g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
+			g.FillRect(x, y, w, h);
+			g.SetColor(SC_WINDOW_BLACK);
+			g.DrawRect(x, y, w - 1, h - 1);
 		}
 
+		/// <summary>
+		/// The character's body and face images (resHuman_) drawn inside the w by h rectangle at x, y.
+		/// </summary>
 		public void Draw_charaClip(Graphics g, int x, int y, int faceImg, int bodyImg, int mode, int w, int h)
 		{
-			throw new System.NotImplementedException();
+			g.ClipRect(x, y, w, h, true);
+			g.DrawImage(apdat_.resHuman_.img[bodyImg], x, y);
+			g.DrawImage(apdat_.resHuman_.img[faceImg], x, y);
+			g.PopClip();
 		}
 
 		/// <summary>The president's face, a 16 by 16 icon centred on x1 and on x2, either side of a line.</summary>
@@ -1449,12 +2167,27 @@ namespace form
 
 		public void Draw_tmParamMeter(Graphics g, int x, int y, int value)
 		{
-			throw new System.NotImplementedException();
+			Draw_tmParamMeter(g, x, y, value, false, TMPARAM_METER_W);
 		}
 
+		/// <summary>Width of the strength meter, and the strength that fills it.</summary>
+		public const int TMPARAM_METER_W = 40;
+		public const int TMPARAM_METER_MAX = 1000;
+
+		/// <summary>
+		/// A tournament strength as a meter w wide at (x, y), full at TMPARAM_METER_MAX, with the
+		/// number at its right end when isDispValue.
+		/// </summary>
 		public void Draw_tmParamMeter(Graphics g, int x, int y, int value, bool isDispValue, int w)
 		{
-			throw new System.NotImplementedException();
+			g.SetColor(Graphics.GetColorOfRGB(90, 90, 90));
+			g.FillRect(x, y + 2, w, 6);
+			g.SetColor(Graphics.GetColorOfRGB(240, 120, 40));
+			g.FillRect(x, y + 2, GameUtil.RateConvert(value, 0, TMPARAM_METER_MAX, 0, w, true), 6);
+			if (isDispValue) {
+				g.SetColor(SC_WINDOW_BLACK);
+				apdat_.DrawNumImage(g, 11, value, x + w, y, 0, Graphics.RIGHT);
+			}
 		}
 
 		/// <summary>A selected, active button with the message in black.</summary>
@@ -1463,6 +2196,7 @@ namespace form
 			Draw_btmMsg_touch(g, msg, x, y, true, true, SC_WINDOW_BLACK, touchNo, null);
 		}
 
+		/// <summary>An inactive button is drawn grey.</summary>
 		public void Draw_btmMsg_touch(Graphics g, string msg, int x, int y, bool isSelect, bool isActive, int touchNo)
 		{
 			Draw_btmMsg_touch(g, msg, x, y, isSelect, isActive, SC_WINDOW_BLACK, touchNo, null);
@@ -1489,6 +2223,17 @@ namespace form
 			g.SetColor(isActive ? color : SC_WINDOW_GRAY);
 			g.DrawString(msg, x, y, Graphics.HCENTER);
 			surface.GameView.AddTouch(g, 3, x - w / 2, y - 3, w, h, 131072 | touchNo, option);
+		}
+
+		/// <summary>An amount of money by the anchor: a loss as its size in colour 14.</summary>
+		private void Draw_signedMoney(Graphics g, int x, int y, long value, int anchor)
+		{
+			if (value >= 0) {
+				apdat_.Draw_money(g, x, y, value, 9, anchor);
+			}
+			else {
+				apdat_.Draw_minusMoney(g, x, y, -value, 14, anchor);
+			}
 		}
 	}
 }

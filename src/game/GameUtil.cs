@@ -46,12 +46,11 @@ namespace game
 			return rates.Length - 1;
 		}
 
-		/// <summary>
-		/// Height at t of a hop lasting time that peaks at height halfway: 0 at t 0 and t time.
-		/// </summary>
 		public static float GetParabolaPos(float height, int time, int t)
 		{
-			if (time <= 0) {
+			// The height at t of a hop that leaves the ground at 0, peaks at height halfway and
+			// lands at time.
+			if (time <= 0 || t <= 0 || t >= time) {
 				return 0f;
 			}
 			return 4f * height * t * (time - t) / ((float)time * time);
@@ -59,7 +58,7 @@ namespace game
 
 		public static float GetParabolaValue(int height, int time, int t)
 		{
-			return GetParabolaPos((float)height, time, t);
+			return GetParabolaPos(height, time, t);
 		}
 	}
 }

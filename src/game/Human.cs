@@ -34,6 +34,11 @@ namespace game
 			return UserData.apdat_.guestData_[charaDataId_];
 		}
 
+		public void SetCharaData(GuestData guestData)
+		{
+			charaDataId_ = guestData.id_;
+		}
+
 		public static int GetAnimeIndex(int animeMode, int frame)
 		{
 			// The mode's row holds ascending frame limits, the last being the cycle: the index is
@@ -53,9 +58,19 @@ namespace game
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>
+		/// Takes the character out of the town; a clerk leaves clerkList_ and its data is no longer
+		/// hired (state 0), so it can be recruited again.
+		/// </summary>
 		public void DeleteChara()
 		{
-			throw new System.NotImplementedException();
+			UserData udat = UserData.GetInstance();
+			if (udat.clerkList_.RemoveElement(this)) {
+				GetCharaData().ChangeState(0);
+			}
+			if (UserData.apdat_.humans_ != null) {
+				UserData.apdat_.humans_.RemoveElement(this);
+			}
 		}
 	}
 }

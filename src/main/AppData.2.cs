@@ -56,6 +56,7 @@ namespace main {
                 d.param_ = TableInts(r, "param");
                 d.dataParam_ = TableInts(r, "dataParam");
                 d.generationPopular_ = TableInts(r, "generationPopular");
+                d.develCapacity_ = TableInt(r, "develCapacity");
                 baseGameData_[i] = d;
                 // The key column names the base games that other code picks out by kind.
                 switch (r["key"]) {
@@ -108,6 +109,7 @@ namespace main {
                 d.tmUseChara_ = TableInt(r, "tmUseChara");
                 d.tmJoinCommentId_ = TableInt(r, "tmJoinCommentId");
                 d.gameLv_ = TableInt(r, "gameLv");
+                d.tmEva_ = TableInt(r, "tmEva");
                 d.param_ = TableInts(r, "param");
                 d.gameFavor_ = TableInts(r, "gameFavor");
                 d.appearActGroup_ = TableInts(r, "appearActGroup");
@@ -115,6 +117,7 @@ namespace main {
                 d.execsScript_goodFriend1_ = r["execsScript_goodFriend1"];
                 d.execsScript_goodFriend2_ = r["execsScript_goodFriend2"];
                 d.execsScript_goodFriend3_ = r["execsScript_goodFriend3"];
+                d.clerkData_ = TableInts(r, "clerkData");
                 // Play records, one slot a guest or item; they start empty.
                 d.goodFriend_ = new int[rows.Count];
                 d.goodFriend_appearWin_ = new bool[rows.Count];
@@ -147,6 +150,9 @@ namespace main {
                 d.ntmGuestData_ = TableInts(r, "ntmGuestData");
                 d.ntmPlayerName_ = TableStrs(r, "ntmPlayerName");
                 d.execsScript_prize_ = r["execsScript_prize"];
+                d.victoryMoney_ = TableInt(r, "victoryMoney");
+                d.victoryHeart_ = TableInt(r, "victoryHeart");
+                d.victoryPopular_ = TableInt(r, "victoryPopular");
                 // tm_ is the tournament's running record, indices 0..9.
                 d.tm_ = new int[10];
                 tmData_[i] = d;
@@ -162,6 +168,9 @@ namespace main {
                 d.prize_type_ = TableInt(r, "prize_type");
                 d.prize_dataId_ = TableInt(r, "prize_dataId");
                 d.prize_num_ = TableInt(r, "prize_num");
+                d.name_ = r["name"];
+                d.term_type_ = TableInt(r, "term_type");
+                d.term_value_ = TableInt(r, "term_value");
                 tmBonusData_[i] = d;
             }
 
@@ -294,6 +303,7 @@ namespace main {
             manualTexts_ = TableColumn(ReadTable(dir, "manual.txt"), "text");
             eventMsgs_ = TableColumn(ReadTable(dir, "eventmsg.txt"), "text");
             characterSource_ = TableColumn(ReadTable(dir, "charactersource.txt"), "source");
+            game.UserData.UNIFORM_NAME = TableColumn(ReadTable(dir, "uniform.txt"), "name");
         }
 
         /// <summary>
