@@ -34,19 +34,19 @@ namespace tests
 			return app.graphics_.texts_.Exists(s => s.EndsWith(" " + text));
 		}
 
-		/// <summary>A guest's info as the guest list opens it: pages, the favourite list, and back.</summary>
+		/// <summary>Info menu, guest list, a guest's info: pages, the favourite list, and back.</summary>
 		[Fact]
-		public void CharaInfoTurnsPagesAndOpensTheFavouriteList()
+		public void GuestListOpensTheInfoWithItsFavouriteList()
 		{
-			main.AppMain app = Play(NEW_GAME);
-			data.GuestData guest = app.apdat_.guestData_[1];
-			form.SubForm info = new form.SubForm(form.SubForm.TYPE_CHARA_INFO);
-			info.guestData_ = guest;
-			app.formMan_.Push(info);
+			main.AppMain app = Play(NEW_GAME + INFO_MENU + " DOWN 1 A 3 A 3");
+			form.SubForm info = Top(app);
+			Assert.Equal(form.SubForm.TYPE_CHARA_INFO, info.type_);
+			data.GuestData guest = info.guestData_;
+			Assert.True(Drew(app, "人物情报 1/4"));
 			Play("DOWN 1 DOWN 1", app);
 			Assert.True(Drew(app, "人物情报 3/4"));
-			// Its favourite games, most liked first: gameFavor_ of this guest puts game 2 first.
-			Assert.True(Drew(app, app.apdat_.baseGameData_[2].name_));
+			// Its favourite games, most liked first: this guest likes game 4 most.
+			Assert.True(Drew(app, app.apdat_.baseGameData_[4].name_));
 			Play("A 1", app);
 			Assert.Equal(form.SubForm.TYPE_CHARA_INFO_FAVORGAME_LIST, Top(app).type_);
 			Assert.True(Drew(app, guest.name_ + "最喜欢的类型"));
@@ -58,13 +58,9 @@ namespace tests
 		[Fact]
 		public void CharaInfoFollowWithoutTheCharacterInTownTalks()
 		{
-			main.AppMain app = Play(NEW_GAME);
-			form.SubForm info = new form.SubForm(form.SubForm.TYPE_CHARA_INFO);
-			info.guestData_ = app.apdat_.guestData_[1];
-			app.formMan_.Push(info);
-			Play("A 3", app);
+			main.AppMain app = Play(NEW_GAME + INFO_MENU + " DOWN 1 A 3 A 3 A 3");
 			Assert.Equal(form.SubForm.TYPE_TALK, Top(app).type_);
-			Assert.True(Drew(app, app.apdat_.guestData_[1].name_ + "现在不能跟随。"));
+			Assert.True(Drew(app, app.apdat_.guestData_[0].name_ + "现在不能跟随。"));
 		}
 
 		/// <summary>The UFO prize list shows every prize, the ones the guest has not won hidden.</summary>
@@ -102,23 +98,34 @@ namespace tests
 			Assert.Equal(form.SubForm.TYPE_CLERK_MANAGE, Top(app).type_);
 		}
 
-		/// <summary>Hiring and firing: a hired clerk leaves the candidates, a fired one joins them again.</summary>
+		/// <summary>
+		/// Hiring from the recruit page (as the debug menu opens it): the clerk joins the staff and
+		/// no candidate is left; the last clerk cannot be fired; a fired clerk can be hired again.
+		/// </summary>
 		[Fact]
-		public void ClerkHiredAndFiredChangesTheRecruitList()
+		public void RecruitHiresTheClerkWhoCannotBeFiredAsTheLast()
 		{
 			main.AppMain app = Play(NEW_GAME);
 			data.GuestData clerk = app.apdat_.guestData_[8];
-			form.SubForm recruit = new form.SubForm(form.SubForm.TYPE_CLERK_INFO_RECRUIT);
-			app.formMan_.Push(recruit);
-			Assert.Same(clerk, recruit.ary1.ElementAt(0));
 			game.UserData udat = game.UserData.GetInstance();
-			udat.AppearClerk(clerk, false);
+			app.formMan_.Push(new form.SubForm(form.SubForm.TYPE_CLERK_INFO_RECRUIT));
+			Play("1", app);
+			Assert.True(Drew(app, "雇佣店员 1/1"));
+			Play("A 3 A 3", app);
 			Assert.Equal(1, clerk.state_);
-			Assert.Same(clerk, udat.GetCharaInTownFromCharaInfoWindow(clerk).GetCharaData());
+			Assert.Equal(1, udat.clerkList_.Size());
+			Assert.Equal(form.SubForm.TYPE_TALK, Top(app).type_);
 			// No candidate is left: the recruit page closes at once.
 			form.SubForm none = new form.SubForm(form.SubForm.TYPE_CLERK_INFO_RECRUIT);
 			app.formMan_.Push(none);
 			Assert.NotSame(none, Top(app));
+			// Firing the only clerk only tells that it cannot be done.
+			form.SubForm info = new form.SubForm(form.SubForm.TYPE_CLERK_INFO);
+			info.guestData_ = clerk;
+			app.formMan_.Push(info);
+			Play("UP 1 A 3", app);
+			Assert.Equal(form.SubForm.TYPE_TALK, Top(app).type_);
+			Assert.Equal(1, clerk.state_);
 			udat.GetCharaInTownFromCharaInfoWindow(clerk).DeleteChara();
 			Assert.Equal(0, clerk.state_);
 			Assert.Null(udat.GetCharaInTownFromCharaInfoWindow(clerk));
@@ -144,6 +151,72 @@ namespace tests
 			Play("DOWN 1", app);
 			Assert.True(Drew(app, "专区"));
 			Play("UP 1 UP 1 A 1", app);
+			Assert.IsType<form.GameForm>(app.formMan_.GetTopForm());
+		}
+
+		/// <summary>
+		/// A machine's info as the map opens it: its setting changed from the info (the params move
+		/// with it, cancel puts it back), then its UFO prize changed.
+		/// </summary>
+		[Fact]
+		public void MachineInfoChangesTheSettingAndThePrize()
+		{
+			main.AppMain app = Play(NEW_GAME);
+			game.GameMachine gm = new game.GameMachine(data.GameData.GetPlainGameData(4));
+			gm.gameDifficult_ = 2;
+			app.apdat_.camera = new game.Camera();
+			app.apdat_.camera.subGameMachine_ = gm;
+			form.SubForm info = new form.SubForm(form.SubForm.TYPE_TENANT_INFO_NEWVER);
+			info.gameMachine_ = gm;
+			app.formMan_.Push(info);
+			Play("1", app);
+			Assert.True(Drew(app, "变更赠品"));
+			int fun = gm.GetParam(1);
+			// The right button: the setting. A higher payout: more popular, less fun.
+			Play("RIGHT 1 A 1", app);
+			Assert.Equal(form.SubForm.TYPE_TENANT_SETUP_CHANGE, Top(app).type_);
+			Play("RIGHT 1", app);
+			Assert.Equal(3, gm.gameDifficult_);
+			Assert.True(gm.GetParam(1) < fun);
+			Assert.True(Drew(app, "高"));
+			Play("B 1", app);
+			Assert.Equal(2, gm.gameDifficult_);
+			// Under it, the setting's explanation, told the first time.
+			for (int i = 0; i < 5 && Top(app).type_ == form.SubForm.TYPE_TALK; i++) {
+				Play("A 2", app);
+			}
+			Assert.Same(info, Top(app));
+			// The left button: the prize, from the UFO prizes.
+			Play("LEFT 1 A 1", app);
+			Assert.Equal(form.SubForm.TYPE_TENANT_INFO_ITEMSELECT_UFO, Top(app).type_);
+			Play("DOWN 1 A 1", app);
+			Assert.Equal(5, gm.GetUfoItem());
+			Assert.Equal(app.apdat_.itemData_[5].ufoParam_[0] + app.apdat_.baseGameData_[4].param_[1], gm.GetParam(1));
+		}
+
+		/// <summary>
+		/// An item used on a machine: its animation, then the count-up of the machine's params;
+		/// confirm adds the item's ups only once the count-up has finished.
+		/// </summary>
+		[Fact]
+		public void ItemUsedOnAMachineRaisesItsParamsAfterTheCountUp()
+		{
+			main.AppMain app = Play(NEW_GAME);
+			game.GameMachine gm = new game.GameMachine(data.GameData.GetPlainGameData(0));
+			int popular = gm.GetParam(0);
+			form.SubForm select = new form.SubForm(form.SubForm.TYPE_TENANT_INFO_ITEMSELECT);
+			select.gameMachine_ = gm;
+			select.baseGameData_ = gm.GetBaseGameData();
+			app.formMan_.Push(select);
+			Play("1 A 1", app);
+			Assert.Equal(form.SubForm.TYPE_TENANT_ITEM_ANIME, Top(app).type_);
+			data.ItemData item = Top(app).itemData_;
+			Play("A 1 A 1", app);
+			Assert.Equal(popular, gm.GetParam(0));
+			Play("80", app);
+			Assert.True(Drew(app, "+" + item.tenantItemUp_[0]));
+			Play("A 1", app);
+			Assert.Equal(popular + item.tenantItemUp_[0], gm.GetParam(0));
 			Assert.IsType<form.GameForm>(app.formMan_.GetTopForm());
 		}
 

@@ -325,8 +325,6 @@ namespace form
 		private string err_method;
 		/// <summary>What a yes/no dialog asks, so its opener can tell the answers apart.</summary>
 		public int dialogId_;
-		/// <summary>Soft labels shown: left, right and the two extra ones SetSoftLabel takes.</summary>
-		private string[] softLabel_ = new string[4];
 
 		public SubForm(int type)
 		{
@@ -423,24 +421,6 @@ namespace form
 			return dialog_ != null;
 		}
 
-		public void SetSoftLabel(string left, string right, string left2, string right2)
-		{
-			softLabel_[0] = left;
-			softLabel_[1] = right;
-			softLabel_[2] = left2;
-			softLabel_[3] = right2;
-		}
-
-		public string GetLeftSoftLabel()
-		{
-			return softLabel_[0];
-		}
-
-		public string GetRightSoftLabel()
-		{
-			return softLabel_[1];
-		}
-
 		/// <summary>A yes/no dialog (TYPE_DIALOG) with the message.</summary>
 		public SubForm MakeDialog(string msg)
 		{
@@ -479,12 +459,14 @@ namespace form
 			form.name_ = apdat.newsTitles_[newsId];
 			string text = apdat.newsTexts_[newsId];
 			if (arg != null) {
+				int index = 0;
 				foreach (string value in arg.Split('\t')) {
-					int index = text.IndexOf(NEWS_ARG);
+					index = text.IndexOf(NEWS_ARG, index);
 					if (index < 0) {
 						break;
 					}
 					text = text.Substring(0, index) + value + text.Substring(index + NEWS_ARG.Length);
+					index += value.Length;
 				}
 			}
 			form.textLay_ = new TextLayout();
@@ -619,7 +601,7 @@ namespace form
 		private static readonly int[] MENU_PANEL = {
 			TYPE_BUILD, TYPE_TM_TOP, TYPE_GAME_MENU, TYPE_ACT_MENU, TYPE_INFO_GUESTLIST,
 			TYPE_DEVEL_NV_TOP, -1, TYPE_APLAN_TOP_NEWVER, TYPE_ASSO_CHALLENGE_TOP, TYPE_INFO_MENU,
-			TYPE_SYSTEM_MENU, -1, TYPE_INFO_GAMELIST, TYPE_INFO_GAMEMACHINE_SETUP, TYPE_DEVEL_NV_TOP,
+			TYPE_SYSTEM_MENU, -1, TYPE_INFO_GAMEMACHINE_NEW, TYPE_INFO_GAMEMACHINE_SETUP, TYPE_DEVEL_NV_TOP,
 			-1, -1, TYPE_GAMEROOM2_TOP, -1, -1,
 			TYPE_TM_TOP, -1, TYPE_APLAN_TOP_NEWVER, TYPE_SHOPPING_TOP, TYPE_ASSO_CHALLENGE_TOP,
 			TYPE_CLERK_MANAGE, TYPE_DEVEL_NV_TOP, TYPE_TM_TOP, TYPE_VACATION_TOP, TYPE_SETTING_MENU,
@@ -665,7 +647,7 @@ namespace form
 
 		/// <summary>
 		/// A new game: the data tables and the save start afresh, the store takes the name typed on
-		/// the title, and the store's starting money comes from the new-game table.
+		/// the title, and the store's starting money and empty floor come from the new-game table.
 		/// </summary>
 		private void Start_newGame()
 		{
@@ -674,6 +656,14 @@ namespace form
 			apdat_.save_.strs[AppData.SAVES_NAME] = apdat_.frmTitle_.newGameName_;
 			apdat_.save_.lngs[AppData.SAVEL_MONEY] = AppData.newGameMoney_;
 			apdat_.eventNum_ = new int[AppData.EVENT_NUM];
+			// The store's floor: empty squares of mapchip 0, Map.MAPCHIP_WNUM by MAPCHIP_HNUM.
+			apdat_.mapchip_ = new Mapchip[Map.MAPCHIP_WNUM][];
+			for (int x = 0; x < Map.MAPCHIP_WNUM; x++) {
+				apdat_.mapchip_[x] = new Mapchip[Map.MAPCHIP_HNUM];
+				for (int y = 0; y < Map.MAPCHIP_HNUM; y++) {
+					apdat_.mapchip_[x][y] = new Mapchip(0);
+				}
+			}
 			AppData.currentSaveSlot_ = GetTitleSaveSlot();
 			UserData.NewGame();
 		}
@@ -857,13 +847,29 @@ namespace form
 			select_ = 0;
 			// The animation the event plays (Update_anime) starts from its first state.
 			Init_anime(type);
-			if (type == TYPE_APLAN_TOP_NEWVER_P2 || type == TYPE_DEVEL_NV_ANIME) {
+			if (type == TYPE_APLAN_TOP_NEWVER_P2 || type == TYPE_DEVEL_NV_ANIME || type == TYPE_TENANT_ITEM_ANIME) {
 				// The clerks who take part stand on the right of the picture, three at most.
 				ary1 = new Vector();
 				for (int i = 0; i < udat_.clerkList_.Size() && i < 3; i++) {
 					Human human = (Human)udat_.clerkList_.ElementAt(i);
 					ary1.AddElement(human.GetCharaData());
 				}
+			}
+			if (type == TYPE_DEVEL_NV_ANIME) {
+				// The rising value icons of the development, { start frame, direction, speed, wait }
+				// each; nothing gives them yet, so none rise.
+				ary2 = new Vector();
+			}
+			if (type == TYPE_TENANT_ITEM_ANIME) {
+				// The machine's params 0 to 2 (popularity, fun, difficulty) before and after the
+				// item's ups (tenantItemUp_), which page 1 counts up and the confirm adds.
+				int[][] values = new int[3][];
+				for (int i = 0; i < values.Length; i++) {
+					int now = gameMachine_.GetParam(i);
+					int up = itemData_.tenantItemUp_[i];
+					values[i] = new int[] { now, now, AppData.Clamp(now + up, 0, BaseGameData.PARAM_MAXVALUE[i]), up, now, 0 };
+				}
+				Init_effValue(type, values, null);
 			}
 			if (type == TYPE_ASSO_CHALLENGE_ANIME_NEWVER) {
 				// After the play-by-play of the three challengers, page 1 tells the result.
@@ -1203,6 +1209,9 @@ namespace form
 				}
 			}
 			udat_.ChangeDevelParamState(UserData.DEVELPARAMSTATE_LOCATIONTEST);
+			// The items put in went into the game: the development list is done with.
+			udat_.develBtmItemList_.RemoveAllElements();
+			udat_.develRoadItemList.RemoveAllElements();
 			// The game data goes up for building and its machine is set on the first free build
 			// square of the store (buildAreaInfo_ 0, no machine); then the store shows it.
 			BaseGameData.buildGameData = gameData;
@@ -1214,10 +1223,11 @@ namespace form
 					if (m.GetGameMachine() != null || m.GetMapchipData().buildAreaInfo_ != 0) {
 						continue;
 					}
-					BaseGameData.buildMapchipFrame = SpCornerData.GetSetMathDirectInfo(m);
-					GameMachine gameMachine = BaseGameData.Build(new int[] { y, x }, gameData, BaseGameData.buildMapchipFrame, true, true);
+					// The store comes back first, so that the build's first-time talk shows above it.
 					formMan_.ChangeCurrentForm(apdat_.frmGame_);
 					apdat_.frmGame_.ChangeState(4);
+					BaseGameData.buildMapchipFrame = SpCornerData.GetSetMathDirectInfo(m);
+					GameMachine gameMachine = BaseGameData.Build(new int[] { y, x }, gameData, BaseGameData.buildMapchipFrame, true, true);
 					apdat_.camera.subGameMachine_ = gameMachine;
 					apdat_.camera.ChangeState(0);
 					return;
@@ -1628,9 +1638,45 @@ namespace form
 			}
 		}
 
+		/// <summary>
+		/// The count-up of the effValue_ rows, a step of effData_ (EFFDATASTATE_*) at a time: a
+		/// wait, the ups jump in (EFFADD_JAMP_TIME), a wait, the shown values count from start to
+		/// goal (longer for a bigger up, EFFCNTANIME_TIME_MIN to _MAX frames), a wait, finished.
+		/// True once finished.
+		/// </summary>
 		public bool Update_effValue(int type)
 		{
-			throw new System.NotImplementedException();
+			int state = effData_[EFFDATA_STATE];
+			int cnt = ++effData_[EFFDATA_STATECNT];
+			int time = 0;
+			if (state == EFFDATASTATE_0_NONE) {
+				time = 0;
+			}
+			else if (state == EFFDATASTATE_1_WAIT || state == EFFDATASTATE_3_WAIT || state == EFFDATASTATE_5_WAIT) {
+				time = EFFADD_WAIT;
+			}
+			else if (state == EFFDATASTATE_2_ADD) {
+				time = EFFADD_JAMP_TIME;
+			}
+			else if (state == EFFDATASTATE_4_CNTANIME) {
+				int maxAdd = 0;
+				for (int i = 0; i < effValue_.Length; i++) {
+					maxAdd = Math.Max(maxAdd, Math.Abs(effValue_[i][EFFVALUE_VALUE_GOAL] - effValue_[i][EFFVALUE_VALUE_START]));
+				}
+				time = AppData.Clamp(maxAdd, EFFCNTANIME_TIME_MIN, EFFCNTANIME_TIME_MAX);
+				for (int i = 0; i < effValue_.Length; i++) {
+					effValue_[i][EFFVALUE_VALUE_DISP] = GameUtil.RateConvert(cnt, 0, time,
+						effValue_[i][EFFVALUE_VALUE_START], effValue_[i][EFFVALUE_VALUE_GOAL], true);
+				}
+			}
+			else {
+				return true;
+			}
+			if (cnt >= time) {
+				effData_[EFFDATA_STATE] = state + 1;
+				effData_[EFFDATA_STATECNT] = 0;
+			}
+			return effData_[EFFDATA_STATE] == EFFDATASTATE_6_FINISH;
 		}
 
 		public void UpdateDevelRoadItem()
@@ -1968,7 +2014,7 @@ namespace form
 			// Index 0 is this month's money by what it came from or went on (UserData.records_),
 			// index 1 the sum of the year's months; the amounts are drawn by the anchor at x 210.
 			int month = apdat_.save_.ints[AppData.SAVEI_MONTH] % udat_.records_.Length;
-			int py = 88;
+			int py = 86;
 			g.SetColor(SC_WINDOW_BLUE);
 			g.DrawString(index == 0 ? "本月收支" : "本年收支", 30, py);
 			long sum = 0;
@@ -1980,12 +2026,12 @@ namespace form
 					}
 				}
 				sum += value;
-				int y = py + 18 + kind * 16;
+				int y = py + 16 + kind * 15;
 				g.SetColor(SC_WINDOW_BLACK);
 				g.DrawString(UserData.RECORD_NAME[kind], 30, y);
 				Draw_signedMoney(g, 210, y + 1, value, anchor);
 			}
-			int sy = py + 18 + UserData.RECORD_ID_END * 16 + 4;
+			int sy = py + 16 + UserData.RECORD_ID_END * 15 + 4;
 			g.SetColor(SC_WINDOW_BLACK);
 			g.FillRect(28, sy - 3, 184, 1);
 			g.DrawString("合计", 30, sy);
@@ -2004,11 +2050,6 @@ namespace form
 			apdat_.Draw_money(g, x2, y, income >= 0 ? income : -income, income >= 0 ? 9 : 14, MyFormBase.WINDOW_TOP_RIGHT);
 		}
 
-		/// <summary>
-		/// Mode 1: the popularity (0 to 10 stars) with each generation and each gender, of the game
-		/// data, or of the whole store (storePopularData_) when it is null, with the number of the
-		/// generation's guests (generationGuestAry, when set up) beside it.
-		/// </summary>
 		public void Draw_gameDevelInfoInBody(Graphics g, int type, int mode, GameData gameData)
 		{
 			if (type == TYPE_GENERATION_ALLINFO && page_ == 1) {
@@ -2052,9 +2093,32 @@ namespace form
 			}
 		}
 
+		/// <summary>
+		/// The effValue_ rows in the event's lower box, 18 px apart: the name (the machine's params
+		/// on TYPE_TENANT_ITEM_ANIME), the shown value, and from EFFDATASTATE_2_ADD on the up,
+		/// which jumps in by EFFADD_JAMP_DIS px.
+		/// </summary>
 		public void Draw_effValue(Graphics g, int type)
 		{
-			throw new System.NotImplementedException();
+			if (effValue_ == null) {
+				return;
+			}
+			int state = effData_[EFFDATA_STATE];
+			for (int i = 0; i < effValue_.Length; i++) {
+				int y = 146 + 18 * i;
+				g.SetColor(SC_WINDOW_BLACK);
+				if (type == TYPE_TENANT_ITEM_ANIME) {
+					Draw_icon(g, 30, y - 2, BaseGameData.PARAM_ICON_DATA[i][0], BaseGameData.PARAM_ICON_DATA[i][1]);
+					g.SetColor(SC_WINDOW_BLACK);
+					g.DrawString(BaseGameData.PARAM_NAME[i], 48, y);
+				}
+				apdat_.DrawNumImage(g, 11, effValue_[i][EFFVALUE_VALUE_DISP], 150, y + 1, 0, MyFormBase.WINDOW_TOP_RIGHT);
+				if (state >= EFFDATASTATE_2_ADD) {
+					int jump = state == EFFDATASTATE_2_ADD
+						? GameUtil.RateConvert(effData_[EFFDATA_STATECNT], 0, EFFADD_JAMP_TIME, EFFADD_JAMP_DIS, 0, true) : 0;
+					apdat_.Draw_plusValue(g, 210, y + 1 - jump, effValue_[i][EFFVALUE_ADD], 11, MyFormBase.WINDOW_TOP_RIGHT);
+				}
+			}
 		}
 
 		public void Draw_gameRoomSpBonus(Graphics g, int y, int[] bonusData)

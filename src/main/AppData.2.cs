@@ -213,6 +213,7 @@ namespace main {
             for (int i = 0; i < rows.Count; i++) {
                 RankUpTerm d = new RankUpTerm();
                 d.terms_ = TableInts(rows[i], "terms");
+                d.values_ = TableInts(rows[i], "values");
                 if (d.terms_.Length > termMax) termMax = d.terms_.Length;
                 rankUpTerm_[i] = d;
             }
@@ -288,7 +289,10 @@ namespace main {
                 }
             }
 
-            newGameMoney_ = TableInt(ReadTable(dir, "newgame.txt")[0], "money");
+            Dictionary<string, string> newGame = ReadTable(dir, "newgame.txt")[0];
+            newGameMoney_ = TableInt(newGame, "money");
+            game.Map.MAPCHIP_WNUM = TableInt(newGame, "mapW");
+            game.Map.MAPCHIP_HNUM = TableInt(newGame, "mapH");
 
             rows = ReadTable(dir, "news.txt");
             newsTypes_ = new int[rows.Count];

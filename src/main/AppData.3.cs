@@ -7,7 +7,7 @@ namespace main {
     public partial class AppData {
         /// <summary>Event ids run to EVENT_NEWS_INIT_HSC; eventNum_ counts each one's runs.</summary>
         public const int EVENT_NUM = EVENT_NEWS_INIT_HSC + 1;
-        /// <summary>The store's money at the start of a new game (res/newgame.txt).</summary>
+        /// <summary>The store's money at the start of a new game (res/newgame.txt, with the floor's size).</summary>
         public static long newGameMoney_;
         /// <summary>
         /// Soft-key label strings, indexed by the SOFT_* ids 0 to 58. SOFT_NONE is the empty
@@ -218,7 +218,7 @@ namespace main {
         /// </summary>
         public bool IsPushSoftLabel(int label) {
             kairo.unity.form.FormManager formMan = kairo.unity.form.FormManager.instance_;
-            SubForm top = formMan.GetTopForm() as SubForm;
+            kairo.unity.form.MyFormBase top = formMan.GetTopForm() as kairo.unity.form.MyFormBase;
             if (top == null) {
                 return false;
             }
@@ -249,6 +249,15 @@ namespace main {
         /// </summary>
         public void PlayBgmMain() {
             PlayBgm(save_.ints[SAVEI_MAIN_BGM_GRADE] > 0 ? RESSOUND_SND_BGM_MAIN_UPPER1 : RESSOUND_SND_BGM_MAIN);
+        }
+
+        /// <summary>
+        /// Sets a sound channel (0 BGM, 1 SE) to a config level 0 to 5: the volume is level * 51,
+        /// and level 0 mutes the channel.
+        /// </summary>
+        public void SetSoundLevel(int channel, int level) {
+            SoundPlayer.GetInstance().SetVolume(channel, level * 51);
+            SoundPlayer.GetInstance().SetMute(channel, level == 0);
         }
 
         public void PlaySe(int id) {
@@ -346,6 +355,24 @@ namespace main {
                 block.WriteObject(udat.gameMachineList_.ElementAt(i));
             }
             save_.bytes[SAVEB_GAMEMACHINE] = block.ToBytes();
+            // The floor: its size, then each square's mapchip data and the uid of its machine (-1 none).
+            Mapchip[][] map = mapchip_ ?? new Mapchip[0][];
+            block = new SaveBlock();
+            block.WriteValue(typeof(int), map.Length);
+            block.WriteValue(typeof(int), map.Length == 0 ? 0 : map[0].Length);
+            foreach (Mapchip[] column in map) {
+                foreach (Mapchip m in column) {
+                    block.WriteValue(typeof(int), m.GetMapchipData().id_);
+                    block.WriteValue(typeof(int), m.GetGameMachine() == null ? -1 : m.GetGameMachine().uid_);
+                }
+            }
+            save_.bytes[SAVEB_MAP] = block.ToBytes();
+            block = new SaveBlock();
+            block.WriteValue(typeof(int), udat.clerkList_.Size());
+            for (int i = 0; i < udat.clerkList_.Size(); i++) {
+                block.WriteObject(udat.clerkList_.ElementAt(i));
+            }
+            save_.bytes[SAVEB_HUMAN] = block.ToBytes();
             if (!save_.Save(RS_SYSTEM, record)) {
                 return false;
             }
@@ -372,6 +399,8 @@ namespace main {
                 return false;
             }
             save_ = save;
+            // The player's data start afresh, as for a new game, before the save is read into them.
+            UserData.NewGame();
             UserData udat = UserData.GetInstance();
             SaveBlock block = new SaveBlock(save_.bytes[SAVEB_GAMEDATA]);
             udat.gameDataList_ = new java.util.Vector();
@@ -403,6 +432,28 @@ namespace main {
                 GameMachine gameMachine = new GameMachine(null);
                 block.ReadObject(gameMachine);
                 udat.gameMachineList_.AddElement(gameMachine);
+            }
+            block = new SaveBlock(save_.bytes[SAVEB_MAP]);
+            int w = (int)block.ReadValue(typeof(int));
+            int h = (int)block.ReadValue(typeof(int));
+            mapchip_ = new Mapchip[w][];
+            for (int x = 0; x < w; x++) {
+                mapchip_[x] = new Mapchip[h];
+                for (int y = 0; y < h; y++) {
+                    mapchip_[x][y] = new Mapchip((int)block.ReadValue(typeof(int)));
+                    int uid = (int)block.ReadValue(typeof(int));
+                    for (int i = 0; i < udat.gameMachineList_.Size(); i++) {
+                        if (((GameMachine)udat.gameMachineList_.ElementAt(i)).uid_ == uid) {
+                            mapchip_[x][y].SetGameMachine((GameMachine)udat.gameMachineList_.ElementAt(i));
+                        }
+                    }
+                }
+            }
+            block = new SaveBlock(save_.bytes[SAVEB_HUMAN]);
+            for (int n = block.IsEnd() ? 0 : (int)block.ReadValue(typeof(int)); n > 0; n--) {
+                Human clerk = new Human();
+                block.ReadObject(clerk);
+                udat.clerkList_.AddElement(clerk);
             }
             sysSave_.ints[SYSSAVEI_CURRENT_SAVE] = record;
             currentSaveSlot_ = record;
@@ -488,8 +539,11 @@ namespace main {
             game.UserData.GetInstance().btmBarMsgList_.AddElement(new object[] { game.UserData.BTMBAR_TYPE_POPUP, id, param });
         }
 
+        /// <summary>
+        /// Advances the hero's effects a frame. The effects are art that is missing here, so none
+        /// are kept to advance.
+        /// </summary>
         public void UpdateEffect() {
-            throw new System.NotImplementedException();
         }
 
         /// <summary>
