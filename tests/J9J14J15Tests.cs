@@ -92,8 +92,8 @@ namespace tests
 		}
 
 		/// <summary>
-		/// The campaign list (there is no menu row to it), a campaign, random members, start: its
-		/// cost is paid, its effect and each member's bonus given, then back to the store. The
+		/// The act menu's campaign list, a campaign, random members, start: its
+		/// cost is paid, its effect and each member's bonus given, then back to the menu. The
 		/// second campaign brings the guests of its group, who join the store.
 		/// </summary>
 		[Fact]
@@ -102,7 +102,8 @@ namespace tests
 			var app = NewGameWithGame();
 			UserData udat = UserData.GetInstance();
 			app.apdat_.activityData_[1].state_ = 1;
-			app.formMan_.Push(new SubForm(SubForm.TYPE_VACATION_TOP));
+			Steps(app, "A 1 DOWN 1 DOWN 1 A 3 DOWN 1 DOWN 1 A 3");
+			Assert.Equal(SubForm.TYPE_VACATION_TOP, Top(app).type_);
 			Steps(app, "DOWN 1 A 3");
 			Assert.Equal(43, Top(app).type_);
 			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 感谢祭"));
@@ -130,7 +131,8 @@ namespace tests
 			Steps(app, "40 A 3");
 			Assert.Equal(1, app.apdat_.guestData_[4].state_);
 			Assert.Equal(1, app.apdat_.guestData_[5].state_);
-			Assert.Same(app.apdat_.frmGame_, app.formMan_.GetTopForm());
+			// The campaign list has closed with its campaign: back on the act menu.
+			Assert.Equal(SubForm.TYPE_ACT_MENU, Top(app).type_);
 		}
 
 		/// <summary>Short of money, the campaign shows its talk and takes nothing.</summary>
@@ -138,8 +140,7 @@ namespace tests
 		public void VacationCampaignShortOfMoneyTakesNothing()
 		{
 			var app = NewGameWithGame();
-			app.formMan_.Push(new SubForm(SubForm.TYPE_VACATION_TOP));
-			Steps(app, "A 3 DOWN 1 A 3 DOWN 1 A 3 B 3");
+			Steps(app, "A 1 DOWN 1 DOWN 1 A 3 UP 1 A 3 A 3 DOWN 1 A 3 DOWN 1 A 3 B 3");
 			app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY] = 50;
 			Steps(app, "DOWN 1 A 3");
 			Assert.Equal(1, app.apdat_.eventNum_[main.AppData.EVENT_NONE_MONEY]);

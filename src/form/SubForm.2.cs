@@ -93,6 +93,8 @@ namespace form
 				}
 				AddMenu(7, 1);
 				AddMenu(29, 1);
+				// The vacation campaign (MENU_ACT_EVENT), which no menu offered.
+				AddMenu(28, 1);
 			}
 			else if (type_ == 6) {
 				AddMenu(32, 1);
