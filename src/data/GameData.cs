@@ -27,6 +27,12 @@ namespace data
 			genderPopular_ = new int[GuestData.GENDER_STR.Length];
 		}
 
+		/// <summary>A new game has no development copy yet.</summary>
+		public static void Clear_develGameData()
+		{
+			develGameData_ = null;
+		}
+
 		public static void Copy_develGameData(GameData gameData)
 		{
 			GameData d = (GameData)gameData.MemberwiseClone();

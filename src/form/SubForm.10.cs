@@ -885,6 +885,7 @@ namespace form
 			if (type == 47 || type == TYPE_GAMEROOM2_FINISH) {
 				// The campaign or game room members, each with the frame its hop starts at while the
 				// bar fills (page 0); no special bonus rows (ary3) are drawn.
+				page_ = PAGE_GAMEROOM_P00_METER;
 				ary1 = new Vector();
 				ary2 = new Vector();
 				ary3 = new Vector();
@@ -892,6 +893,7 @@ namespace form
 					ary1.AddElement(udat_.activityCapList_.ElementAt(i));
 					ary2.AddElement(new int[] { GameUtil.Random(EVENT_GAMEPARTY_BARTIME - CAP_JAMP_TIME[CAP_JAMP_TIME.Length - 1]) });
 				}
+				return;
 			}
 		}
 
@@ -1241,10 +1243,7 @@ namespace form
 			// Frame lengths of the states of the type's animation; after the last state the
 			// animation stops at ANIMESTATE_FINISH, which it answers with true.
 			int[] stateTime = null;
-			if (type == TYPE_GETGUEST_CAP_FINISH || type == TYPE_GETGUEST_POPULAR_BUILD) {
-				stateTime = ANIME_ACTLVUP;
-			}
-			else if (type == TYPE_BEFRIEND_ACTIVITY) {
+			if (type == TYPE_BEFRIEND_ACTIVITY) {
 				stateTime = ANIME_ACTLVUP_BEFRIEND;
 			}
 			else if (type == TYPE_ASSO_CHALLENGE_ANIME_NEWVER) {
@@ -1255,6 +1254,9 @@ namespace form
 			}
 			else if (type == TYPE_TENANT_ITEM_ANIME) {
 				stateTime = ANIME_GAMESTREN;
+			}
+			else if (type == TYPE_GETGUEST_CAP_FINISH || type == TYPE_GETGUEST_POPULAR_BUILD) {
+				stateTime = ANIME_ACTLVUP;
 			}
 			else {
 				throw new System.NotImplementedException();
@@ -1420,7 +1422,7 @@ namespace form
 				}
 			}
 			else if (type == 47 || type == TYPE_GAMEROOM2_FINISH) {
-				if (!confirm) {
+				if (!canvas_.CheckKeyPulse(canvas_.B_B) && !(kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))) {
 					return;
 				}
 				if (page_ == PAGE_GAMEROOM_P00_METER) {

@@ -47,6 +47,7 @@ public partial class UserData {
 	/// <summary>A new game: the user data start afresh.</summary>
 	public static void NewGame(){
 		instance = new UserData();
+		GameData.Clear_develGameData();
 	}
 
 	public static UserData GetInstance(){
