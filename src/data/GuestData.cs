@@ -222,6 +222,7 @@ namespace data
 			return ret;
 		}
 
+		/// <summary>Whether the guest's fire (param 2) is at its full, which shows an aura.</summary>
 		public bool IsAura()
 		{
 			// A guest whose passion (热情, parameter 2) is full shines with the aura.
@@ -242,6 +243,7 @@ namespace data
 			throw new System.NotImplementedException();
 		}
 
+		/// <summary>Sets the guest's fire, param 2 (the aura shows at its full).</summary>
 		public void SetFireParam(int value)
 		{
 			// Sets the passion (parameter 2), which fires the guest up to the aura at its maximum.

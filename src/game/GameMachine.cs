@@ -152,6 +152,11 @@ namespace game
 			return main.AppData.ClampMax(rate, 100);
 		}
 
+		/// <summary>
+		/// The display flags (as SubForm.gameDisplayParam) of a game machine being played at frame:
+		/// playing (bit 1), display type 2 and the player's frame, 1 and 2 by turns every 6
+		/// frames. Null, drawn idle, for what is not a game (buildType_ other than 0).
+		/// </summary>
 		public static int[] GetGameDisplayModeUpdate(BaseGameData baseGameData, int frame)
 		{
 			// The display options of a machine being played: folded (bit 0) and, for the first

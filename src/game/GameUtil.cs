@@ -46,6 +46,9 @@ namespace game
 			return rates.Length - 1;
 		}
 
+		/// <summary>
+		/// Height at t of a hop lasting time that peaks at height halfway: 0 at t 0 and t time.
+		/// </summary>
 		public static float GetParabolaPos(float height, int time, int t)
 		{
 			// The height at t of a hop that leaves the ground at 0, peaks at height halfway and

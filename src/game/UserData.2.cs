@@ -284,8 +284,19 @@ public partial class UserData {
 	////////////////////////////
 	//大会
 	////////////////////////////
+	/// <summary>
+	/// Starts the tournament tm_[TM_MAKER]: the guests entered (tHoldList_) make the first team of
+	/// playerList_, each { PL_DATA guest id, PL_INDEX order }, and the stage opens (TMSTATE_TM_START).
+	/// </summary>
 	public void Init_tm(){
-		throw new System.NotImplementedException();
+		playerList_ = new Vector[]{ new Vector() };
+		for (int i = 0; i < tHoldList_.Size(); i++) {
+			int[] pl = new int[PL_MAX];
+			pl[PL_DATA] = ((GuestData)tHoldList_.ElementAt(i)).id_;
+			pl[PL_INDEX] = i;
+			playerList_[0].AddElement(pl);
+		}
+		ChangeTmState(TMSTATE_TM_START);
 	}
 
 	/// <summary>Frames the curtain takes to open or close, moving 5 a frame over its height.</summary>
@@ -483,6 +494,7 @@ public partial class UserData {
 		return null;
 	}
 
+	/// <summary>The aura's cel at frame: its three cels (AURA00 to 02) by turns, 2 frames each.</summary>
 	public int GetAuraFrame(int frame){
 		// The aura's three cels, each shown for 4 frames.
 		return frame % 12 / 4;
