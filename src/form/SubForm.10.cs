@@ -632,6 +632,15 @@ namespace form
 				bool deleted = apdat_.IsExistSaveData(GetTitleSaveSlot()) && apdat_.DeleteData(GetTitleSaveSlot());
 				return Push(MakeDialog(deleted ? "存档已删除\0" : "没有存档数据\0", AppData.softLabels_[6]));
 			}
+			if (menuId == MENU_DEBUG_MATCH_WIN || menuId == MENU_DEBUG_MATCH_LOSE) {
+				// The match under way ends at once: the loser's power runs out.
+				TournamentManager manager = TournamentManager.GetInstance();
+				if (manager.state_ == TournamentManager.STATE_BATTLE) {
+					manager.bp_[menuId == MENU_DEBUG_MATCH_WIN ? 1 : 0].powerP_[0] = 0;
+					manager.ChangeState(TournamentManager.STATE_END);
+				}
+				return Pop();
+			}
 			if (MENU_PANEL[menuId] < 0) {
 				return true;
 			}
@@ -647,7 +656,7 @@ namespace form
 
 		/// <summary>
 		/// A new game: the data tables and the save start afresh, the store takes the name typed on
-		/// the title, and the store's starting money and empty floor come from the new-game table.
+		/// the title, and the store's starting money, open menus and empty floor come from the new-game table.
 		/// </summary>
 		private void Start_newGame()
 		{
@@ -655,6 +664,7 @@ namespace form
 			apdat_.save_ = new kairo.unity.util.Property(AppData.SAVEI_END, AppData.SAVEL_END, AppData.SAVES_END, AppData.SAVEB_END);
 			apdat_.save_.strs[AppData.SAVES_NAME] = apdat_.frmTitle_.newGameName_;
 			apdat_.save_.lngs[AppData.SAVEL_MONEY] = AppData.newGameMoney_;
+			apdat_.save_.ints[AppData.SAVEI_FLAG] = AppData.newGameFlag_;
 			apdat_.eventNum_ = new int[AppData.EVENT_NUM];
 			// The store's floor: empty squares of mapchip 0, Map.MAPCHIP_WNUM by MAPCHIP_HNUM.
 			apdat_.mapchip_ = new Mapchip[Map.MAPCHIP_WNUM][];
@@ -1046,15 +1056,8 @@ namespace form
 
 		public void Init_vacationEventSelectCommon(int type)
 		{
-			// The campaigns on offer: every activity that has been unlocked (state 1).
-			ary1 = new Vector();
-			for (int i = 0; i < apdat_.activityData_.Length; i++) {
-				if (apdat_.activityData_[i].state_ == 1) {
-					ary1.AddElement(apdat_.activityData_[i]);
-				}
-			}
-			select_ = 0;
-			scrollValue_ = 0;
+			// The campaigns on offer are the activity plans on offer.
+			Init_activitySelectCommon(type);
 			if (ary1.Size() == 0) {
 				apdat_.ExecEvent(main.AppData.EVENT_ACTIVITY_NONE, null, null);
 				Pop();
@@ -1154,10 +1157,6 @@ namespace form
 
 		// ---- Panel updates (game logic, filled by later issues) ----
 
-		/// <summary>
-		/// Starts an animation effect (EFTYPE_ANIME) of the effect id at (x, y) on this panel:
-		/// { type, id, x, y, value1, value2, frame }.
-		/// </summary>
 		public void AddEffectAnime(int effectId, int x, int y, int value1, int value2)
 		{
 			// An EFID_ effect playing its animation at x, y, handed to the effect manager.
@@ -1857,6 +1856,14 @@ namespace form
 					g.FillRect(x + 40 + (i == 0 ? tp.actFrame_ : -tp.actFrame_), 110, 24, 40);
 				}
 			}
+			// The introduction of the match: the entrant and the opponent.
+			if ((state >= UserData.TMSTATE_INTRODUCT && state <= UserData.TMSTATE_GAME_LETS_START)
+				|| (state >= UserData.TMSTATE_INTRODUCT2_2 && state <= UserData.TMSTATE_GAME_LETS_START2)) {
+				int[] pl = (int[])udat_.playerList_[0].ElementAt(0);
+				int enemy = tmData.ntmGuestData_[udat_.GetTmEnemyIndex(tmData)];
+				g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
+				g.DrawString(apdat_.guestData_[pl[UserData.PL_DATA]].name_ + " VS " + apdat_.guestData_[enemy].name_, 120, 80, Graphics.HCENTER);
+			}
 			// The curtain: closed before it opens, it rises while opening and falls while closing.
 			int curtainH = 0;
 			if (state == UserData.TMSTATE_TM_START) {
@@ -1874,8 +1881,6 @@ namespace form
 
 		/// <summary>How far the closed curtain reaches down: its height past its offset.</summary>
 		private const int TM_CURTAIN_FULL = UserData.TM_CURTAION_H - UserData.TM_CURTAION_ADDH;
-		/// <summary>The panel's running effects, each { EFTYPE_*, id, x, y, value1, value2, frame }.</summary>
-		private Vector effects_;
 
 		/// <summary>Menu item names, by MENU_* id.</summary>
 		private static readonly string[] MENU_NAME = {
