@@ -102,7 +102,7 @@ namespace tests
 			var app = NewGameWithGame();
 			UserData udat = UserData.GetInstance();
 			app.apdat_.activityData_[1].state_ = 1;
-			Steps(app, "A 1 DOWN 1 DOWN 1 A 3 DOWN 1 DOWN 1 A 3");
+			Steps(app, "A 1 DOWN 1 DOWN 1 A 3 UP 1 A 3");
 			Assert.Equal(SubForm.TYPE_VACATION_TOP, Top(app).type_);
 			Steps(app, "DOWN 1 A 3");
 			Assert.Equal(43, Top(app).type_);
@@ -118,7 +118,10 @@ namespace tests
 			Assert.Equal(47, Top(app).type_);
 			Assert.Equal(money - (300 + 100 + 4 * UserData.GAMEDAY_JOINCOST), app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY]);
 			int hearts = udat.heartNum_;
-			Steps(app, "A 3 A 3 40 A 3");
+			// The bar, then the activity's effect (10 hearts) counting up, then the text.
+			Steps(app, "A 3 A 3 100");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" +10"));
+			Steps(app, "A 3 40 A 3");
 			Assert.Equal(48, Top(app).type_);
 			int bonusHearts = members.Where(m => m.activityBonusContent_ == UserData.ACTCAPCONTENT_INTERATION).Sum(m => m.activityBonusValue_);
 			Assert.Equal(hearts + 10 + bonusHearts, udat.heartNum_);

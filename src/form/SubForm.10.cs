@@ -1421,15 +1421,26 @@ namespace form
 				}
 			}
 			else if (type == 47 || type == TYPE_GAMEROOM2_FINISH) {
+				// The campaign's effect counts up on page 2 whether a key is pressed or not.
+				bool effDone = page_ == PAGE_GAMEROOM_P02_ACTIVITY && Update_effValue(type);
 				if (!canvas_.CheckKeyPulse(canvas_.B_B) && !(kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))) {
 					return;
 				}
-				if (page_ == PAGE_GAMEROOM_P00_METER) {
-					// The first press fills the bar; once it is full the result text follows.
-					if (frame_ < EVENT_GAMEPARTY_BARTIME) {
-						frame_ = EVENT_GAMEPARTY_BARTIME;
-						return;
-					}
+				if (page_ == PAGE_GAMEROOM_P00_METER && frame_ < EVENT_GAMEPARTY_BARTIME) {
+					// The first press fills the bar.
+					frame_ = EVENT_GAMEPARTY_BARTIME;
+				}
+				else if (page_ == PAGE_GAMEROOM_P00_METER && type == 47) {
+					// A campaign shows its activity's effect next: the store popularity, the hearts or
+					// the activity points (effect_ kind 1, 2 or 9), now and after.
+					int now = activityData_.effect_[0] == 1 ? udat_.popularActBonus_
+						: activityData_.effect_[0] == 2 ? udat_.heartNum_ : udat_.actMeter_[UserData.ACTM_VALUE];
+					int add = activityData_.effect_[1];
+					Init_effValue(type, new int[][] { new int[] { now, now, now + add, add, now } }, null);
+					page_ = PAGE_GAMEROOM_P02_ACTIVITY;
+				}
+				else if (page_ == PAGE_GAMEROOM_P00_METER || (page_ == PAGE_GAMEROOM_P02_ACTIVITY && effDone)) {
+					// Then the result text.
 					page_ = PAGE_GAMEROOM_P03_TEXT;
 					frame_ = 0;
 					textLay_ = new TextLayout();
