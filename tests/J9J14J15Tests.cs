@@ -30,7 +30,10 @@ namespace tests
 		{
 			var app = StartMenuTalkTests.NewGameNoFlags("店");
 			GameData game = new GameData(app.apdat_.baseGameData_[0]);
-			game.uid_ = 1;
+			// The game under development is static and may be left by another test: the store's game
+			// is another, or the game selection would leave it out.
+			GameData devel = GameData.Get_develGameData();
+			game.uid_ = devel == null ? 1 : devel.uid_ + 1;
 			UserData.GetInstance().gameDataList_.AddElement(game);
 			return app;
 		}
@@ -89,8 +92,8 @@ namespace tests
 		}
 
 		/// <summary>
-		/// The campaign list (there is no menu row to it), a campaign, random members, start: its
-		/// cost is paid, its effect and each member's bonus given, then back to the store. The
+		/// The act menu's campaign list, a campaign, random members, start: its
+		/// cost is paid, its effect and each member's bonus given, then back to the menu. The
 		/// second campaign brings the guests of its group, who join the store.
 		/// </summary>
 		[Fact]
@@ -99,7 +102,8 @@ namespace tests
 			var app = NewGameWithGame();
 			UserData udat = UserData.GetInstance();
 			app.apdat_.activityData_[1].state_ = 1;
-			app.formMan_.Push(new SubForm(SubForm.TYPE_VACATION_TOP));
+			Steps(app, "A 1 DOWN 1 DOWN 1 A 3 UP 1 A 3");
+			Assert.Equal(SubForm.TYPE_VACATION_TOP, Top(app).type_);
 			Steps(app, "DOWN 1 A 3");
 			Assert.Equal(43, Top(app).type_);
 			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 感谢祭"));
@@ -114,7 +118,10 @@ namespace tests
 			Assert.Equal(47, Top(app).type_);
 			Assert.Equal(money - (300 + 100 + 4 * UserData.GAMEDAY_JOINCOST), app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY]);
 			int hearts = udat.heartNum_;
-			Steps(app, "A 3 A 3 40 A 3");
+			// The bar, then the activity's effect (10 hearts) counting up, then the text.
+			Steps(app, "A 3 A 3 100");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" +10"));
+			Steps(app, "A 3 40 A 3");
 			Assert.Equal(48, Top(app).type_);
 			int bonusHearts = members.Where(m => m.activityBonusContent_ == UserData.ACTCAPCONTENT_INTERATION).Sum(m => m.activityBonusValue_);
 			Assert.Equal(hearts + 10 + bonusHearts, udat.heartNum_);
@@ -127,7 +134,8 @@ namespace tests
 			Steps(app, "40 A 3");
 			Assert.Equal(1, app.apdat_.guestData_[4].state_);
 			Assert.Equal(1, app.apdat_.guestData_[5].state_);
-			Assert.Same(app.apdat_.frmGame_, app.formMan_.GetTopForm());
+			// The campaign list has closed with its campaign: back on the act menu.
+			Assert.Equal(SubForm.TYPE_ACT_MENU, Top(app).type_);
 		}
 
 		/// <summary>Short of money, the campaign shows its talk and takes nothing.</summary>
@@ -135,8 +143,7 @@ namespace tests
 		public void VacationCampaignShortOfMoneyTakesNothing()
 		{
 			var app = NewGameWithGame();
-			app.formMan_.Push(new SubForm(SubForm.TYPE_VACATION_TOP));
-			Steps(app, "A 3 DOWN 1 A 3 DOWN 1 A 3 B 3");
+			Steps(app, "A 1 DOWN 1 DOWN 1 A 3 UP 1 A 3 A 3 DOWN 1 A 3 DOWN 1 A 3 B 3");
 			app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY] = 50;
 			Steps(app, "DOWN 1 A 3");
 			Assert.Equal(1, app.apdat_.eventNum_[main.AppData.EVENT_NONE_MONEY]);
