@@ -113,13 +113,15 @@ namespace tests
 			Assert.True(Drew(app, "雇佣店员 1/1"));
 			Play("A 3 A 3", app);
 			Assert.Equal(1, clerk.state_);
-			Assert.Equal(1, udat.clerkList_.Size());
+			// The store's first clerk and the one hired.
+			Assert.Equal(2, udat.clerkList_.Size());
 			Assert.Equal(form.SubForm.TYPE_TALK, Top(app).type_);
 			// No candidate is left: the recruit page closes at once.
 			form.SubForm none = new form.SubForm(form.SubForm.TYPE_CLERK_INFO_RECRUIT);
 			app.formMan_.Push(none);
 			Assert.NotSame(none, Top(app));
-			// Firing the only clerk only tells that it cannot be done.
+			// Once the first clerk has left, firing the only clerk only tells that it cannot be done.
+			udat.GetCharaInTownFromCharaInfoWindow(app.apdat_.guestData_[7]).DeleteChara();
 			form.SubForm info = new form.SubForm(form.SubForm.TYPE_CLERK_INFO);
 			info.guestData_ = clerk;
 			app.formMan_.Push(info);

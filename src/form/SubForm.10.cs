@@ -678,6 +678,14 @@ namespace form
 			}
 			AppData.currentSaveSlot_ = GetTitleSaveSlot();
 			UserData.NewGame();
+			// The store opens with its uniforms and the clerks the guest table has hired (state 1).
+			UserData udat = UserData.GetInstance();
+			udat.uniformFlag_ = AppData.newGameUniformFlag_;
+			foreach (GuestData guestData in apdat_.guestData_) {
+				if (guestData.charaType_ == 1 && guestData.state_ == 1) {
+					udat.AppearClerk(guestData, false);
+				}
+			}
 		}
 
 		// ---- Text entry answers, new game, shop help ----

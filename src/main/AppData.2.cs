@@ -292,6 +292,7 @@ namespace main {
             Dictionary<string, string> newGame = ReadTable(dir, "newgame.txt")[0];
             newGameMoney_ = TableInt(newGame, "money");
             newGameFlag_ = TableInt(newGame, "flags");
+            newGameUniformFlag_ = TableInt(newGame, "uniformFlag");
             game.Map.MAPCHIP_WNUM = TableInt(newGame, "mapW");
             game.Map.MAPCHIP_HNUM = TableInt(newGame, "mapH");
 

@@ -11,6 +11,8 @@ namespace main {
         public static long newGameMoney_;
         /// <summary>The event flags a new game starts with: the menus the store opens with (UserData.EVENTFLG_*).</summary>
         public static int newGameFlag_;
+        /// <summary>The clerks' uniforms a new game has (UserData.uniformFlag_: bit i is uniform i).</summary>
+        public static int newGameUniformFlag_;
         /// <summary>
         /// Soft-key label strings, indexed by the SOFT_* ids 0 to 58. SOFT_NONE is the empty
         /// label, so a side without a label still compares as a string.
