@@ -63,9 +63,12 @@ namespace data
 			apdat.DrawSeb(g, x, y, apdat.resMapChip_.seb[mapchipData.seb_], apdat.resMapChip_.img[mapchipData.seb_], frame);
 		}
 
+		/// <summary>
+		/// Rebuilds what the drawing derives from the chips' offsets (offPos_) after one is edited.
+		/// The chips' art, which those offsets place, is missing, so nothing is derived and kept.
+		/// </summary>
 		public static void Setting_mapchipDataOffGPos()
 		{
-			throw new System.NotImplementedException();
 		}
 
 		/// <summary>

@@ -531,8 +531,21 @@ public partial class DebugForm : MyFormBase{
 		}
 	}
 
+	/// <summary>
+	/// The "点数ＭＡＸ" switch: on (ch_openPointMax 1), every game the store has gets its params at
+	/// their maximum (BaseGameData.PARAM_MAXVALUE); off, they go back to its base game's. The
+	/// machines that run them take the new params.
+	/// </summary>
 	public void OpenGamePoint(){
-		throw new System.NotImplementedException();
+		for( int i = 0 ; i < udat_.gameDataList_.Size() ; i++ ) {
+			GameData gameData = (GameData) udat_.gameDataList_.ElementAt( i );
+			for( int j = 0 ; j < gameData.param_.Length ; j++ ) {
+				gameData.param_[j] = ch_openPointMax == 1 ? BaseGameData.PARAM_MAXVALUE[j] : gameData.GetBaseGameData().GetParam(j);
+			}
+		}
+		for( int i = 0 ; i < udat_.gameMachineList_.Size() ; i++ ) {
+			((GameMachine) udat_.gameMachineList_.ElementAt( i )).UpdateParam();
+		}
 	}
 
 	/// <summary>Page 16's game elements switch: opens them as the "游戏要素open" rows do.</summary>

@@ -8,7 +8,11 @@ namespace form
 	/// </summary>
 	public class GameForm : MyFormBase
 	{
-		/// <summary>Store extension: [2] and [3] hold the address of the new area.</summary>
+		/// <summary>
+		/// Store extension: [2] the EXTENSIONMODE_* direction and [3] the distance (as an
+		/// EXTEND_DATA row); SetExtensionAddress puts in [0] and [1] the address {column, row} the
+		/// floor so far takes in the extended one.
+		/// </summary>
 		public int[] extension_ = new int[4];
 		public int state_;
 		public int stateCnt_;
@@ -26,12 +30,34 @@ namespace form
 
 		public void SetExtensionAddress()
 		{
-			throw new System.NotImplementedException();
+			// Squares added on the left or above push the floor so far right or down by the distance.
+			extension_[0] = extension_[2] == game.UserData.EXTENSIONMODE_LEFT ? extension_[3] : 0;
+			extension_[1] = extension_[2] == game.UserData.EXTENSIONMODE_UP ? extension_[3] : 0;
 		}
 
+		/// <summary>
+		/// Extends the store's floor (AppData.mapchip_ [column][row]) by the distance in the direction
+		/// of extension_: the squares so far, with their machines, stand at the address
+		/// SetExtensionAddress set, the new ones are empty squares of the store's floor
+		/// (MapchipData.baseRoadMapchipData of UserData.mapchipFloorId_).
+		/// </summary>
 		public void ExtendStore()
 		{
-			throw new System.NotImplementedException();
+			game.Mapchip[][] map = apdat_.mapchip_;
+			int w = map.Length + (extension_[2] == game.UserData.EXTENSIONMODE_UP ? 0 : extension_[3]);
+			int h = (map.Length == 0 ? 0 : map[0].Length) + (extension_[2] == game.UserData.EXTENSIONMODE_UP ? extension_[3] : 0);
+			int floor = data.MapchipData.baseRoadMapchipData[udat_.mapchipFloorId_];
+			game.Mapchip[][] extended = new game.Mapchip[w][];
+			for (int x = 0; x < w; x++) {
+				extended[x] = new game.Mapchip[h];
+				for (int y = 0; y < h; y++) {
+					int oldX = x - extension_[0], oldY = y - extension_[1];
+					bool old = oldX >= 0 && oldX < map.Length && oldY >= 0 && oldY < map[oldX].Length;
+					extended[x][y] = old ? map[oldX][oldY] : new game.Mapchip(floor);
+				}
+			}
+			apdat_.mapchip_ = extended;
+			game.Map.SetMapSize(w, h);
 		}
 
 		/// <summary>Has the whole store drawn anew; Draw draws it whole every frame, so nothing waits.</summary>

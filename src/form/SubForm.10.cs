@@ -674,6 +674,7 @@ namespace form
 					apdat_.mapchip_[x][y] = new Mapchip(0);
 				}
 			}
+			Map.SetMapSize(Map.MAPCHIP_WNUM, Map.MAPCHIP_HNUM);
 			AppData.currentSaveSlot_ = GetTitleSaveSlot();
 			UserData.NewGame();
 		}

@@ -28,8 +28,18 @@ namespace game
 		public int yearPrize_;
 		/// <summary>[0] play count, [1] clear count.</summary>
 		public int[] playData_;
-		/// <summary>The state of the machine's game.</summary>
+		/// <summary>The state of the machine's game: the GAME_* slots.</summary>
 		public int[] game_;
+		/// <summary>
+		/// Slots of game_: the animation's state (0 still, 1 playing), its two values, the UFO
+		/// arm's position (0..15), the animation's frame, its result (UFORESULT_ID's 0..5: how many
+		/// steps the arm carried the prize, 5 into the chute), the chances in 10000 that the arm
+		/// catches the prize and that it keeps it a step.
+		/// </summary>
+		public const int GAME_STATE = 0, GAME_VALUE1 = 1, GAME_VALUE2 = 2, GAME_ARMPOS = 5, GAME_FRAME = 6,
+			GAME_RESULT = 7, GAME_CATCHRATE = 8, GAME_KEEPRATE = 9, GAME_MAX = 10;
+		/// <summary>The last UFO result, the prize got, and the frames of each step of the arm.</summary>
+		public const int UFORESULT_GET = 5, UFO_STEP_TIME = 8;
 
 		/// <summary>The game this machine runs.</summary>
 		private GameData gameData_;
@@ -43,6 +53,7 @@ namespace game
 		{
 			gameData_ = gameData;
 			playData_ = new int[2];
+			game_ = new int[GAME_MAX];
 			// A new machine starts on the middle setting (普通, INFO_DIFFICULTSTR3 [2]).
 			gameDifficult_ = 2;
 		}
@@ -170,19 +181,57 @@ namespace game
 			return param;
 		}
 
+		/// <summary>
+		/// Starts a play's animation from its first frame. A UFO catcher's result is the debug's
+		/// UFORESULT_ID while UFORESULT_AUTO is on, else drawn: the arm catches the prize at the
+		/// catch chance, then keeps it each step at the keep chance, up to the chute.
+		/// </summary>
 		public void Start_gameAnime()
 		{
-			throw new System.NotImplementedException();
+			game_[GAME_STATE] = 1;
+			game_[GAME_FRAME] = 0;
+			if (GetBaseGameData().GetInfoType() != 2) {
+				return;
+			}
+			int result = 0;
+			if (UFORESULT_AUTO == 1) {
+				result = UFORESULT_ID;
+			}
+			else if (GameUtil.Random(10000) < game_[GAME_CATCHRATE]) {
+				for (result = 1; result < UFORESULT_GET && GameUtil.Random(10000) < game_[GAME_KEEPRATE]; result++) {
+				}
+			}
+			game_[GAME_RESULT] = result;
 		}
 
+		/// <summary>
+		/// Advances the play's animation a frame; the debug's GAMEANIME_CHMODE puts its
+		/// GAMEANIME_CHVALUE1 and 2 in place of the animation's two values.
+		/// </summary>
 		public void Update_gameAnime()
 		{
-			throw new System.NotImplementedException();
+			if (GAMEANIME_CHMODE != 0) {
+				game_[GAME_VALUE1] = GAMEANIME_CHVALUE1;
+				game_[GAME_VALUE2] = GAMEANIME_CHVALUE2;
+			}
+			if (game_[GAME_STATE] == 1) {
+				game_[GAME_FRAME]++;
+			}
 		}
 
+		/// <summary>
+		/// Advances the UFO catcher's play a frame: the arm goes down, then carries the prize a step
+		/// for each of the result, UFO_STEP_TIME frames each, and the play ends.
+		/// </summary>
 		public void Update_ufoCatcher()
 		{
-			throw new System.NotImplementedException();
+			if (game_[GAME_STATE] != 1) {
+				return;
+			}
+			game_[GAME_FRAME]++;
+			if (game_[GAME_FRAME] >= (game_[GAME_RESULT] + 1) * UFO_STEP_TIME) {
+				game_[GAME_STATE] = 0;
+			}
 		}
 	}
 }

@@ -48,6 +48,8 @@ public partial class UserData {
 	public static void NewGame(){
 		instance = new UserData();
 		GameData.Clear_develGameData();
+		// The town starts with no one in it (AppearHuman's characters).
+		apdat_.humans_ = new Vector();
 	}
 
 	public static UserData GetInstance(){
@@ -464,8 +466,15 @@ public partial class UserData {
 	////////////////////////////
 	//人
 	////////////////////////////
+	/// <summary>
+	/// A character of guestData_[humanDataIndex] coming into the town; the caller places it
+	/// (SetInitPosData) and adds it to apdat_.humans_. The kind and the way in are how it is drawn
+	/// walking in, art that is missing, so nothing keeps them.
+	/// </summary>
 	public Human AppearHuman(int type, int directIndex, int humanDataIndex){
-		throw new System.NotImplementedException();
+		Human human = new Human();
+		human.SetCharaData(apdat_.guestData_[humanDataIndex]);
+		return human;
 	}
 
 	/// <summary>Hires the guest as a clerk: a Human for it joins clerkList_.</summary>
@@ -476,8 +485,9 @@ public partial class UserData {
 		clerkList_.AddElement(human);
 	}
 
+	/// <summary>Puts the character on the map chip at address {x, y}.</summary>
 	public void SetInitPosData(int[] address, Human human){
-		throw new System.NotImplementedException();
+		human.address_ = new int[] { address[0], address[1] };
 	}
 
 	/// <summary>The clerk or the character in town (apdat_.humans_) that the info window shows, or null.</summary>
@@ -557,8 +567,20 @@ public partial class UserData {
 		form.SubForm.shopMode_helpMsgCnt = SHOP_HELPMSG_TIME;
 	}
 
+	/// <summary>
+	/// Restocks the items set to restock by themselves (isAutoStock_, where IsAutoStockChangeAble):
+	/// each the shop sells at the store's rank and none of which is held is bought, one at its buy
+	/// price, while the money covers it.
+	/// </summary>
 	public void StockShopItem(){
-		throw new System.NotImplementedException();
+		Vector list = ItemData.GetShopItemList();
+		for (int i = 0; i < list.Size(); i++) {
+			ItemData itemData = (ItemData)list.ElementAt(i);
+			if (itemData.isAutoStock_ && itemData.IsAutoStockChangeAble() && itemData.haveNum_ == 0 && apdat_.ChPayMoney(itemData.GetPrice(0))) {
+				apdat_.SubMoney(itemData.GetPrice(0), RECORD_ID_SHOP);
+				itemData.AddItem(1);
+			}
+		}
 	}
 
 	/// <summary>Whether the shop sells an item the player has not yet seen there.</summary>

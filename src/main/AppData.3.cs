@@ -451,6 +451,7 @@ namespace main {
                     }
                 }
             }
+            Map.SetMapSize(w, h);
             block = new SaveBlock(save_.bytes[SAVEB_HUMAN]);
             for (int n = block.IsEnd() ? 0 : (int)block.ReadValue(typeof(int)); n > 0; n--) {
                 Human clerk = new Human();
