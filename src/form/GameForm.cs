@@ -77,6 +77,15 @@ namespace form
 		public override bool Update()
 		{
 			stateCnt_++;
+			if (state_ == 5) {
+				// State 5 (the debug menu's extension rows) extends the store by ch_extension_dis
+				// toward ch_extension_direct, then the store goes on.
+				extension_[2] = game.UserData.ch_extension_direct;
+				extension_[3] = game.UserData.ch_extension_dis;
+				SetExtensionAddress();
+				ExtendStore();
+				ChangeState(0);
+			}
 			if (canvas_.CheckKeyPulse(canvas_.B_B)) {
 				return Push(new SubForm(SubForm.TYPE_MAIN_MENU));
 			}
