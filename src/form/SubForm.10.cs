@@ -905,7 +905,8 @@ namespace form
 			}
 			if (type == 47 || type == TYPE_GAMEROOM2_FINISH) {
 				// The campaign or game room members, each with the frame its hop starts at while the
-				// bar fills (page 0); no special bonus rows (ary3) are drawn.
+				// bar fills (page 0); a game room's special bonus rows { kind, hearts } (ary3) that
+				// its members earned show on page 1.
 				page_ = PAGE_GAMEROOM_P00_METER;
 				ary1 = new Vector();
 				ary2 = new Vector();
@@ -913,6 +914,9 @@ namespace form
 				for (int i = 0; i < udat_.activityCapList_.Size(); i++) {
 					ary1.AddElement(udat_.activityCapList_.ElementAt(i));
 					ary2.AddElement(new int[] { GameUtil.Random(EVENT_GAMEPARTY_BARTIME - CAP_JAMP_TIME[CAP_JAMP_TIME.Length - 1]) });
+				}
+				if (type == TYPE_GAMEROOM2_FINISH) {
+					ary3 = GetGameRoomSpBonus(ary1);
 				}
 				return;
 			}
@@ -1575,7 +1579,16 @@ namespace form
 					Init_effValue(type, new int[][] { new int[] { now, now, now + add, add, now } }, null);
 					page_ = PAGE_GAMEROOM_P02_ACTIVITY;
 				}
-				else if (page_ == PAGE_GAMEROOM_P00_METER || (page_ == PAGE_GAMEROOM_P02_ACTIVITY && effDone)) {
+				else if (page_ == PAGE_GAMEROOM_P00_METER && ary3.Size() > 0) {
+					// A game room whose members earned special bonuses shows them one by one.
+					page_ = PAGE_GAMEROOM_P01_SPBONUS;
+					frame_ = 0;
+				}
+				else if (page_ == PAGE_GAMEROOM_P01_SPBONUS && !IsFinishGRSimpleAnime()) {
+					// A press skips to the last bonus shown whole.
+					frame_ = (ary3.Size() * ANIME_GAMEROOM_SPBONUS_ONE[1]);
+				}
+				else if (page_ == PAGE_GAMEROOM_P00_METER || page_ == PAGE_GAMEROOM_P01_SPBONUS || (page_ == PAGE_GAMEROOM_P02_ACTIVITY && effDone)) {
 					// Then the result text.
 					page_ = PAGE_GAMEROOM_P03_TEXT;
 					frame_ = 0;
@@ -1655,10 +1668,14 @@ namespace form
 		/// <summary>
 		/// The end of a game room (79): each member's param named by the game's gameRoomUpValue_
 		/// { param, value } rises and the member has now been in the game room; the list of
-		/// members (80) shows { guest id, param before, rise } of each (ary2).
+		/// members (80) shows { guest id, param before, rise } of each (ary2). Each special bonus
+		/// earned (ary3) gives its hearts.
 		/// </summary>
 		private void Finish_gameRoom()
 		{
+			for (int i = 0; i < ary3.Size(); i++) {
+				udat_.AddHeart(((int[])ary3.ElementAt(i))[1]);
+			}
 			BaseGameData baseGameData = udat_.GetGameRoomGameData().GetBaseGameData();
 			int paramId = baseGameData.gameRoomUpValue_[0];
 			Vector rises = new Vector();
@@ -1934,9 +1951,51 @@ namespace form
 			return total >= hscData.GetPurposValue();
 		}
 
+		/// <summary>
+		/// Whether the game room's special bonus page has shown its last bonus row (ary3) whole:
+		/// each row takes ANIME_GAMEROOM_SPBONUS_ONE[1] frames.
+		/// </summary>
 		public bool IsFinishGRSimpleAnime()
 		{
-			throw new System.NotImplementedException();
+			return GetGameRoomSpBonusAnimeIndex() == ary3.Size() - 1
+				&& GetGameRoomSpBonusAnimeCnt() >= ANIME_GAMEROOM_SPBONUS_ONE[1];
+		}
+
+		/// <summary>
+		/// The special bonuses { kind, hearts } that the game room's members earn, in kind order:
+		/// all of one generation, all men, all women, every generation, all clerks, and three
+		/// generations each held by a pair (2PAIR_3). The hearts are the res table's
+		/// (AppData.grSpBonusValue_).
+		/// </summary>
+		public static Vector GetGameRoomSpBonus(Vector members)
+		{
+			AppData apdat = UserData.apdat_;
+			int[] genNum = new int[apdat.generationData_.Length];
+			int man = 0, clerk = 0;
+			for (int i = 0; i < members.Size(); i++) {
+				GuestData gd = (GuestData)members.ElementAt(i);
+				genNum[gd.generation_]++;
+				if (gd.gender_ == 1) man++;
+				if (gd.charaType_ == 1) clerk++;
+			}
+			int gens = 0, pairs = 0;
+			for (int gen = 0; gen < genNum.Length; gen++) {
+				if (genNum[gen] > 0) gens++;
+				if (genNum[gen] >= 2) pairs++;
+			}
+			int size = members.Size();
+			bool[] earned = new bool[GAMEROOM_SPBONUS_MAX];
+			earned[GAMEROOM_SPBONUS_COMMON_GENERATION] = size >= 2 && gens == 1;
+			earned[GAMEROOM_SPBONUS_ALL_MAN] = size > 0 && man == size;
+			earned[GAMEROOM_SPBONUS_ALL_WOMAN] = size > 0 && man == 0;
+			earned[GAMEROOM_SPBONUS_ALL_GENERATION] = gens == genNum.Length;
+			earned[GAMEROOM_SPBONUS_ALL_CLERK] = size > 0 && clerk == size;
+			earned[GAMEROOM_SPBONUS_2PAIR_3] = pairs >= 3;
+			Vector rows = new Vector();
+			for (int kind = 0; kind < GAMEROOM_SPBONUS_MAX; kind++) {
+				if (earned[kind]) rows.AddElement(new int[] { kind, apdat.grSpBonusValue_[kind] });
+			}
+			return rows;
 		}
 
 		public bool IsDevelItemCombGood(ItemData itemData)
@@ -1952,14 +2011,16 @@ namespace form
 			return itemData.develGenerationPopular_[best] > 0;
 		}
 
+		/// <summary>The bonus row (ary3) that page 1 shows now; the last one stays.</summary>
 		public int GetGameRoomSpBonusAnimeIndex()
 		{
-			throw new System.NotImplementedException();
+			return System.Math.Min(frame_ / ANIME_GAMEROOM_SPBONUS_ONE[1], ary3.Size() - 1);
 		}
 
+		/// <summary>The frames since the shown bonus row began (it appears at ANIME_GAMEROOM_SPBONUS_ONE[0]).</summary>
 		public int GetGameRoomSpBonusAnimeCnt()
 		{
-			throw new System.NotImplementedException();
+			return frame_ - (GetGameRoomSpBonusAnimeIndex() * ANIME_GAMEROOM_SPBONUS_ONE[1]);
 		}
 
 
@@ -2275,9 +2336,13 @@ namespace form
 			}
 		}
 
+		/// <summary>A special bonus row { kind, hearts } across the picture whose top is y.</summary>
 		public void Draw_gameRoomSpBonus(Graphics g, int y, int[] bonusData)
 		{
-			throw new System.NotImplementedException();
+			Draw_blackBack(g, 30, y + 24, 180, 34);
+			g.DrawStringBold(apdat_.grSpBonusName_[bonusData[0]], 120, y + 28, Graphics.GetColorOfRGB(0x99, 0x00, 0x00), 2);
+			g.SetColor(SC_WINDOW_WHITE);
+			g.DrawString("爱心+" + bonusData[1], 120, y + 44, 2);
 		}
 
 		public void DrawDevelRoadItem(Graphics g, int y)

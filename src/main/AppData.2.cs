@@ -310,6 +310,10 @@ namespace main {
             eventMsgs_ = TableColumn(ReadTable(dir, "eventmsg.txt"), "text");
             characterSource_ = TableColumn(ReadTable(dir, "charactersource.txt"), "source");
             game.UserData.UNIFORM_NAME = TableColumn(ReadTable(dir, "uniform.txt"), "name");
+            rows = ReadTable(dir, "grspbonus.txt");
+            grSpBonusName_ = TableColumn(rows, "name");
+            grSpBonusValue_ = new int[rows.Count];
+            for (int i = 0; i < rows.Count; i++) grSpBonusValue_[i] = TableInt(rows[i], "value");
         }
 
         /// <summary>

@@ -1263,6 +1263,9 @@ namespace main {
         public int[] eventNum_;
         public java.util.Vector delayEvents_;
         public string[] eventMsgs_;
+        /// <summary>The game room's special bonuses (SubForm.GAMEROOM_SPBONUS_*): name and hearts given.</summary>
+        public string[] grSpBonusName_;
+        public int[] grSpBonusValue_;
         /// <summary>
         /// Static index of the save slot in use, shared across instances.
         /// </summary>
