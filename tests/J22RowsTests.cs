@@ -75,6 +75,20 @@ namespace tests
 		}
 
 		[Fact]
+		public void ExtensionDistanceRowExtendsTheStoreOnceItIsBackOnTop()
+		{
+			var app = StartMenuTalkTests.NewGame("店");
+			game.UserData.ch_extension_direct = game.UserData.EXTENSIONMODE_RIGHT;
+			game.UserData.ch_extension_dis = 2;
+			// Page 16, row 11: RIGHT steps the distance to 3, confirm hands it to the store.
+			Menu(app, 16, 11);
+			Keys(app, "RIGHT", "A");
+			Assert.Same(app.apdat_.frmGame_, app.formMan_.GetTopForm());
+			Assert.Equal(7, app.apdat_.mapchip_.Length);
+			Assert.Equal(0, app.apdat_.frmGame_.state_);
+		}
+
+		[Fact]
 		public void PointMaxRowMaxesTheGamesAndOffGivesTheirOwnBack()
 		{
 			var app = StartMenuTalkTests.NewGame("店");
