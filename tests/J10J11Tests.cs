@@ -2,6 +2,7 @@ using Xunit;
 using data;
 using form;
 using game;
+using static tests.StartMenuTalkTests;
 
 namespace tests
 {
@@ -12,16 +13,6 @@ namespace tests
 		public void Dispose()
 		{
 			UserData.NewGame();
-		}
-
-		private static SubForm Top(main.AppMain app)
-		{
-			return app.formMan_.GetTopForm() as SubForm;
-		}
-
-		private static void Steps(main.AppMain app, string steps)
-		{
-			StartMenuTalkTests.Steps(app, steps);
 		}
 
 		/// <summary>A new game with plan 1 unlocked and the money given, at the plan list (main menu, act, activity plan).</summary>

@@ -3,6 +3,7 @@ using form;
 using game;
 using kairo.unity.ui;
 using Xunit;
+using static tests.StartMenuTalkTests;
 
 namespace tests
 {
@@ -30,11 +31,6 @@ namespace tests
 			Assert.IsType<GameForm>(app.formMan_.GetTopForm());
 			app.apdat_.save_.ints[main.AppData.SAVEI_FLAG] = 0;
 			return app;
-		}
-
-		static SubForm Top(main.AppMain app)
-		{
-			return app.formMan_.GetTopForm() as SubForm;
 		}
 
 		/// <summary>

@@ -3,6 +3,7 @@ using Xunit;
 using data;
 using form;
 using game;
+using static tests.StartMenuTalkTests;
 
 namespace tests
 {
@@ -13,11 +14,6 @@ namespace tests
 		{
 			UserData.GetInstance().gameDataList_.RemoveAllElements();
 			UserData.GetInstance().activityCapList_.RemoveAllElements();
-		}
-
-		static SubForm Top(main.AppMain app)
-		{
-			return app.formMan_.GetTopForm() as SubForm;
 		}
 
 		static System.Collections.Generic.IEnumerable<object> Rows(java.util.Vector v)

@@ -1,4 +1,5 @@
 using Xunit;
+using static tests.StartMenuTalkTests;
 
 namespace tests
 {
@@ -22,11 +23,6 @@ namespace tests
 				}
 			}
 			return app;
-		}
-
-		static form.SubForm Top(main.AppMain app)
-		{
-			return app.formMan_.GetTopForm() as form.SubForm;
 		}
 
 		static bool Drew(main.AppMain app, string text)

@@ -1,21 +1,12 @@
 using System.Linq;
 using Xunit;
+using static tests.StartMenuTalkTests;
 
 namespace tests
 {
 	/// <summary>J8 tournament and J20 getting things, run as the host runs them.</summary>
 	public class J8J20Tests
 	{
-		private static form.SubForm Top(main.AppMain app)
-		{
-			return app.formMan_.GetTopForm() as form.SubForm;
-		}
-
-		private static void Steps(main.AppMain app, string steps)
-		{
-			StartMenuTalkTests.Steps(app, steps);
-		}
-
 		/// <summary>A new game whose act menu offers the tournaments (its first row).</summary>
 		private static main.AppMain TournamentGame()
 		{

@@ -3,6 +3,7 @@ using Xunit;
 using data;
 using form;
 using game;
+using static tests.StartMenuTalkTests;
 
 namespace tests
 {
@@ -13,16 +14,6 @@ namespace tests
 		public void Dispose()
 		{
 			UserData.GetInstance().gameDataList_.RemoveAllElements();
-		}
-
-		static void Steps(main.AppMain app, string steps)
-		{
-			StartMenuTalkTests.Steps(app, steps);
-		}
-
-		static SubForm Top(main.AppMain app)
-		{
-			return app.formMan_.GetTopForm() as SubForm;
 		}
 
 		/// <summary>A new game whose store has one game, the first base game, built.</summary>

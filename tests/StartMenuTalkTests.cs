@@ -39,7 +39,8 @@ namespace tests
 			return app;
 		}
 
-		private static form.SubForm Top(main.AppMain app)
+		/// <summary>The panel on top, or null when the top form is no panel.</summary>
+		internal static form.SubForm Top(main.AppMain app)
 		{
 			return app.formMan_.GetTopForm() as form.SubForm;
 		}
