@@ -35,7 +35,7 @@ namespace tests
 		{
 			// A new game's act menu, the first tournament, its entry and entrant, then the battle.
 			var app = StartMenuTalkTests.NewGame("店");
-			StartMenuTalkTests.Steps(app, "A 1 DOWN 1 DOWN 1 A 1 DOWN 1 A 2 A 2 A 2 A 2 A 2 A 2");
+			StartMenuTalkTests.Steps(app, "A 1 DOWN 1 DOWN 1 A 1 DOWN 1 A 2 A 2 A 2 A 2 A 2 A 2 A 2");
 			Assert.Equal(form.SubForm.TYPE_TM, ((form.SubForm)app.formMan_.GetTopForm()).type_);
 			// Its debug key opens the menu while the debug commands are on.
 			kairo.common.cfg.Config.DEBUG_CMD = true;

@@ -137,6 +137,9 @@ namespace tests
 		public void GameListOpensTheMachineInfoToLookAt()
 		{
 			main.AppMain app = Play(NEW_GAME + " A 3 A 3 A 3 A 3 A 3 A 3 DOWN 1 A 3 A 3");
+			// The first time, talk 29 tells about the game select before it.
+			Assert.True(Drew(app, "请选择游戏厅使用的游戏。"));
+			Play("A 3", app);
 			Assert.Equal(form.SubForm.TYPE_GAMEROOM2_SELE_GAME, Top(app).type_);
 			Play("UI_KEY_SOFT1 3", app);
 			// The first time, a talk tells about the panel first.
@@ -176,6 +179,8 @@ namespace tests
 			int fun = gm.GetParam(1);
 			// The right button: the setting. A higher payout: more popular, less fun.
 			Play("RIGHT 1 A 1", app);
+			Assert.Equal(form.SubForm.TYPE_TALK, Top(app).type_);
+			Play("A 1", app);
 			Assert.Equal(form.SubForm.TYPE_TENANT_SETUP_CHANGE, Top(app).type_);
 			Play("RIGHT 1", app);
 			Assert.Equal(3, gm.gameDifficult_);
@@ -183,13 +188,11 @@ namespace tests
 			Assert.True(Drew(app, "高"));
 			Play("B 1", app);
 			Assert.Equal(2, gm.gameDifficult_);
-			// Under it, the setting's explanation, told the first time.
-			for (int i = 0; i < 5 && Top(app).type_ == form.SubForm.TYPE_TALK; i++) {
-				Play("A 2", app);
-			}
 			Assert.Same(info, Top(app));
-			// The left button: the prize, from the UFO prizes.
+			// The left button: the prize, from the UFO prizes, after its first-time talk.
 			Play("LEFT 1 A 1", app);
+			Assert.Equal(form.SubForm.TYPE_TALK, Top(app).type_);
+			Play("A 1", app);
 			Assert.Equal(form.SubForm.TYPE_TENANT_INFO_ITEMSELECT_UFO, Top(app).type_);
 			Play("DOWN 1 A 1", app);
 			Assert.Equal(5, gm.GetUfoItem());

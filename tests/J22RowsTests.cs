@@ -30,7 +30,7 @@ namespace tests
 		public void ExtendRowFromTheBattleAddsAColumnOnTheLeft()
 		{
 			var app = StartMenuTalkTests.NewGame("店");
-			StartMenuTalkTests.Steps(app, "A 1 DOWN 1 DOWN 1 A 1 DOWN 1 A 2 A 2 A 2 A 2 A 2 A 2");
+			StartMenuTalkTests.Steps(app, "A 1 DOWN 1 DOWN 1 A 1 DOWN 1 A 2 A 2 A 2 A 2 A 2 A 2 A 2");
 			var corner = app.apdat_.mapchip_[0][0];
 			form.DebugForm.ch_extend = 0;
 			kairo.common.cfg.Config.DEBUG_CMD = true;

@@ -55,7 +55,11 @@ namespace tests
 			Steps(app, "A 1 DOWN 1 DOWN 1 A 1 A 1 A 1 A 1 A");
 			Assert.Equal(form.SubForm.TYPE_TM_P3_CHARASELECT, Top(app).type_);
 			Assert.Contains("48,92 " + entrant.name_, app.graphics_.texts_);
+			// The entrant's comment talk comes before the battle.
 			Steps(app, "A 1 A");
+			Assert.Equal(form.SubForm.TYPE_TALK, Top(app).type_);
+			Assert.Equal(entrant.id_, Top(app).humanCharaIndex_);
+			Steps(app, "A");
 			Assert.Equal(form.SubForm.TYPE_TM, Top(app).type_);
 			Assert.Equal(money - rookie.joinCost_, apdat.save_.lngs[main.AppData.SAVEL_MONEY]);
 			var seen = new System.Collections.Generic.List<int>();

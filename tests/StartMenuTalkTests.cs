@@ -127,7 +127,7 @@ namespace tests
 			Assert.Same(app.apdat_.frmGame_, app.formMan_.GetTopForm());
 
 			app.apdat_.ExecEvent(main.AppData.EVENT_INTRODUCTION, null, null);
-			Steps(app, "A");
+			Steps(app, "1 A");
 			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 先从菜单建设游戏机吧。"));
 			Steps(app, "A");
 			Assert.Same(app.apdat_.frmGame_, app.formMan_.GetTopForm());

@@ -506,15 +506,26 @@ namespace main {
 
         /// <summary>
         /// Runs the event: its talk, with param's tab-separated values put into the text. Returns
-        /// the form it opens.
+        /// the form it opens, which waits in delayEvents_ until the frame's update is over, so the
+        /// caller may still set it up and it stands above any panel the caller pushes after.
         /// </summary>
         public SubForm ExecEvent(int id, string param, string param2) {
             eventNum_[id]++;
             SubForm form = id >= EVENT_NEWS_OPEN
                 ? SubForm.MakeNews(id - EVENT_NEWS_OPEN, param)
                 : SubForm.MakeTalkForm(id, param);
-            Push(form);
+            delayEvents_.AddElement(form);
             return form;
+        }
+
+        /// <summary>
+        /// Pushes the forms of the events run since the last call, in the order they were run.
+        /// </summary>
+        public void PushDelayEvents() {
+            for (int i = 0; i < delayEvents_.Size(); i++) {
+                Push((SubForm)delayEvents_.ElementAt(i));
+            }
+            delayEvents_.RemoveAllElements();
         }
 
         /// <summary>

@@ -8,7 +8,8 @@ namespace main
 
 	/// <summary>
 	/// The start of the program. The host calls Start() once, then Update() once a frame with the
-	/// keys held in that frame: input, the top form's Update, then Draw of every form.
+	/// keys held in that frame: input, the top form's Update, the talks of the events it ran, then
+	/// Draw of every form.
 	/// </summary>
 	public class AppMain
 	{
@@ -41,6 +42,7 @@ namespace main
 			apdat_.resChipSeason_ = new ResourceManager();
 			apdat_.sysSave_ = new Property(AppData.SYSSAVEI_END, AppData.SYSSAVEL_END, AppData.SYSSAVES_END, AppData.SYSSAVEB_END);
 			apdat_.save_ = new Property(AppData.SAVEI_END, AppData.SAVEL_END, AppData.SAVES_END, AppData.SAVEB_END);
+			apdat_.delayEvents_ = new java.util.Vector();
 			UserData.NewGame();
 
 			apdat_.frmBoot_ = new BootForm();
@@ -54,6 +56,7 @@ namespace main
 		{
 			canvas_.SetKeys(keys);
 			formMan_.Update();
+			apdat_.PushDelayEvents();
 			graphics_.Clear();
 			surface.GameView.GetInstance().ClearTouch();
 			formMan_.DrawAllForms();
