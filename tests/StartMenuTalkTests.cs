@@ -57,6 +57,23 @@ namespace tests
 		}
 
 		[Fact]
+		public void NewGameKeepsTheHeroChosenOnTheNewGamePanel()
+		{
+			kairo.unity.util.Property.saveDir_ = Path.Combine(Path.GetTempPath(), "arcade-tests-" + System.Guid.NewGuid());
+			kfw.panel.MainPanel.hostText_ = "星光";
+			var app = new main.AppMain();
+			app.Start();
+			// Store name, manager name, the second face, the next battle character, start.
+			Steps(app, "5 DOWN 1 A 2 A 2 DOWN 1 A 2 DOWN 1 RIGHT 1 DOWN 1 RIGHT 1 DOWN 1 A 15 A 3");
+			data.GuestData hero = data.GuestData.GetHeroData(0);
+			int[] face = data.GuestData.INIT_SELECT_FACEDATA[1];
+			Assert.Equal("星光", hero.name_);
+			Assert.Equal(face[data.GuestData.FACEDATAIDX_02_INDEX], hero.faceIndex_);
+			Assert.Equal(face[data.GuestData.FACEDATAIDX_00_GENDER], hero.gender_);
+			Assert.Equal(app.apdat_.actChara_[1].id_, hero.tmUseChara_);
+		}
+
+		[Fact]
 		public void ContinueRestoresTheSavedGameAndDeleteClearsTheSlot()
 		{
 			var app = NewGame("存档店");

@@ -657,12 +657,15 @@ namespace form
 		}
 
 		/// <summary>
-		/// A new game: the data tables and the save start afresh, the store takes the name typed on
-		/// the title, and the store's starting money, open menus and empty floor come from the new-game table.
+		/// A new game: the data tables and the save start afresh, the store and the hero keep what
+		/// the new-game panel set (names, face, battle character), and the store's starting money,
+		/// open menus and empty floor come from the new-game table.
 		/// </summary>
 		private void Start_newGame()
 		{
+			GuestData hero = GuestData.GetHeroData(0);
 			apdat_.LoadTables(System.IO.Path.Combine(System.AppContext.BaseDirectory, "res"));
+			SetNewGameCharaInfo(hero.name_, hero.faceImg_, hero.faceIndex_, hero.gender_, hero.tmUseChara_);
 			apdat_.save_ = new kairo.unity.util.Property(AppData.SAVEI_END, AppData.SAVEL_END, AppData.SAVES_END, AppData.SAVEB_END);
 			apdat_.save_.strs[AppData.SAVES_NAME] = apdat_.frmTitle_.newGameName_;
 			apdat_.save_.lngs[AppData.SAVEL_MONEY] = AppData.newGameMoney_;
