@@ -176,7 +176,10 @@ namespace tests
 			app.formMan_.Push(none);
 			Assert.IsType<GameForm>(app.formMan_.GetTopForm());
 
+			// The store's machine pleases students most (极速竞赛); page 2 names them, as page 1 counts.
+			BaseGameData.Build(new int[] { 0, 0 }, BaseGameData.GetGame(1), 0, false, false);
 			app.formMan_.Push(new SubForm(SubForm.TYPE_GENERATION_ALLINFO));
+			Assert.Equal(1, Top(app).value1_);
 			Keys(app, "1");
 			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" " + app.apdat_.generationData_[0].name_));
 			Keys(app, "RIGHT 1");

@@ -204,6 +204,12 @@ namespace tests
 			Keys(app, "UI_KEY_SOFT1 1 LEFT 1 DOWN 1 A 1");
 			Assert.Equal(1, first.gameDifficult_);
 			Assert.Equal(1, second.gameDifficult_);
+			// Each machine's params follow the level the bunch gave it, as one set alone.
+			foreach (GameMachine gm in new[] { first, second }) {
+				GameMachine alone = new GameMachine(gm.GetGameData());
+				alone.gameDifficult_ = 1;
+				Assert.Equal(alone.GetPopular(), gm.GetPopular());
+			}
 		}
 
 		[Fact]

@@ -1328,7 +1328,7 @@ namespace form
 				stateTime = ANIME_ACTLVUP;
 			}
 			else {
-				throw new System.NotImplementedException();
+				return false;
 			}
 			if (animeData_[ANIME_STATE] >= ANIMESTATE_FINISH) {
 				return true;
@@ -1615,9 +1615,6 @@ namespace form
 						Finish_gameRoom();
 					}
 				}
-			}
-			else {
-				throw new System.NotImplementedException();
 			}
 		}
 
@@ -2284,8 +2281,7 @@ namespace form
 				return;
 			}
 			// Mode 1 draws the popularity of each generation, mode 2 of each gender: the game's own
-			// when gameData is given, else the whole store's (UserData.storePopularData_ as
-			// GetStorePopular last counted it).
+			// when gameData is given, else the whole store's (UserData.storePopularData_).
 			int num = mode == 1 ? apdat_.generationData_.Length : GuestData.GENDER_STR2.Length;
 			int top = 0;
 			int[] values = new int[num];

@@ -59,7 +59,7 @@ namespace game
 		}
 		/// <summary>What items used on the machine added to params 0..4 (AddParam).</summary>
 		private int[] addParam_ = new int[5];
-		/// <summary>The params 0..4 in force, worked out by UpdateParam.</summary>
+		/// <summary>The params 0..4 in force, worked out by UpdateParam at each GetParam.</summary>
 		private int[] param_;
 		/// <summary>The income the machine recorded: [0] this year, [1] in all.</summary>
 		private int[] recordIncome_ = new int[2];
@@ -91,9 +91,7 @@ namespace game
 
 		public int GetParam(int index)
 		{
-			if (param_ == null) {
-				UpdateParam();
-			}
+			UpdateParam();
 			return param_[index];
 		}
 
@@ -101,7 +99,6 @@ namespace game
 		public void AddParam(int index, int value)
 		{
 			addParam_[index] += value;
-			UpdateParam();
 		}
 
 		/// <summary>

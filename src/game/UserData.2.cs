@@ -20,8 +20,14 @@ public partial class UserData {
 	/// <summary>When 1, the terms of a rank-up count as met.</summary>
 	public static int rankup_ok = 0;
 
-	/// <summary>The store's popularity, by the STOREPOPULAR_* indices.</summary>
-	public static int[] storePopularData_ = new int[STOREPOPULAR_MAX];
+	/// <summary>The store's popularity, by the STOREPOPULAR_* indices, counted anew at each read.</summary>
+	public static int[] storePopularData_ {
+		get {
+			GetInstance().GetStorePopular();
+			return storePopular_;
+		}
+	}
+	private static int[] storePopular_ = new int[STOREPOPULAR_MAX];
 
 	/// <summary>Names of the EXTENSIONMODE_* directions.</summary>
 	public static string[] EXTENSIONMODE_NAME = new string[]{ "LEFT", "UP", "RIGHT" };
@@ -150,27 +156,27 @@ public partial class UserData {
 	}
 
 	/// <summary>
-	/// Counts the store's popularity again into storePopularData_: the placed machines'
+	/// Counts the store's popularity again into storePopular_: the placed machines'
 	/// popularity, the activity bonus, and the machines' games' popularity with each generation
 	/// and gender. Returns the store's popularity, machines plus activity bonus.
 	/// </summary>
 	public int GetStorePopular(){
 		for (int i = 0; i < STOREPOPULAR_MAX; i++) {
-			storePopularData_[i] = 0;
+			storePopular_[i] = 0;
 		}
 		for (int i = 0; i < gameMachineList_.Size(); i++) {
 			GameMachine gameMachine = (GameMachine)gameMachineList_.ElementAt(i);
 			GameData gameData = gameMachine.GetGameData();
-			storePopularData_[STOREPOPULAR_GAMEMACHINE] += gameMachine.GetPopular();
+			storePopular_[STOREPOPULAR_GAMEMACHINE] += gameMachine.GetPopular();
 			for (int j = 0; j < gameData.generationPopular_.Length; j++) {
-				storePopularData_[STOREPOPULAR_GENE00 + j] += gameData.GetGenerationPopular(j);
+				storePopular_[STOREPOPULAR_GENE00 + j] += gameData.GetGenerationPopular(j);
 			}
 			for (int j = 0; j < gameData.genderPopular_.Length; j++) {
-				storePopularData_[STOREPOPULAR_GENDER00 + j] += gameData.GetGenderPopular(j);
+				storePopular_[STOREPOPULAR_GENDER00 + j] += gameData.GetGenderPopular(j);
 			}
 		}
-		storePopularData_[STOREPOPULAR_ACTBONUS] = popularActBonus_;
-		return storePopularData_[STOREPOPULAR_GAMEMACHINE] + storePopularData_[STOREPOPULAR_ACTBONUS];
+		storePopular_[STOREPOPULAR_ACTBONUS] = popularActBonus_;
+		return storePopular_[STOREPOPULAR_GAMEMACHINE] + storePopular_[STOREPOPULAR_ACTBONUS];
 	}
 
 	/// <summary>

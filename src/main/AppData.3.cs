@@ -342,7 +342,6 @@ namespace main {
             save_.bytes[SAVEB_GENERATIONDATA] = TableBlock(generationData_);
             SaveBlock block = new SaveBlock();
             block.WriteValue(typeof(int[]), eventNum_);
-            block.WriteValue(typeof(int[]), UserData.storePopularData_);
             block.WriteObject(udat);
             save_.bytes[SAVEB_USERDATA] = block.ToBytes();
             block = new SaveBlock();
@@ -426,8 +425,6 @@ namespace main {
             block = new SaveBlock(save_.bytes[SAVEB_USERDATA]);
             if (!block.IsEnd()) {
                 eventNum_ = (int[])block.ReadValue(typeof(int[]));
-                int[] popular = (int[])block.ReadValue(typeof(int[]));
-                System.Array.Copy(popular, UserData.storePopularData_, System.Math.Min(popular.Length, UserData.storePopularData_.Length));
                 block.ReadObject(udat);
             }
             block = new SaveBlock(save_.bytes[SAVEB_GAMEMACHINE]);
