@@ -136,7 +136,7 @@ namespace tests
 		[Fact]
 		public void GameListOpensTheMachineInfoToLookAt()
 		{
-			main.AppMain app = Play(NEW_GAME + " A 3 A 3 A 3 A 3 A 3 A 3 DOWN 1 A 3 A 3");
+			main.AppMain app = Play(NEW_GAME + " A 3 A 3 A 3 A 3 A 3 B 1 A 3 DOWN 1 A 3 A 3");
 			Assert.Equal(form.SubForm.TYPE_GAMEROOM2_SELE_GAME, Top(app).type_);
 			Play("UI_KEY_SOFT1 3", app);
 			// The first time, a talk tells about the panel first.

@@ -65,15 +65,21 @@ namespace form
 		{
 		}
 
-		/// <summary>Takes the user data of the game now started (a new game makes them anew).</summary>
+		/// <summary>
+		/// Takes the user data of the game now started (a new game makes them anew). The state stays:
+		/// following a character sets state 3 before the store comes back.
+		/// </summary>
 		public override bool Init()
 		{
 			udat_ = game.UserData.GetInstance();
-			ChangeState(0);
 			return true;
 		}
 
-		/// <summary>The menu key (confirm) opens the main menu.</summary>
+		/// <summary>
+		/// The menu key (confirm) opens the main menu. In state 4 (the camera on
+		/// camera.subGameMachine_) it opens that machine's info instead; in state 4 and in state 3
+		/// (camera.subPlayer_ followed) the back key returns to the store.
+		/// </summary>
 		public override bool Update()
 		{
 			stateCnt_++;
@@ -86,7 +92,17 @@ namespace form
 				ExtendStore();
 				ChangeState(0);
 			}
-			if (canvas_.CheckKeyPulse(canvas_.B_B)) {
+			if (state_ == 4 && canvas_.CheckKeyPulse(canvas_.B_B)) {
+				SubForm info = new SubForm(SubForm.TYPE_TENANT_INFO_NEWVER);
+				info.gameMachine_ = apdat_.camera.subGameMachine_;
+				return Push(info);
+			}
+			if (state_ == 3 || state_ == 4) {
+				if (canvas_.CheckKeyPulse((int)Canvas.UI_Key.UI_KEY_SOFT2)) {
+					ChangeState(0);
+				}
+			}
+			else if (canvas_.CheckKeyPulse(canvas_.B_B)) {
 				return Push(new SubForm(SubForm.TYPE_MAIN_MENU));
 			}
 			return true;
@@ -94,7 +110,8 @@ namespace form
 
 		/// <summary>
 		/// The store: its name, the date, its money and hearts along the top, and the game machines
-		/// set up in it, a row each.
+		/// set up in it, a row each; the machine in focus (state 4) marked, the character followed
+		/// (state 3) named at the bottom.
 		/// </summary>
 		public override void Draw(Graphics g)
 		{
@@ -110,6 +127,12 @@ namespace form
 			for (int i = 0; i < udat_.gameMachineList_.Size(); i++) {
 				game.GameMachine gameMachine = (game.GameMachine)udat_.gameMachineList_.ElementAt(i);
 				g.DrawString(gameMachine.GetGameData().name_, 12, 44 + i * 16);
+				if (state_ == 4 && gameMachine == apdat_.camera.subGameMachine_) {
+					g.DrawString("▶", 0, 44 + i * 16);
+				}
+			}
+			if (state_ == 3) {
+				g.DrawString(apdat_.camera.subPlayer_.GetCharaData().name_, 4, view.GetGameHeight() - 20);
 			}
 		}
 	}
