@@ -157,6 +157,20 @@ namespace tests
 		}
 
 		/// <summary>
+		/// Two machines built, the machine list's decide puts the store's focus on the first: confirm
+		/// opens its info, back the store, whose confirm opens the main menu again.
+		/// </summary>
+		[Fact]
+		public void MachineListDecideFocusesTheStoreOnTheMachine()
+		{
+			main.AppMain app = Play(NEW_GAME + " A 3 A 3 A 3 A 3 A 3 B 1 A 3 A 3 DOWN 1 A 3 B 1" + INFO_MENU + " DOWN 1 DOWN 1 DOWN 1 A 3 UI_KEY_SOFT1 3 A 3");
+			Assert.Equal(form.SubForm.TYPE_TENANT_INFO_NEWVER, Top(app).type_);
+			Assert.Same(game.UserData.GetInstance().gameMachineList_.ElementAt(0), Top(app).gameMachine_);
+			Play("B 1 B 1 A 3", app);
+			Assert.Equal(form.SubForm.TYPE_MAIN_MENU, Top(app).type_);
+		}
+
+		/// <summary>
 		/// A machine's info as the map opens it: its setting changed from the info (the params move
 		/// with it, cancel puts it back), then its UFO prize changed.
 		/// </summary>
