@@ -136,7 +136,7 @@ namespace tests
 		[Fact]
 		public void GameListOpensTheMachineInfoToLookAt()
 		{
-			main.AppMain app = Play(NEW_GAME + " A 3 A 3 A 3 A 3 A 3 A 3 DOWN 1 A 3 A 3");
+			main.AppMain app = Play(NEW_GAME + " A 3 A 3 A 3 A 3 A 3 B 1 A 3 DOWN 1 A 3 A 3");
 			// The first time, talk 29 tells about the game select before it.
 			Assert.True(Drew(app, "请选择游戏厅使用的游戏。"));
 			Play("A 3", app);
@@ -157,6 +157,20 @@ namespace tests
 			Assert.True(Drew(app, "专区"));
 			Play("UP 1 UP 1 A 1", app);
 			Assert.Equal(form.SubForm.TYPE_GAMEROOM2_SELE_GAME, Top(app).type_);
+		}
+
+		/// <summary>
+		/// Two machines built, the machine list's decide puts the store's focus on the first: confirm
+		/// opens its info, back the store, whose confirm opens the main menu again.
+		/// </summary>
+		[Fact]
+		public void MachineListDecideFocusesTheStoreOnTheMachine()
+		{
+			main.AppMain app = Play(NEW_GAME + " A 3 A 3 A 3 A 3 A 3 B 1 A 3 A 3 DOWN 1 A 3 B 1" + INFO_MENU + " DOWN 1 DOWN 1 DOWN 1 A 3 UI_KEY_SOFT1 3 A 3");
+			Assert.Equal(form.SubForm.TYPE_TENANT_INFO_NEWVER, Top(app).type_);
+			Assert.Same(game.UserData.GetInstance().gameMachineList_.ElementAt(0), Top(app).gameMachine_);
+			Play("B 1 B 1 A 3", app);
+			Assert.Equal(form.SubForm.TYPE_MAIN_MENU, Top(app).type_);
 		}
 
 		/// <summary>
