@@ -59,16 +59,14 @@ namespace tests
 		}
 
 		/// <summary>
-		/// A new game with development on the act menu, a game of base 0 (uid 1) in the store and
-		/// item 6 (it has a genre cost) held twice, at the development top.
+		/// A new game with development on the act menu, the store's game of base 0 and item 6 (it
+		/// has a genre cost) held twice, at the development top.
 		/// </summary>
 		private static main.AppMain AtDevelopmentTop(out GameData game)
 		{
 			var app = StartMenuTalkTests.NewGameNoFlags("店");
 			app.apdat_.save_.ints[main.AppData.SAVEI_FLAG] |= UserData.EVENTFLG_MENU_DEVELOP;
-			game = GameData.GetPlainGameData(0);
-			game.uid_ = 1;
-			UserData.GetInstance().gameDataList_.AddElement(game);
+			game = BaseGameData.GetGame(0);
 			app.apdat_.itemData_[6].haveNum_ = 2;
 			Steps(app, "A 1 DOWN 1 DOWN 1 A 1 A");
 			return app;
@@ -83,7 +81,7 @@ namespace tests
 			Assert.Equal(SubForm.TYPE_DEVEL_NV_TOP, Top(app).type_);
 			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 要开发的游戏机"));
 			Steps(app, "A 1 A");
-			Assert.Equal(1, udat.develParam_[UserData.DEVELPARAM_GAME]);
+			Assert.Equal(game.uid_, udat.develParam_[UserData.DEVELPARAM_GAME]);
 			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" " + game.name_));
 			Steps(app, "DOWN 1 A");
 			Assert.Equal(SubForm.TYPE_DEVEL_NV_SELE_DEVELOPER, Top(app).type_);
@@ -106,8 +104,9 @@ namespace tests
 			Assert.Equal(UserData.DEVELPARAMSTATE_DEVELPARAUP_FINISH, udat.develParam_[UserData.DEVELPARAM_STATE]);
 			int gen = game.GetGenerationPopular(1);
 			Steps(app, "A");
-			Assert.Equal(1, game.setInfo_);
-			Assert.Equal(gen + item.develGenerationPopular_[1], game.GetGenerationPopular(1));
+			GameData developed = udat.GetGameDevelGameData();
+			Assert.Equal(1, developed.setInfo_);
+			Assert.Equal(gen + item.develGenerationPopular_[1], developed.GetGenerationPopular(1));
 			Assert.Equal(UserData.DEVELPARAMSTATE_LOCATIONTEST, udat.develParam_[UserData.DEVELPARAM_STATE]);
 			Assert.Equal(0, game.GetDevelItemNum());
 			Assert.Equal(1, item.haveNum_);

@@ -16,20 +16,19 @@ namespace tests
 		}
 
 		/// <summary>
-		/// A development from the act menu of the store's game (base 0, uid 1) with item 6, whose
-		/// result raises the game's popularity (param 0, row 1 of the adds) by 5, confirmed to its end.
+		/// A development from the act menu of the store's game of base 0 with item 6, whose result
+		/// raises the game's popularity (param 0, row 1 of the adds) by 5, confirmed to its end; game
+		/// is the developed game.
 		/// </summary>
 		private static main.AppMain Developed(out GameData game)
 		{
 			var app = StartMenuTalkTests.NewGameNoFlags("店");
 			app.apdat_.save_.ints[main.AppData.SAVEI_FLAG] |= UserData.EVENTFLG_MENU_DEVELOP;
-			game = GameData.GetPlainGameData(0);
-			game.uid_ = 1;
-			UserData.GetInstance().gameDataList_.AddElement(game);
 			app.apdat_.itemData_[6].haveNum_ = 1;
 			Steps(app, "A 1 DOWN 1 DOWN 1 A 1 A 1 A 1 A 1 DOWN 1 A 1 A 1 DOWN 1 A 1 A 1 UI_KEY_SOFT1 1 DOWN 1 A 200 A");
 			UserData.GetInstance().ary_develAdd_[1] = 5;
 			Steps(app, "A 1 A 1 A 1 A 1 A 1 A 1 A 1 A 1 A");
+			game = UserData.GetInstance().GetGameDevelGameData();
 			return app;
 		}
 
@@ -75,7 +74,7 @@ namespace tests
 			Steps(app, "A 1 A");
 			Assert.Same(app.apdat_.frmGame_, app.formMan_.GetTopForm());
 			// The next development starts free, from a game not developed yet.
-			Assert.Null(udat.GetGameDevelGameData());
+			Assert.False(udat.GetGameDevelGameData().IsDevelopGameData());
 		}
 
 		[Fact]

@@ -687,6 +687,12 @@ namespace form
 					udat.AppearClerk(guestData, false);
 				}
 			}
+			// It holds a game of each base game open at the start (state 1), the games its lists offer.
+			foreach (BaseGameData baseGameData in apdat_.baseGameData_) {
+				if (baseGameData.state_ == 1) {
+					BaseGameData.GetGame(baseGameData.id_);
+				}
+			}
 		}
 
 		// ---- Text entry answers, new game, shop help ----
@@ -818,8 +824,9 @@ namespace form
 
 		public void CreateBuldList()
 		{
-			// One tab a BaseGameData.buildTabType_ (machines, then the rest); each lists the game
-			// data of the open base games (state_ 1) of that tab, in base-game order.
+			// One tab a BaseGameData.buildTabType_ (machines, then the rest); each lists the store's
+			// games of the open base games (state_ 1) of that tab, in base-game order, a developed
+			// game after the plain one.
 			int tabNum = 1;
 			for (int i = 0; i < apdat_.baseGameData_.Length; i++) {
 				tabNum = Math.Max(tabNum, apdat_.baseGameData_[i].buildTabType_ + 1);
@@ -833,7 +840,12 @@ namespace form
 				if (bgd.state_ != 1) {
 					continue;
 				}
-				buildList_[bgd.buildTabType_].AddElement(BaseGameData.GetGame(bgd.id_));
+				for (int j = 0; j < udat_.gameDataList_.Size(); j++) {
+					GameData gameData = (GameData)udat_.gameDataList_.ElementAt(j);
+					if (gameData.baseGameDataId_ == bgd.id_) {
+						buildList_[bgd.buildTabType_].AddElement(gameData);
+					}
+				}
 			}
 			page_ = 0;
 			select_ = 0;
@@ -1253,30 +1265,12 @@ namespace form
 		public void Proc_changeBuildState(GameData gameData, int uid)
 		{
 			// The game of the build list (gameData) is built; a developed game (gameData, the
-			// development copy) first takes the place of the store's game of uid, now a game of its
-			// own development (setInfo_ 1), and once built the development moves on to its location
-			// test.
-			bool devel = false;
-			for (int i = 0; i < udat_.gameDataList_.Size(); i++) {
-				GameData g = (GameData)udat_.gameDataList_.ElementAt(i);
-				if (g.uid_ == uid && g != gameData) {
-					g.param_ = (int[])gameData.param_.Clone();
-					g.generationPopular_ = (int[])gameData.generationPopular_.Clone();
-					g.genderPopular_ = (int[])gameData.genderPopular_.Clone();
-					g.setInfo_ = 1;
-					gameData = g;
-					devel = true;
-				}
-			}
-			if (devel) {
-				// The items put in went into the game: the development list is done with.
-				udat_.develBtmItemList_.RemoveAllElements();
-				udat_.develRoadItemList.RemoveAllElements();
-			}
+			// development copy of the store's game of uid) joins the store's games beside it once it
+			// has a square, a game of its own development (setInfo_ 1) with a uid of its own and no
+			// stock, the game of the development, which moves on to its location test.
+			bool devel = udat_.gameDataList_.IndexOf(gameData) < 0;
 			// The game data goes up for building and its machine is set on the first free build
 			// square of the store (buildAreaInfo_ 0, no machine); then the store shows it.
-			BaseGameData.buildGameData = gameData;
-			BaseGameData.buildGameDataIndex = udat_.gameDataList_.IndexOf(gameData);
 			Mapchip[][] map = apdat_.mapchip_;
 			for (int x = 0; map != null && x < map.Length; x++) {
 				for (int y = 0; y < map[x].Length; y++) {
@@ -1290,10 +1284,22 @@ namespace form
 					formMan_.ChangeCurrentForm(apdat_.frmGame_);
 					apdat_.frmGame_.ChangeState(4);
 					if (devel) {
+						gameData.setInfo_ = 1;
+						gameData.num_ = 0;
+						for (int i = 0; i < udat_.gameDataList_.Size(); i++) {
+							gameData.uid_ = Math.Max(gameData.uid_, ((GameData)udat_.gameDataList_.ElementAt(i)).uid_ + 1);
+						}
+						udat_.gameDataList_.AddElement(gameData);
+						udat_.develParam_[UserData.DEVELPARAM_GAME] = gameData.uid_;
+						// The items put in went into the game: the development list is done with.
+						udat_.develBtmItemList_.RemoveAllElements();
+						udat_.develRoadItemList.RemoveAllElements();
 						udat_.ChangeDevelParamState(UserData.DEVELPARAMSTATE_LOCATIONTEST);
 						apdat_.AddPopupMessage(UserData.PUPID_START_LOCATIONTEST, gameData.name_);
 						apdat_.Push(new SubForm(TYPE_DEVEL_NV_LOCATIONTEST));
 					}
+					BaseGameData.buildGameData = gameData;
+					BaseGameData.buildGameDataIndex = udat_.gameDataList_.IndexOf(gameData);
 					BaseGameData.buildMapchipFrame = SpCornerData.GetSetMathDirectInfo(m);
 					GameMachine gameMachine = BaseGameData.Build(new int[] { y, x }, gameData, BaseGameData.buildMapchipFrame, true, true);
 					apdat_.camera.subGameMachine_ = gameMachine;

@@ -1627,6 +1627,8 @@ namespace form
 						}
 						else if (frame_ >= 40){
 							if (type_ == TYPE_DEVEL_NV_COMPLETE){
+								// The development is over: the game lists no longer leave its game out.
+								GameData.Clear_develGameData();
 							}
 							else if (getObjType_ == 0){
 								apdat_.AddMoney(getObjValue_, 4);
