@@ -17,8 +17,8 @@ namespace tests
 
 		/// <summary>
 		/// A development from the act menu of the store's game of base 0 with item 6, whose result
-		/// raises the game's popularity (param 0, row 1 of the adds) by 5, confirmed to its end; game
-		/// is the developed game.
+		/// raises the game's popularity and fun (params 0 and 1), not its difficulty, confirmed to its
+		/// end; game is the developed game.
 		/// </summary>
 		private static main.AppMain Developed(out GameData game)
 		{
@@ -26,7 +26,6 @@ namespace tests
 			app.apdat_.save_.ints[main.AppData.SAVEI_FLAG] |= UserData.EVENTFLG_MENU_DEVELOP;
 			app.apdat_.itemData_[6].haveNum_ = 1;
 			Steps(app, "A 1 DOWN 1 DOWN 1 A 1 A 1 A 1 A 1 DOWN 1 A 1 A 1 DOWN 1 A 1 A 1 UI_KEY_SOFT1 1 DOWN 1 A 200 A");
-			UserData.GetInstance().ary_develAdd_[1] = 5;
 			Steps(app, "A 1 A 1 A 1 A 1 A 1 A 1 A 1 A 1 A");
 			game = UserData.GetInstance().GetGameDevelGameData();
 			return app;
@@ -50,13 +49,13 @@ namespace tests
 			GuestData firstGuest = app.apdat_.guestData_[first[UserData.LOCATIONTESTPARAM_ARY_GUESTDATAID]];
 			int popular = game.GetGenerationPopular(firstGuest.generation_);
 			Steps(app, "40");
-			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 人气提高了! 趣味普通"));
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 人气提高了! 趣味提高了!"));
 			for (int i = 0; i < 100 && test.locationTest_[SubForm.LOCATIONTEST_STATE] != SubForm.ANIMELOCATIONTEST_STATE06_SELECT; i++) {
 				Steps(app, "A");
 			}
-			// Each guest's one risen param raised their generation's popularity by one.
+			// Each guest's two risen params raised their generation's popularity by two.
 			int same = System.Array.FindAll(app.apdat_.guestData_, g => g.state_ == 1 && g.charaType_ == 0 && g.generation_ == firstGuest.generation_).Length;
-			Assert.Equal(popular + same, game.GetGenerationPopular(firstGuest.generation_));
+			Assert.Equal(popular + 2 * same, game.GetGenerationPopular(firstGuest.generation_));
 			Steps(app, "DOWN");
 			Assert.Equal(1, test.select_);
 			Steps(app, "A");

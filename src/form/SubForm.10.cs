@@ -1872,10 +1872,13 @@ namespace form
 		public void Add_develItem(GameData gameData, ItemData itemData)
 		{
 			// Puts the item into the development (of gameData, or of the game being developed): a new
-			// entry adding the item's generation and gender popularity to the values so far.
+			// entry adding to the values so far the item's params (tenantItemUp_, in the rows of
+			// DEVELITEMIDX_00 to _03, as the shop's development page shows them), generation and
+			// gender popularity; its combination with the game (COMBI_GAME_*) adds its row once more.
 			if (gameData == null) {
 				gameData = udat_.GetGameDevelGameData();
 			}
+			int combi = GetDevelItemCombi(itemData);
 			int[][] last = (int[][])udat_.develBtmItemList_.ElementAt(udat_.develBtmItemList_.Size() - 1);
 			int[][] entry = new int[DEVELITEMIDX_99_MAX][];
 			for (int i = 0; i < entry.Length; i++) {
@@ -1886,12 +1889,14 @@ namespace form
 						add = itemData.develGenderPopular_[i - DEVELITEMIDX_10_GENDER00];
 					} else if (i >= DEVELITEMIDX_04_GENERATION00) {
 						add = itemData.develGenerationPopular_[i - DEVELITEMIDX_04_GENERATION00];
+					} else {
+						add = itemData.tenantItemUp_[i] * (combi == DEVELITEM_COMBI_GAME_INCOME + i ? 2 : 1);
 					}
 					entry[i][DEVELITEMIDX0_ADD] = add;
 					entry[i][DEVELITEMIDX0_NOW] = last[i][DEVELITEMIDX0_NOW] + add;
 				}
 			}
-			entry[DEVELITEMIDX_12_COMBI][0] = IsDevelItemCombGood(itemData) ? DEVELITEM_COMBI_NORMAL : DEVELITEM_COMBI_BAD;
+			entry[DEVELITEMIDX_12_COMBI][0] = combi;
 			entry[DEVELITEMIDX_13_DATA_TYPE][0] = DEVELITEM_DATATYPE_ITEMDATA;
 			entry[DEVELITEMIDX_14_DATA_ID][0] = itemData.id_;
 			udat_.develBtmItemList_.AddElement(entry);
@@ -1906,7 +1911,7 @@ namespace form
 			road[DEVELROAD_STATE] = DEVELROADSTATE_MOVE;
 			road[DEVELROAD_ISDISP] = DEVELROAD_DISP_ON;
 			road[DEVELROAD_ITEMDATAID] = itemData.id_;
-			road[DEVELROAD_COMBIID] = IsDevelItemCombGood(itemData) ? DEVELITEM_COMBI_NORMAL : DEVELITEM_COMBI_BAD;
+			road[DEVELROAD_COMBIID] = GetDevelItemCombi(itemData);
 			udat_.develRoadItemList.AddElement(road);
 		}
 
@@ -2015,6 +2020,21 @@ namespace form
 				}
 			}
 			return itemData.develGenerationPopular_[best] > 0;
+		}
+
+		/// <summary>
+		/// The item's combination with the game being developed: a good one is COMBI_GAME_* of the
+		/// row of its largest param (DEVELITEMIDX_00 to _03), else COMBI_BAD.
+		/// </summary>
+		public int GetDevelItemCombi(ItemData itemData)
+		{
+			int best = 0;
+			for (int i = 1; i <= DEVELITEMIDX_03_CHARM; i++) {
+				if (itemData.tenantItemUp_[i] > itemData.tenantItemUp_[best]) {
+					best = i;
+				}
+			}
+			return IsDevelItemCombGood(itemData) ? DEVELITEM_COMBI_GAME_INCOME + best : DEVELITEM_COMBI_BAD;
 		}
 
 		/// <summary>The bonus row (ary3) that page 1 shows now; the last one stays.</summary>

@@ -1078,6 +1078,8 @@ namespace form
 													develGameData.AddGenderPopuar(paramIndex, addValue);
 												}
 											}
+											// So is the developer's skill (param 0), row 4.
+											this.udat_.GetGameDevelDeveloperData().AddParam(0, this.GetDevelParamUpValue());
 											// The gains are applied once: after this point the
 											// finished flag is set and the page is reset to 0 for
 											// browsing.
