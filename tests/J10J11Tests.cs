@@ -113,6 +113,47 @@ namespace tests
 			Assert.NotEqual(SubForm.TYPE_DEVEL_NV_PARAMUP2, Top(app).type_);
 		}
 
+		/// <summary>
+		/// The whole route of a new game: two development items bought, a machine built, its game
+		/// developed with them, tried, named and built beside the plain one, then recycled from its
+		/// machine info.
+		/// </summary>
+		[Fact]
+		public void NewGameDevelopsABuiltGameWithShopItemsAndRecyclesIt()
+		{
+			var app = StartMenuTalkTests.NewGame("店");
+			var udat = UserData.GetInstance();
+			ItemData item = app.apdat_.itemData_[6];
+			GameData plain = BaseGameData.GetGame(0);
+			GuestData developer = udat.GetGameDevelDeveloperData();
+			int skill = developer.GetParam(0), points = plain.GetBaseGameData().GetDataParam(0);
+			Steps(app, "A 3 DOWN 1 DOWN 1 DOWN 1 A 3 A 3 A 3 DOWN 1 DOWN 1 A 3 RIGHT 1 A 3 B 3 B 3 UP 1 UP 1 UP 1 A 3 A 3 A 3 A 3");
+			Assert.Equal(2, item.haveNum_);
+			Assert.Equal(1, udat.gameMachineList_.Size());
+			Steps(app, "A 3 DOWN 1 DOWN 1 A 3 A 3 UP 1 A 3");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 没有开发道具。"));
+			Steps(app, "A 3 UP 1 A 3 A 3 A 3 UI_KEY_SOFT1 3 DOWN 1 A 200 A 3 A 1 A 1 A 1 A 1 A 1 A 1 A 1 A 3");
+			// Popularity and fun rise by the two items' params, fun (its combination) twice over.
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" +" + 4 * item.tenantItemUp_[2]));
+			Assert.Equal(skill + 2, developer.GetParam(0));
+			Steps(app, "A 3 120");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 人气提高了! 趣味提高了! 难度普通"));
+			GameData developed = udat.GetGameDevelGameData();
+			Assert.Equal(plain.GetParam(1) + 4 * item.tenantItemUp_[2], developed.GetParam(1));
+			for (int i = 0; i < 40 && Top(app)?.type_ != SubForm.TYPE_DEVEL_NV_NEWGAME; i++) {
+				Steps(app, "A 3");
+			}
+			kfw.panel.MainPanel.hostText_ = "极速兜风";
+			Steps(app, "DOWN 3 A 3 UP 3 A 3 A 3 A 3 A 3");
+			Assert.Equal("极速兜风", developed.name_);
+			Assert.Equal(new object[] { plain, developed }, new[] { Top(app).buildList_[0].ElementAt(0), Top(app).buildList_[0].ElementAt(1) });
+			// The game room's list shows it; its info's recycle key takes it out of the store's games.
+			Steps(app, "B 3 DOWN 1 A 3 A 3 UP 3 UI_KEY_SOFT1 3 A 3 UI_KEY_SOFT1 3 A 3 A 3 80 A 3");
+			Assert.Equal(-1, udat.gameDataList_.IndexOf(developed));
+			Assert.True(udat.gameDataList_.IndexOf(plain) >= 0);
+			Assert.Equal(points + 2 * item.tenantItemUp_[1] + 4 * item.tenantItemUp_[2], plain.GetBaseGameData().GetDataParam(0));
+		}
+
 		[Fact]
 		public void DevelopmentRefusesAStartWithoutItemsAndBackTakesTheLastItemOut()
 		{
