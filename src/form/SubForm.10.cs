@@ -690,6 +690,12 @@ namespace form
 					udat.AppearClerk(guestData, false);
 				}
 			}
+			// It holds a game of each base game open at the start (state 1), the games its lists offer.
+			foreach (BaseGameData baseGameData in apdat_.baseGameData_) {
+				if (baseGameData.state_ == 1) {
+					BaseGameData.GetGame(baseGameData.id_);
+				}
+			}
 		}
 
 		// ---- Text entry answers, new game, shop help ----
@@ -821,8 +827,9 @@ namespace form
 
 		public void CreateBuldList()
 		{
-			// One tab a BaseGameData.buildTabType_ (machines, then the rest); each lists the game
-			// data of the open base games (state_ 1) of that tab, in base-game order.
+			// One tab a BaseGameData.buildTabType_ (machines, then the rest); each lists the store's
+			// games of the open base games (state_ 1) of that tab, in base-game order, a developed
+			// game after the plain one.
 			int tabNum = 1;
 			for (int i = 0; i < apdat_.baseGameData_.Length; i++) {
 				tabNum = Math.Max(tabNum, apdat_.baseGameData_[i].buildTabType_ + 1);
@@ -836,7 +843,12 @@ namespace form
 				if (bgd.state_ != 1) {
 					continue;
 				}
-				buildList_[bgd.buildTabType_].AddElement(BaseGameData.GetGame(bgd.id_));
+				for (int j = 0; j < udat_.gameDataList_.Size(); j++) {
+					GameData gameData = (GameData)udat_.gameDataList_.ElementAt(j);
+					if (gameData.baseGameDataId_ == bgd.id_) {
+						buildList_[bgd.buildTabType_].AddElement(gameData);
+					}
+				}
 			}
 			page_ = 0;
 			select_ = 0;
@@ -1256,30 +1268,12 @@ namespace form
 		public void Proc_changeBuildState(GameData gameData, int uid)
 		{
 			// The game of the build list (gameData) is built; a developed game (gameData, the
-			// development copy) first takes the place of the store's game of uid, now a game of its
-			// own development (setInfo_ 1), and once built the development moves on to its location
-			// test.
-			bool devel = false;
-			for (int i = 0; i < udat_.gameDataList_.Size(); i++) {
-				GameData g = (GameData)udat_.gameDataList_.ElementAt(i);
-				if (g.uid_ == uid && g != gameData) {
-					g.param_ = (int[])gameData.param_.Clone();
-					g.generationPopular_ = (int[])gameData.generationPopular_.Clone();
-					g.genderPopular_ = (int[])gameData.genderPopular_.Clone();
-					g.setInfo_ = 1;
-					gameData = g;
-					devel = true;
-				}
-			}
-			if (devel) {
-				// The items put in went into the game: the development list is done with.
-				udat_.develBtmItemList_.RemoveAllElements();
-				udat_.develRoadItemList.RemoveAllElements();
-			}
+			// development copy of the store's game of uid) joins the store's games beside it once it
+			// has a square, a game of its own development (setInfo_ 1) with a uid of its own and no
+			// stock, the game of the development, which moves on to its location test.
+			bool devel = udat_.gameDataList_.IndexOf(gameData) < 0;
 			// The game data goes up for building and its machine is set on the first free build
 			// square of the store (buildAreaInfo_ 0, no machine); then the store shows it.
-			BaseGameData.buildGameData = gameData;
-			BaseGameData.buildGameDataIndex = udat_.gameDataList_.IndexOf(gameData);
 			Mapchip[][] map = apdat_.mapchip_;
 			for (int x = 0; map != null && x < map.Length; x++) {
 				for (int y = 0; y < map[x].Length; y++) {
@@ -1293,10 +1287,22 @@ namespace form
 					formMan_.ChangeCurrentForm(apdat_.frmGame_);
 					apdat_.frmGame_.ChangeState(4);
 					if (devel) {
+						gameData.setInfo_ = 1;
+						gameData.num_ = 0;
+						for (int i = 0; i < udat_.gameDataList_.Size(); i++) {
+							gameData.uid_ = Math.Max(gameData.uid_, ((GameData)udat_.gameDataList_.ElementAt(i)).uid_ + 1);
+						}
+						udat_.gameDataList_.AddElement(gameData);
+						udat_.develParam_[UserData.DEVELPARAM_GAME] = gameData.uid_;
+						// The items put in went into the game: the development list is done with.
+						udat_.develBtmItemList_.RemoveAllElements();
+						udat_.develRoadItemList.RemoveAllElements();
 						udat_.ChangeDevelParamState(UserData.DEVELPARAMSTATE_LOCATIONTEST);
 						apdat_.AddPopupMessage(UserData.PUPID_START_LOCATIONTEST, gameData.name_);
 						apdat_.Push(new SubForm(TYPE_DEVEL_NV_LOCATIONTEST));
 					}
+					BaseGameData.buildGameData = gameData;
+					BaseGameData.buildGameDataIndex = udat_.gameDataList_.IndexOf(gameData);
 					BaseGameData.buildMapchipFrame = SpCornerData.GetSetMathDirectInfo(m);
 					GameMachine gameMachine = BaseGameData.Build(new int[] { y, x }, gameData, BaseGameData.buildMapchipFrame, true, true);
 					apdat_.camera.subGameMachine_ = gameMachine;
@@ -1866,10 +1872,13 @@ namespace form
 		public void Add_develItem(GameData gameData, ItemData itemData)
 		{
 			// Puts the item into the development (of gameData, or of the game being developed): a new
-			// entry adding the item's generation and gender popularity to the values so far.
+			// entry adding to the values so far the item's params (tenantItemUp_, in the rows of
+			// DEVELITEMIDX_00 to _03, as the shop's development page shows them), generation and
+			// gender popularity; its combination with the game (COMBI_GAME_*) adds its row once more.
 			if (gameData == null) {
 				gameData = udat_.GetGameDevelGameData();
 			}
+			int combi = GetDevelItemCombi(itemData);
 			int[][] last = (int[][])udat_.develBtmItemList_.ElementAt(udat_.develBtmItemList_.Size() - 1);
 			int[][] entry = new int[DEVELITEMIDX_99_MAX][];
 			for (int i = 0; i < entry.Length; i++) {
@@ -1880,12 +1889,14 @@ namespace form
 						add = itemData.develGenderPopular_[i - DEVELITEMIDX_10_GENDER00];
 					} else if (i >= DEVELITEMIDX_04_GENERATION00) {
 						add = itemData.develGenerationPopular_[i - DEVELITEMIDX_04_GENERATION00];
+					} else {
+						add = itemData.tenantItemUp_[i] * (combi == DEVELITEM_COMBI_GAME_INCOME + i ? 2 : 1);
 					}
 					entry[i][DEVELITEMIDX0_ADD] = add;
 					entry[i][DEVELITEMIDX0_NOW] = last[i][DEVELITEMIDX0_NOW] + add;
 				}
 			}
-			entry[DEVELITEMIDX_12_COMBI][0] = IsDevelItemCombGood(itemData) ? DEVELITEM_COMBI_NORMAL : DEVELITEM_COMBI_BAD;
+			entry[DEVELITEMIDX_12_COMBI][0] = combi;
 			entry[DEVELITEMIDX_13_DATA_TYPE][0] = DEVELITEM_DATATYPE_ITEMDATA;
 			entry[DEVELITEMIDX_14_DATA_ID][0] = itemData.id_;
 			udat_.develBtmItemList_.AddElement(entry);
@@ -1900,7 +1911,7 @@ namespace form
 			road[DEVELROAD_STATE] = DEVELROADSTATE_MOVE;
 			road[DEVELROAD_ISDISP] = DEVELROAD_DISP_ON;
 			road[DEVELROAD_ITEMDATAID] = itemData.id_;
-			road[DEVELROAD_COMBIID] = IsDevelItemCombGood(itemData) ? DEVELITEM_COMBI_NORMAL : DEVELITEM_COMBI_BAD;
+			road[DEVELROAD_COMBIID] = GetDevelItemCombi(itemData);
 			udat_.develRoadItemList.AddElement(road);
 		}
 
@@ -2009,6 +2020,21 @@ namespace form
 				}
 			}
 			return itemData.develGenerationPopular_[best] > 0;
+		}
+
+		/// <summary>
+		/// The item's combination with the game being developed: a good one is COMBI_GAME_* of the
+		/// row of its largest param (DEVELITEMIDX_00 to _03), else COMBI_BAD.
+		/// </summary>
+		public int GetDevelItemCombi(ItemData itemData)
+		{
+			int best = 0;
+			for (int i = 1; i <= DEVELITEMIDX_03_CHARM; i++) {
+				if (itemData.tenantItemUp_[i] > itemData.tenantItemUp_[best]) {
+					best = i;
+				}
+			}
+			return IsDevelItemCombGood(itemData) ? DEVELITEM_COMBI_GAME_INCOME + best : DEVELITEM_COMBI_BAD;
 		}
 
 		/// <summary>The bonus row (ary3) that page 1 shows now; the last one stays.</summary>
