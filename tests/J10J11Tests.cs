@@ -130,7 +130,8 @@ namespace tests
 			Steps(app, "A 3 DOWN 1 DOWN 1 DOWN 1 A 3 A 3 A 3 DOWN 1 DOWN 1 A 3 RIGHT 1 A 3 B 3 B 3 UP 1 UP 1 UP 1 A 3 A 3 A 3 A 3");
 			Assert.Equal(2, item.haveNum_);
 			Assert.Equal(1, udat.gameMachineList_.Size());
-			Steps(app, "A 3 DOWN 1 DOWN 1 A 3 A 3 UP 1 A 3");
+			// The build leaves the store on the machine: back, then the menu.
+			Steps(app, "B 3 A 3 DOWN 1 DOWN 1 A 3 A 3 UP 1 A 3");
 			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 没有开发道具。"));
 			Steps(app, "A 3 UP 1 A 3 A 3 A 3 UI_KEY_SOFT1 3 DOWN 1 A 200 A 3 A 1 A 1 A 1 A 1 A 1 A 1 A 1 A 3");
 			// Popularity and fun rise by the two items' params, fun (its combination) twice over.
@@ -144,11 +145,11 @@ namespace tests
 				Steps(app, "A 3");
 			}
 			kfw.panel.MainPanel.hostText_ = "极速兜风";
-			Steps(app, "DOWN 3 A 3 UP 3 A 3 A 3 A 3 A 3");
+			Steps(app, "DOWN 3 A 3 UP 3 A 3 A 3 B 3 A 3 A 3");
 			Assert.Equal("极速兜风", developed.name_);
 			Assert.Equal(new object[] { plain, developed }, new[] { Top(app).buildList_[0].ElementAt(0), Top(app).buildList_[0].ElementAt(1) });
 			// The game room's list shows it; its info's recycle key takes it out of the store's games.
-			Steps(app, "B 3 DOWN 1 A 3 A 3 UP 3 UI_KEY_SOFT1 3 A 3 UI_KEY_SOFT1 3 A 3 A 3 80 A 3");
+			Steps(app, "B 3 DOWN 1 A 3 A 3 A 3 UP 3 UI_KEY_SOFT1 3 A 3 UI_KEY_SOFT1 3 A 3 A 3 80 A 3");
 			Assert.Equal(-1, udat.gameDataList_.IndexOf(developed));
 			Assert.True(udat.gameDataList_.IndexOf(plain) >= 0);
 			Assert.Equal(points + 2 * item.tenantItemUp_[1] + 4 * item.tenantItemUp_[2], plain.GetBaseGameData().GetDataParam(0));
