@@ -125,7 +125,7 @@ namespace tests
 			var app = Start();
 			var udat = game.UserData.GetInstance();
 			udat.nowRank_ = 0;
-			udat.actMeter_[2] = app.apdat_.rankUpTerm_[0].values_[3];
+			udat.actMeter_[game.UserData.ACTM_VALUE] = app.apdat_.rankUpTerm_[0].values_[3];
 			app.formMan_.Push(new form.SubForm(form.SubForm.TYPE_AS_RANKUP_TOWN));
 			app.Update(0);
 			Assert.True(Drew(app, "活动点数"));

@@ -19,7 +19,10 @@ namespace data
 		public int[] terms_;
 		public int[] values_;
 
-		/// <summary>The town's value now of the term kind, counted as the town info counts it.</summary>
+		/// <summary>
+		/// The town's value now of the term kind, counted as the town info counts it; the activity
+		/// points are those the activity plan, the campaign and the tournaments add (ACTM_VALUE).
+		/// </summary>
 		public static int GetTermValue(int kind)
 		{
 			game.UserData udat = game.UserData.GetInstance();
@@ -44,7 +47,7 @@ namespace data
 				case TERM_POPULAR:
 					return udat.GetStorePopular();
 				default:
-					return udat.actMeter_[2];
+					return udat.actMeter_[game.UserData.ACTM_VALUE];
 			}
 		}
 
