@@ -56,5 +56,21 @@ namespace tests
 			Assert.NotNull(data.BaseGameData.gameData_ufo);
 			Assert.Equal(4, data.BaseGameData.gameData_ufo.playHow_);
 		}
+
+		[Fact]
+		public void TablesLeaveTheirJobsResultsInReach()
+		{
+			var apdat = new main.AppData();
+			apdat.LoadTables(Path.Combine(System.AppContext.BaseDirectory, "res"));
+			// One news row for each news event id.
+			Assert.Equal(main.AppData.EVENT_NEWS_INIT_HSC - main.AppData.EVENT_NEWS_OPEN + 1, apdat.newsTitles_.Length);
+			// The first campaign (activity 0) brings a guest who has not come yet.
+			Assert.Contains(apdat.guestData_, d => d.appearActGroup_[0] == 0 && d.state_ != 1);
+			// No tournament's opponent is one who is or may become the store's and can enter it.
+			foreach (data.TMData tm in apdat.tmData_) {
+				Assert.DoesNotContain(tm.ntmGuestData_.Select(i => apdat.guestData_[i]), d =>
+					(d.state_ == 1 || d.appearActGroup_[0] >= 0 || d.charaType_ == 1) && tm.IsEntryAble(d));
+			}
+		}
 	}
 }

@@ -140,7 +140,7 @@ namespace tests
 			var app = Start();
 			app.apdat_.newsTexts_[1] = "<x>赢了<x>。<br><br><br><br><br><br>完";
 			var form = Open(app, SubForm.MakeNews(1, "小明\t新人杯"));
-			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 大赛公告"));
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 首次大赛优胜"));
 			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 小明赢了新人杯。"));
 			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 娱乐通信 1/2"));
 			Frames(app, "A");
