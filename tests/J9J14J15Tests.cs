@@ -66,6 +66,21 @@ namespace tests
 			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 第一次举办了游戏交流会!"));
 		}
 
+		/// <summary>
+		/// The member list opened before a game is picked shows the favours for the store's first
+		/// game, and its add row opens the guests to add.
+		/// </summary>
+		[Fact]
+		public void GameRoomMemberListBeforeAGameIsPickedFollowsTheStoresFirstGame()
+		{
+			var app = NewGameWithGame();
+			Steps(app, "A 1 DOWN 1 A 3 DOWN 1 A 3");
+			Assert.Equal(77, Top(app).type_);
+			Assert.Contains("153,93 " + Members()[0].gameFavor_[0], app.graphics_.texts_);
+			Steps(app, "UP 1 UP 1 A 3");
+			Assert.Equal(SubForm.TYPE_GAMEROOM2_SELE_GUESTADD, Top(app).type_);
+		}
+
 		/// <summary>Starting with no game set, or short of hearts, shows its talk and takes nothing.</summary>
 		[Fact]
 		public void GameRoomNeedsAGameAndTheHearts()

@@ -241,9 +241,12 @@ public partial class UserData {
 		return GetGameDataOfUid(activityCapData_[ACTCAP_GAME]);
 	}
 
-	/// <summary>The game picked for the game room (GRDATA_GAME), or null.</summary>
+	/// <summary>
+	/// The game picked for the game room (GRDATA_GAME); until one is picked, the store's first
+	/// game, as for development. Null when the store has none.
+	/// </summary>
 	public GameData GetGameRoomGameData(){
-		return GetGameDataOfUid(grData_[GRDATA_GAME]);
+		return GetPickedOrFirstGameData(grData_[GRDATA_GAME]);
 	}
 
 	/// <summary>
@@ -251,7 +254,11 @@ public partial class UserData {
 	/// game that is not a development of its own. Null when the store has none.
 	/// </summary>
 	public GameData GetGameDevelGameData(){
-		GameData picked = GetGameDataOfUid(develParam_[DEVELPARAM_GAME]);
+		return GetPickedOrFirstGameData(develParam_[DEVELPARAM_GAME]);
+	}
+
+	private GameData GetPickedOrFirstGameData(int uid){
+		GameData picked = GetGameDataOfUid(uid);
 		for (int i = 0; picked == null && i < gameDataList_.Size(); i++) {
 			GameData gameData = (GameData)gameDataList_.ElementAt(i);
 			if (gameData.setInfo_ == 0) {
