@@ -213,6 +213,20 @@ namespace tests
 		}
 
 		[Fact]
+		public void J7MachineListsNameAPayoutMachinesSettingInPayoutWords()
+		{
+			var app = Start();
+			MakeFloor(app, 1, 1);
+			int ufo = System.Array.FindIndex(app.apdat_.baseGameData_, b => b.GetInfoTypeIndex() == 1);
+			BaseGameData.Build(new int[] { 0, 0 }, BaseGameData.GetGame(ufo), 0, false, false).gameDifficult_ = 0;
+			app.formMan_.Push(new SubForm(SubForm.TYPE_INFO_GAMEMACHINE_NEW));
+			Keys(app, "1");
+			Assert.True(Drew(app, "非常低"));
+			Keys(app, "A 1 RIGHT 1");
+			Assert.True(Drew(app, "< 低 >"));
+		}
+
+		[Fact]
 		public void J7ItemListTogglesTheAutoStockAndIsSeenOnBack()
 		{
 			var app = Start();

@@ -2470,7 +2470,7 @@ public partial class SubForm:MyFormBase {
 				surface.GameView.AddTouch( g , list.Size() <= 5 ? 10 : 11 , 23 , tmpValY-2 , 191 , 16 , 131072|i );
 				g.SetColor( SC_WINDOW_BLACK );
 				g.DrawString( gm.GetGameData().name_ , 30 , tmpValY );
-				g.DrawString( BaseGameData.INFO_DIFFICULTSTR3[0][gm.gameDifficult_] , 150 , tmpValY , 4 );
+				g.DrawString( BaseGameData.INFO_DIFFICULTSTR3[gm.GetBaseGameData().GetInfoTypeIndex()][gm.gameDifficult_] , 150 , tmpValY , 4 );
 				apdat_.DrawNumImage( g , 11 , gm.GetPopular() , 210 , tmpValY+1 , 0 , 4 );
 			}
 		} else if( type_ == 28 ) {
@@ -2493,7 +2493,7 @@ public partial class SubForm:MyFormBase {
 				surface.GameView.AddTouch( g , ary1.Size() <= 5 ? 10 : 11 , 23 , tmpValY-2 , 191 , 16 , 131072|i );
 				g.SetColor( SC_WINDOW_BLACK );
 				g.DrawString( gm.GetGameData().name_ , 30 , tmpValY );
-				string str = BaseGameData.INFO_DIFFICULTSTR3[0][ i == select_ ? value1_ : gm.gameDifficult_ ];
+				string str = BaseGameData.INFO_DIFFICULTSTR3[gm.GetBaseGameData().GetInfoTypeIndex()][ i == select_ ? value1_ : gm.gameDifficult_ ];
 				g.DrawString( i == select_ ? "< "+str+" >" : str , 190 , tmpValY , 2 );
 			}
 		} else if( type_ == 29 ) {
