@@ -95,7 +95,8 @@ namespace tests
 		}
 
 		/// <summary>
-		/// Hiring from the recruit page (as the debug menu opens it): the clerk joins the staff and
+		/// Hiring from the recruit page (as the debug menu opens it): it pages to the second
+		/// candidate, who joins the staff; the page offers no firing; the other is hired next and
 		/// no candidate is left; the last clerk cannot be fired; a fired clerk can be hired again.
 		/// </summary>
 		[Fact]
@@ -103,19 +104,30 @@ namespace tests
 		{
 			main.AppMain app = Play(NEW_GAME);
 			data.GuestData clerk = app.apdat_.guestData_[8];
+			data.GuestData second = app.apdat_.guestData_[16];
 			game.UserData udat = game.UserData.GetInstance();
 			app.formMan_.Push(new form.SubForm(form.SubForm.TYPE_CLERK_INFO_RECRUIT));
 			Play("1", app);
+			Assert.True(Drew(app, "雇佣店员 1/2"));
+			Play("RIGHT 3 A 3 A 3", app);
+			Assert.Equal(1, second.state_);
+			Assert.Equal(0, clerk.state_);
+			// The store's first clerk and the one hired.
+			Assert.Equal(2, udat.clerkList_.Size());
+			form.SubForm again = new form.SubForm(form.SubForm.TYPE_CLERK_INFO_RECRUIT);
+			app.formMan_.Push(again);
+			Play("1 UI_KEY_SOFT1 3", app);
+			Assert.Same(again, Top(app));
 			Assert.True(Drew(app, "雇佣店员 1/1"));
 			Play("A 3 A 3", app);
 			Assert.Equal(1, clerk.state_);
-			// The store's first clerk and the one hired.
-			Assert.Equal(2, udat.clerkList_.Size());
+			Assert.Equal(3, udat.clerkList_.Size());
 			Assert.Equal(form.SubForm.TYPE_TALK, Top(app).type_);
 			// No candidate is left: the recruit page closes at once.
 			form.SubForm none = new form.SubForm(form.SubForm.TYPE_CLERK_INFO_RECRUIT);
 			app.formMan_.Push(none);
 			Assert.NotSame(none, Top(app));
+			udat.GetCharaInTownFromCharaInfoWindow(second).DeleteChara();
 			// Once the first clerk has left, firing the only clerk only tells that it cannot be done.
 			udat.GetCharaInTownFromCharaInfoWindow(app.apdat_.guestData_[7]).DeleteChara();
 			form.SubForm info = new form.SubForm(form.SubForm.TYPE_CLERK_INFO);

@@ -115,7 +115,7 @@ namespace form
 				new int[] { 0, 3 },	// 88
 				new int[] { 0, 3 },	// 89
 				new int[] { 0, 3 },	// 90
-				new int[] { 53, 3 },	// 91
+				new int[] { 0, 3 },	// 91
 				new int[] { 53, 3 },	// 92
 				new int[] { 47, 3 },	// 93
 				new int[] { 0, 3 },	// 94
