@@ -137,8 +137,12 @@ namespace tests
 			// Popularity and fun rise by the two items' params, fun (its combination) twice over.
 			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" +" + 4 * item.tenantItemUp_[2]));
 			Assert.Equal(skill + 2, developer.GetParam(0));
+			long money = app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY];
 			Steps(app, "A 3 120");
 			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 人气提高了! 趣味提高了! 难度普通"));
+			// The developed game's machine is set on the floor for its test, not paid for.
+			Assert.Equal(2, udat.gameMachineList_.Size());
+			Assert.Equal(money, app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY]);
 			GameData developed = udat.GetGameDevelGameData();
 			Assert.Equal(plain.GetParam(1) + 4 * item.tenantItemUp_[2], developed.GetParam(1));
 			for (int i = 0; i < 40 && Top(app)?.type_ != SubForm.TYPE_DEVEL_NV_NEWGAME; i++) {
@@ -151,6 +155,9 @@ namespace tests
 			// The game room's list shows it; its info's recycle key takes it out of the store's games.
 			Steps(app, "B 3 DOWN 1 A 3 A 3 A 3 UP 3 UI_KEY_SOFT1 3 A 3 UI_KEY_SOFT1 3 A 3 A 3 80 A 3");
 			Assert.Equal(-1, udat.gameDataList_.IndexOf(developed));
+			// Its machine goes with it.
+			Assert.Equal(1, udat.gameMachineList_.Size());
+			Assert.Same(plain, ((GameMachine)udat.gameMachineList_.ElementAt(0)).GetGameData());
 			Assert.True(udat.gameDataList_.IndexOf(plain) >= 0);
 			Assert.Equal(points + 2 * item.tenantItemUp_[1] + 4 * item.tenantItemUp_[2], plain.GetBaseGameData().GetDataParam(0));
 		}

@@ -1269,8 +1269,9 @@ namespace form
 		{
 			// The game of the build list (gameData) is built; a developed game (gameData, the
 			// development copy of the store's game of uid) joins the store's games beside it once it
-			// has a square, a game of its own development (setInfo_ 1) with a uid of its own and no
-			// stock, the game of the development, which moves on to its location test.
+			// has a square, a game of its own development (setInfo_ 1) with a uid of its own and the
+			// one machine in stock that this square takes, so it is not paid for; it is the game of
+			// the development, which moves on to its location test.
 			bool devel = udat_.gameDataList_.IndexOf(gameData) < 0;
 			// The game data goes up for building and its machine is set on the first free build
 			// square of the store (buildAreaInfo_ 0, no machine); then the store shows it.
@@ -1288,7 +1289,7 @@ namespace form
 					apdat_.frmGame_.ChangeState(4);
 					if (devel) {
 						gameData.setInfo_ = 1;
-						gameData.num_ = 0;
+						gameData.num_ = 1;
 						for (int i = 0; i < udat_.gameDataList_.Size(); i++) {
 							gameData.uid_ = Math.Max(gameData.uid_, ((GameData)udat_.gameDataList_.ElementAt(i)).uid_ + 1);
 						}

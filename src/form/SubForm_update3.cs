@@ -1092,8 +1092,23 @@ namespace form
 						/* 製作終了 */
 						if (type == 21 && result == 0 && gameData.setInfo_ == 1){
 							udat_.gameDataList_.RemoveElement(gameData);
+							// The game's machines go with it, off the store's list and their squares.
+							for (int i = udat_.gameMachineList_.Size()-1; i >= 0; i--){
+								GameMachine gm = (GameMachine)udat_.gameMachineList_.ElementAt(i);
+								if (gm.GetGameData() == gameData){
+									udat_.gameMachineList_.RemoveElement(gm);
+								}
+							}
+							foreach (Mapchip[] column in apdat_.mapchip_){
+								foreach (Mapchip m in column){
+									if (m.GetGameMachine() != null && m.GetGameMachine().GetGameData() == gameData){
+										m.SetGameMachine(null);
+									}
+								}
+							}
 							apdat_.AddPopupMessage(20, gameData.name_);
 							formMan_.ChangeCurrentForm(apdat_.frmGame_);
+							apdat_.frmGame_.ChangeState(0);
 							return false;
 						}
 					}
