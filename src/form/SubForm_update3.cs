@@ -1092,16 +1092,11 @@ namespace form
 						/* 製作終了 */
 						if (type == 21 && result == 0 && gameData.setInfo_ == 1){
 							udat_.gameDataList_.RemoveElement(gameData);
-							// The game's machines go with it, off the store's list and their squares.
-							for (int i = udat_.gameMachineList_.Size()-1; i >= 0; i--){
-								GameMachine gm = (GameMachine)udat_.gameMachineList_.ElementAt(i);
-								if (gm.GetGameData() == gameData){
-									udat_.gameMachineList_.RemoveElement(gm);
-								}
-							}
+							// The game's machines go with it, off their squares and the store's list.
 							foreach (Mapchip[] column in apdat_.mapchip_){
 								foreach (Mapchip m in column){
 									if (m.GetGameMachine() != null && m.GetGameMachine().GetGameData() == gameData){
+										udat_.gameMachineList_.RemoveElement(m.GetGameMachine());
 										m.SetGameMachine(null);
 									}
 								}
