@@ -2312,12 +2312,14 @@ namespace form
 			int num = mode == 1 ? apdat_.generationData_.Length : GuestData.GENDER_STR2.Length;
 			int top = 0;
 			int[] values = new int[num];
+			// Read once: each read of storePopularData_ counts the store anew.
+			int[] storePopular = gameData == null ? UserData.storePopularData_ : null;
 			for (int i = 0; i < num; i++) {
 				if (gameData != null) {
 					values[i] = mode == 1 ? gameData.GetGenerationPopular(i) : gameData.GetGenderPopular(i);
 				}
 				else {
-					values[i] = UserData.storePopularData_[(mode == 1 ? UserData.STOREPOPULAR_GENE00 : UserData.STOREPOPULAR_GENDER00) + i];
+					values[i] = storePopular[(mode == 1 ? UserData.STOREPOPULAR_GENE00 : UserData.STOREPOPULAR_GENDER00) + i];
 				}
 				top = Math.Max(top, values[i]);
 			}
