@@ -38,6 +38,12 @@ namespace tests
 			Assert.Equal(form.SubForm.TYPE_TM_P3_CHARASELECT, Top(app).type_);
 			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" 小红"));
 			Assert.DoesNotContain(app.graphics_.texts_, s => s.EndsWith(" 小明"));
+			// Short of the fee, the entry's yes shows its talk once; closing it is back on the list.
+			app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY] = 50;
+			Steps(app, "A 1 A 1 A");
+			Assert.Equal(form.SubForm.TYPE_TM_P3_CHARASELECT, Top(app).type_);
+			Assert.Equal(1, app.apdat_.eventNum_[main.AppData.EVENT_NONE_MONEY]);
+			Assert.Equal(50, app.apdat_.save_.lngs[main.AppData.SAVEL_MONEY]);
 		}
 
 		[Fact]

@@ -144,6 +144,25 @@ namespace tests
 			Assert.Equal(SubForm.TYPE_ACT_MENU, Top(app).type_);
 		}
 
+		/// <summary>The bonus list of six members scrolls down to show the sixth.</summary>
+		[Fact]
+		public void VacationCampaignBonusListScrollsToItsLastMember()
+		{
+			var app = NewGameWithGame();
+			app.apdat_.guestData_[4].state_ = 1;
+			app.apdat_.guestData_[5].state_ = 1;
+			Steps(app, "A 1 DOWN 1 DOWN 1 A 3 UP 1 A 3 A 3 DOWN 1 A 3 DOWN 1 A 3 B 3");
+			GuestData[] members = Members();
+			Assert.Equal(6, members.Length);
+			Steps(app, "DOWN 1 A 3 A 3 A 3 100 A 3 40 A 3");
+			Assert.Equal(48, Top(app).type_);
+			members[5].activityBonusValue_ = 777;
+			Steps(app, "1");
+			Assert.DoesNotContain(app.graphics_.texts_, s => s.EndsWith(" +777"));
+			Steps(app, "DOWN");
+			Assert.Contains(app.graphics_.texts_, s => s.EndsWith(" +777"));
+		}
+
 		/// <summary>Short of money, the campaign shows its talk and takes nothing.</summary>
 		[Fact]
 		public void VacationCampaignShortOfMoneyTakesNothing()

@@ -58,10 +58,11 @@ namespace form
                 {
                     TMData tmData = this.tmData_;
                     int joinCost = tmData.joinCost_;
-                    // If the fee cannot be paid, event 7 runs and the update ends without clearing
-                    // `dialog_`.
+                    // If the fee cannot be paid, `dialog_` is dropped so its answer is read once,
+                    // event 7 runs and the update ends.
                     if (!this.apdat_.ChPayMoney(joinCost))
                     {
+                        dialog_ = null;
                         this.apdat_.ExecEvent(7, null, null);
                         return;
                     }
@@ -124,16 +125,18 @@ namespace form
             if (type == 48)
             {
                 // On type 48, scrolling moves the list directly instead of following the
-                // selection. The limit is the list size minus the 5 visible rows, never below 0.
-                int maxScroll = main.AppData.ClampMin(this.ary1.Size() - 5, 0);
-                // With 5 or fewer entries the limit is 0, and the modulo below is never reached.
+                // selection. The number of scroll positions is the list size minus the 5 visible
+                // rows plus one, never below 0, so the last position shows the last entry.
+                int maxScroll = main.AppData.ClampMin(this.ary1.Size() - 5 + 1, 0);
+                // With 4 or fewer entries there are no positions, and the modulo below is never
+                // reached.
                 if (maxScroll > 0)
                 {
                     if (this.canvas_.CheckKeyRepeat(131072))
                     {
-                        // The limit is added before the modulo because C# `%` keeps the sign of
-                        // the dividend. For example, with a limit of 3, scrolling up from 0 gives
-                        // (0 - 1 + 3) % 3 = 2 instead of -1. The value always stays in 0..limit-1.
+                        // The count is added before the modulo because C# `%` keeps the sign of
+                        // the dividend. For example, with 3 positions, scrolling up from 0 gives
+                        // (0 - 1 + 3) % 3 = 2 instead of -1. The value always stays in 0..count-1.
                         this.scrollValue_ = (this.scrollValue_ - 1 + maxScroll) % maxScroll;
                     }
                     if (this.canvas_.CheckKeyRepeat(524288))
