@@ -23,8 +23,7 @@ public partial class SubForm:MyFormBase {
 
 		if( type_ == TYPE_TENANT_INFO_NEWVER ) {
 			// ary3 maps the scroll position page_ to a logical page id. Ids 0, 1, -1, 99 and 2 and
-			// above select different bodies, so page and page_ are not interchangeable. The branch
-			// at line 92 tests page_ rather than page.
+			// above select different bodies, so page and page_ are not interchangeable.
 			int page = ((java.lang.JInteger)ary3.ElementAt( page_ )).IntValue();
 
 			GameMachine gm = gameMachine_;
@@ -103,7 +102,7 @@ public partial class SubForm:MyFormBase {
 			} else if( page == -1) {
 				g.SetColor( SC_WINDOW_BLACK );
 				g.DrawString( "使用情报" , 120 , posY , 2 );
-			} else if( page_ == 1) {
+			} else if( page == 1) {
 				posX = 24;
 				g.SetColor( SC_WINDOW_BLACK );
 				Draw_icon( g , posX , posY-2 , 6 , bgd.icon_ );

@@ -175,8 +175,9 @@ namespace form
                 Draw_icon(g, x, y - 2, 6, baseGameData.icon_);
 
                 g.SetColor(SC_WINDOW_BLACK);
-                // Page 1 of these types shows only numbers, so no name is drawn.
-                if ((page_ == 1) && (type == TYPE_DEVEL_NV_SELE_GAME || type == 44 || type == TYPE_GAMEROOM2_SELE_GAME))
+                // The parameter page of these types (page 2 in development, page 1 in the others)
+                // shows only numbers, so no name is drawn.
+                if ((page_ == (type == TYPE_DEVEL_NV_SELE_GAME ? 2 : 1)) && (type == TYPE_DEVEL_NV_SELE_GAME || type == 44 || type == TYPE_GAMEROOM2_SELE_GAME))
                 {
                 }
                 else if ((page_ == 0) && (type == TYPE_DEVEL_NV_SELE_GAME))
