@@ -3363,7 +3363,7 @@ namespace form
                     if (canvas_.CheckKeyPulse(1048576)) {
 
                         // Closes the form right after adding the window.
-                        udat_.AddRTWindow(0, 0, 1);
+                        udat_.AddRTWindow(ch_rtWin, 0, 1);
 
                         return formMan_.Pop();
 
