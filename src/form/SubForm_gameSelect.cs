@@ -177,7 +177,7 @@ namespace form
                 g.SetColor(SC_WINDOW_BLACK);
                 // The parameter page of these types (page 2 in development, page 1 in the others)
                 // shows only numbers, so no name is drawn.
-                if ((page_ == (type == TYPE_DEVEL_NV_SELE_GAME ? 2 : 1)) && (type == TYPE_DEVEL_NV_SELE_GAME || type == 44 || type == TYPE_GAMEROOM2_SELE_GAME))
+                if ((page_ == 2 && type == TYPE_DEVEL_NV_SELE_GAME) || (page_ == 1 && (type == 44 || type == TYPE_GAMEROOM2_SELE_GAME)))
                 {
                 }
                 else if ((page_ == 0) && (type == TYPE_DEVEL_NV_SELE_GAME))
