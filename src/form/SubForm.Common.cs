@@ -777,12 +777,12 @@ namespace form
 		/// <summary>The blinking "next" cursor at the bottom right of a window.</summary>
 		public void Draw_btmCursor(Graphics g)
 		{
-			Draw_btmCursor(g, 213, DEF_WSIZE_H3, frame_);
+			Draw_btmCursor(g, 213, 204, frame_);
 		}
 
 		public void Draw_btmCursor(Graphics g, int frame)
 		{
-			Draw_btmCursor(g, 213, DEF_WSIZE_H3, frame);
+			Draw_btmCursor(g, 213, 204, frame);
 		}
 
 		public void Draw_btmCursor(Graphics g, int x, int y)
@@ -1473,7 +1473,7 @@ namespace form
 
 		public void Update_eventCommon(int type)
 		{
-			bool confirm = canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH));
+			bool confirm = canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6));
 			if (type == TYPE_ASSO_CHALLENGE) {
 				// Two buttons side by side: 0 takes the challenge, 1 thinks again.
 				if (canvas_.CheckKeyRepeat(canvas_.B_LEFT) || canvas_.CheckKeyRepeat(canvas_.B_RIGHT)) {
@@ -1573,7 +1573,7 @@ namespace form
 			else if (type == 47 || type == TYPE_GAMEROOM2_FINISH) {
 				// The campaign's effect counts up on page 2 whether a key is pressed or not.
 				bool effDone = page_ == PAGE_GAMEROOM_P02_ACTIVITY && Update_effValue(type);
-				if (!canvas_.CheckKeyPulse(canvas_.B_B) && !(kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))) {
+				if (!canvas_.CheckKeyPulse(canvas_.B_B) && !(kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))) {
 					return;
 				}
 				if (page_ == PAGE_GAMEROOM_P00_METER && frame_ < EVENT_GAMEPARTY_BARTIME) {
@@ -1724,7 +1724,7 @@ namespace form
 			if (scrollValue_ + 5 <= select_) {
 				scrollValue_ = select_ - 5 + 1;
 			}
-			if (canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))) {
+			if (canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))) {
 				subForm_ = new SubForm(43);
 				subForm_.activityData_ = (ActivityData)ary1.ElementAt(select_);
 				// result_ stays 1 (not started) unless the campaign top starts it.
@@ -1758,7 +1758,7 @@ namespace form
 				Pop();
 				return;
 			}
-			if (size > 0 && (canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH)))) {
+			if (size > 0 && (canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6)))) {
 				// The chosen challenge opens its entry: the game, the difficulty and the cost.
 				HscData hscData = (HscData)ary1.ElementAt(select_);
 				SubForm form = new SubForm(TYPE_ASSO_CHALLENGE);
@@ -1776,7 +1776,7 @@ namespace form
 			if (canvas_.CheckKeyRepeat(canvas_.B_LEFT) || canvas_.CheckKeyRepeat(canvas_.B_RIGHT)) {
 				select_ = (select_ + 1) % 2;
 			}
-			if (!(canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH)))) {
+			if (!(canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6)))) {
 				return;
 			}
 			if (select_ == 1) {

@@ -101,9 +101,9 @@ namespace form
           w += 2;
           err_line = 2062;
           
-          int choice_dis_w = TYPE_AS_RANKUP_TOWN;
-          int touch_px = DUNGEONGATHER_ANIME_TIME_MAX;
-          int touch_py = DUNGEONGATHER_ANIME_TIME_MAX;
+          int choice_dis_w = 72;
+          int touch_px = 200;
+          int touch_py = 200;
           for( int sel_idx=0; sel_idx<this.selectButtons_.Length ; sel_idx++ )
           {
             if( this.selectButtons_[sel_idx] == null )
@@ -130,7 +130,7 @@ namespace form
             // it. The low bits of the id carry the button index, which is combined with the 131072
             // flag.
             surface.GameView.AddTouch(g, 3, 
-              td_sx - touch_px/2, WORLDMAP_CENTER_PX - touch_py/2, touch_px + td_w, touch_py + td_h, 131072 | sel_idx);
+              td_sx - touch_px/2, 164 - touch_py/2, touch_px + td_w, touch_py + td_h, 131072 | sel_idx);
           }
         }
         err_line = 207;
@@ -180,8 +180,8 @@ namespace form
       else if( this.type_ == 0 )
       {
         this.apdat_.DrawWindow( g, 202, 122, direct2, "对话窗口" );
-        this.apdat_.DrawBox( g, 27, TYPE_GETGUEST_CAP_FINISH, 214, 159, 1 );
-        this.apdat_.DrawSeb( g, 174, DEF_WSIZE_H1, apdat_.resCom_.seb[6] , apdat_.resCom_.img[6] , 8 );
+        this.apdat_.DrawBox( g, 27, 82, 214, 159, 1 );
+        this.apdat_.DrawSeb( g, 174, 168, apdat_.resCom_.seb[6] , apdat_.resCom_.img[6] , 8 );
         
         g.SetColor( SC_WINDOW_BLACK );
         this.textLay_.Draw( g, 35 + 2, 101 );
@@ -190,7 +190,7 @@ namespace form
         
         x1 = 194;
         y1 = 191;
-        px = TYPE_CHARA_INFO;
+        px = 84;
         py = 177;
         //人との会話
         if( this.humanCharaType_ == 0 )
@@ -282,10 +282,10 @@ namespace form
         // eventIds_ is indexed by page_, so it must hold at least page_+1 entries. 0 is the good
         // event and any other value the bad one.
         int eventNo = this.eventIds_[0 + this.page_];
-        this.apdat_.DrawWindow( g, 222, DEVELROAD_PY, direct2, "事件" );
+        this.apdat_.DrawWindow( g, 222, 170, direct2, "事件" );
         this.apdat_.DrawBox( g, 15, 139, 224, 202 );
         
-        py = TYPE_ASSO_CHALLENGE;
+        py = 67;
         if( eventNo == 0 )
         {//Good
           g.DrawImage( this.apdat_.resEvent_.img[ 11 ], 15+15, py );
@@ -308,16 +308,16 @@ namespace form
         // each 40-frame cycle.
         if( this.frame_ >= 40 && (this.frame_ % 40) > 20 )
         {//カーソルを動かす
-          this.apdat_.DrawSeb( g, 213, DEF_WSIZE_H3, this.apdat_.resCom_.seb[2], this.apdat_.resCom_.img[TYPE_AS_RANKUP_TOWN], 0 );
+          this.apdat_.DrawSeb( g, 213, 204, this.apdat_.resCom_.seb[2], this.apdat_.resCom_.img[72], 0 );
         }
         
         //アニメは入れ替わり
-        py = TYPE_ASSO_CHALLENGE;
+        py = 67;
         g.ClipRect( 0, py, 240, 79, true );
         // Each step of the bounce table lasts two frames. Past the end, the last offset is held,
         // so the animation stops instead of reading out of range.
         int halfFrame = this.frame_ / 2;
-        int[] px4 = { TYPE_VACATION_TOP, 120, 175 };
+        int[] px4 = { 65, 120, 175 };
         if( eventNo == 0 )
         {//Happy
           if( halfFrame > EVENT_HAPPY_ANIME_OY.Length-1 )
@@ -342,14 +342,14 @@ namespace form
         }
         //少女
         px = 31 - 1;
-        py = TYPE_ASSO_CHALLENGE;
+        py = 67;
         if( eventNo == 0 )
         {//Happy
           // The two 24-pixel-high frames of the strip swap every 10 frames.
           if( frame_ % 20 / 10 == 0 ){
-            g.DrawImage( apdat_.resEvent_.img[ 7 ], px, py, 0, 0, MAKERAREA_ONE_W, 24 ); 
+            g.DrawImage( apdat_.resEvent_.img[ 7 ], px, py, 0, 0, 180, 24 ); 
           }else{
-            g.DrawImage( apdat_.resEvent_.img[ 7 ], px, py, 0, 24, MAKERAREA_ONE_W, 24 );
+            g.DrawImage( apdat_.resEvent_.img[ 7 ], px, py, 0, 24, 180, 24 );
           }
         }
         
@@ -376,12 +376,12 @@ namespace form
         else{str = "教学";}
         // The page count is manualTexts_.Length+1, because the last page (page_ == Length) is the
         // about page and has no text.
-        this.apdat_.DrawWindow( g, MAKERAREA_ONE_W, 166, direct2, str + " " + (this.page_ + 1) + "/" + (this.apdat_.manualTexts_.Length+1)  );
+        this.apdat_.DrawWindow( g, 180, 166, direct2, str + " " + (this.page_ + 1) + "/" + (this.apdat_.manualTexts_.Length+1)  );
         // The arrows pulse 0–3 pixels outward as frame_%20/5 cycles every 20 frames.
-        surface.GameView.AddTouch(g, 1, 44 -this.frame_%20/5 - ps/2, TYPE_DEVEL_NV_NEWGAME, this.apdat_.resCom_.seb[3], 3, 16 );
-        surface.GameView.AddTouch(g, 1, 193 +this.frame_%20/5 + ps/2, TYPE_DEVEL_NV_NEWGAME, this.apdat_.resCom_.seb[3], 0, 18 );
+        surface.GameView.AddTouch(g, 1, 44 -this.frame_%20/5 - ps/2, 56, this.apdat_.resCom_.seb[3], 3, 16 );
+        surface.GameView.AddTouch(g, 1, 193 +this.frame_%20/5 + ps/2, 56, this.apdat_.resCom_.seb[3], 0, 18 );
         
-        this.apdat_.DrawBox( g, 37, TYPE_DEVEL_NV_LOCATIONTEST, 203, 197 );
+        this.apdat_.DrawBox( g, 37, 60, 203, 197 );
         
         if( this.page_ == this.apdat_.manualTexts_.Length )
         {
@@ -391,13 +391,13 @@ namespace form
           g.DrawString( "(C)示例工作室", 120, 182, 2 );
           
           px = 43;
-          py = TYPE_NEWGAME;
+          py = 101;
           int px2 = 154;
-          int py2 = TYPE_DEVEL_NV_NEWGAME;
-          g.DrawImage( apdat_.resEvent_.img[ 17 ], 43, 101, 9, 15, 154, TYPE_DEVEL_NV_NEWGAME );
+          int py2 = 56;
+          g.DrawImage( apdat_.resEvent_.img[ 17 ], 43, 101, 9, 15, 154, 56 );
           // At most 4 characters are shown, because px3 only has 4 x positions.
           int charanum = AppData.ClampMax( this.ary1.Size(), 4 );
-          int[] px3 = {TYPE_GAMEROOM2_SELE_GUESTADD, TYPE_GET_OBJ, 120+18, 120+42};
+          int[] px3 = {78, 102, 120+18, 120+42};
           for( int i=0;i<charanum;i++ )
           {
             data.GuestData g2 = (data.GuestData)ary1.ElementAt(i);
@@ -427,15 +427,15 @@ namespace form
             }
             if( i == 0 && randIdx == 1 )
             {
-              apdat_.Draw_fukidashi( g, "嗯嗯", 120, y1 - TYPE_DEVEL_NV_SELE_GAME );
+              apdat_.Draw_fukidashi( g, "嗯嗯", 120, y1 - 51 );
             }
             else if( i == 1 && randIdx == 3 )
             {
-              apdat_.Draw_fukidashi( g, "呼呼", 120, y1 - TYPE_DEVEL_NV_SELE_GAME );
+              apdat_.Draw_fukidashi( g, "呼呼", 120, y1 - 51 );
             }
           }
           
-          g.SetColor( Graphics.GetColorOfRGB( 43, TYPE_CHANGE_MAINFORM, 190 ) );
+          g.SetColor( Graphics.GetColorOfRGB( 43, 116, 190 ) );
           g.DrawRect( px, py, px2 - 1, py2 - 1 );
         }
         else
@@ -455,11 +455,11 @@ namespace form
         // The page arrows appear only when there is more than one page.
         if( this.pagesNum_ > 1 )
         {
-          surface.GameView.AddTouch( g, 1, TYPE_DEVEL_NV_TOP - this.frame_%20/5, 46, apdat_.resCom_.seb[3], 3, 16 );
+          surface.GameView.AddTouch( g, 1, 49 - this.frame_%20/5, 46, apdat_.resCom_.seb[3], 3, 16 );
           surface.GameView.AddTouch( g, 1, 188 + this.frame_%20/5, 46, apdat_.resCom_.seb[3], 0, 18 );
         }
         
-        this.apdat_.DrawBox( g, 31, TYPE_GETGUEST_CAP_FINISH, 210, 209 );
+        this.apdat_.DrawBox( g, 31, 82, 210, 209 );
         // Each page scrolls the text by 18*6 pixels.
         this.textLay_.Draw( g, 41, 106, page_ * 18 * 6 );
         surface.GameView.AddTouch(2, TouchOption.Create(2) );
@@ -476,11 +476,11 @@ namespace form
       }
       else if( this.type_ == 19 )
       {
-        py = TYPE_GET_OBJ_TOGATHER;
+        py = 108;
         // The window grows wider over frames 1–4. The text and cursor wait until frame 3 so they
         // do not overflow the narrow early frames.
         int winW = GameUtil.RateConvert( frame_, 1, 4, 6, DEF_WSIZE_W8, true );
-        int winH = TYPE_DEVEL_NV_ANIME;
+        int winH = 53;
         px = 120 - winW/2;
         g.SetColor( Graphics.GetColorOfRGB( 43, 37, 32 ) );
         g.DrawRect( px, py, winW - 1, winH - 1 );
@@ -489,7 +489,7 @@ namespace form
         g.DrawRect( px + 1, py + 1, winW - 3, winH - 4 );
         g.SetColor( Graphics.GetColorOfRGB( 163, 150, 141 ) );
         g.DrawRect( px + 2, py + 2, winW - 5, winH - 6 );
-        g.SetColor( Graphics.GetColorOfRGB( TYPE_AS_RANKUP_TOWN, TYPE_DEVEL_NV_COMPLETE, TYPE_DEVEL_NV_ANIME_STUDY ) );
+        g.SetColor( Graphics.GetColorOfRGB( 72, 61, 55 ) );
         g.FillRect( px + 3, py + 3, winW - 6, winH - 7 );
         if( frame_ >= 3 )
         {
@@ -500,7 +500,7 @@ namespace form
           // The cursor is shown for the first 30 frames of every 50.
           if( frame_ % 50 < 30 )
           {
-            apdat_.DrawSeb( g, 223, 148, apdat_.resCom_.seb[2], apdat_.resCom_.img[TYPE_AS_RANKUP_TOWN], 0 );
+            apdat_.DrawSeb( g, 223, 148, apdat_.resCom_.seb[2], apdat_.resCom_.img[72], 0 );
           }
         }
       }
@@ -513,13 +513,13 @@ namespace form
         int oy = -16;
         int px3 = -9;
         this.apdat_.DrawWindow( g, 220, DEF_WSIZE_H1+oy, 0, "回收开发游戏" );
-        this.apdat_.DrawBox( g, 17, TYPE_AS_RANKUP_TOWN_ANIME+px3, 219, TYPE_AS_RANKUP_TOWN_ANIME+px3+110 );
+        this.apdat_.DrawBox( g, 17, 74+px3, 219, 74+px3+110 );
         
         data.GameData gameData = this.gameData_;
         data.BaseGameData gameBaseData = gameData.GetBaseGameData();
         
         px = 30;
-        py = TYPE_TENANT_INFO_NEWVER + px3;
+        py = 93 + px3;
         // Slot 0 is the map chip and slot 1 is the message. They sit 133 pixels apart across and
         // 23 down.
         for( int i = 0; i < 2; i++ )
@@ -531,8 +531,8 @@ namespace form
             // On page 1 the chip stays visible only until ANIME_RECYCLE[1]. The smoke plays from
             // ANIME_RECYCLE[0] until then, so it covers the chip as it disappears.
             bool isShowChip = page_ == 0 || page_ == 1 && frame_ < ANIME_RECYCLE[1];
-            int chipW = TYPE_MANYAPPEAHUMAN;
-            int chipH = TYPE_GAMEROOM2_TOP;
+            int chipW = 81;
+            int chipH = 75;
             g.SetColor( Graphics.GetColorOfRGB( 181, 219, 166 ) );
             g.DrawRect( x1, y1, chipW - 1, chipH - 1 );
             g.SetColor( Graphics.GetColorOfRGB( 219, 249, 207 ) );
@@ -607,10 +607,10 @@ namespace form
         // This window always has 4 pages. Page 0 is the summary, page 1 the game info, and pages
         // 2–3 the income windows at index page_-2.
         this.apdat_.DrawWindow( g, 228, DEF_WSIZE_H6, 0, "店铺情报 " + (page_ + 1) + "/4" );
-        this.apdat_.DrawBox( g, 12, TYPE_ASSO_CHALLENGE_SELE_G, 227, 190 );
+        this.apdat_.DrawBox( g, 12, 69, 227, 190 );
         Draw_titleBarArrow( g, 228, DEF_WSIZE_H6 );
         
-        py = TYPE_ASSO_CHALLENGE;
+        py = 67;
         g.SetColor( SC_WINDOW_BLACK );
         g.DrawString( this.apdat_.save_.strs[ 0 ], 30, py );
         if( page_ == 0 )
@@ -655,10 +655,10 @@ namespace form
           }
           
           px = 25;
-          py = TYPE_TENANT_ITEM_ANIME;
-          g.DrawImage( this.apdat_.resEvent_.img[9], px, py, 4, 21, TYPE_CHARA_INFO, TYPE_DEVEL_NV_ANIME_ITEM );
+          py = 96;
+          g.DrawImage( this.apdat_.resEvent_.img[9], px, py, 4, 21, 84, 54 );
           px = 126;
-          py = TYPE_TENANT_ITEM_ANIME;
+          py = 96;
           // The value for each row is picked by i in the switch below. Rows beyond index 4 show 0.
           for( int i = 0 ;i < INFOTOWN_STR_FRONT.Length ;i++ )
           {
@@ -688,7 +688,7 @@ namespace form
                 break;
             }
 
-            int px4 = x1 + TYPE_GETGUEST_CAP_FINISH + 6 + 4;
+            int px4 = x1 + 82 + 6 + 4;
             apdat_.DrawNumImage( g, 9, sj, px4, y1 + 1, 0, 4 );
           }
           
@@ -708,7 +708,7 @@ namespace form
                 break;
             }
             
-            int px4 = x1 + TYPE_CHARA_INFO_FAVORGAME_LIST;
+            int px4 = x1 + 87;
             if( i == 0 )
             {
               g.DrawImage( this.apdat_.resCom_.img[ 207 ], x1, y1 );
@@ -782,12 +782,12 @@ namespace form
         data.TMData tmd = tmData_;
         string str = tmd.name_;
         this.apdat_.DrawWindow( g, 220, DEF_WSIZE_H1, 0, str );
-        this.apdat_.DrawBox( g, 17, TYPE_AS_RANKUP_TOWN_ANIME, 219, 184 );
+        this.apdat_.DrawBox( g, 17, 74, 219, 184 );
         
-        py = TYPE_ASSO_CHALLENGE_ANIME_NEWVER;
+        py = 70;
         g.SetColor( SC_WINDOW_BLACK );
         g.DrawString( "对战对手情报", 120, py, 2 );
-        px = TYPE_ASSO_CHALLENGE;
+        px = 67;
         py = 146;
         // In a one-match tournament the members are moved right by a fixed amount. Otherwise
         // member 0 is labelled as the final and the others as the first round.
@@ -797,7 +797,7 @@ namespace form
           int py3 = py;
           if( tmd.IsOneMatch() )
           {
-            px3 += TYPE_DEVEL_NV_TOP;
+            px3 += 49;
           }
           data.GuestData guest = this.apdat_.guestData_[ tmd.ntmGuestData_[i] ];
           UserData.SetDispPlayerData( 0, guest, 0, 2, frame_ );
@@ -817,18 +817,18 @@ namespace form
             str = "第一轮";
           }
           g.SetColor( SC_WINDOW_BLACK );
-          g.DrawString( str, px3, py3 - TYPE_DEVEL_NV_TOP, 2 );
+          g.DrawString( str, px3, py3 - 49, 2 );
           
           g.SetColor( SC_WINDOW_BLACK );
           g.DrawString( tmd.ntmPlayerName_[i], px3, py3 + 7, 2 );
           
           //ライバル判定 キャラ判定
-          int tmrivalX = px3 + 27 - BASES_PY;
-          int tmrivalY = py3 - 36 + TYPE_DEVEL_NV_COMPLETE;
+          int tmrivalX = px3 + 27 - 134;
+          int tmrivalY = py3 - 36 + 61;
           g.SetColor( SC_WINDOW_BLACK );
-          Draw_icon( g, tmrivalX + TYPE_AS_RANKUP_TOWN_ANIME, tmrivalY - 2 + 16, 13, tmd.ntmChara_[i] );
+          Draw_icon( g, tmrivalX + 74, tmrivalY - 2 + 16, 13, tmd.ntmChara_[i] );
           
-          tmrivalX = px3 + 27 - TYPE_GAMEROOM2_SELE_GUESTADD - TYPE_CLERK_INFO_RECRUIT;
+          tmrivalX = px3 + 27 - 78 - 91;
           tmrivalY = py3 - 36 + 20 + 42;
           g.SetColor( SC_WINDOW_BLACK );
           // The same level value chooses the rank icon and fills the parameter meter.

@@ -59,9 +59,9 @@ public partial class SubForm:MyFormBase {
 			if( page == 1) {
 				boxH += 15;
 			}
-			apdat_.DrawBox( g , 17 , TYPE_AS_RANKUP_TOWN_ANIME , 219 , TYPE_AS_RANKUP_TOWN_ANIME+boxH );
+			apdat_.DrawBox( g , 17 , 74 , 219 , 74+boxH );
 
-			posY = TYPE_ASSO_CHALLENGE_ANIME_NEWVER;
+			posY = 70;
 			if( page == 0) {
 				posX = 24;
 				g.SetColor( SC_WINDOW_BLACK );
@@ -74,7 +74,7 @@ public partial class SubForm:MyFormBase {
 				// The year income and the live fee read from the machine. Without a machine the
 				// fee comes from base data and is shown only for tab type 0 with a positive value.
 				if( gm != null ) {
-					Draw_yearIncome( g , posX+TYPE_BEFRIEND_ACTIVITY-5 , posX+DEF_WSIZE_H8+9 , posY+1 , gm );
+					Draw_yearIncome( g , posX+111-5 , posX+189+9 , posY+1 , gm );
 					// The fee line is hidden when playHow_ is 0, 2 or 4.
 					if( bgd.playHow_ != 0 && bgd.playHow_ != 2 && bgd.playHow_ != 4 ) {
 						tmpValX = posX + 100;
@@ -82,13 +82,13 @@ public partial class SubForm:MyFormBase {
 						Draw_icon( g , tmpValX , tmpValY-2 , 18 , 8 );
 						g.SetColor( SC_WINDOW_BLACK );
 						g.DrawString( BaseGameData.PARAM_NAME[4] , tmpValX+16+2 , tmpValY );
-						apdat_.Draw_money( g , tmpValX+TYPE_CLERK_INFO2 , tmpValY+1 , gm.GetParam(4) , 14 );
+						apdat_.Draw_money( g , tmpValX+92 , tmpValY+1 , gm.GetParam(4) , 14 );
 					}
 				} else if( bgd.buildTabType_ == 0 && bgd.GetParam(4) > 0 ) {
 					// k=0 draws the label and icon, and k=1 draws the amount one column
-					// (TYPE_CLERK_INFO2) to the right.
+					// (92 pixels) to the right.
 					for( int k=0 ; k<2 ; k++ ) {
-						tmpValX = posX + 100+TYPE_CLERK_INFO2*k;
+						tmpValX = posX + 100+92*k;
 						tmpValY = posY;
 						if( k == 0 ) {
 							Draw_icon( g , tmpValX , tmpValY-2 , 18 , 8 );
@@ -129,7 +129,7 @@ public partial class SubForm:MyFormBase {
 					if( i == 0 ) {
 						tmpValX = posX;
 					} else if( i == 1 ) {
-						tmpValX = posX+TYPE_TENANT_INFO_NEWVER-3;
+						tmpValX = posX+93-3;
 					} else if( i == 2 ) {
 						tmpValX = posX+128+10;
 					}
@@ -152,9 +152,9 @@ public partial class SubForm:MyFormBase {
 				// For buildType 3 the map is centred and the explain text replaces the parameter
 				// list.
 				if( buildType != 3 ) {
-					int mapW = TYPE_MANYAPPEAHUMAN, mapH = TYPE_GAMEROOM2_TOP;
+					int mapW = 81, mapH = 75;
 					posX = 30;
-					posY = TYPE_CHARA_INFO_GOODFRIEND_LIST;
+					posY = 88;
 					// A one-pixel border plus a lighter fill. The clip keeps the mapchip inside
 					// the inner frame.
 					g.SetColor(Graphics.GetColorOfRGB( 181, 219, 166));
@@ -176,8 +176,8 @@ public partial class SubForm:MyFormBase {
 						// is drawn as "1".
 						apdat_.DrawNumImage( g , 17 , gm.gameDifficult_+1 , ofsX+21 , tmpValY+1 , 0 , 2 );
 					}
-					posX = TYPE_CHANGE_MAINFORM;
-					posY = TYPE_TENANT_ITEM_ANIME;
+					posX = 116;
+					posY = 96;
 					// Five parameter rows 19 px apart. The rows show params 3, 0, 1, 2 and 4 in
 					// that order, not in index order.
 					for( int j=0 ; j<5 ; j++ ) {
@@ -248,15 +248,15 @@ public partial class SubForm:MyFormBase {
 						g.DrawString( str2 , tmpValX+18 , tmpValY );
 						if( j==0 ) {
 							if( bgd.playHow_ == 2 ) {
-								apdat_.Draw_medalValue( g , tmpValX+TYPE_TENANT_INFO_ITEMSELECT+2, tmpValY+1 , num , 9, 4 );
+								apdat_.Draw_medalValue( g , tmpValX+94+2, tmpValY+1 , num , 9, 4 );
 							} else {
-								apdat_.Draw_money( g , tmpValX+TYPE_TENANT_INFO_ITEMSELECT+2, tmpValY+1 , num , 9, 4);
+								apdat_.Draw_money( g , tmpValX+94+2, tmpValY+1 , num , 9, 4);
 							}
 						} else if( j == 4) {
 							// Row 4 uses colour 14 for its money value. Rows 0 to 3 use 9 or 11.
-							apdat_.Draw_money( g , tmpValX+TYPE_TENANT_INFO_ITEMSELECT+2, tmpValY+1 , num , 14, 4 );
+							apdat_.Draw_money( g , tmpValX+94+2, tmpValY+1 , num , 14, 4 );
 						} else {
-							apdat_.DrawNumImage( g , 11, num , tmpValX+TYPE_TENANT_INFO_ITEMSELECT+2, tmpValY+1 , 0 , 4 );
+							apdat_.DrawNumImage( g , 11, num , tmpValX+94+2, tmpValY+1 , 0 , 4 );
 						}
 					}
 
@@ -265,11 +265,11 @@ public partial class SubForm:MyFormBase {
 					tmpValY = 173;
 					g.SetColor( SC_WINDOW_BLACK );
 					g.DrawString( BaseGameData.DATA_NAME[0] , tmpValX , tmpValY );
-					apdat_.DrawNumImage( g , 11 , bgd.GetDataParam(0) , tmpValX+TYPE_CHARA_INFO_ITEMSELECT_UFO, tmpValY+1 , 0 , 4 );
+					apdat_.DrawNumImage( g , 11 , bgd.GetDataParam(0) , tmpValX+86, tmpValY+1 , 0 , 4 );
 				} else {
-					int mapW = TYPE_MANYAPPEAHUMAN, mapH = TYPE_GAMEROOM2_TOP;
+					int mapW = 81, mapH = 75;
 					posX = 120-mapW/2;
-					posY = TYPE_CHARA_INFO_GOODFRIEND_LIST;
+					posY = 88;
 					g.SetColor(Graphics.GetColorOfRGB( 181, 219, 166));
 					g.DrawRect(posX,posY,mapW-1,mapH-1);
 					g.SetColor(Graphics.GetColorOfRGB( 219, 249, 207));
@@ -281,7 +281,7 @@ public partial class SubForm:MyFormBase {
 				}
 			} else if( page == -1) {
 				posX = 48;
-				posY = TYPE_GET_OBJ_FROM_CHARA;
+				posY = 103;
 				g.SetColor( SC_WINDOW_BLACK );
 				g.DrawString( "游戏次数\0" , posX , posY );
 				int playCount=0;
@@ -301,7 +301,7 @@ public partial class SubForm:MyFormBase {
 				}
 				g.DrawString( clearCount+"次" , posX+138 , posY , 4 );
 
-				tmpValX = TYPE_DEVEL_NV_COMPLETE;
+				tmpValX = 61;
 				tmpValY = 173;
 				g.DrawString( "年利润" , tmpValX , tmpValY );
 				int incomeValue=0;
@@ -321,7 +321,7 @@ public partial class SubForm:MyFormBase {
 				Draw_gameDevelInfoInBody(g,type_,2,gameData);
 			} else if( page >= 2 ) {
 				posX = 30;
-				posY = TYPE_TENANT_SETUP_CHANGE;
+				posY = 97;
 				if( ary1.Size() == 0) {
 					tmpValY = posY;
 					g.SetColor(SC_WINDOW_BLACK);
@@ -347,7 +347,7 @@ public partial class SubForm:MyFormBase {
 				int size = ary3.Size();
 				// The scrollbar spans all logical pages. page_ is the thumb position and size-1 is
 				// the last index.
-				apdat_.DrawVerticalScroll2(g, 221,TYPE_CHARA_INFO_ITEMSELECT,4,110 , page_ , size-1 , 1, 917504);
+				apdat_.DrawVerticalScroll2(g, 221,85,4,110 , page_ , size-1 , 1, 917504);
 			}
 			posY = 199;
 			bool drawTouch=true;
@@ -392,7 +392,7 @@ public partial class SubForm:MyFormBase {
 							// The auto-stock badge is shown only for items whose auto-stock
 							// setting can be changed. Frame 0 or 1 reflects the current state.
 							if( apdat_.itemData_[ufoItem].IsAutoStockChangeAble() ) {
-								apdat_.DrawSeb( g , tmpValX-w/2-1 , tmpValY-4 , apdat_.resCom_.seb[TYPE_TENANT_SETUP_CHANGE] , apdat_.resCom_.img[381] , apdat_.itemData_[ufoItem].isAutoStock_ ? 0 : 1 );
+								apdat_.DrawSeb( g , tmpValX-w/2-1 , tmpValY-4 , apdat_.resCom_.seb[97] , apdat_.resCom_.img[381] , apdat_.itemData_[ufoItem].isAutoStock_ ? 0 : 1 );
 							}
 							g.SetColor( SC_WINDOW_BLACK );
 							g.DrawString( str3 , tmpValX-w/2+18 , tmpValY+2 , 1 );
@@ -433,7 +433,7 @@ public partial class SubForm:MyFormBase {
 					tmpValX = 35;
 					tmpValY = posY+1;
 					if( i == 1) {
-						tmpValX = TYPE_GET_OBJ_TOGATHER;
+						tmpValX = 108;
 					}
 					if( i == 0) {
 						g.SetColor( SC_WINDOW_BLACK );
@@ -442,7 +442,7 @@ public partial class SubForm:MyFormBase {
 						Draw_icon(g,tmpValX,tmpValY-2,18,8);
 						g.SetColor( SC_WINDOW_BLACK );
 						g.DrawString( BaseGameData.PARAM_NAME[4] , tmpValX+18 , tmpValY );
-						int posX2 = tmpValX+TYPE_ASSO_CHALLENGE_ANIME_NEWVER+25;
+						int posX2 = tmpValX+70+25;
 						// Without a machine the cut rate shows 0. Both branches below draw the
 						// same minus value.
 						int j_c = gameMachine_ != null ? gameMachine_.GetUpkeepCutRate() : 0;
@@ -492,8 +492,8 @@ public partial class SubForm:MyFormBase {
 			g.SetColor(SC_WINDOW_WHITE);
 			g.DrawString( msg , 120 + W/2 , posY ,4);
 
-			posX = TYPE_DEVEL_NV_TOP;
-			posY = TYPE_MANYAPPEAHUMAN;
+			posX = 49;
+			posY = 81;
 			for( int k=0 ; k<2 ; k++ ) {
 				tmpValX = posX;
 				tmpValY = posY + 32*k;
@@ -502,7 +502,7 @@ public partial class SubForm:MyFormBase {
 					g.SetColor( SC_WINDOW_NEW_BLACK );
 					g.DrawString( BaseGameData.INFO_DIFFICULTSTR4[buildTypeIndex] , tmpValX+8 , tmpValY+5 , 1);
 					g.SetColor( SC_WINDOW_NEW_BLUE );
-					g.DrawString( BaseGameData.INFO_DIFFICULTSTR3[buildTypeIndex][sel] , tmpValX+8+TYPE_GET_OBJ_FROM_TMAWARD , tmpValY+5 , 2);
+					g.DrawString( BaseGameData.INFO_DIFFICULTSTR3[buildTypeIndex][sel] , tmpValX+8+106 , tmpValY+5 , 2);
 				} else if( k == 1) {
 					int arrowX = tmpValX+2;
 					int arrowY = tmpValY;
@@ -528,9 +528,9 @@ public partial class SubForm:MyFormBase {
 					}
 					g.DrawImage(apdat_.resCom_.img[38],tmpValX+80,tmpValY+7);
 					apdat_.DrawNumImage(g,17,sel+1,tmpValX+80+21,tmpValY+7-1,0,2);
-					int arrowX2 = tmpValX+TYPE_GENERATION_ALLINFO;
+					int arrowX2 = tmpValX+115;
 					int arrowY2 = tmpValY;
-					g.DrawImage(apdat_.resCom_.img[360],tmpValX+TYPE_GENERATION_ALLINFO,tmpValY);
+					g.DrawImage(apdat_.resCom_.img[360],tmpValX+115,tmpValY);
 					workI_[WORKI_SETTING_ARROW2_X] = arrowX2+11;
 					workI_[WORKI_SETTING_ARROW2_Y] = arrowY2+11 + g.GetOriginY();
 					var touchR = TouchOption.Create(); touchR.Margin(20,20,20,20); touchR.ExtendValues(65554);
@@ -538,9 +538,9 @@ public partial class SubForm:MyFormBase {
 				}
 			}
 
-			posX = TYPE_DEVEL_NV_NEWGAME;
+			posX = 56;
 			posY = 151;
-			tmpValX = posX - TYPE_DEVEL_NV_SELE_GAME;
+			tmpValX = posX - 51;
 			tmpValY = posY + 15;
 			BaseGameData bgd = gd.GetBaseGameData();
 			MapchipData.Draw_mapchip(g,tmpValX,tmpValY,0,bgd.GetMapchipData(),1,null,0);
@@ -581,8 +581,8 @@ public partial class SubForm:MyFormBase {
 				Draw_icon( g , tmpValX , tmpValY-2 , 18 , icon2 );
 				g.SetColor( SC_WINDOW_BLACK );
 				g.DrawString( str , tmpValX+19 , tmpValY );
-				apdat_.DrawNumImage( g , 11 , value , tmpValX+TYPE_GAMEROOM2_TOP+8, tmpValY+1 , 0 , 4 );
-				apdat_.DrawSeb( g , tmpValX+TYPE_CHARA_INFO+5 , tmpValY , apdat_.resCom_.seb[TYPE_CLERK_INFO2+i]
+				apdat_.DrawNumImage( g , 11 , value , tmpValX+75+8, tmpValY+1 , 0 , 4 );
+				apdat_.DrawSeb( g , tmpValX+84+5 , tmpValY , apdat_.resCom_.seb[92+i]
 					, apdat_.resCom_.img[366+i],arrowSel );
 				if( i == 0) {
 					Draw_icon(g,tmpValX+118+5,tmpValY-2,18,0);
@@ -605,34 +605,34 @@ public partial class SubForm:MyFormBase {
 		} else if( type_ == TYPE_SHOPPING_TOP ) {
 
 			apdat_.DrawWindow( g , 220 , 146 , 0 , "南瓜商会\0\0\0\0\0" );
-			posX = TYPE_ASSO_CHALLENGE_BONUS;
-			posY = TYPE_GETGUEST_CAP_FINISH;
+			posX = 71;
+			posY = 82;
 			g.DrawImage(apdat_.resCom_.img[219],posX,posY);
-			tmpValX = TYPE_DEVEL_NV_SELE_ITEM;
-			posY = TYPE_CHARA_INFO_ITEMSELECT_UFO;
+			tmpValX = 52;
+			posY = 86;
 			g.SetColor( SC_WINDOW_BLACK );
 			g.DrawString( "欢迎光临\0\0\0\0" , tmpValX+24+10 , posY+1-2 , 1 );
 			Draw_eventCharaClip(g,tmpValX,posY-3,3,1,18,18);
 
 			posX = 34;
-			posY = TYPE_NEWGAME;
+			posY = 101;
 			g.DrawImage( apdat_.resEvent_.img[18] , posX , posY );
 
 			string [] menuStr = { "购买道具\0\0\0" , "卖出道具\0\0\0" };
 
-			posX = TYPE_DEVEL_NV_NEWGAME;
-			posY = TYPE_REPORT;
+			posX = 56;
+			posY = 117;
 			// Each menu row uses the top 26 px band of img[19] when selected and the lower band
 			// otherwise.
 			for( int i = 0 ; i < menuStr.Length ; i++ ) {
 				tmpValY = posY+26*i;
 				if( i == select_) {
-					g.DrawImage( apdat_.resCom_.img[19] , posX , tmpValY , 0 , 0 , BASES_PY , 26 );
+					g.DrawImage( apdat_.resCom_.img[19] , posX , tmpValY , 0 , 0 , 134 , 26 );
 				} else {
-					g.DrawImage( apdat_.resCom_.img[19] , posX , tmpValY , 0 , 26 , BASES_PY , 26 );
+					g.DrawImage( apdat_.resCom_.img[19] , posX , tmpValY , 0 , 26 , 134 , 26 );
 				}
 				var touch = TouchOption.Create().Margin(20,20,10,10);
-				surface.GameView.AddTouch(g,10,posX,tmpValY,BASES_PY,26,131072|i,touch);
+				surface.GameView.AddTouch(g,10,posX,tmpValY,134,26,131072|i,touch);
 
 				g.SetColor( SC_WINDOW_BLACK );
 				g.DrawString( menuStr[i] , 120 , tmpValY+7 , 2 );
@@ -645,7 +645,7 @@ public partial class SubForm:MyFormBase {
 				}
 			}
 
-			posY = DEF_WSIZE_H8;
+			posY = 189;
 			g.SetColor( SC_WINDOW_BLACK );
 			// select_ 2 has text but no entry in menuStr, so it can only appear if select_ is set
 			// elsewhere.
@@ -661,11 +661,11 @@ public partial class SubForm:MyFormBase {
 			// for page_ 0.
 			string title = ("南瓜商会 \0\0\0\0\0"+(page_+1)+"/"+4);
 			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , title );
-			apdat_.DrawBox( g , 17 , TYPE_AS_RANKUP_TOWN_ANIME , 219 , 184 );
+			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
 
 			Draw_titleBarArrow(g,220,DEF_WSIZE_H1);
 
-			posY = TYPE_ASSO_CHALLENGE_ANIME_NEWVER;
+			posY = 70;
 			if( page_ == 0) {
 				g.SetColor( SC_WINDOW_BLACK );
 				g.DrawString( "名称" , 30 , posY );
@@ -676,7 +676,7 @@ public partial class SubForm:MyFormBase {
 				g.DrawString( "名称" , 30 , posY );
 				g.DrawString( "赠品GET奖励\0\0\0" , 139 , posY );
 			} else if(page_ == 2 ) {
-				posX = TYPE_DEVEL_NV_COMPLETE;
+				posX = 61;
 				// Column icons follow the order 3, 0, 1, 2, matching the row order on the machine
 				// info page.
 				for(int i=0;i<4;i++) {
@@ -697,7 +697,7 @@ public partial class SubForm:MyFormBase {
 					Draw_icon(g,tmpValX,tmpValY-2,icon1B,icon2B);
 				}
 			} else if(page_ == 3 ) {
-				posX = TYPE_DEVEL_NV_TOP;
+				posX = 49;
 				// The first six icons come from set 8 and the last two from set 9, which is why
 				// i-6 is used. The last two sit 2 px lower.
 				for(int i=0;i<8;i++) {
@@ -712,7 +712,7 @@ public partial class SubForm:MyFormBase {
 				}
 			}
 			posX = 30;
-			posY = TYPE_TENANT_SETUP_CHANGE;
+			posY = 97;
 			// At most five rows are visible, starting at scrollValue_. select_ is an absolute
 			// index into ary1, not a row on screen.
 			for( int i = scrollValue_ ; i < ary1.Size() ; i++ ) {
@@ -743,7 +743,7 @@ public partial class SubForm:MyFormBase {
 				}
 				itemData.Draw_icon( g , tmpValX , tmpValY-2,0);
 				if( itemData.IsAutoStockChangeAble() ) {
-					apdat_.DrawSeb( g , tmpValX-1 , tmpValY-6 , apdat_.resCom_.seb[TYPE_TENANT_SETUP_CHANGE] , apdat_.resCom_.img[381] , itemData.isAutoStock_ ? 0 : 1 );
+					apdat_.DrawSeb( g , tmpValX-1 , tmpValY-6 , apdat_.resCom_.seb[97] , apdat_.resCom_.img[381] , itemData.isAutoStock_ ? 0 : 1 );
 				}
 				if( page_ == 0 || page_ == 1) {
 					g.SetColor( SC_WINDOW_BLACK );
@@ -794,8 +794,8 @@ public partial class SubForm:MyFormBase {
 							str3 = GuestData.PARAM_NAME[3];
 							icon2A = 3;
 						}
-						int tmpValX2 = tmpValX+MAKERAREA_ONE_W-4+4;
-						int iconX = tmpValX2-TYPE_AS_RANKUP_TOWN;
+						int tmpValX2 = tmpValX+180-4+4;
+						int iconX = tmpValX2-72;
 						Draw_icon(g,iconX,tmpValY-2,icon1A,icon2A);
 						iconX+=18;
 						g.SetColor( SC_WINDOW_BLACK );
@@ -830,29 +830,29 @@ public partial class SubForm:MyFormBase {
 			}
 			{
 				int size = ary1.Size();
-				apdat_.DrawVerticalScroll2(g, 221,TYPE_CHARA_INFO_ITEMSELECT,4,110 , scrollValue_ , (size-1) , 5);
+				apdat_.DrawVerticalScroll2(g, 221,85,4,110 , scrollValue_ , (size-1) , 5);
 			}
 			// A pending help message replaces the bottom explanation with the action summary.
 			if( shopMode_helpMsgCnt > 0) {
 				tmpValX = 18;
-				posY = DUNGEONGATHER_ANIME_TIME_MAX;
+				posY = 200;
 				g.SetColor( SC_WINDOW_BLACK );
 				g.DrawString( shopMode_helpMsg , tmpValX+24 , posY+1 , 1 );
 				Draw_eventCharaClip(g,tmpValX,posY-3,3,1,18,18);
 				ItemData itemData = apdat_.itemData_[shopMode_helpMsg_itemId];
 				int shopSelect_cnt_ = shopMode_helpMsg_num;
 				int shopActionCost_ = shopMode_helpMsg_price;
-				int x = tmpValX + TYPE_TENANT_INFO_ITEMSELECT_UFO;
+				int x = tmpValX + 95;
 				if(value1_ == 0) {
 					itemData.Draw_icon( g , x , posY-1 , 0 );
 					apdat_.Draw_multiValue( g , x+18 , posY+2 , shopSelect_cnt_ , 9 , 1 );
 					// The total shown is the unit price times the count. For example, a price of
 					// 120 with 3 items shows 360.
-					apdat_.Draw_minusMoney( g , x+TYPE_GET_OBJ_FROM_TMAWARD , posY+2 , shopActionCost_*shopSelect_cnt_ , 14 , 4 );
+					apdat_.Draw_minusMoney( g , x+106 , posY+2 , shopActionCost_*shopSelect_cnt_ , 14 , 4 );
 				} else if(value1_ == 1) {
 					itemData.Draw_icon( g , x , posY-1 , 0 );
 					apdat_.Draw_multiValue( g , x+18 , posY+2 , shopSelect_cnt_ , 9 , 1 );
-					apdat_.Draw_plusMoney( g , x+TYPE_GET_OBJ_FROM_TMAWARD , posY+2 , shopActionCost_*shopSelect_cnt_ , 9 , 4 );
+					apdat_.Draw_plusMoney( g , x+106 , posY+2 , shopActionCost_*shopSelect_cnt_ , 9 , 4 );
 				}
 			} else {
 				// select_ must be a valid index into ary1. If the list is empty this lookup has
@@ -870,26 +870,26 @@ public partial class SubForm:MyFormBase {
 				}
 			}
 		} else if ( type_ == 100 ) {
-			apdat_.DrawWindow( g , DUNGEONGATHER_ANIME_TIME_MAX , HSCPOS_Y , 0 , string.Empty);
-			apdat_.DrawBox( g , 27 , TYPE_TENANT_ITEM_ANIME , 209 , 161 );
+			apdat_.DrawWindow( g , 200 , 123 , 0 , string.Empty);
+			apdat_.DrawBox( g , 27 , 96 , 209 , 161 );
 
 			ItemData itemData = itemData_;
 			// value1_ 0 means buying and any other value means selling. value2_ is the quantity
 			// chosen.
 			bool buyDeal = value1_==0;
 			int count = value2_;
-			posY = TYPE_AS_RANKUP_TOWN_AUTO;
+			posY = 73;
 			string str3 = itemData.name_;
 			int W = 18 + fontSys.StringWidth(str3);
 			itemData.Draw_icon(g,120-W/2,posY-2,0);
 			if( itemData.IsAutoStockChangeAble() ) {
-				apdat_.DrawSeb( g , 120-W/2-1 , posY-2-4 , apdat_.resCom_.seb[TYPE_TENANT_SETUP_CHANGE] , apdat_.resCom_.img[381] , itemData.isAutoStock_ ? 0 : 1 );
+				apdat_.DrawSeb( g , 120-W/2-1 , posY-2-4 , apdat_.resCom_.seb[97] , apdat_.resCom_.img[381] , itemData.isAutoStock_ ? 0 : 1 );
 			}
 			g.SetColor( SC_WINDOW_WHITE );
 			g.DrawString( str3 , 120 + W/2 , posY ,4);
 
-			posX = TYPE_ASSO_CHALLENGE_TOP;
-			posY = TYPE_CLERK_MANAGE;
+			posX = 66;
+			posY = 89;
 			g.DrawImage(apdat_.resCom_.img[219],posX,posY);
 			g.SetColor( SC_WINDOW_BLACK );
 			g.DrawString((buyDeal==false) ? "决定卖出数吧\0\0" : "决定购买数吧\0\0" , posX+34+19-42 , posY-1+4 , 1 );
@@ -909,7 +909,7 @@ public partial class SubForm:MyFormBase {
 				g.DrawString( str5 , x , y );
 
 				if( i == 0) {
-					int sp=x+TYPE_ASSO_CHALLENGE_SELE_G-3,sp2=x+TYPE_BEFRIEND10+3;
+					int sp=x+69-3,sp2=x+113+3;
 					var touch = TouchOption.Create().Margin(40,10,20,20);
 					var touch2 = TouchOption.Create().Margin(10,40,20,20);
 					touch.ExtendValues(131073);
@@ -921,7 +921,7 @@ public partial class SubForm:MyFormBase {
 					surface.GameView.AddTouch( g , 21 , x+sp2-1+1 , y+10-3 , apdat_.resCom_.seb[1] , 1 , 18 , touch2);
 					if(select_ == 1) {
 						g.SetColor( SC_WINDOW_SELECT );
-						g.FillRect( x+TYPE_GENERATION_ALLINFO , y-1 , 31 , 14 );
+						g.FillRect( x+115 , y-1 , 31 , 14 );
 					}
 					apdat_.DrawNumImage( g , 11 , count , x+131 , y+1 , 0 , 2 );
 				} else if( i == 1) {
@@ -932,7 +932,7 @@ public partial class SubForm:MyFormBase {
 					apdat_.Draw_money( g , x+153 , y+1 , value , col , 4 );
 				}
 			}
-			posY = DEF_WSIZE_H6;
+			posY = 176;
 			{var touch2 = TouchOption.Create(); touch2.Flag(272); touch2.Margin(30,30,20,20);
 				Draw_btmMsg_touch(g,(buyDeal==false) ? "卖出\0\0" : "购买\0\0" , 120 , posY , select_==0 , select_==0 , SC_WINDOW_BLACK, 0, touch2);}
 		} else if( type_ == TYPE_NEWGAME) {
@@ -945,13 +945,13 @@ public partial class SubForm:MyFormBase {
 			GuestData pc_t = GuestData.GetHeroData(0);
 
 			posX = 0;
-			posY = TYPE_VACATION_TOP-beginY/2+beginZ;
-			g.DrawImage( apdat_.resEvent_.img[9] , 30 , posY , 0 , 9 , MAKERAREA_ONE_W , TYPE_APLAN_TOP_NEWVER_P2 );
-			g.SetColor(Graphics.GetColorOfRGB(TYPE_DEVEL_NV_SELE_ITEM,133,255));
+			posY = 65-beginY/2+beginZ;
+			g.DrawImage( apdat_.resEvent_.img[9] , 30 , posY , 0 , 9 , 180 , 63 );
+			g.SetColor(Graphics.GetColorOfRGB(52,133,255));
 			g.DrawRect(30,posY,179,62);
 			for( int i=0 ; i<2 ; i++ ) {
 				tmpValX = posX+163+21*i;
-				tmpValY = posY+TYPE_APLAN_TOP_NEWVER;
+				tmpValY = posY+62;
 				int icon1,animeStateNo;
 				icon1=animeStateNo=0;
 				if( i == 0) {
@@ -994,7 +994,7 @@ public partial class SubForm:MyFormBase {
 					if(page_ == 0) {
 						apdat_.resCom_.seb[21].Draw( g , tmpValX-(width+16)/2-4 , tmpValY+9 , apdat_.resCom_.img , -1 );
 					} else {
-						apdat_.DrawSeb(g,tmpValX-(width+16)/2-4 , tmpValY+9 , apdat_.resCom_.seb[21] , apdat_.resCom_.img[TYPE_ASSO_CHALLENGE_ANIME_NEWVER] , 0);
+						apdat_.DrawSeb(g,tmpValX-(width+16)/2-4 , tmpValY+9 , apdat_.resCom_.seb[21] , apdat_.resCom_.img[70] , 0);
 					}
 				}
 			}
@@ -1017,7 +1017,7 @@ public partial class SubForm:MyFormBase {
 				} else if( i == 3) {
 					tmpValY+=10;
 				}
-				int x2 = tmpValX+TRCX;
+				int x2 = tmpValX+137;
 				int w = 100;
 				int h = 16;
 				int _x = x2-w/2;
@@ -1107,7 +1107,7 @@ public partial class SubForm:MyFormBase {
 				} else if(i == 3) {
 					tmpValY+=10;
 				}
-				int x2 = tmpValX+TRCX;
+				int x2 = tmpValX+137;
 				int h = 16;
 				if( i==select_) {
 					if( i == 2 || i == 3) {
@@ -1128,9 +1128,9 @@ public partial class SubForm:MyFormBase {
 		        || type_ == TYPE_GET_OBJ_FROM_AWARD_MANY || type_ == TYPE_GET_OBJ_FROM_TMAWARD
 		        || type_ == TYPE_GET_OBJ_FROM_HSC || type_ == TYPE_GET_OBJ_TOGATHER || type_ == TYPE_GET_OBJ_KUMAX 
 		        || type_ == TYPE_DEVEL_NV_COMPLETE) {
-			apdat_.DrawWindow( g , 222 , DEVELROAD_PY , 0 , "事件\0\0");
+			apdat_.DrawWindow( g , 222 , 170 , 0 , "事件\0\0");
 			apdat_.DrawBox( g , 15 , 139 , 224 , 202 );
-			posY = TYPE_ASSO_CHALLENGE_TOP;
+			posY = 66;
 			g.DrawImage( apdat_.resEvent_.img[17] , 30 , posY );
 			bool heroFlag=false;
 			// heroFlag picks the larger backdrop for these object types. Type 4 counts only for
@@ -1140,7 +1140,7 @@ public partial class SubForm:MyFormBase {
 				heroFlag = true;
 			}
 			if(!heroFlag) {
-				posX = TYPE_TENANT_ITEM_ANIME;
+				posX = 96;
 				tmpValY = posY+15;
 				g.DrawImage( apdat_.resEvent_.img[15] , posX , tmpValY );
 			} else {
@@ -1148,7 +1148,7 @@ public partial class SubForm:MyFormBase {
 				tmpValY = posY+5;
 				g.DrawImage( apdat_.resEvent_.img[16] , posX , tmpValY );
 			}
-			posY = TYPE_MANYAPPEAHUMAN;
+			posY = 81;
 			tmpValY = posY+31-14;
 			if(getObjType_ == 0) {
 				// The money is centred with its icon. Each digit is 8 px, plus 10 px for the icon
@@ -1225,12 +1225,12 @@ public partial class SubForm:MyFormBase {
 			}
 
 			if(type_ == TYPE_GET_OBJ_FROM_CHARA) {
-				tmpValY = posY+TYPE_DEVEL_NV_LOCATIONTEST;
+				tmpValY = posY+60;
 				for(int i=0;i<2;i++) {
 					if( heroFlag ) {
 						tmpValX = 46+17*i;
 					} else {
-						tmpValX = TYPE_DEVEL_NV_ANIME_STUDY+21*i;
+						tmpValX = 55+21*i;
 					}
 					int anime,animeState;
 					anime=animeState=0;
@@ -1257,10 +1257,10 @@ public partial class SubForm:MyFormBase {
 				UserData.SetDispPlayerData(0,g2,0,2,frame_);
 				UserData.DrawDispPlayer( g , tmpValX , tmpValY );
 				if( frame_ >= 40 ) {
-					apdat_.Draw_fukidashi(g , "请\0\0" , tmpValX , tmpValY-TYPE_DEVEL_NV_SELE_ITEM);
+					apdat_.Draw_fukidashi(g , "请\0\0" , tmpValX , tmpValY-52);
 				}
 			} else if(type_ == TYPE_GET_OBJ_FROM_AWARD || type_ == TYPE_GET_OBJ_FROM_AWARD_MANY || type_ == TYPE_GET_OBJ_FROM_TMAWARD || type_ == TYPE_GET_OBJ_FROM_HSC) {
-				tmpValY = posY+TYPE_DEVEL_NV_LOCATIONTEST;
+				tmpValY = posY+60;
 				for(int i=0;i<2;i++) {
 					tmpValX = 46+17*i;
 					int anime,animeState;
@@ -1280,10 +1280,10 @@ public partial class SubForm:MyFormBase {
 				tmpValX = 185;
 				Draw_eventCharaFrame(g,tmpValX,tmpValY,2,0,2,0);
 				if( frame_ >= 40 ) {
-					apdat_.Draw_fukidashi( g , "请\0\0" , tmpValX , tmpValY-TYPE_DEVEL_NV_SELE_GAME);
+					apdat_.Draw_fukidashi( g , "请\0\0" , tmpValX , tmpValY-51);
 				}
 			} else if(type_ == TYPE_GET_OBJ_TOGATHER) {
-				tmpValY = posY+TYPE_DEVEL_NV_LOCATIONTEST;
+				tmpValY = posY+60;
 				int jumping = 0;
 				int jumpH = 0;
 				if( frame_ >= 40) {
@@ -1300,7 +1300,7 @@ public partial class SubForm:MyFormBase {
 				}
 				posX = 44;
 				Draw_spChara(g,posX,tmpValY-jumpH,7,jumping,0,0);
-				posX = TYPE_APLAN_TOP_FINISH;
+				posX = 64;
 				Draw_spChara(g,posX,tmpValY-jumpH,6,jumping,0,0);
 				tmpValX = 190;
 				GuestData g2 = apdat_.guestData_[getObjValue2_];
@@ -1310,7 +1310,7 @@ public partial class SubForm:MyFormBase {
 					apdat_.Draw_fukidashi(g,"跟我一起来!\0",tmpValX,tmpValY-50);
 				}
 			} else if(type_ == TYPE_GET_OBJ_KUMAX) {
-				tmpValY = posY+TYPE_DEVEL_NV_LOCATIONTEST;
+				tmpValY = posY+60;
 				for(int i=0;i<2;i++) {
 					tmpValX = 46+17*i;
 					int anime,animeState;
@@ -1330,26 +1330,26 @@ public partial class SubForm:MyFormBase {
 				tmpValX = 185;
 				Draw_eventCharaFrame(g,tmpValX,tmpValY,4,0,2,0);
 				if( frame_ >= 40 ) {
-					apdat_.Draw_fukidashi( g , "请\0\0" , tmpValX , tmpValY-TYPE_DEVEL_NV_SELE_GAME);
+					apdat_.Draw_fukidashi( g , "请\0\0" , tmpValX , tmpValY-51);
 				}
 			} else if(type_ == TYPE_DEVEL_NV_COMPLETE) {
-				tmpValY = posY+TYPE_DEVEL_NV_LOCATIONTEST;
+				tmpValY = posY+60;
 				if( heroFlag) {
-					tmpValX = TYPE_DEVEL_NV_SELE_ITEM;
+					tmpValX = 52;
 				} else {
-					tmpValX = TYPE_VACATION_TOP;
+					tmpValX = 65;
 				}
 				GuestData gd = udat_.GetGameDevelDeveloperData();
 				UserData.SetDispPlayerData(0,gd,0,1,frame_);
 				UserData.DrawDispPlayer( g , tmpValX , tmpValY );
 				if( frame_ >= 40 ) {
-					apdat_.Draw_fukidashi( g , "做到了!\0\0" , tmpValX , tmpValY-TYPE_DEVEL_NV_SELE_ITEM);
+					apdat_.Draw_fukidashi( g , "做到了!\0\0" , tmpValX , tmpValY-52);
 				}
 				for(int i=0;i<2;i++) {
 					if( heroFlag) {
 						tmpValX = 194-17*i;
 					} else {
-						tmpValX = TYPE_DEVEL_NV_ANIME_STUDY-21*i;
+						tmpValX = 55-21*i;
 					}
 					int anime,animeState;
 					anime=animeState=0;
@@ -1367,9 +1367,9 @@ public partial class SubForm:MyFormBase {
 				}
 			} else {
 				int animeState = 0;
-				tmpValY = posY+TYPE_DEVEL_NV_LOCATIONTEST;
+				tmpValY = posY+60;
 				for(int i=0;i<2;i++) {
-					tmpValX = TYPE_DEVEL_NV_ANIME_ITEM+132*i;
+					tmpValX = 54+132*i;
 					int anime=0;
 					if( i == 0) {
 						anime=0;
@@ -1387,7 +1387,7 @@ public partial class SubForm:MyFormBase {
 			}
 			posY = 152;
 			// The message area opens downward over frames 5 to 40, revealing the text gradually.
-			int clipH = GameUtil.RateConvert(frame_,5,40,0,TYPE_DEVEL_NV_PARAMUP,true);
+			int clipH = GameUtil.RateConvert(frame_,5,40,0,58,true);
 			g.ClipRect(0,posY,240,clipH,true);
 			if(getObjType_ == 0) {
 				if( type_ == TYPE_GET_OBJ_FROM_TMAWARD) {
@@ -1556,13 +1556,13 @@ public partial class SubForm:MyFormBase {
 			// A full-screen touch of type 2 lets any tap advance the event.
 			surface.GameView.AddTouch(2,TouchOption.Create(2));
 		} else if(type_ == TYPE_BEFRIEND_ACTIVITY) {
-			apdat_.DrawWindow( g , 222 , DEVELROAD_PY , 0 , "事件\0\0");
+			apdat_.DrawWindow( g , 222 , 170 , 0 , "事件\0\0");
 			apdat_.DrawBox( g , 15 , 139 , 224 , 202 );
 			GuestData gd1 = apdat_.guestData_[value1_];
 			GuestData gd2 = apdat_.guestData_[value2_];
-			posY = TYPE_ASSO_CHALLENGE_P2;
+			posY = 68;
 			g.DrawImage( apdat_.resEvent_.img[17] , 30 , posY );
-			posY = DEF_WSIZE_H6;
+			posY = 176;
 			bool clipFlag=false;
 			if( page_ == 2 || page_ == 1 ) {
 				clipFlag=true;
@@ -1631,7 +1631,7 @@ public partial class SubForm:MyFormBase {
 						bonusIcon = 1;
 					}
 					int w = 18+fontSys.StringWidth(bonusName);
-					apdat_.DrawSeb(g,tmpValX-w/2+8,tmpValY-1+7,apdat_.resCom_.seb[TYPE_DEVEL_NV_ANIME],apdat_.resCom_.img[217],bonusIcon);
+					apdat_.DrawSeb(g,tmpValX-w/2+8,tmpValY-1+7,apdat_.resCom_.seb[53],apdat_.resCom_.img[217],bonusIcon);
 					if( page_ == 3 ) {
 						g.DrawString2( "<co=0064FF>代沟奖励</co>\0\0\0\0\0\0\0\0\0" , tmpValX-w/2+16+2 , tmpValY );
 					} else if( page_ == 4 ) {
@@ -1723,9 +1723,9 @@ public partial class SubForm:MyFormBase {
 				UserData.DrawDispPlayer( g , tmpValX , tmpValY );
 				if( page_ == 0) {
 					if(i == 0 && animeData_[0] == 3) {
-						apdat_.Draw_fukidashi(g,"你好",tmpValX,tmpValY-TYPE_DEVEL_NV_SELE_GAME);
+						apdat_.Draw_fukidashi(g,"你好",tmpValX,tmpValY-51);
 					} else if(i == 1 && animeData_[0] == 5) {
-						apdat_.Draw_fukidashi(g,"你好\0\0\0",tmpValX,tmpValY-TYPE_DEVEL_NV_SELE_GAME);
+						apdat_.Draw_fukidashi(g,"你好\0\0\0",tmpValX,tmpValY-51);
 					}
 				} else if( page_ == 1 ) {
 					// The speech timing loops over the last threshold. animeIndex2 is the first
@@ -1739,20 +1739,20 @@ public partial class SubForm:MyFormBase {
 						}
 					}
 					if(i == 0 && animeIndex2 == 1) {
-						apdat_.Draw_fukidashi(g,"嗯嗯\0\0",120,tmpValY-TYPE_DEVEL_NV_SELE_GAME);
+						apdat_.Draw_fukidashi(g,"嗯嗯\0\0",120,tmpValY-51);
 					} else if(i == 1 && animeIndex2 == 3) {
-						apdat_.Draw_fukidashi(g,"呼呼\0\0",120,tmpValY-TYPE_DEVEL_NV_SELE_GAME);
+						apdat_.Draw_fukidashi(g,"呼呼\0\0",120,tmpValY-51);
 					}
 				}
 			}
 			surface.GameView.AddTouch(2,TouchOption.Create(2));
 		} else if(type_ == TYPE_BEFRIEND5 || type_ == TYPE_BEFRIEND10) {
-			apdat_.DrawWindow( g , 222 , DEVELROAD_PY , 0 , "事件\0\0");
+			apdat_.DrawWindow( g , 222 , 170 , 0 , "事件\0\0");
 			apdat_.DrawBox( g , 15 , 139 , 224 , 202 );
 			GuestData gd = guestData_;
-			posY = TYPE_ASSO_CHALLENGE_P2;
+			posY = 68;
 			g.DrawImage( apdat_.resEvent_.img[17] , 30 , posY );
-			posY = DEF_WSIZE_H6;
+			posY = 176;
 			int clipH = GameUtil.RateConvert(frame_,5,40,0,48,true);
 			g.ClipRect(0,posY-18,240,clipH,true);
 			g.SetColor( SC_WINDOW_BLACK );
@@ -1769,8 +1769,8 @@ public partial class SubForm:MyFormBase {
 			}
 
 			tmpValY = 131;
-			int[][] pos5 = {new int[]{TYPE_DEVEL_NV_PARAMUP2,141} , new int[]{77,135} , new int[]{154,132} , new int[]{171,138} , new int[]{DEF_WSIZE_H8,143}};
-			int[][] pos10 = {new int[]{TYPE_ASSO_CHALLENGE_SELE_G,128} , new int[]{TYPE_DEVEL_NV_ANIME_STUDY,135} , new int[]{TYPE_TENANT_INFO_ITEMSELECT_UFO,132} , new int[]{TYPE_GAMEROOM2_SELE_GUESTADD,139} , new int[]{TYPE_DEVEL_NV_LOCATIONTEST,145} , new int[]{171,128} , new int[]{185,135} , new int[]{145,132} , new int[]{162,139} , new int[]{MAKERAREA_ONE_W,145}};
+			int[][] pos5 = {new int[]{59,141} , new int[]{77,135} , new int[]{154,132} , new int[]{171,138} , new int[]{189,143}};
+			int[][] pos10 = {new int[]{69,128} , new int[]{55,135} , new int[]{95,132} , new int[]{78,139} , new int[]{60,145} , new int[]{171,128} , new int[]{185,135} , new int[]{145,132} , new int[]{162,139} , new int[]{180,145}};
 			int[][] friendPos = null;
 			if( type_ == TYPE_BEFRIEND5) {
 				friendPos = pos5;
@@ -1815,7 +1815,7 @@ public partial class SubForm:MyFormBase {
 			UserData.DrawDispPlayer( g , tmpValX , tmpValY , 0 , animeIndex );
 			// The thanks bubble shows during the first 30 frames of each cycle.
 			if(localFrame < 30) {
-				apdat_.Draw_fukidashi(g,"谢谢\0\0\0",tmpValX,tmpValY-TYPE_DEVEL_NV_SELE_GAME);
+				apdat_.Draw_fukidashi(g,"谢谢\0\0\0",tmpValX,tmpValY-51);
 			}
 			surface.GameView.AddTouch(2,TouchOption.Create(2));
 		} else if( type_ == 43 || type_ == TYPE_GAMEROOM2_TOP ) {
@@ -1914,7 +1914,7 @@ public partial class SubForm:MyFormBase {
 			Draw_eventCommon(g,type_);
 		} else if( type_ == TYPE_GENERATION_ALLINFO ) {
 			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "店铺全体的人气" );
-			apdat_.DrawBox( g , 17 , TYPE_DEVEL_NV_PARAMUP2 , 219 , 184 );
+			apdat_.DrawBox( g , 17 , 59 , 219 , 184 );
 			// The return value is not used here. The call only precedes the body draw that reads
 			// the store popularity.
 			udat_.GetStorePopular();
@@ -1927,12 +1927,12 @@ public partial class SubForm:MyFormBase {
 			TMData tmd=tmData_;
 			GuestData gd = apdat_.guestData_[tmd.ntmGuestData_[0]];
 			string title = MyFormBase.LT("报告");
-			apdat_.DrawWindow( g , 210 , TYPE_BEFRIEND5 , 0 , title );
-			apdat_.DrawBox( g , 19 , TYPE_CHARA_INFO_ITEMSELECT , 221 , 171 );
+			apdat_.DrawWindow( g , 210 , 112 , 0 , title );
+			apdat_.DrawBox( g , 19 , 85 , 221 , 171 );
 
 			posX = 28;
-			posY = TYPE_GET_OBJ_FROM_TMAWARD;
-			Draw_miniRectWindow(g,posX,posY,TYPE_ASSO_CHALLENGE_ANIME_NEWVER,TYPE_ASSO_CHALLENGE_ANIME_NEWVER,0);
+			posY = 106;
+			Draw_miniRectWindow(g,posX,posY,70,70,0);
 
 			posX = 26;
 			posY = 152;
@@ -1955,7 +1955,7 @@ public partial class SubForm:MyFormBase {
 			int charaType=0;
 			int layer=0;
 			// The hand motion switches to 3 for the later part of each cycle, after frame 20.
-			UserData.dispHuman_.handMotion_ = frame_%TYPE_ASSO_CHALLENGE_ANIME_NEWVER >= 20 ? 3 : 2;
+			UserData.dispHuman_.handMotion_ = frame_%70 >= 20 ? 3 : 2;
 			UserData.dispHuman_.handMotionCnt_ = frame2_;
 			UserData.SetDispPlayerData(sex,gd,charaType,layer,auraFrame);
 			UserData.DrawDispPlayer( g , posX+25 , posY+17 , 0 , charaType );
@@ -1970,13 +1970,13 @@ public partial class SubForm:MyFormBase {
 			Draw_icon(g,tmpValX+29-4,tmpValY+11-2,23,rareIdx);
 			Draw_tmParamMeter(g,tmpValX+29+8,tmpValY+11,tmLv,false,31);
 
-			posX = TYPE_GET_OBJ_FROM_CHARA;
+			posX = 103;
 			posY = 110;
 			g.DrawImage( apdat_.resCom_.img[363] , posX , posY );
 			g.SetColor( SC_WINDOW_BLUE );
 			g.DrawString( "猛练游戏!\0\0" , posX+23+4 , posY+5 );
 			for( int i1 = 0 ; i1 < 2 ; i1++ ) {
-				tmpValX = posX+TYPE_DEVEL_NV_PARAMUP;
+				tmpValX = posX+58;
 				tmpValY = posY+33+16*i1;
 				string str = (i1!=0) ? "能力提升!!\0\0\0" : (tmd.ntmPlayerName_[0]+"选手的");
 				g.SetColor( SC_WINDOW_BLACK );
@@ -2244,9 +2244,9 @@ public partial class SubForm:MyFormBase {
 			// The plan is over: what it brought (the kind of effect_[0] and its amount) shows from
 			// frame 5 to 40, then the cursor.
 			ActivityData actData = activityData_;
-			apdat_.DrawWindow( g , 222 , DEVELROAD_PY , 0 , actData.name_ );
+			apdat_.DrawWindow( g , 222 , 170 , 0 , actData.name_ );
 			apdat_.DrawBox( g , 15 , 139 , 224 , 202 );
-			g.DrawImage( apdat_.resEvent_.img[17] , 30 , TYPE_ASSO_CHALLENGE_TOP );
+			g.DrawImage( apdat_.resEvent_.img[17] , 30 , 66 );
 			string effName = string.Empty;
 			if( actData.effect_[0] == 1 ) {
 				effName = "店铺的人气";
@@ -2255,7 +2255,7 @@ public partial class SubForm:MyFormBase {
 			} else if( actData.effect_[0] == 9 ) {
 				effName = "活动点数";
 			}
-			int clipH = GameUtil.RateConvert( frame_ , 5 , 40 , 0 , TYPE_DEVEL_NV_PARAMUP , true );
+			int clipH = GameUtil.RateConvert( frame_ , 5 , 40 , 0 , 58 , true );
 			g.ClipRect( 0 , 154 , 240 , clipH , true );
 			g.SetColor( SC_WINDOW_BLACK );
 			g.DrawString( actData.name_ , 120 , 158 , 2 );
@@ -2268,8 +2268,8 @@ public partial class SubForm:MyFormBase {
 		} else if( type_ == 36 ) {
 			// The tournaments open to entry: name, month and entry fee, five rows from the scroll.
 			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , MENU_NAME[MENU_TOURNAMENT] );
-			apdat_.DrawBox( g , 17 , TYPE_AS_RANKUP_TOWN_ANIME , 219 , 184 );
-			posY = TYPE_ASSO_CHALLENGE_ANIME_NEWVER;
+			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
+			posY = 70;
 			g.SetColor( SC_WINDOW_BLACK );
 			g.DrawString( "名称" , 30 , posY );
 			g.DrawString( "月" , 140 , posY );
@@ -2313,7 +2313,7 @@ public partial class SubForm:MyFormBase {
 			// The battle score: power, hits and combo flow into the total page by page
 			// (ANIME_TM_BATTLE_RESULT_DATA), then the strength gained and the prize.
 			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "对战成绩" );
-			apdat_.DrawBox( g , 17 , TYPE_AS_RANKUP_TOWN_ANIME , 219 , 184 );
+			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
 			string[] label = { "体力" , "命中" , "连击 " + workI_[6] };
 			for( int i = 0 ; i < 3 ; i++ ) {
 				tmpValY = 80 + 18*i;
@@ -2342,7 +2342,7 @@ public partial class SubForm:MyFormBase {
 		} else if( type_ == 40 ) {
 			// The prizes of the tournament: popularity, activity and the item.
 			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "大赛结果" );
-			apdat_.DrawBox( g , 17 , TYPE_AS_RANKUP_TOWN_ANIME , 219 , 184 );
+			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
 			g.SetColor( SC_WINDOW_BLACK );
 			g.DrawString( "人气" , 30 , 90 );
 			apdat_.Draw_plusValue( g , 210 , 90 , value2_ , 9 , 4 );
@@ -2356,7 +2356,7 @@ public partial class SubForm:MyFormBase {
 			// The bonuses earned: name and prize, five rows from the scroll; the one just earned
 			// (42) is marked, and its prize shows once its animation has played.
 			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , type_ == 41 ? "大赛奖励" : "达成奖励" );
-			apdat_.DrawBox( g , 17 , TYPE_AS_RANKUP_TOWN_ANIME , 219 , 184 );
+			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
 			for( int i = 0 ; i < 5 && scrollValue_+i < ary1.Size() ; i++ ) {
 				TMBonusData bd = (TMBonusData)ary1.ElementAt(scrollValue_+i);
 				tmpValY = 80 + 19*i;
@@ -2437,7 +2437,7 @@ public partial class SubForm:MyFormBase {
 				}
 				itemData.Draw_icon( g , 30 , tmpValY-2 , 0 );
 				if( itemData.IsAutoStockChangeAble() ) {
-					apdat_.DrawSeb( g , 29 , tmpValY-6 , apdat_.resCom_.seb[TYPE_TENANT_SETUP_CHANGE] , apdat_.resCom_.img[381] , itemData.isAutoStock_ ? 0 : 1 );
+					apdat_.DrawSeb( g , 29 , tmpValY-6 , apdat_.resCom_.seb[97] , apdat_.resCom_.img[381] , itemData.isAutoStock_ ? 0 : 1 );
 				}
 				g.SetColor( SC_WINDOW_BLACK );
 				g.DrawString( itemData.name_ , 50 , tmpValY );

@@ -74,7 +74,7 @@ namespace form
 
 
             //タイトル描画
-            apdat_.DrawWindow(g, 222, DEVELROAD_PY + pyopt, 0, titleStr);
+            apdat_.DrawWindow(g, 222, 170 + pyopt, 0, titleStr);
 
             //==以下、背景描画有無の選択
             switch (type)
@@ -92,7 +92,7 @@ namespace form
                             (type != TYPE_ASSO_CHALLENGE_ANIME_NEWVER)
                         )
                     {
-                        apdat_.DrawBox(g, 15, 139 - (pyopt / 2), 224, 139 - (pyopt / 2) + TYPE_APLAN_TOP_NEWVER_P2 + pyopt);
+                        apdat_.DrawBox(g, 15, 139 - (pyopt / 2), 224, 139 - (pyopt / 2) + 63 + pyopt);
                     }
                     break;
             }
@@ -107,7 +107,7 @@ namespace form
 
             // pyd is the top of the picture area. The clip rectangles and row offsets below are
             // measured from it, so it must be set before the event branches.
-            pyd = TYPE_ASSO_CHALLENGE_TOP - (pyopt / 2);
+            pyd = 66 - (pyopt / 2);
             g.DrawImage(apdat_.resEvent_.img[17], 30, pyd);
 
             //------------------------------
@@ -131,10 +131,10 @@ namespace form
                 else if (type == TYPE_GAMEROOM2_FINISH) gameData = udat_.GetGameRoomGameData();
                 BaseGameData baseGameData = gameData.GetBaseGameData();
                 // A machine is drawn as two mapchip halves (roof 0 and 1). The second half is
-                // offset one TYPE_DEVEL_NV_LOCATIONTEST step to the right of the first.
+                // offset one 60-pixel step to the right of the first.
                 for (int roof = 0; roof < 2; roof++)
                 {
-                    int pxSta = pxcnt - TYPE_DEVEL_NV_LOCATIONTEST + (roof * TYPE_DEVEL_NV_LOCATIONTEST);
+                    int pxSta = pxcnt - 60 + (roof * 60);
                     int pySta = py;
 
                     int[] pcnt = null;
@@ -144,7 +144,7 @@ namespace form
                     MapchipData mapchipData = apdat_.mapchipData_[baseGameData.mapchipDataId_];
                     MapchipData.Draw_mapchip(g, pxSta, pySta, roof, mapchipData, 1, pcnt, 0);
                 }
-                py = pyd + TYPE_AS_RANKUP_TOWN_ANIME;
+                py = pyd + 74;
 
                 // The guest row widens with the head count. A count of 3 maps to the inner end of
                 // each YOKOLINE_POS_L2/R2 pair and 10 to the outer end, with clamping outside that
@@ -285,7 +285,7 @@ namespace form
                 {
                     // The two hosts on the left stand 20 px apart. The first uses mode 1 and the
                     // second mode 0.
-                    pxcnt = TYPE_ASSO_CHALLENGE_TOP + (20 * cnt); py = 141;
+                    pxcnt = 66 + (20 * cnt); py = 141;
                     int xcType = 0, xcAnime = 0, xcMode = 0;
                     if (cnt == 0) { xcMode = 1; }
                     else if (cnt == 1) { xcMode = 0; }
@@ -335,16 +335,16 @@ namespace form
                     // value1_ indexes RANKUP_ADDPRICE, the amount shown as the rank-up gain. It
                     // must be within that table.
                     int addScore = HscData.RANKUP_ADDPRICE[value1_];
-                    py = TYPE_CHARA_INFO_FAVORGAME_LIST;
+                    py = 87;
                     //
                     apdat_.Draw_plusMoney(g, 120, py, addScore, 9, 2);
                     if (
-                            (frame_ >= 40) && (frame_ < TYPE_DEVEL_NV_SELE_ITEM)
+                            (frame_ >= 40) && (frame_ < 52)
                         )
                     {
                         // effFrame starts at 0 on frame 40, and the upper bound comes from the
                         // enclosing condition. The sparkle therefore plays from frame 40 up to
-                        // TYPE_DEVEL_NV_SELE_ITEM.
+                        // 52.
                         int effFrame = frame_ - 40;
                         if (effFrame >= 0)
                         {
@@ -381,17 +381,17 @@ namespace form
                         holdingScore += hscValue_[cnt][0];
                     }
                     //
-                    int pxs = TYPE_ASSO_CHALLENGE_ANIME_NEWVER;
+                    int pxs = 70;
                     pxcnt = 36;
-                    py = TYPE_AS_RANKUP_TOWN_AUTO;
+                    py = 73;
                     g.SetColor(SC_WINDOW_WHITE);
                     g.DrawStringBold("合计", pxcnt, py - 1, Graphics.GetColorOfRGB(0x00, 0x00, 0x99));
                     g.SetColor(SC_WINDOW_BLACK);
                     apdat_.Draw_scoreValue(g, pxcnt + pxs, py, holdingScore, 20, 4);
 
-                    int pxs2 = TYPE_GAMEROOM2_SELE_GUESTADD;
+                    int pxs2 = 78;
                     pxcnt = 125;
-                    py = TYPE_AS_RANKUP_TOWN_AUTO;
+                    py = 73;
                     g.SetColor(SC_WINDOW_WHITE);
                     g.DrawStringBold("最高得分\0", pxcnt, py - 1, Graphics.GetColorOfRGB(0x00, 0x00, 0x99));
                     g.SetColor(SC_WINDOW_BLACK);
@@ -420,7 +420,7 @@ namespace form
                     int[] posAry = null;
                     if (type_ == TYPE_ASSO_CHALLENGE_ANIME_NEWVER) posAry = HSCPOS_X;
                     pxcnt = posAry[cnt];
-                    py = HSCPOS_Y;
+                    py = 123;
                     int[] pcnt = null;
                     if (page_ == 0)
                     {
@@ -454,7 +454,7 @@ namespace form
                     if (type_ == TYPE_ASSO_CHALLENGE_ANIME_NEWVER) { posAry = HSCPOS_X; }
                     int optLen2 = 0;
                     pxcnt = posAry[cnt] + mapchipData.offPos_[0][0];
-                    py = HSCPOS_Y + mapchipData.offPos_[0][1];
+                    py = 123 + mapchipData.offPos_[0][1];
                     GuestData descengGuestData = null;
                     if (type_ == TYPE_ASSO_CHALLENGE_ANIME_NEWVER) descengGuestData = apdat_.guestData_[udat_.hscGuestAry_[cnt]];
                     // The player starts as mode 5, or mode 6 when the game has no preparation_.
@@ -569,7 +569,7 @@ namespace form
                         if (rightOn)
                         {
                             int pxm = HSCPOS_X[cnt];
-                            int pym = HSCPOS_Y;
+                            int pym = 123;
                             if (gData.id_ == BaseGameData.gameData_drive.id_)
                             {
                                 apdat_.resMapChip_.seb[gData.GetMapchipData().seb_].DrawFrame(g, pxm, pym, apdat_.resMapChip_.img, 0x8, -1);
@@ -599,7 +599,7 @@ namespace form
                             if (cnt == plyid2)
                             {
                                 int pxm = pxcnt - 18 + 4; int pym = py - 50;
-                                apdat_.DrawSeb(g, pxm, pym, apdat_.resCom_.seb[TYPE_APLAN_TOP_FINISH], apdat_.resCom_.img[290], 0);
+                                apdat_.DrawSeb(g, pxm, pym, apdat_.resCom_.seb[64], apdat_.resCom_.img[290], 0);
 
                                 int adds = 4;
                                 // During play the gauge advances with animeData_[1]. It is scaled
@@ -609,7 +609,7 @@ namespace form
                                 if (plyid == 0) { adds = GameUtil.RateConvert(animeData_[1], 0, ANIME_HIGHSCORE_CHALLENGE_NEWVER[animeData_[0]], 0, 7, true); adds--; }
                                 adds = main.AppData.ClampMax(adds, 4);
                                 if (adds >= 0)
-                                    apdat_.DrawSeb(g, pxm + 0x2 + (0x5 * adds), pym + 0x9, apdat_.resCom_.seb[TYPE_APLAN_TOP_FINISH], apdat_.resCom_.img[290], 1);
+                                    apdat_.DrawSeb(g, pxm + 0x2 + (0x5 * adds), pym + 0x9, apdat_.resCom_.seb[64], apdat_.resCom_.img[290], 1);
                             }
                         }
 
@@ -687,7 +687,7 @@ namespace form
                     //==左
                     for (int cnt = 0; cnt < 2; cnt++)
                     {
-                        pxcnt = TYPE_DEVEL_NV_COMPLETE + (21 * cnt);
+                        pxcnt = 61 + (21 * cnt);
                         py = 142;
                         int xcAnime = 0, xcMode = 0;
                         if (cnt == 0) { xcMode = 1; }
@@ -716,7 +716,7 @@ namespace form
                         //==吹き出し
                         if (cnt == 1)
                         {
-                            apdat_.Draw_fukidashi(g, ActivityData.DISP_COMMENT[actiData.dispFukidashiType_][ActivityData.DISP_COMMENTINDEX], pxcnt, py - TYPE_DEVEL_NV_SELE_GAME);
+                            apdat_.Draw_fukidashi(g, ActivityData.DISP_COMMENT[actiData.dispFukidashiType_][ActivityData.DISP_COMMENTINDEX], pxcnt, py - 51);
                         }
                     }
                 }
@@ -734,7 +734,7 @@ namespace form
                 BaseGameData bGameData = baseGameData_;
                 for (int cnt = 0; cnt < 2; cnt++)
                 {
-                    pxcnt = TYPE_DEVEL_NV_SELE_ITEM + (20 * cnt); py = TRCX;
+                    pxcnt = 52 + (20 * cnt); py = 137;
                     int xcType = 0, xcAnime = 0, xcMode = 0;
                     if (cnt == 0) { xcMode = 1; }
                     else if (cnt == 1) { xcMode = 0; }
@@ -771,7 +771,7 @@ namespace form
                     // The caption slides up 17 px into its clip window over frames 0 to 6.
                     int yopy = game.GameUtil.RateConvert(frame_, 0, 6, 17, 0, true);
                     g.ClipRect(85, py - 17, 70, 17, true);
-                    apdat_.DrawSeb(g, 120, py + yopy, apdat_.resCom_.seb[TYPE_GAMEROOM2_TOP], apdat_.resCom_.img[333], optframe);
+                    apdat_.DrawSeb(g, 120, py + yopy, apdat_.resCom_.seb[75], apdat_.resCom_.img[333], optframe);
                     g.PopClip();
                 }
 
@@ -781,15 +781,15 @@ namespace form
                 {
                     var guestObj = ary1.ElementAt(cnt);
                     GuestData ksguestData = (GuestData)guestObj;
-                    pxcnt = DEF_WSIZE_H1 + (20 * cnt); py = 136;
+                    pxcnt = 168 + (20 * cnt); py = 136;
                     int ganimeMode = 0, ganimeNo = 0;
                     game.UserData.SetDispPlayerData(ganimeMode, ksguestData, ganimeNo, 2, frame2_);
                     game.UserData.DrawDispPlayer(g, pxcnt, py, 0, ganimeNo);
                 }
 
 
-                int pxs = TYPE_ASSO_CHALLENGE_ANIME_NEWVER;
-                int pxs2 = TYPE_GENERATION_ALLINFO;
+                int pxs = 70;
+                int pxs2 = 115;
                 if (page_ == 0)
                 {
                     if (animeData_[0] == 1)
@@ -822,7 +822,7 @@ namespace form
                 GameData cGameData = gameData_;
                 for (int cnt = 0; cnt < 2; cnt++)
                 {
-                    pxcnt = 188 - (20 * cnt); py = TRCX;
+                    pxcnt = 188 - (20 * cnt); py = 137;
                     int xcType = 0, xcAnime = 0, xcMode = 0;
                     if (cnt == 0) { xcMode = 1; }
                     else if (cnt == 1) { xcMode = 0; }
@@ -843,7 +843,7 @@ namespace form
                             (type == 57) && (cnt == 1)
                         )
                     {
-                        apdat_.Draw_fukidashi(g, "加油!\0\0", pxcnt, py - TYPE_DEVEL_NV_SELE_ITEM);
+                        apdat_.Draw_fukidashi(g, "加油!\0\0", pxcnt, py - 52);
                     }
                 }
 
@@ -860,7 +860,7 @@ namespace form
                 {
                     var guestObj = ary1.ElementAt(cnt);
                     GuestData ksguestData = (GuestData)guestObj;
-                    pxcnt = TYPE_DEVEL_NV_SELE_ITEM + (20 * cnt) + 5;
+                    pxcnt = 52 + (20 * cnt) + 5;
                     py = 136;
                     int ganimeMode = 0, ganimeNo = 0;
                     //
@@ -883,7 +883,7 @@ namespace form
                 }
 
 
-                int pxs2 = TYPE_GENERATION_ALLINFO;
+                int pxs2 = 115;
                 //
                 if (type == TYPE_DEVEL_NV_ANIME)
                 {
@@ -908,7 +908,7 @@ namespace form
                 //==左キャラ
                 for (int cnt = 0; cnt < 2; cnt++)
                 {
-                    pxcnt = 190 - (20 * cnt); py = TRCX;
+                    pxcnt = 190 - (20 * cnt); py = 137;
                     int xcType = 0, xcAnime = 0, xcMode = 0;
                     if (cnt == 0) { xcMode = 1; }
                     else if (cnt == 1) { xcMode = 0; }
@@ -924,7 +924,7 @@ namespace form
                                 (cnt == 1) && (animeData_[0] > 4)
                             )
                     {
-                        apdat_.Draw_fukidashi(g, "成了!\0", pxcnt, py - TYPE_DEVEL_NV_SELE_ITEM);
+                        apdat_.Draw_fukidashi(g, "成了!\0", pxcnt, py - 52);
                     }
                 }
 
@@ -938,7 +938,7 @@ namespace form
 
                 //==開発者表示
                 GuestData guestData = udat_.GetGameDevelDeveloperData();
-                pxcnt = TYPE_ASSO_CHALLENGE_ANIME_NEWVER;
+                pxcnt = 70;
                 py = 136;
                 int ganimeMode = 0, ganimeNo = 0;
                 if (animeData_[0] == 1)
@@ -995,10 +995,10 @@ namespace form
                     // value2_ selects the EVENTOCCUR_DATA row. Element 1 is the bonus amount and
                     // element 0 is the generation shown.
                     int bonusPlus = data.GenerationData.EVENTOCCUR_DATA[changeIndex][1];
-                    py = TYPE_CHARA_INFO_FAVORGAME_LIST;
+                    py = 87;
                     apdat_.Draw_plusMoney(g, 120, py, bonusPlus, 9, 2);
                     if (
-                            (frame_ >= 40) && (frame_ < TYPE_DEVEL_NV_SELE_ITEM)
+                            (frame_ >= 40) && (frame_ < 52)
                         )
                     {
                         int effFrame = frame_ - 40;
@@ -1019,7 +1019,7 @@ namespace form
             {
                 for (int cnt = 0; cnt < 2; cnt++)
                 {
-                    pxcnt = TYPE_ASSO_CHALLENGE + (20 * cnt); py = TRCX;
+                    pxcnt = 67 + (20 * cnt); py = 137;
                     int xcType = 0, xcAnime = 0, xcMode = 0;
                     if (cnt == 0) { xcMode = 1; }
                     else if (cnt == 1) { xcMode = 0; }
@@ -1052,7 +1052,7 @@ namespace form
                         { tmpbuff = "要报仇!\0\0\0\0"; }
                         else if (tData.tm_[2] > 3)
                         { tmpbuff = "要赢!\0\0\0"; }
-                        apdat_.Draw_fukidashi(g, tmpbuff, pxcnt, py - TYPE_DEVEL_NV_ANIME_ITEM);
+                        apdat_.Draw_fukidashi(g, tmpbuff, pxcnt, py - 54);
                     }
                 }
             }
@@ -1072,7 +1072,7 @@ namespace form
                 pyd = 167 - (pyopt / 2);
                 if (page_ != 3)
                 {
-                    Draw_blackBack(g, 9, pyd - 11, 222, TYPE_DEVEL_NV_NEWGAME);
+                    Draw_blackBack(g, 9, pyd - 11, 222, 56);
                 }
                 else
                 {
@@ -1080,7 +1080,7 @@ namespace form
                     apdat_.DrawBox(g, 26, pyBox - 23, 214, pyBox - 23 + 46, 1);
                     apdat_.DrawSeb(g, 179, pyBox + 32, apdat_.resCom_.seb[6], apdat_.resCom_.img[6], 8);
                     pxcnt = 199;
-                    py = pyBox + TYPE_DEVEL_NV_SELE_GAME - 1;
+                    py = pyBox + 51 - 1;
                     apdat_.DrawSeb(g, pxcnt, py, apdat_.resCom_.seb[48], apdat_.resCom_.img[126], 0);
                 }
 
@@ -1152,7 +1152,7 @@ namespace form
                 }
                 else if (page_ != 1)
                 {
-                    Draw_blackBack(g, 9, pyd - 11, 222, TYPE_DEVEL_NV_NEWGAME);
+                    Draw_blackBack(g, 9, pyd - 11, 222, 56);
                 }
                 else
                 {
@@ -1160,7 +1160,7 @@ namespace form
                     apdat_.DrawBox(g, 26, pyBox - 23, 214, pyBox - 23 + 46, 1);
                     apdat_.DrawSeb(g, 179, pyBox + 32, apdat_.resCom_.seb[6], apdat_.resCom_.img[6], 8);
                     pxcnt = 199;
-                    py = pyBox + TYPE_DEVEL_NV_SELE_GAME - 1;
+                    py = pyBox + 51 - 1;
                     apdat_.DrawSeb(g, pxcnt, py, apdat_.resCom_.seb[48], apdat_.resCom_.img[126], 0);
                 }
 
@@ -1267,7 +1267,7 @@ namespace form
                                 {
                                     int[] posAry = HSCPOS_X;
                                     pxcnt = posAry[cnt] + 20;
-                                    py = TYPE_CLERK_INFO_RECRUIT;
+                                    py = 91;
                                     apdat_.Draw_scoreValue(g, pxcnt, py - 40 + 41, hscValue_[cnt][0], 20, 2);
                                 }
                             }
@@ -1299,12 +1299,12 @@ namespace form
                 }
                 else if (page_ == 1)
                 {
-                    if (frame_ >= 40) Draw_btmCursor(g, 221, DEF_WSIZE_H3);
+                    if (frame_ >= 40) Draw_btmCursor(g, 221, 204);
                 }
                 else if (page_ == 3)
                 {
                     //パラメータ表
-                    int colW = TYPE_APLAN_TOP_NEWVER_P2;
+                    int colW = 63;
                     int cellW = 44;
                     int lineW = colW - 1 + (cellW * 3);
                     int cellH = 16;
@@ -1339,16 +1339,16 @@ namespace form
                             int paramValue = paramAry[row][4];
                             int numImage = 13;
                             if (paramAry[row][1] != paramValue) numImage = 15;
-                            g.SetColor(Graphics.GetColorOfRGB(57, 57, TYPE_ASSO_CHALLENGE_ANIME_NEWVER));
+                            g.SetColor(Graphics.GetColorOfRGB(57, 57, 70));
                             g.FillRect(pxcnt + 1, py + 1, cellW - 2, cellH - 2);
                             int paramMax = GuestData.PARAM_VALUE_MAX2[row];
                             // Each bar fills the cell width (42 px) in proportion to
                             // PARAM_VALUE_MAX2 for that row. For example, half the maximum gives
                             // 21 px.
                             int barLen = GameUtil.RateConvert(paramValue, 0, paramMax, 0, cellW - 2, true);
-                            if (row == 0) g.SetColor(Graphics.GetColorOfRGB(252, TYPE_DEVEL_NV_ANIME_ITEM, 0));
-                            else if (row == 1) g.SetColor(Graphics.GetColorOfRGB(TYPE_CHARA_INFO, 188, 255));
-                            else if (row == 2) g.SetColor(Graphics.GetColorOfRGB(TYPE_GET_OBJ_FROM_CHARA, 255, 121));
+                            if (row == 0) g.SetColor(Graphics.GetColorOfRGB(252, 54, 0));
+                            else if (row == 1) g.SetColor(Graphics.GetColorOfRGB(84, 188, 255));
+                            else if (row == 2) g.SetColor(Graphics.GetColorOfRGB(103, 255, 121));
                             else if (row == 3) g.SetColor(Graphics.GetColorOfRGB(248, 248, 248));
                             else if (row == 4) g.SetColor(Graphics.GetColorOfRGB(255, 251, 0));
                             g.FillRect(pxcnt + 1, py + 1, barLen, cellH - 2);
@@ -1397,7 +1397,7 @@ namespace form
                 // The 18 px icon slot and both strings are measured together so the whole line is
                 // centred on x 120. The second string is right-aligned at px + pxs.
                 int pxs = 18 + fontObject.StringWidth(hData.name_) + fontObject.StringWidth(buffStr);
-                px = 120 - (pxs / 2); pyd = DEF_WSIZE_H6;
+                px = 120 - (pxs / 2); pyd = 176;
                 g.SetColor(SC_WINDOW_BLACK);
                 Draw_icon(g, px, pyd - 2, 6, hData.GetBaseGameData().icon_);
                 g.DrawString(hData.name_, px + 18, pyd);
@@ -1423,20 +1423,20 @@ namespace form
                 g.SetColor(SC_WINDOW_BLACK);
                 g.DrawString(gData.name_, pxIcon + 20, py);
                 //
-                int px3 = pxcnt + TYPE_GET_OBJ_FROM_TMAWARD - 10;
+                int px3 = pxcnt + 106 - 10;
                 g.SetColor(SC_WINDOW_BLACK);
                 g.DrawString("难度", px3 + 27, py);
                 Draw_icon(g, px3 + 27 + 28, py - 1, 23, hData.rank_ + 2);
 
                 //==費用
-                px = TYPE_ASSO_CHALLENGE_ANIME_NEWVER; pyd = 177;
+                px = 70; pyd = 177;
                 g.SetColor(SC_WINDOW_BLACK);
                 if (
                         (HscData.COSTMODE == 1)
                     )
                 {
                     g.DrawString("费用", px, pyd);
-                    apdat_.Draw_money(g, DEVELROAD_PY, pyd + 1, hData.GetCost(), 11, 4);
+                    apdat_.Draw_money(g, 170, pyd + 1, hData.GetCost(), 11, 4);
                 }
                 else if (HscData.COSTMODE == 0)
                 {
@@ -1446,7 +1446,7 @@ namespace form
                     // The heart cost is drawn with number image 18, or 14 when ChPayHeart reports
                     // it cannot be paid.
                     if (udat_.ChPayHeart(hData.GetCost()) == false) { fignum = 14; }
-                    apdat_.DrawNumImage(g, fignum, hData.GetCost(), MAKERAREA_ONE_W, pyd + 1, 0, 4);
+                    apdat_.DrawNumImage(g, fignum, hData.GetCost(), 180, pyd + 1, 0, 4);
                 }
 
                 //==メッセージ
@@ -1521,8 +1521,8 @@ namespace form
                 else if (page_ == 1)
                 {
                     // The two-line text is revealed by a clip whose height grows from 0 to
-                    // TYPE_DEVEL_NV_PARAMUP between frames 5 and 40.
-                    int clipH = GameUtil.RateConvert(frame_, 5, 40, 0, TYPE_DEVEL_NV_PARAMUP, true);
+                    // 58 between frames 5 and 40.
+                    int clipH = GameUtil.RateConvert(frame_, 5, 40, 0, 58, true);
                     g.SetClip(0, pyd, 240, clipH);
                     g.SetColor(SC_WINDOW_BLACK);
                     g.DrawString("新的游戏\0\0\0", 120, pyd, 2);
@@ -1549,14 +1549,14 @@ namespace form
                 )
             {
                 pyd = 152;
-                int clipH = GameUtil.RateConvert(frame_, 5, 40, 0, TYPE_DEVEL_NV_PARAMUP, true);
+                int clipH = GameUtil.RateConvert(frame_, 5, 40, 0, 58, true);
                 g.SetClip(0, pyd, 240, clipH);
                 string buffStr = string.Empty;
                 int strW = 0;
                 int rankIndex = value1_;
                 // Element 4 of the rank sprite is used as its width when centring the icon, the
                 // rank sprite and the text as one line.
-                int[] sprite = apdat_.resCom_.seb[TYPE_AS_RANKUP_TOWN_ANIME].GetSprite(rankIndex, 0);
+                int[] sprite = apdat_.resCom_.seb[74].GetSprite(rankIndex, 0);
                 int changeIndex = value2_;
                 int bonusPlus = data.GenerationData.EVENTOCCUR_DATA[changeIndex][1];
                 int generation = data.GenerationData.EVENTOCCUR_DATA[changeIndex][0];
@@ -1566,7 +1566,7 @@ namespace form
                     buffStr = "年龄人气突破";
                     strW = 18 + sprite[4] + 4 + fontObject.StringWidth(buffStr);
                     Draw_icon(g, 120 - (strW / 2), py - 2, 8, rankIndex);
-                    apdat_.DrawSeb(g, 120 - (strW / 2) + 18, py, apdat_.resCom_.seb[TYPE_AS_RANKUP_TOWN_ANIME], apdat_.resCom_.img[330], rankIndex);
+                    apdat_.DrawSeb(g, 120 - (strW / 2) + 18, py, apdat_.resCom_.seb[74], apdat_.resCom_.img[330], rankIndex);
                     g.SetColor(SC_WINDOW_BLACK);
                     g.DrawString(buffStr, 120 + (strW / 2), py, 4);
                     py = pyd + 12 + 22;
@@ -1582,7 +1582,7 @@ namespace form
                     buffStr = "的使用费为\0\0\0";
                     strW = 18 + sprite[4] + 4 + fontObject.StringWidth(buffStr);
                     Draw_icon(g, 120 - (strW / 2), py - 2, 8, rankIndex);
-                    apdat_.DrawSeb(g, 120 - (strW / 2) + 18, py, apdat_.resCom_.seb[TYPE_AS_RANKUP_TOWN_ANIME], apdat_.resCom_.img[330], rankIndex);
+                    apdat_.DrawSeb(g, 120 - (strW / 2) + 18, py, apdat_.resCom_.seb[74], apdat_.resCom_.img[330], rankIndex);
                     g.SetColor(SC_WINDOW_BLACK);
                     g.DrawString(buffStr, 120 + (strW / 2), py, 4);
                     py += 18;
@@ -1617,7 +1617,7 @@ namespace form
                 pyd = 154;
                 // The same frame 5–40 reveal is applied with ClipRect from y 154, and it is closed
                 // by the PopClip below.
-                int py2 = GameUtil.RateConvert(frame_, 5, 40, 0, TYPE_DEVEL_NV_PARAMUP, true);
+                int py2 = GameUtil.RateConvert(frame_, 5, 40, 0, 58, true);
                 g.ClipRect(0, pyd, 240, py2, true);
 
                 pyd = 158;
@@ -1669,7 +1669,7 @@ namespace form
                 TMData tData = tmData_;
 
                 //==メッセージ
-                pyd = DEF_WSIZE_H1;
+                pyd = 168;
                 for (int cnt = 0; cnt < 2; cnt++)
                 {
                     py = pyd + (17 * cnt);

@@ -39,7 +39,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
         title = "选择开发者\0";
     }
     apdat_.DrawWindow(g , 220 , DEF_WSIZE_H1+dh , 0 , title);
-    apdat_.DrawBox(g , 17 , TYPE_AS_RANKUP_TOWN_ANIME - dh/2 , 219, TYPE_AS_RANKUP_TOWN_ANIME - dh/2 + 110 + dh );
+    apdat_.DrawBox(g , 17 , 74 - dh/2 , 219, 74 - dh/2 + 110 + dh );
     // Page arrows are drawn only for the types whose titles carry a page counter. The other lists
     // have a single page.
     if(type == TYPE_CLERK_MANAGE || type == 45 || type == 46 || type == 77 || type == TYPE_GAMEROOM2_SELE_GUESTADD
@@ -53,7 +53,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
     // in the header and in the footer.
     Font lastFont = g.GetFont();
     
-    by = TYPE_ASSO_CHALLENGE_ANIME_NEWVER - dh/2;
+    by = 70 - dh/2;
     g.SetColor(SC_WINDOW_BLACK);
     if(type == TYPE_ASSO_CHALLENGE_SELE_G){
         g.DrawString("名称",30,by);
@@ -87,17 +87,17 @@ public void Draw_guestSelectCommon(Graphics g,int type){
             g.DrawString("战斗角色\0\0\0",117,by);
             g.DrawString("实力" , 182,by);
         }else if(page_ == 1){
-            x = TYPE_ASSO_CHALLENGE;
+            x = 67;
             g.DrawImage(apdat_.resCom_.img[38], x , by+2);
-            x = TYPE_GET_OBJ_FROM_TMAWARD;y=by;
+            x = 106;y=by;
             Draw_icon(g, x , y-2 , 19, 0);
             g.DrawString(GuestData.PARAM_NAME[0] , x+18,y);
             x = 171;
             g.DrawString("出场数" , x,by);
         }else if(page_ == 2){
-            x = TYPE_APLAN_TOP_NEWVER;
+            x = 62;
             g.DrawString("获胜数" , x,by);
-            x = TYPE_REPORT;
+            x = 117;
             g.DrawString("失败数" , x,by);
             x = 183;
             g.DrawString("胜率" , x,by);
@@ -119,13 +119,13 @@ public void Draw_guestSelectCommon(Graphics g,int type){
             g.DrawString("实力" , 182,by);
         }else if(page_ == 2){
             g.DrawString("名称",30,by);
-            x = HSCPOS_Y;
+            x = 123;
             Draw_icon(g , x - 18 , by , 28 , 1);
             g.DrawString("朋友\0" , x,by);
             g.SetColor(SC_WINDOW_BLACK);
             g.DrawString("1次游戏费用\0" , 169 , by);
         }else if(page_ == 3){
-            bx = TYPE_ASSO_CHALLENGE_BONUS;
+            bx = 71;
             // The four parameter headings are spaced 40 pixels apart and centred, matching the
             // four value columns in the rows.
             for(int i=0;i<4;i++){
@@ -141,7 +141,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
             x = 125;
             Draw_icon(g, x , by-2, 6, baseGameData.icon_);
             g.DrawString("喜好" , x +18,by);
-            x = WORLDMAP_CENTER_PX;
+            x = 164;
             g.DrawString("费用" , x+18,by);
         }else if(page_ == 1){
             g.DrawString("名称",30,by);
@@ -149,13 +149,13 @@ public void Draw_guestSelectCommon(Graphics g,int type){
             g.DrawString("实力" , 182,by);
         }else if(page_ == 2){
             g.DrawString("名称",30,by);
-            x = HSCPOS_Y;
+            x = 123;
             Draw_icon(g , x - 18 , by , 28 , 1);
             g.DrawString("朋友\0" , x,by);
             g.SetColor(SC_WINDOW_BLACK);
             g.DrawString("1次游戏费用\0" , 169 , by);
         }else if(page_ == 3){
-            bx = TYPE_ASSO_CHALLENGE_BONUS;
+            bx = 71;
             for(int i=0;i<4;i++){
                 x = bx+40*i;y=by;
                 g.DrawString(GuestData.PARAM_NAME[i] , x , y , 2);
@@ -168,22 +168,22 @@ public void Draw_guestSelectCommon(Graphics g,int type){
             g.DrawString("实力" , 182,by);
         }else if(page_ == 1){
             g.DrawString("名称",30,by);
-            x = HSCPOS_Y;y=by;
+            x = 123;y=by;
             Draw_icon(g , x - 18 , y , 28 , 1);
             g.DrawString("朋友\0" , x,by);
             x = 169;
             g.DrawString("游戏费用\0\0" , x,by);
         }else if(page_ == 2){
-            bx = TYPE_ASSO_CHALLENGE_BONUS;
+            bx = 71;
             for(int i=0;i<4;i++){
                 x = bx+40*i;y=by;
                 g.DrawString(GuestData.PARAM_NAME[i] , x , y , 2);
             }
         }else if(page_ == 3){
             g.SetColor(SC_WINDOW_BLACK);
-            x = TYPE_VACATION_TOP;y=by;
+            x = 65;y=by;
             g.DrawImage(apdat_.resCom_.img[38] , x , y+3);
-            x = TYPE_CLERK_MANAGE;
+            x = 89;
             g.DrawString("硬币数\0" , x+10+3,by);
             x = 165;
             g.DrawString("奖品获得" , x,by);
@@ -201,7 +201,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
             g.DrawString("上升" , 188 , by);
         }else if(page_ == 1){
             g.DrawString("名称",30,by);
-            x = HSCPOS_Y;y=by;
+            x = 123;y=by;
             Draw_icon(g , x - 18 , y , 28 , 1);
             g.DrawString("朋友\0" , x,by);
             x = 169;
@@ -224,7 +224,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
         for(int i=0;i<3;i++){
             x=bx;
             if(i == 1){
-                x = bx+TYPE_TENANT_INFO_ITEMSELECT;
+                x = bx+94;
             }else if(i == 2){
                 x = bx+144;
             }
@@ -240,7 +240,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
         }
     }
     bx = 30;
-    by = TYPE_TENANT_SETUP_CHANGE - dh/2;
+    by = 97 - dh/2;
     // Only a window of five rows is drawn, starting at scrollValue_. The loop index i stays the
     // absolute list index, so selection checks and touch ids use i, while idx (0 to 4) is used
     // only for vertical placement.
@@ -329,12 +329,12 @@ public void Draw_guestSelectCommon(Graphics g,int type){
             if(gid == -1){
                 string str = "邀请参加者\0";
                 g.SetColor(SC_WINDOW_BLACK);
-                apdat_.DrawSeb(g , x-1+8 , y+6 , apdat_.resCom_.seb[TYPE_DEVEL_NV_ANIME] , apdat_.resCom_.img[217] , 0);
+                apdat_.DrawSeb(g , x-1+8 , y+6 , apdat_.resCom_.seb[53] , apdat_.resCom_.img[217] , 0);
                 g.DrawString(str,x-1+16+2 , y);
             }else{
                 string str = "随意安排";
                 g.SetColor(SC_WINDOW_BLACK);
-                apdat_.DrawSeb(g , x-1+8 , y+6 , apdat_.resCom_.seb[TYPE_DEVEL_NV_ANIME] , apdat_.resCom_.img[217] , 1);
+                apdat_.DrawSeb(g , x-1+8 , y+6 , apdat_.resCom_.seb[53] , apdat_.resCom_.img[217] , 1);
                 g.DrawString(str,x-1+16+2 , y);
             }
         }else{
@@ -355,7 +355,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
                 BaseGameData baseGameData = apdat_.baseGameData_[hscdat.game_];
                 int id = baseGameData.GetHscNeedParamId();
                 int rn = guestData.GetParam(id);
-                apdat_.DrawNumImage(g, 11, guestData.gameFavor_[baseGameData.id_] , x+TYPE_GET_OBJ_FROM_AWARD+24 , y+1 , 0,4);
+                apdat_.DrawNumImage(g, 11, guestData.gameFavor_[baseGameData.id_] , x+104+24 , y+1 , 0,4);
                 apdat_.DrawNumImage(g,11,rn , x+177,y+1,0,4);
             }else if(type == 48){
                 g.SetColor(SC_WINDOW_BLACK);
@@ -371,7 +371,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
                     apdat_.Draw_plusValue(g , n , y+1 , (long)val , 11,4);
                 }else if(guestData.activityBonusContent_ == 1){
                     int w = 29+AppData.GetFig(val)*8;
-                    apdat_.DrawSeb(g,n-w+6,y+6,apdat_.resCom_.seb[TYPE_DEVEL_NV_ANIME],apdat_.resCom_.img[217],0);
+                    apdat_.DrawSeb(g,n-w+6,y+6,apdat_.resCom_.seb[53],apdat_.resCom_.img[217],0);
                     apdat_.Draw_plusValue(g , n , y+1 , (long)val , 11 , 4);
                 }else if(guestData.activityBonusContent_ == 2){
                     GameData gameData = udat_.GetVacanceGameData();
@@ -384,11 +384,11 @@ public void Draw_guestSelectCommon(Graphics g,int type){
                 if(page_ == 0){
                     g.SetColor(SC_WINDOW_BLACK);
                     g.DrawString(guestData.name_ , x+18,y);
-                    guestData.Draw_goodFriendNum(g , WORLDMAP_CENTER_PX , y+1);
+                    guestData.Draw_goodFriendNum(g , 164 , y+1);
                     x = 210;
                     apdat_.DrawNumImage(g, 11, guestData.GetClerkPopular() , x , y+1 , 0,4);
                 }else if(page_ == 1){
-                    x = TYPE_CHARA_INFO_FAVORGAME_LIST;
+                    x = 87;
                     apdat_.DrawNumImage(g, 11, guestData.GetClerkData(1) , x , y+1 , 0,4);
                     x = 141;
                     apdat_.DrawNumImage(g, 11, guestData.GetClerkData(2) , x , y+1 , 0,4);
@@ -405,14 +405,14 @@ public void Draw_guestSelectCommon(Graphics g,int type){
                     }
                     g.SetColor(fontColor);
                     g.DrawString(guestData.name_ , x+18,y);
-                    Draw_icon(g , x+150 - TYPE_DEVEL_NV_TOP , y-2+16-1 , 13 , guestData.tmUseChara_);
+                    Draw_icon(g , x+150 - 49 , y-2+16-1 , 13 , guestData.tmUseChara_);
                     int eMin = guestData.GetTmCharaEva();
                     int rank = GuestData.GetTmCharaRankIndex(eMin);
                     
                     Draw_icon(g , x+126+7 , y-1+1 , 23 , rank);
                     Draw_tmParamMeter(g , x+145 , y+1 , eMin);
                 }else if(page_ == 1){
-                    x = TYPE_GAMEROOM2_SELE_GUESTADD;
+                    x = 78;
                     apdat_.DrawNumImage(g, 17, guestData.gameLv_ , x , y+1 , 0,4);
                     x = 141;
                     apdat_.DrawNumImage(g, 11, guestData.GetParam(0) , x , y+1 , 0,4);
@@ -431,7 +431,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
                         n3 = n*100/(n+n2);
                     }
                     int nx = 0;
-                    nx = TYPE_CLERK_MANAGE;
+                    nx = 89;
                     apdat_.DrawNumImage(g, 9, n , nx , y+1 , 0,4);
                     nx = 144;
                     apdat_.DrawNumImage(g, 9, n2 , nx , y+1 , 0,4);
@@ -451,7 +451,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
                 }else if(page_ == 1){
                     g.SetColor(SC_WINDOW_BLACK);
                     g.DrawString(guestData.name_ , x+18,y);
-                    Draw_icon(g , x+150 - TYPE_DEVEL_NV_TOP , y-2+16 , 13 , guestData.tmUseChara_);
+                    Draw_icon(g , x+150 - 49 , y-2+16 , 13 , guestData.tmUseChara_);
                     int eMin = guestData.GetTmCharaEva();
                     int rank = GuestData.GetTmCharaRankIndex(eMin);
                     
@@ -466,7 +466,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
                     apdat_.Draw_plusMoney(g, x , y , up , 9 ,4);
                 }else if(page_ == 3){
                     for(int j=0;j<4;j++){
-                        n = x +TYPE_DEVEL_NV_ANIME+40*j;
+                        n = x +53+40*j;
                         apdat_.DrawNumImage(g, 11, guestData.GetParam(j) , n , y+1 , 0,4);
                     }
                 }
@@ -482,7 +482,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
                 }else if(page_ == 1){
                     g.SetColor(SC_WINDOW_BLACK);
                     g.DrawString(guestData.name_ , x+18,y);
-                    Draw_icon(g , x+150 - TYPE_DEVEL_NV_TOP , y-2+16 , 13 , guestData.tmUseChara_);
+                    Draw_icon(g , x+150 - 49 , y-2+16 , 13 , guestData.tmUseChara_);
                     int eMin = guestData.GetTmCharaEva();
                     int rank = GuestData.GetTmCharaRankIndex(eMin);
                     
@@ -497,7 +497,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
                     apdat_.Draw_plusMoney(g, x , y , up , 9 ,4);
                 }else if(page_ == 3){
                     for(int j=0;j<4;j++){
-                        n = x +TYPE_DEVEL_NV_ANIME+40*j;
+                        n = x +53+40*j;
                         apdat_.DrawNumImage(g, 11, guestData.GetParam(j) , n , y+1 , 0,4);
                     }
                 }
@@ -508,7 +508,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
                     g.DrawString(guestData.name_ , x+18,y);
                 }
                 if(page_ == 0){
-                    Draw_icon(g , x+150 - TYPE_DEVEL_NV_TOP , y-2+16 , 13 , guestData.tmUseChara_);
+                    Draw_icon(g , x+150 - 49 , y-2+16 , 13 , guestData.tmUseChara_);
                     int eMin = guestData.GetTmCharaEva();
                     int rank = GuestData.GetTmCharaRankIndex(eMin);
                     
@@ -519,13 +519,13 @@ public void Draw_guestSelectCommon(Graphics g,int type){
                     apdat_.Draw_plusMoney(g, 210 , y+1 , guestData.Get1PlayMoney(true) , 9 , 4);
                 }else if(page_ == 2){
                     for(int j=0;j<4;j++){
-                        n = x +TYPE_DEVEL_NV_ANIME+40*j;
+                        n = x +53+40*j;
                         apdat_.DrawNumImage(g, 11, guestData.GetParam(j) , n , y+1 , 0,4);
                     }
                 }else if(page_ == 3){
                     int val= 0;
                     val = guestData.gameLv_;
-                    apdat_.DrawNumImage(g, 17, val , TYPE_GAMEROOM2_SELE_GUESTADD , y+1 , 0,4);
+                    apdat_.DrawNumImage(g, 17, val , 78 , y+1 , 0,4);
                     val = guestData.medal_[0];
                     apdat_.Draw_medalValue(g , 139 , y+1 , val , 9 , 4 );
                     int[] newGet = guestData.GetUfoGetParam();
@@ -556,7 +556,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
                     apdat_.Draw_plusMoney(g, 210 , y+1 , guestData.Get1PlayMoney(true) , 9 , 4);
                 }else if(page_ == 2){
                     for(int j=0;j<4;j++){
-                        val = x +TYPE_DEVEL_NV_ANIME+40*j;
+                        val = x +53+40*j;
                         apdat_.DrawNumImage(g, 11, guestData.GetParam(j) , val , y+1 , 0,4);
                     }
                 }
@@ -596,7 +596,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
     }
     // The scroll bar shows five visible rows out of ary1.Size() entries, with the last index as
     // its maximum. It is drawn after the rows so it sits above them.
-    apdat_.DrawVerticalScroll2(g, 221 , TYPE_CHARA_INFO_ITEMSELECT-dh/2 , 4 , 110+dh, scrollValue_, ary1.Size()-1, 5);
+    apdat_.DrawVerticalScroll2(g, 221 , 85-dh/2 , 4 , 110+dh, scrollValue_, ary1.Size()-1, 5);
     
     by = 201 + dh/2;
     if(type == 48){
@@ -630,14 +630,14 @@ public void Draw_guestSelectCommon(Graphics g,int type){
         x = 27;
         g.SetColor(SC_WINDOW_BLACK);
         g.DrawString(str, x , y);
-        g.DrawString2("<co=0065FF>"+cou+"</co>人" , x+TYPE_DEVEL_NV_ANIME_ITEM+11 , y+1 , 4);
+        g.DrawString2("<co=0065FF>"+cou+"</co>人" , x+54+11 , y+1 , 4);
         
         str = "1次游戏费用\0";
         int val = guestData_.playMoneyAdd_goodFriend_;
-        x = TYPE_GET_OBJ_FROM_AWARD_MANY;
+        x = 105;
         g.SetColor(SC_WINDOW_BLACK);
         g.DrawString(str , x , y);
-        apdat_.Draw_plusMoney(g , x+TYPE_GET_OBJ_FROM_TMAWARD , y+1 , val , 9 , 4);
+        apdat_.Draw_plusMoney(g , x+106 , y+1 , val , 9 , 4);
     }else{
         g.SetColor(SC_WINDOW_BLACK);
         string str = "";

@@ -219,7 +219,7 @@ namespace form
                     this.page_ = (this.page_ + 1) % pageCount;
                 }
             }
-            if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH)))
+            if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
             {
                 if (type == 45 || type == 77)
                 {
@@ -228,11 +228,11 @@ namespace form
                     int selectedId = ((java.lang.JInteger)this.ary1.ElementAt(this.select_)).IntValue();
                     if (selectedId == -1)
                     {
-                        // At 7 or more partners, `TYPE_CLERK_INFO2` runs as an event instead of
+                        // At 7 or more partners, `EVENT_GR_MEMBER_MAX2` runs as an event instead of
                         // opening the add screen.
                         if (this.udat_.activityCapList_.Size() >= 7)
                         {
-                            this.apdat_.ExecEvent(TYPE_CLERK_INFO2, null, null);
+                            this.apdat_.ExecEvent(AppData.EVENT_GR_MEMBER_MAX2, null, null);
                         }
                         else
                         {
@@ -267,7 +267,7 @@ namespace form
                         this.udat_.activityCapList_.AddElement(addedGuest);
                         // Half the time the offset is 0. Otherwise it is 1 for `gender_` 0 and 2
                         // for any other value. The offset selects one of three events starting at
-                        // `TYPE_BEFRIEND_ACTIVITY`.
+                        // `EVENT_INIT_GAMEROOM_ADDMSG00`.
                         int roll = game.GameUtil.Random(2);
                         int activityOffset = 0;
                         if (roll == 0)
@@ -282,7 +282,7 @@ namespace form
                         {
                             activityOffset = 2;
                         }
-                        SubForm activityForm = this.apdat_.ExecEvent(TYPE_BEFRIEND_ACTIVITY + activityOffset, null, null);
+                        SubForm activityForm = this.apdat_.ExecEvent(AppData.EVENT_INIT_GAMEROOM_ADDMSG00 + activityOffset, null, null);
                         activityForm.humanCharaType_ = 1;
                         activityForm.humanCharaIndex_ = addedGuest.id_;
                         // A `result_` of 0 tells the parent list (type 45 or 77) to refresh and
@@ -443,7 +443,7 @@ namespace form
                         base.Push(confirmForm);
                     }
                 }
-                else if (this.apdat_.IsPushSoftLabel(TYPE_DEVEL_NV_TOP))
+                else if (this.apdat_.IsPushSoftLabel(AppData.SOFT_BATTLE))
                 {
                     SubForm tmForm = new SubForm(35);
                     tmForm.tmData_ = this.tmData_;

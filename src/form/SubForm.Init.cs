@@ -175,8 +175,8 @@ namespace form
 			}
 			else if (type_ == 20) {
 				// ゲームトレンド変化演出が終わっていなかったら実行
-				if (!apdat_.CheckAlreadyEvent(TYPE_GENERATION_BONUSUP)) {
-					apdat_.ExecEvent(TYPE_GENERATION_BONUSUP, null, null);
+				if (!apdat_.CheckAlreadyEvent(main.AppData.EVENT_INIT_BUILD_WINDOW)) {
+					apdat_.ExecEvent(main.AppData.EVENT_INIT_BUILD_WINDOW, null, null);
 				}
 				udat_.SetIsExistBuildNew();
 				CreateBuldList();
@@ -203,7 +203,7 @@ namespace form
 				for (int i = 0; i < count; ++i) {
 					ary1.AddElement((GuestData)work.ElementAt(i));
 				}
-				apdat_.ExecEvent(DEVELROAD_PY, gameData_.name_, null);
+				apdat_.ExecEvent(main.AppData.EVENT_RECYCLE_WINDOW, gameData_.name_, null);
 
 			}
 			else if (type_ == 23
@@ -324,7 +324,7 @@ namespace form
 				int evaV = (int)((key1_rate * tmEva + key2_rate * gameSEva + key3_rate * gameSEva2) / (key1_rate + key2_rate + key3_rate));
 
 				// 勝敗判定点
-				int evaV2 = Graph.Easing(3, TYPE_ASSO_CHALLENGE_TOP, 1000, evaV, 80);
+				int evaV2 = Graph.Easing(3, 66, 1000, evaV, 80);
 				// Jitter of about ±10% above 100 and ±15% between 11 and 100; values of 10 or less
 				// are left exact. Example: 200 gives 200 + Random(40) - 20, i.e. 180 to 219.
 				if (evaV2 > 100) {
@@ -839,7 +839,7 @@ namespace form
 				) {
 				// 最大ランクなら失敗演出
 				if (udat_.nowRank_ >= 5) {
-					apdat_.ExecEvent(TYPE_DEVEL_NV_ANIME_ITEM, null, null);
+					apdat_.ExecEvent(main.AppData.EVENT_RANKUP_MAX, null, null);
 					return Pop();
 				}
 

@@ -813,7 +813,7 @@ namespace form
 				//設定しなおす 2007/08/08
 				//開発している場合
 				if(gameData.IsDevelopGameData()) {
-					SetSoftLabel(AppData.softLabels_[TYPE_DEVEL_NV_NEWGAME], AppData.softLabels_[3], null, null);
+					SetSoftLabel(AppData.softLabels_[AppData.SOFT_RECYCLE], AppData.softLabels_[3], null, null);
 					//改良説明
 					if(!apdat_.CheckAlreadyEvent(172)) {
 						apdat_.ExecEvent(172, null, null);

@@ -35,7 +35,7 @@ namespace form
 				// Holding the key advances the tournament up to four steps per frame; the loop
 				// stops at the step that reports completion so no step runs after the finish.
 				int stepCount = 1;
-				if (this.canvas_.CheckKeyState(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH)))
+				if (this.canvas_.CheckKeyState(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 				{
 					if (!noFastForward)
 					{
@@ -203,7 +203,7 @@ namespace form
 					}
 					// levelDiff is the player level in tmTotalData_[5] minus the tournament level.
 					// A victory adds more the further the player is below the tournament: 25 at
-					// -100 or lower, 15 up to the MAKERAREA_USER_AX bound, 5 otherwise. A
+					// -100 or lower, 15 up to -30, 5 otherwise. A
 					// non-victory takes away more the further the player is above it: 15 at +100
 					// or more, 7 at +30 or more, 3 otherwise. For example, player 150 against
 					// tournament 40 gives a difference of 110, so a loss moves the level to 135.
@@ -215,7 +215,7 @@ namespace form
 						{
 							levelChange = 25;
 						}
-						else if (levelDiff <= MAKERAREA_USER_AX)
+						else if (levelDiff <= -30)
 						{
 							levelChange = 15;
 						}
@@ -375,7 +375,7 @@ namespace form
 									this.apdat_.PlaySe(21);
 								}
 							}
-							else if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH)))
+							else if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 							{
 								// The rewards are applied once, on the closing press: the
 								// tournament state is cleared, battle experience is given, and an
@@ -412,7 +412,7 @@ namespace form
 				}
 				else if (this.type_ == 40)
 				{
-					if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH)))
+					if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 					{
 						this.udat_.AddPopularActBonus((int)this.value2_);
 						this.udat_.AddActivityMeter(0, (int)this.value3_);
@@ -640,7 +640,7 @@ namespace form
 								// single-member lists each show their own event.
 								if (this.udat_.activityCapList_.Size() == 0)
 								{
-									this.apdat_.ExecEvent(TYPE_TENANT_INFO_NEWVER, null, null);
+									this.apdat_.ExecEvent(AppData.EVENT_GR_MEMBER0, null, null);
 									return false;
 								}
 								if (this.udat_.activityCapList_.Size() == 1)
@@ -693,7 +693,7 @@ namespace form
 					{
 						base.Pop();
 					}
-					else if (this.apdat_.IsPushSoftLabel(TYPE_DEVEL_NV_ANIME_ITEM))
+					else if (this.apdat_.IsPushSoftLabel(AppData.SOFT_SHUFFLE))
 					{
 						this.Proc_activityCapListSuffle();
 					}
@@ -741,7 +741,7 @@ namespace form
 							this.page_ = (sbyte)(((int)this.page_ + 1) % pageCount);
 						}
 						// Only page 0 reacts to confirm; page 1 has no actions here.
-						if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH)))
+						if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 						{
 							if (this.page_ == 0)
 							{
@@ -787,7 +787,7 @@ namespace form
 									}
 									if (this.udat_.develBtmItemList_.Size() <= 1)
 									{
-										this.apdat_.ExecEvent(TYPE_NEWGAME, null, null);
+										this.apdat_.ExecEvent(AppData.EVENT_GAMEDEVEL_ITEM0, null, null);
 										return false;
 									}
 									develBaseGameData.develNum_ += 1;
@@ -872,7 +872,7 @@ namespace form
 									}
 								}
 							}
-							if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH)))
+							if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 							{
 								if (this.page_ == 0)
 								{
@@ -912,7 +912,7 @@ namespace form
 							{
 								this.Update_devel();
 							}
-							if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH)))
+							if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 							{
 								// Development counts as finished only at stage 4 with the frame at
 								// or beyond the last ANIME_DEVEL entry. Confirm does nothing
@@ -929,7 +929,7 @@ namespace form
 						}
 						else if (this.type_ == TYPE_DEVEL_NV_ANIME_STUDY)
 						{
-							if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH)))
+							if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 							{
 								return base.Pop();
 							}
@@ -946,7 +946,7 @@ namespace form
 								int effectY = baseY + GameUtil.Random(rangeY);
 								this.AddEffectAnime(29, effectX, effectY, 0, 0);
 							}
-							if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH)))
+							if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 							{
 								this.apdat_.AddPopupMessage(19, null);
 								base.Pop();
@@ -1147,7 +1147,7 @@ namespace form
 								{
 									this.apdat_.PlayJingle(7);
 								}
-								if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH)))
+								if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 								{
 									// The first press skips to frame 40, and the effect is only
 									// applied on a press at frame 40 or later. effect_[0] chooses
@@ -1219,7 +1219,7 @@ namespace form
 								{
 									this.apdat_.PlaySe(21);
 								}
-								if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH)))
+								if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 								{
 									if (this.frame_ < 40)
 									{
@@ -1266,17 +1266,17 @@ namespace form
 											}
 										}
 									}
-									if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH)))
+									if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 									{
 										// Rows 1 to 4 show the condition of the matching rank-up
-										// term. Terms below 9 map onto event ids that continue
-										// from TYPE_DEVEL_NV_ANIME_STUDY, and terms 9 and above
-										// start at 157.
+										// term. Terms below 9 map onto the events from
+										// EVENT_RANKUP_EXPLAIN00, and terms 9 and above onto those
+										// from EVENT_RANKUP_EXPLAIN09.
 										if (this.select_ != 0)
 										{
 											data.RankUpTerm rankUpTerm = this.apdat_.rankUpTerm_[(int)((byte)this.udat_.nowRank_)];
 											int term = (int)rankUpTerm.terms_[(int)(this.select_ - 1)];
-											int termEvent = (term < 9) ? (TYPE_DEVEL_NV_ANIME_STUDY + term) : (157 + term - 9);
+											int termEvent = (term < 9) ? (AppData.EVENT_RANKUP_EXPLAIN00 + term) : (AppData.EVENT_RANKUP_EXPLAIN09 + term - 9);
 											this.apdat_.ExecEvent(termEvent, null, null);
 											return false;
 										}
@@ -1328,14 +1328,14 @@ namespace form
 											base.Push(rankupAnimeForm);
 											this.apdat_.ExecEvent(47, null, null);
 											// Ranks below 5 pick a per-rank event offset from
-											// TYPE_DEVEL_NV_TOP, and rank 5 uses its own event.
+											// EVENT_RANKUP_AFTER_ACHIEVE_AWARD1, and rank 5 uses its own event.
 											if (this.udat_.nowRank_ < 5)
 											{
-												this.apdat_.ExecEvent(TYPE_DEVEL_NV_TOP + (this.udat_.nowRank_ - 1), this.apdat_.save_.strs[0] + "\t" + this.udat_.nowRank_, null);
+												this.apdat_.ExecEvent(AppData.EVENT_RANKUP_AFTER_ACHIEVE_AWARD1 + (this.udat_.nowRank_ - 1), this.apdat_.save_.strs[0] + "\t" + this.udat_.nowRank_, null);
 											}
 											else if (this.udat_.nowRank_ == 5)
 											{
-												this.apdat_.ExecEvent(TYPE_DEVEL_NV_ANIME, this.apdat_.save_.strs[0] + "\t" + this.udat_.nowRank_, null);
+												this.apdat_.ExecEvent(AppData.EVENT_RANKUP_AFTER_ACHIEVE_AWARD_LAST, this.apdat_.save_.strs[0] + "\t" + this.udat_.nowRank_, null);
 											}
 											this.udat_.OffEventFlg(131072);
 											base.Pop();
@@ -1392,7 +1392,7 @@ namespace form
 										this.page_ = 2;
 										this.frame_ = 0;
 									}
-									if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH)))
+									if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 									{
 										// Confirm only closes the screen after the last page has
 										// reached its final frame.

@@ -47,7 +47,7 @@ namespace form
             apdat_.DrawWindow(g, 220, DEF_WSIZE_H1 + add, 0, wordStr);
 
             //外枠描画
-            apdat_.DrawBox(g, 17, TYPE_AS_RANKUP_TOWN_ANIME - add / 2, 219, TYPE_AS_RANKUP_TOWN_ANIME - add / 2 + 110 + add);
+            apdat_.DrawBox(g, 17, 74 - add / 2, 219, 74 - add / 2 + 110 + add);
 
             // Draws the left and right paging arrows next to the title when the screen has pages.
             if (stateParam)
@@ -60,7 +60,7 @@ namespace form
             int x = 0;
             int y = 0;
 
-            basey = TYPE_ASSO_CHALLENGE_ANIME_NEWVER - add / 2;
+            basey = 70 - add / 2;
             g.SetColor(SC_WINDOW_BLACK);
             // The header row changes with page_. Page 0 shows the name and a cost or score column,
             // and later pages show the three parameter columns with their icons.
@@ -75,11 +75,11 @@ namespace form
                 }
                 else if (page_ == 1)
                 {
-                    x = TYPE_DEVEL_NV_NEWGAME;
+                    x = 56;
                     Draw_icon(g, x, basey - 2, 18, 6);
                     g.DrawString(BaseGameData.PARAM_NAME[0], x + 18, basey);
 
-                    x = TYPE_GENERATION_BONUSUP;
+                    x = 114;
                     Draw_icon(g, x, basey - 2, 18, 5);
                     g.DrawString(BaseGameData.PARAM_NAME[1], x + 18, basey);
 
@@ -99,18 +99,18 @@ namespace form
                 else if (page_ == 1)
                 {
                     g.DrawString("游戏名\0", 30, basey);
-                    x = TYPE_CLERK_INFO_RECRUIT;
+                    x = 91;
                     g.DrawString("容量", x, basey);
                     x = 152;
                     g.DrawString("开发点数\0\0\0", x, basey);
                 }
                 else if (page_ == 2)
                 {
-                    x = TYPE_DEVEL_NV_NEWGAME;
+                    x = 56;
                     Draw_icon(g, x, basey - 2, 18, 6);
                     g.DrawString(BaseGameData.PARAM_NAME[0], x + 18, basey);
 
-                    x = TYPE_GENERATION_BONUSUP;
+                    x = 114;
                     Draw_icon(g, x, basey - 2, 18, 5);
                     g.DrawString(BaseGameData.PARAM_NAME[1], x + 18, basey);
 
@@ -128,7 +128,7 @@ namespace form
             }
 
             basex = 30;
-            basey = TYPE_TENANT_SETUP_CHANGE - add / 2;
+            basey = 97 - add / 2;
             // Only rows scrollValue_ to scrollValue_+4 are drawn. The loop stops at the sixth
             // visible row or at the end of the list.
             for (int i = scrollValue_; i < ary1.Size(); i++)
@@ -202,7 +202,7 @@ namespace form
                     }
                     else if (page_ == 1)
                     {
-                        apdat_.DrawNumImage(g, 11, (long)gameData.GetParam(0), x + TYPE_APLAN_TOP_FINISH, y + 1, 0, 4);
+                        apdat_.DrawNumImage(g, 11, (long)gameData.GetParam(0), x + 64, y + 1, 0, 4);
                         apdat_.DrawNumImage(g, 11, (long)gameData.GetParam(1), x + 122, y + 1, 0, 4);
                         apdat_.DrawNumImage(g, 11, (long)gameData.GetParam(2), 210, y + 1, 0, 4);
                     }
@@ -224,7 +224,7 @@ namespace form
                     }
                     else if (page_ == 2)
                     {
-                        apdat_.DrawNumImage(g, 11, (long)baseGameData.GetParam(0), x + TYPE_APLAN_TOP_FINISH, y + 1, 0, 4);
+                        apdat_.DrawNumImage(g, 11, (long)baseGameData.GetParam(0), x + 64, y + 1, 0, 4);
                         apdat_.DrawNumImage(g, 11, (long)baseGameData.GetParam(1), x + 122, y + 1, 0, 4);
                         apdat_.DrawNumImage(g, 11, (long)baseGameData.GetParam(2), 210, y + 1, 0, 4);
                     }
@@ -236,7 +236,7 @@ namespace form
             }
 
             // The scroll bar's maximum is the last index, Size()-1, with five visible rows.
-            apdat_.DrawVerticalScroll2(g, 221, TYPE_CHARA_INFO_ITEMSELECT - add / 2, 4, 110 + add, scrollValue_, ary1.Size() - 1, 5);
+            apdat_.DrawVerticalScroll2(g, 221, 85 - add / 2, 4, 110 + add, scrollValue_, ary1.Size() - 1, 5);
 
             basey = 201 + add / 2;
             if (type == TYPE_DEVEL_NV_SELE_GAME)
@@ -265,7 +265,7 @@ namespace form
                 basex = 24;
                 for (int i = 0; i < 2; i++)
                 {
-                    x = basex + TYPE_GET_OBJ_KUMAX * i;
+                    x = basex + 109 * i;
                     y = basey;
 
                     if (i == 0)
@@ -275,7 +275,7 @@ namespace form
 
                         // Picks a font size from 12 down to 10 so the genre name fits the given
                         // width.
-                        int fontSize = AppData.GetLimitFontSize(g, wordStr2, TYPE_AS_RANKUP_TOWN, 12, 10);
+                        int fontSize = AppData.GetLimitFontSize(g, wordStr2, 72, 12, 10);
 
                         g.SetColor(SC_WINDOW_BLACK);
                         g.DrawString2(wordStr1, x, y);
@@ -428,14 +428,14 @@ namespace form
             apdat_.DrawWindow(g, 220, DEF_WSIZE_H1 + add, 0, text);
 
             //外枠描画
-            apdat_.DrawBox(g, 17, TYPE_AS_RANKUP_TOWN_ANIME - add / 2, 219, TYPE_AS_RANKUP_TOWN_ANIME - add / 2 + 110 + add);
+            apdat_.DrawBox(g, 17, 74 - add / 2, 219, 74 - add / 2 + 110 + add);
 
             int basex = 0;
             int basey = 0;
             int x = 0;
             int y = 0;
 
-            basey = TYPE_ASSO_CHALLENGE_ANIME_NEWVER - add / 2;
+            basey = 70 - add / 2;
             g.SetColor(SC_WINDOW_BLACK);
 
             // Centres the guest icon together with the heading. The icon width of 18 px is counted
@@ -454,7 +454,7 @@ namespace form
             }
 
             basex = 30;
-            basey = TYPE_TENANT_SETUP_CHANGE - add / 2;
+            basey = 97 - add / 2;
             for (int i = scrollValue_; i < ary1.Size(); i++)
             {
                 int ix = i - scrollValue_;
@@ -495,7 +495,7 @@ namespace form
                 }
             }
 
-            apdat_.DrawVerticalScroll2(g, 221, TYPE_CHARA_INFO_ITEMSELECT - add / 2, 4, 110 + add, scrollValue_, ary1.Size() - 1, 5);
+            apdat_.DrawVerticalScroll2(g, 221, 85 - add / 2, 4, 110 + add, scrollValue_, ary1.Size() - 1, 5);
 
             basey = 201 + add / 2;
             g.SetColor(SC_WINDOW_BLACK);

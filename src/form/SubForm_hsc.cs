@@ -13,7 +13,7 @@ namespace form
         public void Draw_hscTopSelectCommon(Graphics g, int type)
         {
             apdat_.DrawWindow(g, 220, DEF_WSIZE_H1, 0, HscData.HSC_NAME);
-            apdat_.DrawBox(g, 17, TYPE_AS_RANKUP_TOWN_ANIME, 219, 184);
+            apdat_.DrawBox(g, 17, 74, 219, 184);
 
             int basex = 30;
             int basey = 80;
@@ -54,7 +54,7 @@ namespace form
                 // The heart cost turns to number image 14 while it cannot be paid.
                 apdat_.DrawNumImage(g, udat_.ChPayHeart(hscData.GetCost()) ? 18 : 14, hscData.GetCost(), 210, y + 1, 0, 4);
             }
-            apdat_.DrawVerticalScroll2(g, 221, TYPE_CHARA_INFO_ITEMSELECT, 4, 110, scrollValue_, ary1.Size() - 1, 5);
+            apdat_.DrawVerticalScroll2(g, 221, 85, 4, 110, scrollValue_, ary1.Size() - 1, 5);
 
             // The target of the chosen challenge.
             if (ary1.Size() > 0)
@@ -75,7 +75,7 @@ namespace form
             int paramId = baseGameData.GetHscNeedParamId();
 
             apdat_.DrawWindow(g, 220, DEF_WSIZE_H1, 0, HscData.HSC_NAME);
-            apdat_.DrawBox(g, 17, TYPE_AS_RANKUP_TOWN_ANIME, 219, 180);
+            apdat_.DrawBox(g, 17, 74, 219, 180);
 
             // The game and the target.
             int py = 80;

@@ -77,7 +77,7 @@ namespace form
 					// compares against this frame's final row.
 					oldSelect_ = select_;
 					
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 						SubForm subForm = null;
 						if (select_ == 0){
 							if (!apdat_.CheckAlreadyEvent(29)){ apdat_.ExecEvent(29, null, null); }
@@ -93,7 +93,7 @@ namespace form
 								// no game chosen). Each shows its own event and returns before any
 								// price is calculated or any hearts are charged.
 								if (udat_.activityCapList_.Size() == 0){
-									apdat_.ExecEvent(TYPE_TENANT_INFO_NEWVER, null, null);
+									apdat_.ExecEvent(AppData.EVENT_GR_MEMBER0, null, null);
 									return false;
 								}
 								if (udat_.activityCapList_.Size() == 1){
@@ -149,7 +149,7 @@ namespace form
 					else if (apdat_.IsPushSoftLabel(3)){
 						Pop();
 					}
-					else if (apdat_.IsPushSoftLabel(TYPE_DEVEL_NV_ANIME_ITEM)){
+					else if (apdat_.IsPushSoftLabel(AppData.SOFT_SHUFFLE)){
 						Proc_activityCapListSuffle();
 					}
 				}
@@ -197,7 +197,7 @@ namespace form
 					if (scrollValue_+itemListLabelNum <= select_){
 						scrollValue_ = select_-itemListLabelNum+1;
 					}
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 						// A machine in stock is set for nothing; else its price must be paid.
 						if (select_ < size1){
 							GameData gameData = (GameData)list.ElementAt(select_);
@@ -282,7 +282,7 @@ namespace form
 					if (canvas_.CheckKeyRepeat(canvas_.B_RIGHT)){
 						page_ = (page_+1)%size2;
 					}
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 						GuestData guestData = (GuestData)ary1.ElementAt(select_);
 						for (int i = 0; i < ary1.Size(); i++){
 							GuestData guestData2 = (GuestData)ary1.ElementAt(i);
@@ -310,7 +310,7 @@ namespace form
 				else if (type_ == 26){
 					ItemData itemData = (ItemData)ary1.ElementAt(select_);
 					/* ソフトラベル変更 */
-					string s = itemData.IsAutoStockChangeAble() ? AppData.softLabels_[TYPE_DEVEL_NV_ANIME_STUDY] : AppData.softLabels_[0] ;
+					string s = itemData.IsAutoStockChangeAble() ? AppData.softLabels_[AppData.SOFT_AUTOSTOCK] : AppData.softLabels_[0] ;
 					if (!(GetLeftSoftLabel()).Equals(s)){
 						SetSoftLabel(s, GetRightSoftLabel(), null, null);
 					}
@@ -336,7 +336,7 @@ namespace form
 						udat_.RefreshNewItem();
 						Pop();
 					}
-					else if (apdat_.IsPushSoftLabel(TYPE_DEVEL_NV_ANIME_STUDY)){
+					else if (apdat_.IsPushSoftLabel(AppData.SOFT_AUTOSTOCK)){
 						ItemData itemData2 = (ItemData)ary1.ElementAt(select_);
 						if (itemData2.IsAutoStockChangeAble()){
 							itemData2.isAutoStock_ = !itemData2.isAutoStock_;
@@ -384,7 +384,7 @@ namespace form
 					}
 					
 					/* 入力処理 */
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 						// Confirming on an empty page does nothing, because select_ can only be 0
 						// there.
 						if (select_ < arys[page_].Size()){
@@ -397,7 +397,7 @@ namespace form
 						if (apdat_.IsPushSoftLabel(3)){	/* やめる */
 							return Pop();
 						}
-						else if (apdat_.IsPushSoftLabel(TYPE_DEVEL_NV_PARAMUP)){	/* きまり */
+						else if (apdat_.IsPushSoftLabel(AppData.SOFT_MOVE)){	/* きまり */
 							// Closing the list and pointing the camera at the machine only happens
 							// when the page has at least one machine to focus on.
 							if (arys[page_].Size() > 0){
@@ -464,13 +464,13 @@ namespace form
 					oldSelect_ = select_;
 					
 					/* 入力処理 */
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 					}
 					else {
 						if (apdat_.IsPushSoftLabel(3)){	/* やめる */
 							return Pop();
 						}
-						else if (apdat_.IsPushSoftLabel(TYPE_DEVEL_NV_SELE_GAME)){	/* きめる */
+						else if (apdat_.IsPushSoftLabel(AppData.SOFT_ALLCHANGE)){	/* きめる */
 							SubForm subFormx = new SubForm(29);
 							Push(subFormx);
 						}
@@ -506,13 +506,13 @@ namespace form
 								workI_[(isArrow1 ? WORKI_SETTING_ARROW1_X : WORKI_SETTING_ARROW2_X)],
 								workI_[(isArrow1 ? WORKI_SETTING_ARROW1_Y : WORKI_SETTING_ARROW2_Y)],
 								(isArrow1 ? 359 : 360),
-								(isArrow1 ? TYPE_CHARA_INFO_GOODFRIEND_LIST : TYPE_CLERK_MANAGE),
+								(isArrow1 ? 88 : 89),
 								0
 							};
 						}
 					}
 					
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH)) || apdat_.IsPushSoftLabel(1)){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)) || apdat_.IsPushSoftLabel(1)){
 						if (select_ == 0){
 							/* 列 */
 						}
@@ -556,7 +556,7 @@ namespace form
 						scrollValue_ = select_-itemListLabelNum+1;
 					}
 					
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 						SpCornerData spCornerData = (SpCornerData)ary1.ElementAt(select_);
 						SubForm subForm = new SubForm(31);
 						subForm.spCornerData_ = spCornerData;
@@ -582,7 +582,7 @@ namespace form
 					if (canvas_.CheckKeyRepeat(canvas_.B_RIGHT)){
 						page_ = (page_+1)%size1;
 					}
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 						if (type_ == 31){
 							udat_.RefreshNew_spCornerData();
 						}
@@ -600,7 +600,7 @@ namespace form
 						apdat_.PlayJingle(8);
 					}
 					/* キー操作 */
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 						if (frame_ >= MANYHUMAN_ANIME[MANYHUMAN_ANIME.Length-1]){
 							GuestData guestData = (GuestData)ary1.ElementAt(0);
 							guestData.ChangeState(1);
@@ -624,7 +624,7 @@ namespace form
 						}
 						if (Update_anime(type_)){
 							/* キー操作 */
-							if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))){
+							if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 								// Every guest in the list is switched to state 1 together when the
 								// pop-up is dismissed.
 								for (int j = 0; j < ary1.Size(); j++){
@@ -655,7 +655,7 @@ namespace form
 					}
 					old_page_ = page_;
 					
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 						if (page_ == -1 || page_ == 0 || page_ == 1 || page_ == 2 || page_ == 3){
 							/* 行動 */
 							if (page_ == -1 || page_ == 0){
@@ -730,7 +730,7 @@ namespace form
 							if (type_ == 90){
 								GuestData guestData = guestData_;
 								/* 下記Pushで色々設定 */
-								SubForm eventSubForm = apdat_.ExecEvent(TYPE_CHARA_INFO + GameUtil.Random(4), null, null);
+								SubForm eventSubForm = apdat_.ExecEvent(AppData.EVENT_CLERKDISMISSAL_MSG00 + GameUtil.Random(4), null, null);
 								eventSubForm.humanCharaIndex_ = guestData.id_;
 								eventSubForm.humanCharaType_ = 1;
 								
@@ -770,7 +770,7 @@ namespace form
 									Push(getSubForm);
 									
 									/* スキル表示 */
-									SubForm eventSubForm = apdat_.ExecEvent(TYPE_CHARA_INFO_GOODFRIEND_LIST + GameUtil.Random(4), null, null);
+									SubForm eventSubForm = apdat_.ExecEvent(AppData.EVENT_CLERKEMPLOY_MSG00 + GameUtil.Random(4), null, null);
 									eventSubForm.humanCharaType_ = 1;
 									eventSubForm.humanCharaIndex_ = guestData.id_;
 									
@@ -830,7 +830,7 @@ namespace form
 						}
 					}
 					
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 						// In confirm-only mode this button just closes the form.
 						if (isConfirm_){ return Pop(); }
 						
@@ -839,7 +839,7 @@ namespace form
 							if (select_ == 0){
 								/* 最後の一人は解雇不可 */
 								if (udat_.clerkList_.Size() == 1){
-									apdat_.ExecEvent(TYPE_GETGUEST_POPULAR_BUILD, null, null);
+									apdat_.ExecEvent(AppData.EVENT_CLERKDISMISSAL_ONLY1, null, null);
 								}
 								else {
 									GuestData guestData = guestData_;
@@ -885,7 +885,7 @@ namespace form
 							if (type_ == TYPE_CLERK_INFO2){
 								GuestData guestData = guestData_;
 								/* 下記Pushで色々設定 */
-								SubForm eventSubForm = apdat_.ExecEvent(TYPE_CHARA_INFO + GameUtil.Random(4), null, null);
+								SubForm eventSubForm = apdat_.ExecEvent(AppData.EVENT_CLERKDISMISSAL_MSG00 + GameUtil.Random(4), null, null);
 								eventSubForm.humanCharaIndex_ = guestData.id_;
 								eventSubForm.humanCharaType_ = 1;
 								
@@ -919,7 +919,7 @@ namespace form
 									Push(getSubForm);
 									
 									/* スキル表示 */
-									SubForm eventSubForm = apdat_.ExecEvent(TYPE_CHARA_INFO_GOODFRIEND_LIST + GameUtil.Random(4), null, null);
+									SubForm eventSubForm = apdat_.ExecEvent(AppData.EVENT_CLERKEMPLOY_MSG00 + GameUtil.Random(4), null, null);
 									eventSubForm.humanCharaType_ = 1;
 									eventSubForm.humanCharaIndex_ = guestData.id_;
 									
@@ -990,7 +990,7 @@ namespace form
 					old_page_ = scrollValue_;
 					
 					
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 						if (type_ == TYPE_CLERK_INFO2){
 							if (scrollValue_ == 0){
 								if (isConfirm_){ return Pop(); }
@@ -1046,11 +1046,11 @@ namespace form
 							Push(dialog_);
 						}
 					}
-					else if (apdat_.IsPushSoftLabel(TYPE_DEVEL_NV_ANIME)){	/* 解雇の場合 */
+					else if (apdat_.IsPushSoftLabel(AppData.SOFT_DISMISSAL)){	/* 解雇の場合 */
 						GuestData guestData = guestData_;
 						/* 最後の一人は解雇不可 */
 						if (udat_.clerkList_.Size() == 1){
-							apdat_.ExecEvent(TYPE_GETGUEST_POPULAR_BUILD, null, null);
+							apdat_.ExecEvent(AppData.EVENT_CLERKDISMISSAL_ONLY1, null, null);
 						}
 						else if (guestData_.id_ == GuestData.GetHeroData(0).id_){
 							apdat_.ExecEvent(130, guestData_.name_, null);
@@ -1133,14 +1133,14 @@ namespace form
 						}
 					}
 					
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 						// In confirm-only mode this button just closes the form.
 						if (isConfirm_){ return Pop(); }
 						
 						int infoType = baseGameData.GetInfoType();
 						/* アイテム設置 */
 						if (infoType == 2 && select_ == 0 && page_ == 0 && gameMachine != null){
-							if (!apdat_.CheckAlreadyEvent(TYPE_GET_OBJ_TOGATHER)){ apdat_.ExecEvent(TYPE_GET_OBJ_TOGATHER, apdat_.camera.subGameMachine_.GetGameData().name_, null); }
+							if (!apdat_.CheckAlreadyEvent(AppData.EVENT_INIT_WIN_CHANGEPRIZE)){ apdat_.ExecEvent(AppData.EVENT_INIT_WIN_CHANGEPRIZE, apdat_.camera.subGameMachine_.GetGameData().name_, null); }
 							SubForm useItemSubForm = new SubForm(TYPE_TENANT_INFO_ITEMSELECT_UFO);
 							useItemSubForm.gameMachine_ = gameMachine;
 							return Push(useItemSubForm);
@@ -1170,7 +1170,7 @@ namespace form
 							return Pop();
 						}
 					}
-					else if (apdat_.IsPushSoftLabel(TYPE_DEVEL_NV_NEWGAME)){ /* renew */
+					else if (apdat_.IsPushSoftLabel(AppData.SOFT_RECYCLE)){ /* renew */
 						// The child form is kept in subForm_ so that its result is picked up at
 						// the top of this branch on a later frame.
 						subForm_ = new SubForm(21);
@@ -1200,7 +1200,7 @@ namespace form
 					}
 					
 					/* キー操作 */
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 						// The first press skips the animation. Parameters are added only on page 1
 						// once Update_effValue reports the comparison as finished.
 						if (page_ == 0){
@@ -1257,13 +1257,13 @@ namespace form
 								workI_[(isArrow1 ? WORKI_SETTING_ARROW1_X : WORKI_SETTING_ARROW2_X)],
 								workI_[(isArrow1 ? WORKI_SETTING_ARROW1_Y : WORKI_SETTING_ARROW2_Y)],
 								(isArrow1 ? 359 : 360),
-								(isArrow1 ? TYPE_CHARA_INFO_GOODFRIEND_LIST : TYPE_CLERK_MANAGE),
+								(isArrow1 ? 88 : 89),
 								0
 							};
 						}
 					}
 					
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH)) || apdat_.IsPushSoftLabel(1)){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)) || apdat_.IsPushSoftLabel(1)){
 						if (select_ == 0){
 							/* 作動・難易度 */
 						}
@@ -1275,7 +1275,7 @@ namespace form
 							// The event string holds the game name, the info-type label and the
 							// difficulty label, separated by tabs.
 							string sendStr = gameMachine_.GetGameData().name_+"\t"+BaseGameData.INFO_DIFFICULTSTR4[infoTypeIndex]+"\t"+BaseGameData.INFO_DIFFICULTSTR3[infoTypeIndex][workI_[WORKI_SETTING_VALUE]];
-							apdat_.ExecEvent(TYPE_GET_OBJ_FROM_HSC, sendStr, null);
+							apdat_.ExecEvent(AppData.EVENT_GAMESETUP_CHANGE, sendStr, null);
 							Pop();
 						}
 					}
@@ -1295,7 +1295,7 @@ namespace form
 							select_ = (select_+1)%size1;
 						}
 						
-						if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))){
+						if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 							/* ものを購入 */
 							if (select_ == 0){
 								SubForm shopSubForm = new SubForm(99);
@@ -1322,7 +1322,7 @@ namespace form
 					// The left soft label shows the auto-stock toggle only for items that support
 					// it. It is only reset when the text differs, so it is not set again every
 					// frame.
-					string s = itemData.IsAutoStockChangeAble() ? AppData.softLabels_[TYPE_DEVEL_NV_ANIME_STUDY] : AppData.softLabels_[0] ;
+					string s = itemData.IsAutoStockChangeAble() ? AppData.softLabels_[AppData.SOFT_AUTOSTOCK] : AppData.softLabels_[0] ;
 					if (!(GetLeftSoftLabel()).Equals(s)){
 						SetSoftLabel(s, GetRightSoftLabel(), null, null);
 					}
@@ -1355,7 +1355,7 @@ namespace form
 						scrollValue_ = select_-itemListLabelNum+1;
 					}
 					
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 						/* 料理説明状態だったら戻す */
 						if (shopMode_helpMsgCnt > 0){
 							shopMode_helpMsgCnt = 0;
@@ -1416,7 +1416,7 @@ namespace form
 						udat_.RefreshNew_item();
 						Pop();
 					}
-					else if (apdat_.IsPushSoftLabel(TYPE_DEVEL_NV_ANIME_STUDY)){
+					else if (apdat_.IsPushSoftLabel(AppData.SOFT_AUTOSTOCK)){
 						ItemData itemData2 = (ItemData)ary1.ElementAt(select_);
 						if (itemData2.IsAutoStockChangeAble()){
 							itemData2.isAutoStock_ = !itemData2.isAutoStock_;
@@ -1471,11 +1471,11 @@ namespace form
 				}
 				else if (type_ == TYPE_NEWGAME){
 					// Page 1 is the closing phase. After 10 frames, B closes the form, and it also
-					// closes by itself once the frame count passes TYPE_DEVEL_NV_LOCATIONTEST.
+					// closes by itself once the frame count passes 60.
 					// result_ 1 reports completion.
 					if (page_ == 1){
 						if (frame_ > 10){
-							if (frame_ > TYPE_DEVEL_NV_LOCATIONTEST || canvas_.CheckKeyPulse(canvas_.B_B)){
+							if (frame_ > 60 || canvas_.CheckKeyPulse(canvas_.B_B)){
 								result_ = 1;
 								return Pop();
 							}
@@ -1585,7 +1585,7 @@ namespace form
 						apdat_.PlayJingle(8);
 					}
 					
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 						// The first press skips the pop-up animation to frame 40. A press at frame
 						// 40 or later grants the reward and closes.
 						if (frame_ < 40){
@@ -1631,7 +1631,7 @@ namespace form
 						apdat_.PlayJingle(pcmid);
 					}
 
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 						if (frame_ < 40){
 							frame_ = 40;
 						}
@@ -1731,7 +1731,7 @@ namespace form
 						}
 						
 						/* キー入力 */
-						if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))){
+						if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 							if (page_ == 0){
 								// On page 0 the first press stops the animation (state 999). The
 								// next press moves to page 1.
@@ -1864,7 +1864,7 @@ namespace form
 						}
 						
 						/* キー入力 */
-						if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))){
+						if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 							if (frame_ < 40){
 								frame_ = 40;
 							}
@@ -1879,7 +1879,7 @@ namespace form
 						}
 						
 						/* キー入力 */
-						if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))){
+						if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 							if (page_ == 0){
 								if (frame_ < 40){
 									frame_ = 40;
@@ -1923,7 +1923,7 @@ namespace form
 							page_ = (page_+1)%size1;
 						}
 
-						if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState(TYPE_APLAN_TOP_FINISH))){
+						if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 							Pop();
 						}
 					}
