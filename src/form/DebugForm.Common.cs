@@ -139,7 +139,7 @@ public partial class DebugForm : MyFormBase{
 	//______________________________________________________________________
 	/// <summary>Opens on the parameters (mode 0); back (soft label 3) closes it on every page.</summary>
 	public override bool Init(){
-		SetSoftLabel(AppData.softLabels_[0], AppData.softLabels_[3], null, null);
+		SetSoftLabel(AppData.softLabels_[AppData.SOFT_NONE], AppData.softLabels_[AppData.SOFT_MODORU], null, null);
 		return true;
 	}
 

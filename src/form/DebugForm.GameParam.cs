@@ -300,7 +300,7 @@ namespace form
 				}
 				
 				// 戻る
-				if(apdat_.IsPushSoftLabel(3)){
+				if(apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){
 					return formMan_.Pop();
 				}
 			}
@@ -555,7 +555,7 @@ namespace form
 				}
 				
 				// 戻る
-				if(apdat_.IsPushSoftLabel(3)){
+				if(apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){
 					return formMan_.Pop();
 				}
 			}
@@ -686,7 +686,7 @@ namespace form
 				}
 				
 				// 戻る
-				if(apdat_.IsPushSoftLabel(3)){
+				if(apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){
 					return formMan_.Pop();
 				}
 			}
@@ -733,7 +733,7 @@ namespace form
 				}
 				
 				// 戻る
-				if(apdat_.IsPushSoftLabel(3)){
+				if(apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){
 					return formMan_.Pop();
 				}
 			}
@@ -777,7 +777,7 @@ namespace form
 				}
 				
 				// 戻る
-				if(apdat_.IsPushSoftLabel(3)){
+				if(apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){
 					return formMan_.Pop();
 				}
 			}

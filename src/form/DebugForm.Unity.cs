@@ -484,7 +484,7 @@ namespace form {
 						if( udat_.nowRank_ < 5 ) RankUpTerm.UpRank();
 						
 						
-						SubForm sform = new SubForm( 74 );
+						SubForm sform = new SubForm( SubForm.TYPE_AS_RANKUP_TOWN_ANIME );
 						// The window is pushed on this form and the menu then pops itself, so the
 						// window stays visible alone.
 						Push( sform );
@@ -556,7 +556,7 @@ namespace form {
 				{
 					if ( canvas_.CheckKeyPulse(CRInput.BTN_A) ) {
 						
-						SubForm sform = new SubForm( 65 );
+						SubForm sform = new SubForm( SubForm.TYPE_VACATION_TOP );
 						
 						Push( sform );
 						
@@ -576,7 +576,7 @@ namespace form {
 					
 					if ( canvas_.CheckKeyRepeat(CRInput.BTN_A) ) {
 						
-						SubForm sform = new SubForm( 33 );
+						SubForm sform = new SubForm( SubForm.TYPE_INFO_SPCORNER_DISCOVER );
 						
 						sform.spCornerData_ = apdat_.spCornerData_[ ch_spconner_discover ];
 						
@@ -592,7 +592,7 @@ namespace form {
 				{
 					if ( canvas_.CheckKeyRepeat(CRInput.BTN_A) ) {
 						
-						SubForm sform = new SubForm( 39 );
+						SubForm sform = new SubForm( SubForm.TYPE_TM_BATTLESCORE );
 						
 						sform.value1_ = 0;
 						
@@ -608,7 +608,7 @@ namespace form {
 				{
 					if ( canvas_.CheckKeyRepeat(CRInput.BTN_A) ) {
 						
-						SubForm sform = new SubForm( 82 );
+						SubForm sform = new SubForm( SubForm.TYPE_GETGUEST_CAP_FINISH );
 						
 						sform.value1_ = 3;
 						
@@ -619,7 +619,7 @@ namespace form {
 				{
 					if ( canvas_.CheckKeyRepeat(CRInput.BTN_A) ) {
 						
-						SubForm sform = new SubForm( 101 );
+						SubForm sform = new SubForm( SubForm.TYPE_NEWGAME );
 						
 						apdat_.Push( sform );
 					}
@@ -665,7 +665,7 @@ namespace form {
 				{
 					if ( canvas_.CheckKeyPulse(CRInput.BTN_A) ) {
 						
-						SubForm sform = new SubForm( 41 );
+						SubForm sform = new SubForm( SubForm.TYPE_TM_BONUS_LIST );
 						
 						apdat_.Push( sform );
 					}
@@ -674,7 +674,7 @@ namespace form {
 				{
 					if ( canvas_.CheckKeyPulse(CRInput.BTN_A) ) {
 						
-						SubForm sform = new SubForm( 42 );
+						SubForm sform = new SubForm( SubForm.TYPE_TM_BONUS_ACHIVE );
 						TMBonusData t = null;
 						// Uses the first bonus whose state_ is not 2, falling back to entry 0 when
 						// all are in state 2.
@@ -698,7 +698,7 @@ namespace form {
 				{
 					if ( canvas_.CheckKeyPulse(CRInput.BTN_A) ) {
 						
-						SubForm sform = new SubForm( 14 );
+						SubForm sform = new SubForm( SubForm.TYPE_CLEARPOINT );
 						
 						apdat_.Push( sform );
 					}
@@ -707,7 +707,7 @@ namespace form {
 				{
 					if ( canvas_.CheckKeyPulse(CRInput.BTN_A) ) {
 						
-						SubForm sform = new SubForm( 117 );
+						SubForm sform = new SubForm( SubForm.TYPE_REPORT );
 						
 						sform.tmData_ = apdat_.tmData_[ 0 ];
 						
@@ -727,7 +727,7 @@ namespace form {
 				{
 					if ( canvas_.CheckKeyPulse(CRInput.BTN_A) ) {
 						
-						SubForm sform = new SubForm( 54 );
+						SubForm sform = new SubForm( SubForm.TYPE_DEVEL_NV_ANIME_ITEM );
 						
 						apdat_.Push( sform );
 					}
@@ -736,7 +736,7 @@ namespace form {
 				{
 					if ( canvas_.CheckKeyPulse(CRInput.BTN_A) ) {
 						
-						SubForm sform = new SubForm( 55 );
+						SubForm sform = new SubForm( SubForm.TYPE_DEVEL_NV_ANIME_STUDY );
 						
 						apdat_.Push( sform );
 					}
@@ -751,7 +751,7 @@ namespace form {
 							udat_.ary_develAdd_[ i ] = ( i == 0 ) ? 330 : 33;
 						}
 
-						SubForm sform = new SubForm( 59 );
+						SubForm sform = new SubForm( SubForm.TYPE_DEVEL_NV_PARAMUP2 );
 						
 						Push( sform );
 					}
@@ -760,7 +760,7 @@ namespace form {
 				{
 					if ( canvas_.CheckKeyPulse(CRInput.BTN_A) ) {
 						
-						SubForm sform = new SubForm( 60 );
+						SubForm sform = new SubForm( SubForm.TYPE_DEVEL_NV_LOCATIONTEST );
 						
 						Push( sform );
 					}
@@ -777,7 +777,7 @@ namespace form {
 						}
 						
 						
-						SubForm sform = new SubForm( 112 );
+						SubForm sform = new SubForm( SubForm.TYPE_BEFRIEND5 );
 						sform.guestData_ = guestData;
 						
 						apdat_.Push( sform );
@@ -792,7 +792,7 @@ namespace form {
 							guestData.goodFriend_appearWin_[ i ] = true;
 						}
 						
-						SubForm sform = new SubForm( 113 );
+						SubForm sform = new SubForm( SubForm.TYPE_BEFRIEND10 );
 						sform.guestData_ = guestData;
 						
 						apdat_.Push( sform );
@@ -806,7 +806,7 @@ namespace form {
 					
 					if ( canvas_.CheckKeyRepeat(CRInput.BTN_A) ) {
 						
-						SubForm sform = new SubForm( 111 );
+						SubForm sform = new SubForm( SubForm.TYPE_BEFRIEND_ACTIVITY );
 						
 						// BONUSID rows are indexed in step with BE_FRIEND_STR, so both tables need
 						// the same length.
@@ -820,7 +820,7 @@ namespace form {
 				{
 					if ( canvas_.CheckKeyRepeat(CRInput.BTN_A) ) {
 						
-						SubForm sform = new SubForm( 114 );
+						SubForm sform = new SubForm( SubForm.TYPE_GENERATION_BONUSUP );
 						sform.value1_ = 0;
 						sform.value2_ = 0;
 						
@@ -831,7 +831,7 @@ namespace form {
 				{
 					if ( canvas_.CheckKeyRepeat(CRInput.BTN_A) ) {
 						
-						SubForm sform = new SubForm( 115 );
+						SubForm sform = new SubForm( SubForm.TYPE_GENERATION_ALLINFO );
 						
 						apdat_.Push( sform );
 					}
@@ -840,14 +840,14 @@ namespace form {
 				{
 					if ( canvas_.CheckKeyRepeat(CRInput.BTN_A) ) {
 						
-						SubForm sform = new SubForm( 30 );
+						SubForm sform = new SubForm( SubForm.TYPE_INFO_SPCORNER_TOP );
 						
 						apdat_.Push( sform );
 					}
 				}
 				
 				// Soft label 3 closes the debug menu on either page.
-				if( apdat_.IsPushSoftLabel( 3 ) ) {
+				if( apdat_.IsPushSoftLabel( AppData.SOFT_MODORU ) ) {
 					
 					return formMan_.Pop();
 				}
@@ -917,7 +917,7 @@ namespace form {
 						udat_.Init_tm();
 						
 						
-						SubForm sform = new SubForm( 38 );
+						SubForm sform = new SubForm( SubForm.TYPE_TM );
 						
 						
 						
@@ -991,7 +991,7 @@ namespace form {
 				
 				
 				
-				if( apdat_.IsPushSoftLabel( 3 ) ) {
+				if( apdat_.IsPushSoftLabel( AppData.SOFT_MODORU ) ) {
 					
 					return formMan_.Pop();
 				}

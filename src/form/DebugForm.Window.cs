@@ -67,7 +67,7 @@ namespace form
 					}
 					if (this.canvas_.CheckKeyRepeat(1048576))
 					{
-						SubForm subForm = new SubForm(111);
+						SubForm subForm = new SubForm(SubForm.TYPE_BEFRIEND_ACTIVITY);
 						subForm.value1_ = DebugForm.BONUSID[DebugForm.ch_beFriend][0];
 						subForm.value2_ = DebugForm.BONUSID[DebugForm.ch_beFriend][1];
 						this.apdat_.Push(subForm);
@@ -99,7 +99,7 @@ namespace form
 					// screens can be queued from a single visit.
 					if (this.canvas_.CheckKeyPulse(1048576))
 					{
-						SubForm subForm = new SubForm(102);
+						SubForm subForm = new SubForm(SubForm.TYPE_GET_OBJ);
 						subForm.getObjType_ = DebugForm.chW_itemGet;
 						subForm.getObjValue_ = SubForm.ITEMGETTYPE_VALUE[DebugForm.chW_itemGet];
 						this.apdat_.Push(subForm);
@@ -107,7 +107,7 @@ namespace form
 				}
 				if (this.select_ == 5 && this.canvas_.CheckKeyRepeat(1048576))
 				{
-					SubForm subForm = new SubForm(114);
+					SubForm subForm = new SubForm(SubForm.TYPE_GENERATION_BONUSUP);
 					subForm.value1_ = 0;
 					subForm.value2_ = 0;
 					this.apdat_.Push(subForm);
@@ -118,7 +118,7 @@ namespace form
 					// Uses only the first hscData_ entry, and its game_ value indexes
 					// baseGameData_.
 					HscData hscData = this.apdat_.hscData_[0];
-					SubForm subForm = new SubForm(71);
+					SubForm subForm = new SubForm(SubForm.TYPE_ASSO_CHALLENGE_BONUS);
 					subForm.hscData_ = hscData;
 					subForm.baseGameData_ = this.apdat_.baseGameData_[(int)hscData.game_];
 					subForm.value1_ = (int)hscData.rank_;
@@ -127,19 +127,19 @@ namespace form
 				}
 				if (this.select_ == 7 && this.canvas_.CheckKeyRepeat(1048576))
 				{
-					SubForm subForm = new SubForm(47);
+					SubForm subForm = new SubForm(SubForm.TYPE_VACATION_P2_CAP_FINISH);
 					base.Push(subForm);
 					base.Pop();
 				}
 				if (this.select_ == 8 && this.canvas_.CheckKeyRepeat(1048576))
 				{
-					SubForm subForm = new SubForm(115);
+					SubForm subForm = new SubForm(SubForm.TYPE_GENERATION_ALLINFO);
 					base.Push(subForm);
 					base.Pop();
 				}
 				if (this.select_ == 9 && this.canvas_.CheckKeyRepeat(1048576))
 				{
-					SubForm subForm = new SubForm(40);
+					SubForm subForm = new SubForm(SubForm.TYPE_TM_RESULT);
 					base.Push(subForm);
 					base.Pop();
 				}
@@ -158,7 +158,7 @@ namespace form
 							break;
 						}
 					}
-					SubForm subForm = new SubForm(58);
+					SubForm subForm = new SubForm(SubForm.TYPE_DEVEL_NV_PARAMUP);
 					subForm.gameData_ = gameData;
 					base.Push(subForm);
 					base.Pop();
@@ -182,7 +182,7 @@ namespace form
 					// setInfo_ equal to 1; the menu also stays open.
 					if (gameData != null)
 					{
-						SubForm subForm = new SubForm(21);
+						SubForm subForm = new SubForm(SubForm.TYPE_DESTRUCT_DEVELGAME);
 						subForm.gameData_ = gameData;
 						base.Push(subForm);
 						base.Pop();
@@ -190,7 +190,7 @@ namespace form
 				}
 				if (this.select_ == 12 && this.canvas_.CheckKeyRepeat(1048576))
 				{
-					SubForm subForm = new SubForm(97);
+					SubForm subForm = new SubForm(SubForm.TYPE_TENANT_SETUP_CHANGE);
 					GameMachine gameMachine = null;
 					for (int i = 0; i < this.udat_.gameMachineList_.Size(); i++)
 					{
@@ -207,7 +207,7 @@ namespace form
 				}
 				if (this.select_ == 13 && this.canvas_.CheckKeyRepeat(1048576))
 				{
-					SubForm subForm = new SubForm(112);
+					SubForm subForm = new SubForm(SubForm.TYPE_BEFRIEND5);
 					GuestData guestData = this.apdat_.guestData_[0];
 					// Sets window flags 1 to 5 and leaves index 0 untouched. This entry always
 					// acts on guestData_[0].
@@ -245,11 +245,11 @@ namespace form
 				}
 				if (this.select_ == 15 && this.canvas_.CheckKeyRepeat(1048576))
 				{
-					SubForm subForm = new SubForm(49);
+					SubForm subForm = new SubForm(SubForm.TYPE_DEVEL_NV_TOP);
 					base.Push(subForm);
 					base.Pop();
 				}
-				if (this.apdat_.IsPushSoftLabel(3))
+				if (this.apdat_.IsPushSoftLabel(AppData.SOFT_MODORU))
 				{
 					return this.formMan_.Pop();
 				}
@@ -282,19 +282,19 @@ namespace form
 				}
 				if (this.select_ == 1 && this.canvas_.CheckKeyRepeat(1048576))
 				{
-					SubForm subForm = new SubForm(65);
+					SubForm subForm = new SubForm(SubForm.TYPE_VACATION_TOP);
 					base.Push(subForm);
 					base.Pop();
 				}
 				if (this.select_ == 2 && this.canvas_.CheckKeyRepeat(1048576))
 				{
-					SubForm subForm = new SubForm(81);
+					SubForm subForm = new SubForm(SubForm.TYPE_MANYAPPEAHUMAN);
 					base.Push(subForm);
 					base.Pop();
 				}
 				if (this.select_ == 3 && this.canvas_.CheckKeyRepeat(1048576))
 				{
-					SubForm subForm = new SubForm(82);
+					SubForm subForm = new SubForm(SubForm.TYPE_GETGUEST_CAP_FINISH);
 					// Guests whose first appearActGroup_ entry equals 3 are reset with
 					// ChangeState(0) before the sub-form receives that same group number in
 					// value1_.
@@ -313,13 +313,13 @@ namespace form
 				}
 				if (this.select_ == 4 && this.canvas_.CheckKeyRepeat(1048576))
 				{
-					SubForm subForm = new SubForm(70);
+					SubForm subForm = new SubForm(SubForm.TYPE_ASSO_CHALLENGE_ANIME_NEWVER);
 					base.Push(subForm);
 					base.Pop();
 				}
 				if (this.select_ == 5 && this.canvas_.CheckKeyRepeat(1048576))
 				{
-					SubForm subForm = new SubForm(72);
+					SubForm subForm = new SubForm(SubForm.TYPE_AS_RANKUP_TOWN);
 					base.Push(subForm);
 					base.Pop();
 				}
@@ -331,7 +331,7 @@ namespace form
 					{
 						RankUpTerm.UpRank();
 					}
-					SubForm subForm = new SubForm(74);
+					SubForm subForm = new SubForm(SubForm.TYPE_AS_RANKUP_TOWN_ANIME);
 					base.Push(subForm);
 					base.Pop();
 				}
@@ -359,7 +359,7 @@ namespace form
 					if (this.canvas_.CheckKeyPulse(1048576))
 					{
 						GuestData guestData7 = this.apdat_.guestData_[DebugForm.ch_guestData_];
-						SubForm subForm = new SubForm(113);
+						SubForm subForm = new SubForm(SubForm.TYPE_BEFRIEND10);
 						// This entry sets window flags 1 to 10, while entry 14 sets only flags 1
 						// to 5.
 						for (int i = 1; i < 11; i++)
@@ -376,19 +376,19 @@ namespace form
 				}
 				if (this.select_ == 10 && this.canvas_.CheckKeyRepeat(1048576))
 				{
-					SubForm subForm = new SubForm(98);
+					SubForm subForm = new SubForm(SubForm.TYPE_SHOPPING_TOP);
 					base.Push(subForm);
 					base.Pop();
 				}
 				if (this.select_ == 11 && this.canvas_.CheckKeyRepeat(1048576))
 				{
-					SubForm subForm = new SubForm(89);
+					SubForm subForm = new SubForm(SubForm.TYPE_CLERK_MANAGE);
 					base.Push(subForm);
 					base.Pop();
 				}
 				if (this.select_ == 12 && this.canvas_.CheckKeyRepeat(1048576))
 				{
-					SubForm subForm = new SubForm(91);
+					SubForm subForm = new SubForm(SubForm.TYPE_CLERK_INFO_RECRUIT);
 					base.Push(subForm);
 					base.Pop();
 				}
@@ -424,7 +424,7 @@ namespace form
 					if (this.canvas_.CheckKeyPulse(1048576))
 					{
 						GuestData guestData9 = this.apdat_.guestData_[DebugForm.ch_guestData_];
-						SubForm subForm = new SubForm(112);
+						SubForm subForm = new SubForm(SubForm.TYPE_BEFRIEND5);
 						for (int i = 1; i < 6; i++)
 						{
 							guestData9.goodFriend_appearWin_[i] = true;
@@ -453,7 +453,7 @@ namespace form
 						base.Pop();
 					}
 				}
-				if (this.apdat_.IsPushSoftLabel(3))
+				if (this.apdat_.IsPushSoftLabel(AppData.SOFT_MODORU))
 				{
 					return this.formMan_.Pop();
 				}
@@ -498,7 +498,7 @@ namespace form
 						DebugForm.tpp_index = (DebugForm.tpp_index + 1 + num12) % num12;
 					}
 				}
-				if (this.apdat_.IsPushSoftLabel(3))
+				if (this.apdat_.IsPushSoftLabel(AppData.SOFT_MODORU))
 				{
 					return this.formMan_.Pop();
 				}
@@ -530,7 +530,7 @@ namespace form
 						this.state_ = (this.state_ + 1) % num;
 					}
 				}
-				if (this.apdat_.IsPushSoftLabel(3))
+				if (this.apdat_.IsPushSoftLabel(AppData.SOFT_MODORU))
 				{
 					return this.formMan_.Pop();
 				}
@@ -563,7 +563,7 @@ namespace form
 				}
 				if (this.select_ == 1 && this.canvas_.CheckKeyPulse(1048576))
 				{
-					SubForm subForm = new SubForm(56);
+					SubForm subForm = new SubForm(SubForm.TYPE_DEVEL_NV_NEWGAME);
 					// Builds a new GameData from baseGameData_[4] instead of taking one from the
 					// player's list; this needs at least five base entries.
 					subForm.gameData_ = new GameData(this.apdat_.baseGameData_[4]);
@@ -586,7 +586,7 @@ namespace form
 					}
 					if (this.canvas_.CheckKeyPulse(1048576))
 					{
-						this.apdat_.ExecEvent(49 + DebugForm.ch_rank, this.apdat_.save_.strs[0] + "\t" + (DebugForm.ch_rank + 1), null);
+						this.apdat_.ExecEvent(AppData.EVENT_RANKUP_AFTER_ACHIEVE_AWARD1 + DebugForm.ch_rank, this.apdat_.save_.strs[0] + "\t" + (DebugForm.ch_rank + 1), null);
 						base.Pop();
 					}
 				}
@@ -615,7 +615,7 @@ namespace form
 						base.Pop();
 					}
 				}
-				if (this.apdat_.IsPushSoftLabel(3))
+				if (this.apdat_.IsPushSoftLabel(AppData.SOFT_MODORU))
 				{
 					return this.formMan_.Pop();
 				}

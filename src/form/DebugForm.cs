@@ -630,7 +630,7 @@ namespace form
 
 
 
-                if (apdat_.IsPushSoftLabel(3)) {
+                if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 
                     return formMan_.Pop();
 
@@ -922,7 +922,7 @@ namespace form
 
 
 
-                if (apdat_.IsPushSoftLabel(3)) {
+                if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 
                     return formMan_.Pop();
 
@@ -1228,7 +1228,7 @@ namespace form
 
 
 
-                if (apdat_.IsPushSoftLabel(3)) {
+                if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 
                     return formMan_.Pop();
 
@@ -1292,7 +1292,7 @@ namespace form
 
 
 
-                if (apdat_.IsPushSoftLabel(3)) {
+                if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 
                     return formMan_.Pop();
 
@@ -1348,7 +1348,7 @@ namespace form
 
 
 
-                if (apdat_.IsPushSoftLabel(3)) {
+                if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 
                     return formMan_.Pop();
 
@@ -1404,7 +1404,7 @@ namespace form
 
 
 
-                if (apdat_.IsPushSoftLabel(3)) {
+                if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 
                     return formMan_.Pop();
 
@@ -1481,7 +1481,7 @@ namespace form
 
 
 
-                if (apdat_.IsPushSoftLabel(3)) {
+                if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 
                     return formMan_.Pop();
 
@@ -1624,7 +1624,7 @@ namespace form
 
 
 
-                if (apdat_.IsPushSoftLabel(3)) {
+                if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 
                     return formMan_.Pop();
 
@@ -1684,7 +1684,7 @@ namespace form
 
 
 
-                if (apdat_.IsPushSoftLabel(3)) {
+                if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 
                     return formMan_.Pop();
 
@@ -1764,7 +1764,7 @@ namespace form
 
 
 
-                if (apdat_.IsPushSoftLabel(3)) {
+                if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 
                     return formMan_.Pop();
 
@@ -1937,7 +1937,7 @@ namespace form
 
 
 
-                if (apdat_.IsPushSoftLabel(3)) {
+                if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 
                     return formMan_.Pop();
 
@@ -2199,7 +2199,7 @@ namespace form
 
 
 
-                if (apdat_.IsPushSoftLabel(3)) {
+                if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 
                     return formMan_.Pop();
 
@@ -2371,7 +2371,7 @@ namespace form
 
 
 
-                if (apdat_.IsPushSoftLabel(3)) {
+                if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 
                     return formMan_.Pop();
 
@@ -2614,7 +2614,7 @@ namespace form
 
 
 
-                if (apdat_.IsPushSoftLabel(3)) {
+                if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 
                     return formMan_.Pop();
 
@@ -2991,7 +2991,7 @@ namespace form
 
 
 
-                if (apdat_.IsPushSoftLabel(3)) {
+                if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 
                     return formMan_.Pop();
 
@@ -3195,7 +3195,7 @@ namespace form
 
 
 
-                if (apdat_.IsPushSoftLabel(3)) {
+                if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 
                     return formMan_.Pop();
 
@@ -3416,7 +3416,7 @@ namespace form
                     udat_.Init_tm();
 
                     // Pushes the new sub form before this one pops itself.
-                    SubForm form = new SubForm(38);
+                    SubForm form = new SubForm(SubForm.TYPE_TM);
 
                     apdat_.Push(form);
 
@@ -3667,7 +3667,7 @@ namespace form
 
 
 
-                if (apdat_.IsPushSoftLabel(3)) {
+                if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 
                     return formMan_.Pop();
 
@@ -3918,7 +3918,7 @@ namespace form
 
 
 
-                if (apdat_.IsPushSoftLabel(3)) {
+                if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 
                     return formMan_.Pop();
 

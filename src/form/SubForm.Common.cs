@@ -363,19 +363,19 @@ namespace form
 		/// </summary>
 		private void _draw2(Graphics g)
 		{
-			if (type_ == 44 || type_ == TYPE_DEVEL_NV_SELE_GAME || type_ == TYPE_GAMEROOM2_SELE_GAME) {
+			if (type_ == TYPE_VACATION_P2_CAP_SELE_GAME || type_ == TYPE_DEVEL_NV_SELE_GAME || type_ == TYPE_GAMEROOM2_SELE_GAME) {
 				Draw_gameSelectCommon(g, type_);
 			}
 			else if (type_ == TYPE_CHARA_INFO_FAVORGAME_LIST) {
 				Draw_baseGameSelectCommon(g, type_);
 			}
-			else if (type_ == 45 || type_ == 46 || type_ == 48 || type_ == 50
-				|| type_ == TYPE_ASSO_CHALLENGE_SELE_G || type_ == 77 || type_ == TYPE_GAMEROOM2_SELE_GUESTADD
-				|| type_ == 80 || type_ == TYPE_CHARA_INFO_GOODFRIEND_LIST || type_ == TYPE_CLERK_MANAGE) {
+			else if (type_ == TYPE_VACATION_P2_CAP_SELE_G || type_ == TYPE_VACATION_P2_CAP_SELE_GADD || type_ == TYPE_VACATION_P2_CAP_FINISH_BONUS || type_ == TYPE_DEVEL_NV_SELE_DEVELOPER
+				|| type_ == TYPE_ASSO_CHALLENGE_SELE_G || type_ == TYPE_GAMEROOM2_SELE_GUEST || type_ == TYPE_GAMEROOM2_SELE_GUESTADD
+				|| type_ == TYPE_GAMEROOM2_FINISH_BONUS || type_ == TYPE_CHARA_INFO_GOODFRIEND_LIST || type_ == TYPE_CLERK_MANAGE) {
 				Draw_guestSelectCommon(g, type_);
 			}
-			else if (type_ == 37 || type_ == 47 || type_ == TYPE_DEVEL_NV_ANIME || type_ == TYPE_DEVEL_NV_ANIME_ITEM
-				|| type_ == TYPE_DEVEL_NV_ANIME_STUDY || type_ == 57 || type_ == TYPE_APLAN_TOP_NEWVER_P2
+			else if (type_ == TYPE_TM_P2 || type_ == TYPE_VACATION_P2_CAP_FINISH || type_ == TYPE_DEVEL_NV_ANIME || type_ == TYPE_DEVEL_NV_ANIME_ITEM
+				|| type_ == TYPE_DEVEL_NV_ANIME_STUDY || type_ == TYPE_DEVEL_NV_DEVELSTART || type_ == TYPE_APLAN_TOP_NEWVER_P2
 				|| type_ == TYPE_ASSO_CHALLENGE || type_ == TYPE_ASSO_CHALLENGE_ANIME_NEWVER
 				|| type_ == TYPE_ASSO_CHALLENGE_BONUS || type_ == TYPE_GAMEROOM2_FINISH) {
 				Draw_eventCommon(g, type_);
@@ -593,7 +593,7 @@ namespace form
 				}
 				return ExecMenu(menus_[select_][0]);
 			}
-			if (apdat_.IsPushSoftLabel(3)) {
+			if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 				return Pop();
 			}
 			return true;
@@ -626,13 +626,13 @@ namespace form
 			if (menuId == MENU_CONTINUE) {
 				UserData.NewGame();
 				if (!apdat_.LoadData(GetTitleSaveSlot())) {
-					return Push(MakeDialog("没有存档数据\0", AppData.softLabels_[6]));
+					return Push(MakeDialog("没有存档数据\0", AppData.softLabels_[AppData.SOFT_KAKUNIN]));
 				}
 				return formMan_.ChangeCurrentForm(apdat_.frmGame_);
 			}
 			if (menuId == MENU_DELETE) {
 				bool deleted = apdat_.IsExistSaveData(GetTitleSaveSlot()) && apdat_.DeleteData(GetTitleSaveSlot());
-				return Push(MakeDialog(deleted ? "存档已删除\0" : "没有存档数据\0", AppData.softLabels_[6]));
+				return Push(MakeDialog(deleted ? "存档已删除\0" : "没有存档数据\0", AppData.softLabels_[AppData.SOFT_KAKUNIN]));
 			}
 			if (menuId == MENU_DEBUG_MATCH_WIN || menuId == MENU_DEBUG_MATCH_LOSE) {
 				// The match under way ends at once: the loser's power runs out.
@@ -918,7 +918,7 @@ namespace form
 					: "没能超过最高得分…<br>挑战失败了。");
 				textLay_.Flush();
 			}
-			if (type == 47 || type == TYPE_GAMEROOM2_FINISH) {
+			if (type == TYPE_VACATION_P2_CAP_FINISH || type == TYPE_GAMEROOM2_FINISH) {
 				// The campaign or game room members, each with the frame its hop starts at while the
 				// bar fills (page 0); a game room's special bonus rows { kind, hearts } (ary3) that
 				// its members earned show on page 1.
@@ -1466,7 +1466,7 @@ namespace form
 				SubForm form = new SubForm(TYPE_APLAN_TOP_NEWVER_P2);
 				form.activityData_ = (ActivityData)ary1.ElementAt(select_);
 				Push(form);
-			} else if (apdat_.IsPushSoftLabel(3)) {
+			} else if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 				Pop();
 			}
 		}
@@ -1491,14 +1491,14 @@ namespace form
 				// tells the player it is short, as for the game room and the tournament.
 				if (HscData.COSTMODE == 0) {
 					if (!udat_.ChPayHeart(hscData.GetCost())) {
-						apdat_.ExecEvent(8, null, null);
+						apdat_.ExecEvent(AppData.EVENT_NONE_HEART, null, null);
 						return;
 					}
 					udat_.SubHeart(hscData.GetCost());
 				}
 				else {
 					if (!apdat_.ChPayMoney(hscData.GetCost())) {
-						apdat_.ExecEvent(7, null, null);
+						apdat_.ExecEvent(AppData.EVENT_NONE_MONEY, null, null);
 						return;
 					}
 					apdat_.SubMoney(hscData.GetCost(), 4);
@@ -1559,7 +1559,7 @@ namespace form
 						// and takes nothing.
 						int cost = activityData_.GetCost();
 						if (!apdat_.ChPayMoney(cost)) {
-							apdat_.ExecEvent(7, null, null);
+							apdat_.ExecEvent(AppData.EVENT_NONE_MONEY, null, null);
 							return;
 						}
 						apdat_.SubMoney(cost, 4);
@@ -1570,7 +1570,7 @@ namespace form
 					Pop();
 				}
 			}
-			else if (type == 47 || type == TYPE_GAMEROOM2_FINISH) {
+			else if (type == TYPE_VACATION_P2_CAP_FINISH || type == TYPE_GAMEROOM2_FINISH) {
 				// The campaign's effect counts up on page 2 whether a key is pressed or not.
 				bool effDone = page_ == PAGE_GAMEROOM_P02_ACTIVITY && Update_effValue(type);
 				if (!canvas_.CheckKeyPulse(canvas_.B_B) && !(kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))) {
@@ -1580,7 +1580,7 @@ namespace form
 					// The first press fills the bar.
 					frame_ = EVENT_GAMEPARTY_BARTIME;
 				}
-				else if (page_ == PAGE_GAMEROOM_P00_METER && type == 47) {
+				else if (page_ == PAGE_GAMEROOM_P00_METER && type == TYPE_VACATION_P2_CAP_FINISH) {
 					// A campaign shows its activity's effect next: the store popularity, the hearts or
 					// the activity points (effect_ kind 1, 2 or 9), now and after.
 					int now = activityData_.effect_[0] == 1 ? udat_.popularActBonus_
@@ -1606,7 +1606,7 @@ namespace form
 					textLay_.SetSize(168f, 40f);
 					textLay_.SetLineSpace(6);
 					textLay_.SetColor(SC_WINDOW_BLACK);
-					if (type == 47) {
+					if (type == TYPE_VACATION_P2_CAP_FINISH) {
 						textLay_.SetText(activityData_.explain_);
 					} else {
 						GameData gameData = udat_.GetGameRoomGameData();
@@ -1616,7 +1616,7 @@ namespace form
 					textLay_.Flush();
 				}
 				else if (page_ == PAGE_GAMEROOM_P03_TEXT && frame_ >= EVENTMSG_ANIME_TIME) {
-					if (type == 47) {
+					if (type == TYPE_VACATION_P2_CAP_FINISH) {
 						Finish_vacation();
 					} else {
 						Finish_gameRoom();
@@ -1653,7 +1653,7 @@ namespace form
 					break;
 				}
 			}
-			Push(new SubForm(48));
+			Push(new SubForm(TYPE_VACATION_P2_CAP_FINISH_BONUS));
 			GameData gameData = udat_.GetVacanceGameData();
 			for (int i = 0; i < udat_.activityCapList_.Size(); i++) {
 				GuestData gd = (GuestData)udat_.activityCapList_.ElementAt(i);
@@ -1725,13 +1725,13 @@ namespace form
 				scrollValue_ = select_ - 5 + 1;
 			}
 			if (canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))) {
-				subForm_ = new SubForm(43);
+				subForm_ = new SubForm(TYPE_VACATION_P2_CAP);
 				subForm_.activityData_ = (ActivityData)ary1.ElementAt(select_);
 				// result_ stays 1 (not started) unless the campaign top starts it.
 				subForm_.result_ = 1;
 				Push(subForm_);
 			}
-			else if (apdat_.IsPushSoftLabel(3)) {
+			else if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 				Pop();
 			}
 		}
@@ -1754,7 +1754,7 @@ namespace form
 					scrollValue_ = select_ - 4;
 				}
 			}
-			if (apdat_.IsPushSoftLabel(3)) {
+			if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 				Pop();
 				return;
 			}
@@ -2174,8 +2174,8 @@ namespace form
 				g.DrawString(CONFIG_NAME[i], 30, y + 5);
 				g.DrawString("" + apdat_.sysSave_.ints[CONFIG_SAVEI[i]], 180, y + 5, Graphics.HCENTER);
 				if (i == select_) {
-					g.DrawString(AppData.softLabels_[14], 160, y + 5, Graphics.HCENTER);
-					g.DrawString(AppData.softLabels_[15], 200, y + 5, Graphics.HCENTER);
+					g.DrawString(AppData.softLabels_[AppData.SOFT_LEFT], 160, y + 5, Graphics.HCENTER);
+					g.DrawString(AppData.softLabels_[AppData.SOFT_RIGHT], 200, y + 5, Graphics.HCENTER);
 				}
 				surface.GameView.AddTouch(g, 3, 24, y, 192, rowH - 2, 131072 | i);
 			}

@@ -61,9 +61,9 @@ namespace form
       
       // The background is drawn first so that each window below is painted over it.
       this.Draw_tm_back(g);
-      if( this.type_ == 1
-      ||  this.type_ == 11
-      ||  this.type_ == 16
+      if( this.type_ == TYPE_DIALOG
+      ||  this.type_ == TYPE_SAVE
+      ||  this.type_ == TYPE_NO_MYMENU
       )
       {
         err_line = 205;
@@ -82,7 +82,7 @@ namespace form
         // && binds tighter than ||. So for any type other than 11 this block runs without the null
         // checks, and selectButtons_ and font must then be non-null. Type 11 shows buttons only
         // when saveState_ is 2.
-        if( this.type_ != 11 || this.saveState_ == 2 && this.selectButtons_ != null && font != null )
+        if( this.type_ != TYPE_SAVE || this.saveState_ == 2 && this.selectButtons_ != null && font != null )
         {
           // w becomes the width of the widest non-null label plus 2. It sizes every button the
           // same, so the highlight boxes line up.
@@ -135,49 +135,49 @@ namespace form
         }
         err_line = 207;
       }
-      else if( this.type_ == 2 )
+      else if( this.type_ == TYPE_MAIN_MENU )
       {
         // Type 2 passes 0 to DrawMenu2, while types 3–7, 17 and 18 pass 1. All of them register
         // the same touch areas.
         DrawMenu2(g, 0);
         surface.GameView.AddTouch(4, 22, TouchOption.Create(2));
       }
-      else if( this.type_ == 3 )
+      else if( this.type_ == TYPE_GAME_MENU )
       {
         DrawMenu2(g, 1);
         surface.GameView.AddTouch(4, 22, TouchOption.Create(2));
       }
-      else if( this.type_ == 4 )
+      else if( this.type_ == TYPE_ACT_MENU )
       {
         DrawMenu2(g, 1);
         surface.GameView.AddTouch(4, 22, TouchOption.Create(2));
       }
-      else if( this.type_ == 5 )
+      else if( this.type_ == TYPE_SETTING_MENU )
       {
         DrawMenu2(g, 1);
         surface.GameView.AddTouch(4, 22, TouchOption.Create(2));
       }
-      else if( this.type_ == 6 )
+      else if( this.type_ == TYPE_INFO_MENU )
       {
         DrawMenu2(g, 1);
         surface.GameView.AddTouch(4, 22, TouchOption.Create(2));
       }
-      else if( this.type_ == 7 )
+      else if( this.type_ == TYPE_SYSTEM_MENU )
       {
         DrawMenu2(g, 1);
         surface.GameView.AddTouch(4, 22, TouchOption.Create(2));
       }
-      else if( type_ == 17 )
+      else if( type_ == TYPE_SAVE_MENU )
       {
         DrawMenu2(g, 1);
         surface.GameView.AddTouch(4, 22, TouchOption.Create(2));
       }
-      else if( type_ == 18 )
+      else if( type_ == TYPE_MATCH_MENU )
       {
         DrawMenu2(g, 1);
         surface.GameView.AddTouch(4, 22, TouchOption.Create(2));
       }
-      else if( this.type_ == 0 )
+      else if( this.type_ == TYPE_TALK )
       {
         this.apdat_.DrawWindow( g, 202, 122, direct2, "对话窗口" );
         this.apdat_.DrawBox( g, 27, 82, 214, 159, 1 );
@@ -277,7 +277,7 @@ namespace form
         // Any touch moves the conversation on.
         surface.GameView.AddTouch(2);
       }
-      else if( this.type_ == 8 )
+      else if( this.type_ == TYPE_EVENT )
       {
         // eventIds_ is indexed by page_, so it must hold at least page_+1 entries. 0 is the good
         // event and any other value the bad one.
@@ -356,11 +356,11 @@ namespace form
         g.PopClip();
         surface.GameView.AddTouch(2, TouchOption.Create(2) );
       }
-      else if( this.type_ == 9 )
+      else if( this.type_ == TYPE_CONFIG )
       {
         this.DrawConfig( g );
       }
-      else if( this.type_ == 10 )
+      else if( this.type_ == TYPE_MANUAL )
       {
         int ps = 0;
         // In non-Japanese builds the page arrows are moved 20 pixels further outward on each side.
@@ -445,7 +445,7 @@ namespace form
         
         surface.GameView.AddTouch(2, TouchOption.Create(2) );
       }
-      else if( this.type_ == 12 )
+      else if( this.type_ == TYPE_NEWS )
       {
         this.apdat_.DrawWindow( g, 194, 186, direct2, "娱乐通信 " + (page_ + 1) + "/" + this.pagesNum_ );
         g.DrawImage( apdat_.resCom_.img[ 125 ], 29, 62 );
@@ -464,17 +464,17 @@ namespace form
         this.textLay_.Draw( g, 41, 106, page_ * 18 * 6 );
         surface.GameView.AddTouch(2, TouchOption.Create(2) );
       }
-      else if( this.type_ == 13 )
+      else if( this.type_ == TYPE_WAIT )
       {
       }
-      else if( this.type_ == 14 )
+      else if( this.type_ == TYPE_CLEARPOINT )
       {
         Draw_clearPoint( g );
       }
-      else if( this.type_ == 15 )
+      else if( this.type_ == TYPE_ENDING )
       {
       }
-      else if( this.type_ == 19 )
+      else if( this.type_ == TYPE_DIALOG_SYSTEM )
       {
         py = 108;
         // The window grows wider over frames 1–4. The text and cursor wait until frame 3 so they
@@ -504,11 +504,11 @@ namespace form
           }
         }
       }
-      else if( this.type_ == 20 )
+      else if( this.type_ == TYPE_BUILD )
       {
         Draw_buildWindow( g );
       }
-      else if( type_ == 21 )
+      else if( type_ == TYPE_DESTRUCT_DEVELGAME )
       {
         int oy = -16;
         int px3 = -9;
@@ -602,7 +602,7 @@ namespace form
           Draw_btmCursor( g, 207, 178, frame_ - ANIME_RECYCLE[ANIME_RECYCLE.Length-1] );
         }
       }
-      else if( type_ == 22 )
+      else if( type_ == TYPE_INFO_TOWN )
       {
         // This window always has 4 pages. Page 0 is the summary, page 1 the game info, and pages
         // 2–3 the income windows at index page_-2.
@@ -768,16 +768,16 @@ namespace form
           g.DrawString( "在店内设置游戏机提升人气", 120, py + 2, 2 );
         }
       }
-      else if( this.type_ == 23 )
+      else if( this.type_ == TYPE_INFO_GUESTLIST )
       {
         Draw_guestSelectCommon( g, type_ );
         
       }
-      else if( this.type_ == 34 )
+      else if( this.type_ == TYPE_TM_P3_CHARASELECT )
       {
         Draw_guestSelectCommon( g, type_ );
       }
-      else if( this.type_  == 35 )
+      else if( this.type_  == TYPE_TM_P3ENEMYINFO )
       {
         data.TMData tmd = tmData_;
         string str = tmd.name_;

@@ -656,7 +656,7 @@ public partial class SubForm:MyFormBase {
 			} else if( select_ == 2) {
 				g.DrawString( "即将购买设施\0\0" , 120 , posY , 2 );
 			}
-		} else if( type_ == 99 ) {
+		} else if( type_ == TYPE_SHOPPING_ITEMSELECT ) {
 			// The title shows the column page as 1-based over a fixed 4 pages, for example "1/4"
 			// for page_ 0.
 			string title = ("南瓜商会 \0\0\0\0\0"+(page_+1)+"/"+4);
@@ -869,7 +869,7 @@ public partial class SubForm:MyFormBase {
 					g.DrawString( str3 , 120+w/2 , tmpValY ,4);
 				}
 			}
-		} else if ( type_ == 100 ) {
+		} else if ( type_ == TYPE_SHOPPING_ITEMSELECT2 ) {
 			apdat_.DrawWindow( g , 200 , 123 , 0 , string.Empty);
 			apdat_.DrawBox( g , 27 , 96 , 209 , 161 );
 
@@ -1818,7 +1818,7 @@ public partial class SubForm:MyFormBase {
 				apdat_.Draw_fukidashi(g,"谢谢\0\0\0",tmpValX,tmpValY-51);
 			}
 			surface.GameView.AddTouch(2,TouchOption.Create(2));
-		} else if( type_ == 43 || type_ == TYPE_GAMEROOM2_TOP ) {
+		} else if( type_ == TYPE_VACATION_P2_CAP || type_ == TYPE_GAMEROOM2_TOP ) {
 			// The vacation campaign top (43) and the game room top (75): the game, the members
 			// and what they cost (money for a campaign, hearts for the game room), then the
 			// start and cancel choices (select_ 2 and 3, side by side in the game room).
@@ -2265,7 +2265,7 @@ public partial class SubForm:MyFormBase {
 				Draw_btmCursor( g );
 			}
 			surface.GameView.AddTouch( 5 , 65556 );
-		} else if( type_ == 36 ) {
+		} else if( type_ == TYPE_TM_TOP ) {
 			// The tournaments open to entry: name, month and entry fee, five rows from the scroll.
 			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , MENU_NAME[MENU_TOURNAMENT] );
 			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
@@ -2289,7 +2289,7 @@ public partial class SubForm:MyFormBase {
 			}
 			g.SetColor( SC_WINDOW_BLACK );
 			g.DrawString( ((TMData)ary1.ElementAt(select_)).explain_ , 120 , 190 , 2 );
-		} else if( type_ == 38 ) {
+		} else if( type_ == TYPE_TM ) {
 			// The tournament under way is drawn as the backdrop; this window names the match and
 			// tells its outcome once it is decided.
 			int state = udat_.tm_[UserData.TM_STATE];
@@ -2309,7 +2309,7 @@ public partial class SubForm:MyFormBase {
 			} else if( mngr.state_ == TournamentManager.STATE_BATTLE ) {
 				apdat_.Draw_scoreValue( g , 120 , 218 , udat_.tm_[UserData.TM_GAMEPLAY_SCORE_1P] , 11 , 2 );
 			}
-		} else if( type_ == 39 ) {
+		} else if( type_ == TYPE_TM_BATTLESCORE ) {
 			// The battle score: power, hits and combo flow into the total page by page
 			// (ANIME_TM_BATTLE_RESULT_DATA), then the strength gained and the prize.
 			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "对战成绩" );
@@ -2339,7 +2339,7 @@ public partial class SubForm:MyFormBase {
 				Draw_btmCursor( g , 209 , 174 , frame_ );
 			}
 			surface.GameView.AddTouch(2,TouchOption.Create(2));
-		} else if( type_ == 40 ) {
+		} else if( type_ == TYPE_TM_RESULT ) {
 			// The prizes of the tournament: popularity, activity and the item.
 			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "大赛结果" );
 			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
@@ -2352,15 +2352,15 @@ public partial class SubForm:MyFormBase {
 				g.DrawString2( "「<co=0065FF>"+itemData_.name_+"</co>」入手了!!" , 120 , 140 , 2 );
 			}
 			Draw_btmMsg_touch( g , "确认" , 120 , 199 , 0 );
-		} else if( type_ == 41 || type_ == 42 ) {
+		} else if( type_ == TYPE_TM_BONUS_LIST || type_ == TYPE_TM_BONUS_ACHIVE ) {
 			// The bonuses earned: name and prize, five rows from the scroll; the one just earned
 			// (42) is marked, and its prize shows once its animation has played.
-			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , type_ == 41 ? "大赛奖励" : "达成奖励" );
+			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , type_ == TYPE_TM_BONUS_LIST ? "大赛奖励" : "达成奖励" );
 			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
 			for( int i = 0 ; i < 5 && scrollValue_+i < ary1.Size() ; i++ ) {
 				TMBonusData bd = (TMBonusData)ary1.ElementAt(scrollValue_+i);
 				tmpValY = 80 + 19*i;
-				if( type_ == 42 && scrollValue_+i == select_ ) {
+				if( type_ == TYPE_TM_BONUS_ACHIVE && scrollValue_+i == select_ ) {
 					g.SetColor( SC_WINDOW_SELECT );
 					g.FillRect( 21 , tmpValY-3 , 194 , 17 );
 				}
@@ -2369,15 +2369,15 @@ public partial class SubForm:MyFormBase {
 				string prize = bd.prize_type_ == 0 ? "满足点数" : apdat_.itemData_[bd.prize_dataId_].name_;
 				g.DrawString( prize + " ×" + bd.prize_num_ , 210 , tmpValY , 4 );
 			}
-			if( type_ == 42 && frame_ >= ANIME_TMBONUS[0] ) {
+			if( type_ == TYPE_TM_BONUS_ACHIVE && frame_ >= ANIME_TMBONUS[0] ) {
 				g.SetColor( SC_WINDOW_BLACK );
 				g.DrawString( "入手了!!" , 120 , 182 , 2 );
 			}
-			if( type_ == 41 ) {
+			if( type_ == TYPE_TM_BONUS_LIST ) {
 				apdat_.DrawVerticalScroll2( g , 221 , 74 , 4 , 110 , scrollValue_ , ary1.Size()-5 , 5 );
 			}
 			surface.GameView.AddTouch(2,TouchOption.Create(2));
-		} else if( type_ == 24 ) {
+		} else if( type_ == TYPE_INFO_GAMELIST ) {
 			// The guests of the town, with how much each likes the game of the page (ary2).
 			// A game not yet open shows no name.
 			BaseGameData bgd = (BaseGameData)ary2.ElementAt( page_ );
@@ -2409,12 +2409,12 @@ public partial class SubForm:MyFormBase {
 					g.DrawString( "-" , 210 , tmpValY , 4 );
 				}
 			}
-		} else if( type_ == 25 ) {
+		} else if( type_ == TYPE_INFO_INCOME ) {
 			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "收入 "+(page_+1)+"/2" );
 			apdat_.DrawBox( g , 17 , 74 , 219 , 190 );
 			Draw_titleBarArrow( g , 220 , DEF_WSIZE_H1 );
 			Draw_incomeWindow( g , page_ , 4 );
-		} else if( type_ == 26 ) {
+		} else if( type_ == TYPE_INFO_ITEM ) {
 			// The items held, five rows from scrollValue_: name, number held and whether the
 			// shop restocks it by itself.
 			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "道具列表" );
@@ -2443,7 +2443,7 @@ public partial class SubForm:MyFormBase {
 				g.DrawString( itemData.name_ , 50 , tmpValY );
 				apdat_.DrawNumImage( g , 11 , itemData.haveNum_ , 210 , tmpValY+1 , 0 , 4 );
 			}
-		} else if( type_ == 27 ) {
+		} else if( type_ == TYPE_INFO_GAMEMACHINE_NEW ) {
 			// The machines of the store, one tab a kind (arys[page_]), with their difficulty and
 			// popularity.
 			java.util.Vector list = arys[page_];
@@ -2472,7 +2472,7 @@ public partial class SubForm:MyFormBase {
 				g.DrawString( BaseGameData.INFO_DIFFICULTSTR3[gm.GetBaseGameData().GetInfoTypeIndex()][gm.gameDifficult_] , 150 , tmpValY , 4 );
 				apdat_.DrawNumImage( g , 11 , gm.GetPopular() , 210 , tmpValY+1 , 0 , 4 );
 			}
-		} else if( type_ == 28 ) {
+		} else if( type_ == TYPE_INFO_GAMEMACHINE_SETUP ) {
 			// The machines whose difficulty can be set; left and right change the one under the
 			// cursor (value1_).
 			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "游戏机设置" );
@@ -2495,7 +2495,7 @@ public partial class SubForm:MyFormBase {
 				string str = BaseGameData.INFO_DIFFICULTSTR3[gm.GetBaseGameData().GetInfoTypeIndex()][ i == select_ ? value1_ : gm.gameDifficult_ ];
 				g.DrawString( i == select_ ? "< "+str+" >" : str , 190 , tmpValY , 2 );
 			}
-		} else if( type_ == 29 ) {
+		} else if( type_ == TYPE_INFO_GAMEMACHINE_SETUP_BUNCH ) {
 			// One difficulty for every machine: row 0 the setting with its arrows (their places
 			// go to workI_ for the arrow effect), row 1 the request.
 			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H2+40 , 0 , "全部设置" );
@@ -2515,7 +2515,7 @@ public partial class SubForm:MyFormBase {
 			g.DrawString( ">" , workI_[WORKI_SETTING_ARROW2_X] , posY , 2 );
 			surface.GameView.AddTouch( g , 3 , 23 , posY-2 , 191 , 16 , 131072|0 );
 			Draw_btmMsg_touch( g , "拜托了" , 120 , 130 , select_ == 1 , true , 1 );
-		} else if( type_ == 30 ) {
+		} else if( type_ == TYPE_INFO_SPCORNER_TOP ) {
 			// The special corners the store has, with what each adds to popularity and money.
 			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , "专门区 "+SpCornerData.spFloorNum_ );
 			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
@@ -2536,11 +2536,11 @@ public partial class SubForm:MyFormBase {
 				apdat_.Draw_plusValue( g , 155 , tmpValY+1 , d.efValue1_ , 11 , 4 );
 				apdat_.Draw_plusMoney( g , 210 , tmpValY+1 , d.efValue2_ , 11 , 4 );
 			}
-		} else if( type_ == 31 || type_ == 32 || type_ == 33 ) {
+		} else if( type_ == TYPE_INFO_SPCORNER_DICTIONARY || type_ == TYPE_INFO_SPCORNER_CONFIRM || type_ == TYPE_INFO_SPCORNER_DISCOVER ) {
 			// One corner a page: the dictionary (31) pages through the open corners, the confirm
 			// (32) and the discovery (33) show one.
 			SpCornerData d = (SpCornerData)ary1.ElementAt( page_ < 0 ? 0 : page_ );
-			string title = type_ == 31 ? "专门区图鉴 "+(page_+1)+"/"+ary1.Size() : type_ == 33 ? "发现专门区!" : "专门区";
+			string title = type_ == TYPE_INFO_SPCORNER_DICTIONARY ? "专门区图鉴 "+(page_+1)+"/"+ary1.Size() : type_ == TYPE_INFO_SPCORNER_DISCOVER ? "发现专门区!" : "专门区";
 			apdat_.DrawWindow( g , 220 , DEF_WSIZE_H1 , 0 , title );
 			apdat_.DrawBox( g , 17 , 74 , 219 , 184 );
 			if( ary1.Size() > 1 ) {

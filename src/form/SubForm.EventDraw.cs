@@ -25,7 +25,7 @@ namespace form
 
             //==以下、タイトル指定
             if (
-                    (type == 47)
+                    (type == TYPE_VACATION_P2_CAP_FINISH)
                 ) titleStr = "举办活动\0\0";
             else if (
                     (type == TYPE_GAMEROOM2_FINISH)
@@ -52,7 +52,7 @@ namespace form
                     (type == TYPE_DEVEL_NV_ANIME_STUDY)
                 ) titleStr = "游戏开发\0";
             else if (
-                    (type == 57)
+                    (type == TYPE_DEVEL_NV_DEVELSTART)
                 ) titleStr = "游戏开发\0";
             //
             else if (
@@ -62,13 +62,13 @@ namespace form
                     (type == TYPE_ASSO_CHALLENGE_BONUS)
                 ) titleStr = "达成奖励\0\0\0";
             else if (
-                    (type == 37)
+                    (type == TYPE_TM_P2)
                 ) { tmData = tmData_; titleStr = tmData.name_; }
 
             //==特定画面の場合
             //イベント開催告知中の特定画面の場合、タイトルをガタガタさせない
             if (
-                    (type == 47)
+                    (type == TYPE_VACATION_P2_CAP_FINISH)
                     && (page_ == 2)
                 ) pyopt = 0;
 
@@ -114,7 +114,7 @@ namespace form
             //◇イベント告知
             //------------------------------
             if (
-                (type == 47)
+                (type == TYPE_VACATION_P2_CAP_FINISH)
                 || (type == TYPE_GAMEROOM2_FINISH)
                 )
             {
@@ -127,7 +127,7 @@ namespace form
                 GameData gameData = null;
                 // The game comes from the vacancy slot for type 47 and from the game-room slot
                 // otherwise. gameData is dereferenced on the next line with no null check.
-                if (type == 47) gameData = udat_.GetVacanceGameData();
+                if (type == TYPE_VACATION_P2_CAP_FINISH) gameData = udat_.GetVacanceGameData();
                 else if (type == TYPE_GAMEROOM2_FINISH) gameData = udat_.GetGameRoomGameData();
                 BaseGameData baseGameData = gameData.GetBaseGameData();
                 // A machine is drawn as two mapchip halves (roof 0 and 1). The second half is
@@ -813,7 +813,7 @@ namespace form
             //------------------------------
             else if (
                 (type == TYPE_DEVEL_NV_ANIME)
-                || (type == 57)
+                || (type == TYPE_DEVEL_NV_DEVELSTART)
                 )
             {
                 g.ClipRect(30, 66, 180, 82, true);
@@ -832,7 +832,7 @@ namespace form
                         if (page_ == 1)
                         { xcAnime = 1; xcType = ((frame_ % 6) / 3); }
                     }
-                    else if (type == 57)
+                    else if (type == TYPE_DEVEL_NV_DEVELSTART)
                     {
                         xcAnime = 3; xcType = ((frame_ % 12) / 6);
                     }
@@ -840,7 +840,7 @@ namespace form
                     Draw_eventCharaFrame(g, pxcnt, py, xcMode, xcAnime, 2, xcType);
                     //
                     if (
-                            (type == 57) && (cnt == 1)
+                            (type == TYPE_DEVEL_NV_DEVELSTART) && (cnt == 1)
                         )
                     {
                         apdat_.Draw_fukidashi(g, "加油!\0\0", pxcnt, py - 52);
@@ -874,7 +874,7 @@ namespace form
                             ganimeMode = 13; ganimeNo = Human.GetAnimeIndex(ganimeMode, frame_);
                         }
                     }
-                    else if (type == 57)
+                    else if (type == TYPE_DEVEL_NV_DEVELSTART)
                     {
                         ganimeMode = 13; ganimeNo = ((frame_ % 6) / 3);
                     }
@@ -1014,7 +1014,7 @@ namespace form
             //◇チーム出場お知らせ
             //------------------------------
             else if (
-                    (type_ == 37)
+                    (type_ == TYPE_TM_P2)
                 )
             {
                 for (int cnt = 0; cnt < 2; cnt++)
@@ -1063,7 +1063,7 @@ namespace form
             //◇イベント告知
             //------------------------------
             if (
-                (type == 47)
+                (type == TYPE_VACATION_P2_CAP_FINISH)
                 || (type == TYPE_GAMEROOM2_FINISH)
                 )
             {
@@ -1091,7 +1091,7 @@ namespace form
                     g.SetColor(SC_WINDOW_WHITE);
                     string headStr = string.Empty;
                     if (type == TYPE_GAMEROOM2_FINISH) headStr = "游戏交流会举办中\0\0";
-                    else if (type == 47) headStr = activityData_.name_ + "实行中\0";
+                    else if (type == TYPE_VACATION_P2_CAP_FINISH) headStr = activityData_.name_ + "实行中\0";
                     g.DrawStringBold(headStr, 120, pyd, Graphics.GetColorOfRGB(0x00, 0x00, 0x99), 2);
                     g.SetColor(SC_WINDOW_BLACK);
 
@@ -1375,7 +1375,7 @@ namespace form
             //◇ゲーム開発開始
             //------------------------------
             else if (
-                    (type == 57)
+                    (type == TYPE_DEVEL_NV_DEVELSTART)
                 )
             {
                 pyd = 165;
@@ -1662,7 +1662,7 @@ namespace form
             //◇チーム出場お知らせ
             //------------------------------
             else if (
-                    (type_ == 37)
+                    (type_ == TYPE_TM_P2)
                 )
             {
                 //物体参照
@@ -1702,7 +1702,7 @@ namespace form
                     ((type_ == TYPE_ASSO_CHALLENGE_ANIME_NEWVER) && (page_ == 0))
                     || (type_ == TYPE_DEVEL_NV_ANIME_ITEM)
                     || (type_ == TYPE_DEVEL_NV_ANIME_STUDY)
-                    || (((type_ == 47) || (type_ == TYPE_GAMEROOM2_FINISH)) && (page_ == 0))
+                    || (((type_ == TYPE_VACATION_P2_CAP_FINISH) || (type_ == TYPE_GAMEROOM2_FINISH)) && (page_ == 0))
                 )
             {
                 touchopt = true;

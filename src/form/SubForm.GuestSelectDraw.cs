@@ -17,33 +17,33 @@ public void Draw_guestSelectCommon(Graphics g,int type){
     string title = "";
     // The page count in each title is fixed per type and matches the page_ branches below: 4 for
     // guest lists, 2 for clerks and type 80, and 3 for type 34.
-    if(type == 45 || type == 77){
+    if(type == TYPE_VACATION_P2_CAP_SELE_G || type == TYPE_GAMEROOM2_SELE_GUEST){
         title ="希望参加者 "+(page_+1)+"/4";
-    } else if(type == 46 || type == TYPE_GAMEROOM2_SELE_GUESTADD){
+    } else if(type == TYPE_VACATION_P2_CAP_SELE_GADD || type == TYPE_GAMEROOM2_SELE_GUESTADD){
         title = "追加参加者 \0"+(page_+1)+"/4";
-    } else if(type == 48){
+    } else if(type == TYPE_VACATION_P2_CAP_FINISH_BONUS){
         title = "服务提供\0\0\0";
     } else if(type == TYPE_CHARA_INFO_GOODFRIEND_LIST){
         title = "好友列表\0\0";
     } else if(type == TYPE_CLERK_MANAGE){
         title = "店员编成 "+(page_+1)+"/2";
-    } else if(type == 34){
+    } else if(type == TYPE_TM_P3_CHARASELECT){
         title = "选择出场者 \0"+(page_+1)+"/3";
     } else if(type == TYPE_ASSO_CHALLENGE_SELE_G){
         title = "成员情报\0\0";
-    } else if(type == 23){
+    } else if(type == TYPE_INFO_GUESTLIST){
         title = "客人一览 "+(page_+1)+"/4";
-    } else if(type == 80){
+    } else if(type == TYPE_GAMEROOM2_FINISH_BONUS){
         title = "参加者一览 "+(page_+1)+"/2";
-    } else if(type == 50){
+    } else if(type == TYPE_DEVEL_NV_SELE_DEVELOPER){
         title = "选择开发者\0";
     }
     apdat_.DrawWindow(g , 220 , DEF_WSIZE_H1+dh , 0 , title);
     apdat_.DrawBox(g , 17 , 74 - dh/2 , 219, 74 - dh/2 + 110 + dh );
     // Page arrows are drawn only for the types whose titles carry a page counter. The other lists
     // have a single page.
-    if(type == TYPE_CLERK_MANAGE || type == 45 || type == 46 || type == 77 || type == TYPE_GAMEROOM2_SELE_GUESTADD
-            || type == 34 || type == 23 || type == 80){
+    if(type == TYPE_CLERK_MANAGE || type == TYPE_VACATION_P2_CAP_SELE_G || type == TYPE_VACATION_P2_CAP_SELE_GADD || type == TYPE_GAMEROOM2_SELE_GUEST || type == TYPE_GAMEROOM2_SELE_GUESTADD
+            || type == TYPE_TM_P3_CHARASELECT || type == TYPE_INFO_GUESTLIST || type == TYPE_GAMEROOM2_FINISH_BONUS){
         Draw_titleBarArrow(g, 220, DEF_WSIZE_H1+dh);
     }
     int bx = 0;
@@ -64,7 +64,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
         x = 174;
         Draw_icon(g, x, by-2,19, n);
         g.DrawString(GuestData.PARAM_NAME[n] , x+18,by);
-    }else if(type == 48){
+    }else if(type == TYPE_VACATION_P2_CAP_FINISH_BONUS){
         g.DrawString(UserData.ACTCAPCONTENT_TALKMSG[udat_.activityCapData_[0]]+"真是辛苦了!\0\0", 120 , by , 2);
     }else if(type == TYPE_CLERK_MANAGE){
         if(page_ == 0){
@@ -80,7 +80,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
             g.DrawString("清扫" , 120 , by);
             g.DrawString("工资" , 185 , by);
         }
-    }else if(type == 34){
+    }else if(type == TYPE_TM_P3_CHARASELECT){
         g.SetColor(SC_WINDOW_BLACK);
         if(page_ == 0){
             g.DrawString("名称",30,by);
@@ -102,7 +102,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
             x = 183;
             g.DrawString("胜率" , x,by);
         }
-    }else if(type == 77 || type == TYPE_GAMEROOM2_SELE_GUESTADD){
+    }else if(type == TYPE_GAMEROOM2_SELE_GUEST || type == TYPE_GAMEROOM2_SELE_GUESTADD){
         GameData gameData = udat_.GetGameRoomGameData();
         BaseGameData baseGameData = gameData.GetBaseGameData();
         if(page_ == 0){
@@ -133,7 +133,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
                 g.DrawString(GuestData.PARAM_NAME[i] , x , y , 2);
             }
         }
-    }else if(type == 45 || type == 46){
+    }else if(type == TYPE_VACATION_P2_CAP_SELE_G || type == TYPE_VACATION_P2_CAP_SELE_GADD){
         GameData gameData = udat_.GetVacanceGameData();
         BaseGameData baseGameData = gameData.GetBaseGameData();
         if(page_ == 0){
@@ -161,7 +161,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
                 g.DrawString(GuestData.PARAM_NAME[i] , x , y , 2);
             }
         }
-    }else if(type == 23){
+    }else if(type == TYPE_INFO_GUESTLIST){
         if(page_ == 0){
             g.DrawString("名称",30,by);
             g.DrawString("战斗角色\0\0\0",117,by);
@@ -188,7 +188,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
             x = 165;
             g.DrawString("奖品获得" , x,by);
         }
-    }else if(type == 80){
+    }else if(type == TYPE_GAMEROOM2_FINISH_BONUS){
         if(page_ == 0){
             g.DrawString("名称",30,by);
             GameData gameData = udat_.GetGameRoomGameData();
@@ -217,7 +217,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
         Draw_icon(g , 120-w/2 , by-2 , 24 , guestData.id_);
         g.SetColor(SC_WINDOW_BLACK);
         g.DrawString(str , 120-w/2+18,by);
-    }else if(type == 50){
+    }else if(type == TYPE_DEVEL_NV_SELE_DEVELOPER){
         bx = 30;
         // Type 50 has three heading columns: the name and then the first two parameters. Their
         // positions match the value columns drawn per row at x+131 and x+181.
@@ -248,7 +248,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
         int idx = i-scrollValue_;
         if(idx >= 5){break;}
         GuestData guestData = null;
-        if(type == 45 || type == 77){
+        if(type == TYPE_VACATION_P2_CAP_SELE_G || type == TYPE_GAMEROOM2_SELE_GUEST){
             // For types 45 and 77, ary1 holds boxed guest ids rather than GuestData. The values -1
             // and -2 are placeholder entries, so guestData stays null for them and the row is
             // drawn by the placeholder branch further down.
@@ -270,7 +270,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
         }
         // Types 48 and the friend list register a touch but skip the highlight, the new-badges and
         // the shared cursor. The friend list draws its own cursor later in its row branch.
-        if(type == 48 || type == TYPE_CHARA_INFO_GOODFRIEND_LIST){
+        if(type == TYPE_VACATION_P2_CAP_FINISH_BONUS || type == TYPE_CHARA_INFO_GOODFRIEND_LIST){
             TouchOption t = TouchOption.Create().Margin(20 , 20 , 10 , 10);
             // The touch count depends on whether the list fits in one window: 10 when there are
             // five entries or fewer, 11 when scrolling is possible.
@@ -281,7 +281,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
         }else{
             // Type 80 rows get no highlight, no touch area and no cursor. That list is display
             // only.
-            if(type != 80){
+            if(type != TYPE_GAMEROOM2_FINISH_BONUS){
                 if(i == select_){
                     g.SetColor(SC_WINDOW_SELECT);
                     g.FillRect(x-7,y-2-margin/2 , 191 , 16+margin);
@@ -289,7 +289,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
                 // Touch flag 16 is set by default. Type 77 sets it only on placeholder rows with
                 // no guest, and TYPE_ASSO_CHALLENGE_SELE_G never sets it.
                 bool flag = true;
-                if(type == 77){
+                if(type == TYPE_GAMEROOM2_SELE_GUEST){
                     flag = false;
                     if(guestData == null){
                         flag = true;
@@ -311,7 +311,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
                 // This check reads the field type_, not the type parameter. The same badge image
                 // as the new-guest marker is shown for guests that have not yet joined the game
                 // room.
-                if(type_ == 77 || type_ == TYPE_GAMEROOM2_SELE_GUESTADD || type_ == 45 || type_ == 46){
+                if(type_ == TYPE_GAMEROOM2_SELE_GUEST || type_ == TYPE_GAMEROOM2_SELE_GUESTADD || type_ == TYPE_VACATION_P2_CAP_SELE_G || type_ == TYPE_VACATION_P2_CAP_SELE_GADD){
                     if(!guestData.isJoinGameRoom_){
                         g.DrawImage(apdat_.resCom_.img[147], x-20, y+2);
                     }
@@ -357,7 +357,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
                 int rn = guestData.GetParam(id);
                 apdat_.DrawNumImage(g, 11, guestData.gameFavor_[baseGameData.id_] , x+104+24 , y+1 , 0,4);
                 apdat_.DrawNumImage(g,11,rn , x+177,y+1,0,4);
-            }else if(type == 48){
+            }else if(type == TYPE_VACATION_P2_CAP_FINISH_BONUS){
                 g.SetColor(SC_WINDOW_BLACK);
                 g.DrawString(UserData.ACTCAPCOMMENT[guestData.activityBonusCommentData_][guestData.activityBonusCommentIndex_] , x+18,y);
                 int n = 210;
@@ -395,7 +395,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
                     x = 210;
                     apdat_.Draw_money(g , x , y , guestData.GetClerkData(0) , 11);
                 }
-            }else if(type == 34){
+            }else if(type == TYPE_TM_P3_CHARASELECT){
                 if(page_ == 0){
                     // The name is grayed out when the guest cannot be entered, or when the guest
                     // is on holiday, even if entry would otherwise be allowed.
@@ -438,7 +438,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
                     nx = 205;
                     apdat_.Draw_parsent(g, nx , y+1 , n3 , 9 , 4);
                 }
-            }else if(type == 77 || type == TYPE_GAMEROOM2_SELE_GUESTADD){
+            }else if(type == TYPE_GAMEROOM2_SELE_GUEST || type == TYPE_GAMEROOM2_SELE_GUESTADD){
                 GameData gameData = udat_.GetGameRoomGameData();
                 int n = 0;
                 if(page_ == 0){
@@ -470,7 +470,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
                         apdat_.DrawNumImage(g, 11, guestData.GetParam(j) , n , y+1 , 0,4);
                     }
                 }
-            }else if(type == 45 || type == 46){
+            }else if(type == TYPE_VACATION_P2_CAP_SELE_G || type == TYPE_VACATION_P2_CAP_SELE_GADD){
                 GameData gameData = udat_.GetVacanceGameData();
                 int n = 0;
                 if(page_ == 0){
@@ -501,7 +501,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
                         apdat_.DrawNumImage(g, 11, guestData.GetParam(j) , n , y+1 , 0,4);
                     }
                 }
-            }else if(type == 23){
+            }else if(type == TYPE_INFO_GUESTLIST){
                 int n = 0;
                 if(page_ == 0 || page_ == 1){
                     g.SetColor(SC_WINDOW_BLACK);
@@ -534,7 +534,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
                     g.SetColor(SC_WINDOW_BLACK);
                     g.DrawString("种",210,y , 4);
                 }
-            }else if(type == 80){
+            }else if(type == TYPE_GAMEROOM2_FINISH_BONUS){
                 int val = 0;
                 if(page_ == 0 || page_ == 1){
                     g.SetColor(SC_WINDOW_BLACK);
@@ -583,7 +583,7 @@ public void Draw_guestSelectCommon(Graphics g,int type){
                 if(i == select_ ){
                     apdat_.resCom_.seb[21].Draw(g , x-9-10 , y+8 , apdat_.resCom_.img ,-1);
                 }
-            }else if(type == 50){
+            }else if(type == TYPE_DEVEL_NV_SELE_DEVELOPER){
                 g.SetColor(SC_WINDOW_BLACK);
                 g.DrawString(guestData.name_ , x+18,y);
                 for(int j=0;j<2;j++){
@@ -599,14 +599,14 @@ public void Draw_guestSelectCommon(Graphics g,int type){
     apdat_.DrawVerticalScroll2(g, 221 , 85-dh/2 , 4 , 110+dh, scrollValue_, ary1.Size()-1, 5);
     
     by = 201 + dh/2;
-    if(type == 48){
+    if(type == TYPE_VACATION_P2_CAP_FINISH_BONUS){
         Draw_btmMsg_touch(g,"确认" , 120 , by - 2 ,0);
-    }else if(type == 80){
+    }else if(type == TYPE_GAMEROOM2_FINISH_BONUS){
         int twoFaceW = 152;
         Draw_twoFaceCharaIcon_president(g , 120-twoFaceW/2 , 120+twoFaceW/2 , by-1-1);
         g.SetColor(SC_WINDOW_BLACK);
         g.DrawString("真是辛苦了!\0\0\0",120 , by , 2);
-    }else if(type == 77 || type == 45){
+    }else if(type == TYPE_GAMEROOM2_SELE_GUEST || type == TYPE_VACATION_P2_CAP_SELE_G){
         string str = "参加\0\0\0";
         // The count-of-limit value and the word are centred as one block about x = 120. The 34
         // pixels are reserved for the drawn numbers before the right-aligned text.
@@ -641,19 +641,19 @@ public void Draw_guestSelectCommon(Graphics g,int type){
     }else{
         g.SetColor(SC_WINDOW_BLACK);
         string str = "";
-        if(type == 44){
+        if(type == TYPE_VACATION_P2_CAP_SELE_GAME){
             str = "请选择游戏\0\0\0\0\0\0\0";
-        }else if(type == 34){
+        }else if(type == TYPE_TM_P3_CHARASELECT){
             str = "请选择出场选手\0\0\0\0\0\0";
         }else if(type == TYPE_ASSO_CHALLENGE_SELE_G){
             str = "有兴趣的客人将会参加\0\0\0";
-        }else if(type == 23){
+        }else if(type == TYPE_INFO_GUESTLIST){
             str = "点击查看详细";
         }else if(type == TYPE_CLERK_MANAGE){
             str = "点击查看详细";
-        }else if(type == TYPE_GAMEROOM2_SELE_GUESTADD || type == 46){
+        }else if(type == TYPE_GAMEROOM2_SELE_GUESTADD || type == TYPE_VACATION_P2_CAP_SELE_GADD){
             str = "请选择参加者\0\0\0\0\0\0";
-        }else if(type == 50){
+        }else if(type == TYPE_DEVEL_NV_SELE_DEVELOPER){
             str = "请选择开发者\0\0\0\0\0\0";
         }
         g.DrawString(str , 120 , by , 2);

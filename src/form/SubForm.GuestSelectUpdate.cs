@@ -20,7 +20,7 @@ namespace form
 
             // Types 45 and 77 own a child form pushed for adding a guest. It is checked on every
             // update, but acted on only once after it returns.
-            if (type == 45 || type == 77)
+            if (type == TYPE_VACATION_P2_CAP_SELE_G || type == TYPE_GAMEROOM2_SELE_GUEST)
             {
                 if (
                     subForm_ != null)
@@ -49,7 +49,7 @@ namespace form
                     subForm_ = null;
                 }
             }
-            else if (type == 34 &&
+            else if (type == TYPE_TM_P3_CHARASELECT &&
                 dialog_ != null)
             {
                 // `dialog_` is the entry confirmation pushed when a guest is chosen on type 34. A
@@ -63,7 +63,7 @@ namespace form
                     if (!this.apdat_.ChPayMoney(joinCost))
                     {
                         dialog_ = null;
-                        this.apdat_.ExecEvent(7, null, null);
+                        this.apdat_.ExecEvent(AppData.EVENT_NONE_MONEY, null, null);
                         return;
                     }
                     else
@@ -100,7 +100,7 @@ namespace form
                         // The comment event is chosen by offsetting 76 by the guest's
                         // `tmJoinCommentId_`. For example, an id of 2 runs event 78. The returned
                         // form is then given the guest to display.
-                        SubForm subForm = this.apdat_.ExecEvent(76 + guestData.tmJoinCommentId_, null, null);
+                        SubForm subForm = this.apdat_.ExecEvent(AppData.EVENT_TM_GUEST_COMMENT + guestData.tmJoinCommentId_, null, null);
                         subForm.humanCharaType_ = 1;
                         subForm.humanCharaIndex_ = guestData.id_;
                         guestData.tmInfo_[0] = 1;
@@ -109,7 +109,7 @@ namespace form
                         this.udat_.Init_tm();
                         // The form for type 38 is pushed before this form pops itself, so that
                         // form takes over from this one.
-                        subForm = new SubForm(38);
+                        subForm = new SubForm(TYPE_TM);
                         this.apdat_.Push(subForm);
                         base.Pop();
                         return;
@@ -122,7 +122,7 @@ namespace form
                     dialog_ = null;
                 }
             }
-            if (type == 48)
+            if (type == TYPE_VACATION_P2_CAP_FINISH_BONUS)
             {
                 // On type 48, scrolling moves the list directly instead of following the
                 // selection. The number of scroll positions is the list size minus the 5 visible
@@ -184,19 +184,19 @@ namespace form
                 // Left and right change the info page. The number of pages depends on the screen
                 // type, with 2 as the default.
                 int pageCount = 2;
-                if (type == 34)
+                if (type == TYPE_TM_P3_CHARASELECT)
                 {
                     pageCount = 3;
                 }
-                else if (type == 80)
+                else if (type == TYPE_GAMEROOM2_FINISH_BONUS)
                 {
                     pageCount = 2;
                 }
-                else if (type == 45 || type == 46 || type == 23)
+                else if (type == TYPE_VACATION_P2_CAP_SELE_G || type == TYPE_VACATION_P2_CAP_SELE_GADD || type == TYPE_INFO_GUESTLIST)
                 {
                     pageCount = 4;
                 }
-                else if (type == 77 || type == TYPE_GAMEROOM2_SELE_GUESTADD)
+                else if (type == TYPE_GAMEROOM2_SELE_GUEST || type == TYPE_GAMEROOM2_SELE_GUESTADD)
                 {
                     pageCount = 4;
                 }
@@ -204,7 +204,7 @@ namespace form
                 {
                     pageCount = 1;
                 }
-                else if (type == 50)
+                else if (type == TYPE_DEVEL_NV_SELE_DEVELOPER)
                 {
                     pageCount = 1;
                 }
@@ -221,7 +221,7 @@ namespace form
             }
             if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
             {
-                if (type == 45 || type == 77)
+                if (type == TYPE_VACATION_P2_CAP_SELE_G || type == TYPE_GAMEROOM2_SELE_GUEST)
                 {
                     // On types 45 and 77 the list holds integer ids rather than guest objects. The
                     // value -1 marks the add entry and -2 marks the shuffle entry.
@@ -236,11 +236,11 @@ namespace form
                         }
                         else
                         {
-                            if (type == 45)
+                            if (type == TYPE_VACATION_P2_CAP_SELE_G)
                             {
-                                subForm_ = new SubForm(46);
+                                subForm_ = new SubForm(TYPE_VACATION_P2_CAP_SELE_GADD);
                             }
-                            else if (type == 77)
+                            else if (type == TYPE_GAMEROOM2_SELE_GUEST)
                             {
                                 subForm_ = new SubForm(TYPE_GAMEROOM2_SELE_GUESTADD);
                             }
@@ -259,7 +259,7 @@ namespace form
                 }
                 else
                 {
-                    if (type == 46 || type == TYPE_GAMEROOM2_SELE_GUESTADD)
+                    if (type == TYPE_VACATION_P2_CAP_SELE_GADD || type == TYPE_GAMEROOM2_SELE_GUESTADD)
                     {
                         GuestData addedGuest = (GuestData)this.ary1.ElementAt(this.select_);
                         // The guest is added to `activityCapList_` before the event runs and
@@ -293,22 +293,22 @@ namespace form
                     }
                     else
                     {
-                        if (type == 48)
+                        if (type == TYPE_VACATION_P2_CAP_FINISH_BONUS)
                         {
                             base.Pop();
                             return;
                         }
-                        if (type == 34)
+                        if (type == TYPE_TM_P3_CHARASELECT)
                         {
                             GuestData entryGuest = (GuestData)this.ary1.ElementAt(this.select_);
                             // A guest on holiday gets one of five random reaction events, numbered
                             // 149 to 153, followed by event 154 with the guest's name.
                             if (entryGuest.IsTmHoliday())
                             {
-                                SubForm holidayForm = this.apdat_.ExecEvent(149 + game.GameUtil.Random(5), null, null);
+                                SubForm holidayForm = this.apdat_.ExecEvent(AppData.EVENT_TMHOLIDAY_COMMENT1 + game.GameUtil.Random(5), null, null);
                                 holidayForm.humanCharaType_ = 1;
                                 holidayForm.humanCharaIndex_ = entryGuest.id_;
-                                this.apdat_.ExecEvent(154, entryGuest.name_, null);
+                                this.apdat_.ExecEvent(AppData.EVENT_TMHOLIDAY_COMMENT_AFTER, entryGuest.name_, null);
                             }
                             else if (!this.tmData_.IsEntryAble(entryGuest))
                             {
@@ -339,7 +339,7 @@ namespace form
                                 }
                                 // The tournament name and the allowed-entry text are passed to
                                 // event 129 joined by a tab.
-                                this.apdat_.ExecEvent(129, this.tmData_.name_ + "\t" + text, null);
+                                this.apdat_.ExecEvent(AppData.EVENT_TM_NOTENTRY, this.tmData_.name_ + "\t" + text, null);
                             }
                             else
                             {
@@ -369,25 +369,25 @@ namespace form
                                 base.Push(clerkInfoForm);
                                 return;
                             }
-                            if (type == 80)
+                            if (type == TYPE_GAMEROOM2_FINISH_BONUS)
                             {
                                 this.apdat_.PlayBgmMain();
-                                if (!this.apdat_.CheckAlreadyEvent(217))
+                                if (!this.apdat_.CheckAlreadyEvent(AppData.EVENT_NEWS_INIT_GAMEROOM))
                                 {
-                                    this.apdat_.ExecEvent(217, null, null);
+                                    this.apdat_.ExecEvent(AppData.EVENT_NEWS_INIT_GAMEROOM, null, null);
                                 }
                                 base.Pop();
                                 return;
                             }
-                            if (type == 23)
+                            if (type == TYPE_INFO_GUESTLIST)
                             {
                                 GuestData infoGuest = (GuestData)this.ary1.ElementAt(this.select_);
-                                SubForm charaInfoForm = new SubForm(84);
+                                SubForm charaInfoForm = new SubForm(TYPE_CHARA_INFO);
                                 charaInfoForm.guestData_ = infoGuest;
                                 base.Push(charaInfoForm);
                                 return;
                             }
-                            if (type == 50)
+                            if (type == TYPE_DEVEL_NV_SELE_DEVELOPER)
                             {
                                 GuestData develGuest = (GuestData)this.ary1.ElementAt(this.select_);
                                 this.udat_.develParam_[0] = develGuest.id_;
@@ -402,23 +402,23 @@ namespace form
             {
                 // Soft label 3 is the back action. It refreshes new-guest state before closing,
                 // and type 80 also restores the main music and runs event 217 once.
-                if (this.apdat_.IsPushSoftLabel(3))
+                if (this.apdat_.IsPushSoftLabel(AppData.SOFT_MODORU))
                 {
                     this.udat_.RefreshNewGuest();
-                    if (type == 80)
+                    if (type == TYPE_GAMEROOM2_FINISH_BONUS)
                     {
                         this.apdat_.PlayBgmMain();
-                        if (!this.apdat_.CheckAlreadyEvent(217))
+                        if (!this.apdat_.CheckAlreadyEvent(AppData.EVENT_NEWS_INIT_GAMEROOM))
                         {
-                            this.apdat_.ExecEvent(217, null, null);
+                            this.apdat_.ExecEvent(AppData.EVENT_NEWS_INIT_GAMEROOM, null, null);
                         }
                     }
                     base.Pop();
                     return;
                 }
-                if (this.apdat_.IsPushSoftLabel(19))
+                if (this.apdat_.IsPushSoftLabel(AppData.SOFT_REMOVE))
                 {
-                    if (type == 45 || type == 77)
+                    if (type == TYPE_VACATION_P2_CAP_SELE_G || type == TYPE_GAMEROOM2_SELE_GUEST)
                     {
                         int guestId = ((java.lang.JInteger)this.ary1.ElementAt(this.select_)).IntValue();
                         // The add and shuffle entries carry no guest and cannot be removed.
@@ -432,9 +432,9 @@ namespace form
                         }
                     }
                 }
-                else if (this.apdat_.IsPushSoftLabel(21))
+                else if (this.apdat_.IsPushSoftLabel(AppData.SOFT_INFO))
                 {
-                    if (type == 46 || type == TYPE_GAMEROOM2_SELE_GUESTADD)
+                    if (type == TYPE_VACATION_P2_CAP_SELE_GADD || type == TYPE_GAMEROOM2_SELE_GUESTADD)
                     {
                         GuestData confirmGuest = (GuestData)this.ary1.ElementAt(this.select_);
                         SubForm confirmForm = new SubForm(TYPE_CHARA_INFO);
@@ -445,7 +445,7 @@ namespace form
                 }
                 else if (this.apdat_.IsPushSoftLabel(AppData.SOFT_BATTLE))
                 {
-                    SubForm tmForm = new SubForm(35);
+                    SubForm tmForm = new SubForm(TYPE_TM_P3ENEMYINFO);
                     tmForm.tmData_ = this.tmData_;
                     base.Push(tmForm);
                 }

@@ -41,84 +41,84 @@ namespace form
 				null, null
 				);
 
-			if (type_ == 2) {
+			if (type_ == TYPE_MAIN_MENU) {
 				// 建設ユーザデータを更新
 				udat_.SetIsExistBuildNew();
 
 				menus_ = null;
 				bool flag_work = false;
-				if (udat_.ChEventFlg(1024)) {
+				if (udat_.ChEventFlg(UserData.EVENTFLG_MENU_DEVELOP)) {
 					flag_work = true;
 				};
-				if (udat_.ChEventFlg(4)) {
+				if (udat_.ChEventFlg(UserData.EVENTFLG_MENU_HIGHSCORE)) {
 					flag_work = true;
 				};
-				if (udat_.ChEventFlg(1)) {
+				if (udat_.ChEventFlg(UserData.EVENTFLG_MENU_ASSOCIATION)) {
 					flag_work = true;
 				};
 				// Forced true, so menu 3 is always added whatever the three flag checks above
 				// found.
 				flag_work = true;		// チェックフラグは外す
-				AddMenu(0, 1);
-				if (udat_.ChEventFlg(16)) {
-					AddMenu(21, 1);
+				AddMenu(MENU_BUILD, 1);
+				if (udat_.ChEventFlg(UserData.EVENTFLG_MENU_RIVAL)) {
+					AddMenu(MENU_ACT_RIVAL, 1);
 				}
-				AddMenu(17, 1);
+				AddMenu(MENU_GAME_ROOM, 1);
 				if (flag_work) {
-					AddMenu(3, 1);
+					AddMenu(MENU_ACT, 1);
 				}
-				if (udat_.ChEventFlg(4096)) {
-					AddMenu(23, 1);
+				if (udat_.ChEventFlg(UserData.EVENTFLG_MENU_SHOP)) {
+					AddMenu(MENU_ACT_SHOP, 1);
 				}
-				AddMenu(9, 1);
-				AddMenu(10, 1);
+				AddMenu(MENU_INFO, 1);
+				AddMenu(MENU_SYSTEM, 1);
 
 			}
-			else if (type_ == 3) {
-				if (udat_.ChEventFlg(1024)) {
-					AddMenu(14, 1);
+			else if (type_ == TYPE_GAME_MENU) {
+				if (udat_.ChEventFlg(UserData.EVENTFLG_MENU_DEVELOP)) {
+					AddMenu(MENU_GAME_DEVELOP, 1);
 				}
-				AddMenu(17, 1);
+				AddMenu(MENU_GAME_ROOM, 1);
 
 			}
-			else if (type_ == 4) {
-				if (udat_.ChEventFlg(1024)) {
-					AddMenu(14, 1);
+			else if (type_ == TYPE_ACT_MENU) {
+				if (udat_.ChEventFlg(UserData.EVENTFLG_MENU_DEVELOP)) {
+					AddMenu(MENU_GAME_DEVELOP, 1);
 				}
-				if (udat_.ChEventFlg(4)) {
-					AddMenu(20, 1);
+				if (udat_.ChEventFlg(UserData.EVENTFLG_MENU_HIGHSCORE)) {
+					AddMenu(MENU_GUEST_CHALLENGE, 1);
 				}
-				if (udat_.ChEventFlg(1)) {
-					AddMenu(24, 1);
+				if (udat_.ChEventFlg(UserData.EVENTFLG_MENU_ASSOCIATION)) {
+					AddMenu(MENU_ACT_ASSOCIATION, 1);
 				}
-				AddMenu(7, 1);
-				AddMenu(29, 1);
+				AddMenu(MENU_ACTIVITY, 1);
+				AddMenu(MENU_ACT_CANGE_SETTING, 1);
 				// The vacation campaign (MENU_ACT_EVENT), which no menu offered.
-				AddMenu(28, 1);
+				AddMenu(MENU_ACT_EVENT, 1);
 			}
-			else if (type_ == 6) {
-				AddMenu(32, 1);
-				AddMenu(37, 1);
-				AddMenu(36, 1);
-				AddMenu(12, 1);
-				AddMenu(35, 1);
-				AddMenu(38, 1);
+			else if (type_ == TYPE_INFO_MENU) {
+				AddMenu(MENU_INFO_TOWN, 1);
+				AddMenu(MENU_INFO_GUESTLIST, 1);
+				AddMenu(MENU_INFO_CLERKLIST, 1);
+				AddMenu(MENU_GAME_GAMEMACHINE, 1);
+				AddMenu(MENU_INFO_ITEMLIST, 1);
+				AddMenu(MENU_INFO_SPCORNER, 1);
 
 			}
-			else if (type_ == 7) {
-				AddMenu(39, 1);
-				AddMenu(40, 1);
-				AddMenu(41, 1);
-				AddMenu(42, 1);
-				AddMenu(43, 1);
+			else if (type_ == TYPE_SYSTEM_MENU) {
+				AddMenu(MENU_SAVE, 1);
+				AddMenu(MENU_CONFIG, 1);
+				AddMenu(MENU_TUTORIAL, 1);
+				AddMenu(MENU_RANKING, 1);
+				AddMenu(MENU_EXIT, 1);
 
 			}
-			else if (type_ == 8) {
+			else if (type_ == TYPE_EVENT) {
 				// 出来事: eventId_ の文、value1_ が良し悪し (EVENT_HAPPY / EVENT_UNHAPPY)
 				eventIds_ = new int[] { value1_ };
 				eventTexts_ = new string[] { apdat_.eventMsgs_[eventId_] };
 			}
-			else if (type_ == 10) {
+			else if (type_ == TYPE_MANUAL) {
 				page_ = value1_ != 1
 					? 0
 					: MANUAL_HINT_PAGE[0];
@@ -151,29 +151,29 @@ namespace form
 
 
 			}
-			else if (type_ == 11) {
+			else if (type_ == TYPE_SAVE) {
 				InitDialog("游戏保存中\0\0", string.Empty);
 
 			}
-			else if (type_ == 14) {
+			else if (type_ == TYPE_CLEARPOINT) {
 				apdat_.PlayBgm(6);
 				clearPoint_highScore = apdat_.GetHighScore();
 				clearPoint_highScore_disp = clearPoint_highScore;
 				udat_.SetClearPoint();
 			}
-			else if (type_ == 17) {
-				AddMenu(44, 1);
-				AddMenu(45, 1);
-				AddMenu(46, 1);
+			else if (type_ == TYPE_SAVE_MENU) {
+				AddMenu(MENU_CONTINUE, 1);
+				AddMenu(MENU_NEWGAME, 1);
+				AddMenu(MENU_DELETE, 1);
 			}
-			else if (type_ == 18) {
-				AddMenu(47, 1);
-				AddMenu(48, 1);
+			else if (type_ == TYPE_MATCH_MENU) {
+				AddMenu(MENU_DEBUG_MATCH_WIN, 1);
+				AddMenu(MENU_DEBUG_MATCH_LOSE, 1);
 
 			}
-			else if (type_ == 19) {
+			else if (type_ == TYPE_DIALOG_SYSTEM) {
 			}
-			else if (type_ == 20) {
+			else if (type_ == TYPE_BUILD) {
 				// ゲームトレンド変化演出が終わっていなかったら実行
 				if (!apdat_.CheckAlreadyEvent(main.AppData.EVENT_INIT_BUILD_WINDOW)) {
 					apdat_.ExecEvent(main.AppData.EVENT_INIT_BUILD_WINDOW, null, null);
@@ -182,7 +182,7 @@ namespace form
 				CreateBuldList();
 
 			}
-			else if (type_ == 21) {
+			else if (type_ == TYPE_DESTRUCT_DEVELGAME) {
 				ary1 = new java.util.Vector();
 				java.util.Vector work = new java.util.Vector();
 				for (int i = 0; i < udat_.clerkList_.Size(); ++i) {
@@ -206,24 +206,24 @@ namespace form
 				apdat_.ExecEvent(main.AppData.EVENT_RECYCLE_WINDOW, gameData_.name_, null);
 
 			}
-			else if (type_ == 23
+			else if (type_ == TYPE_INFO_GUESTLIST
 				) {
 				// ゲストの選択共通処理
 				Init_guestSelectCommon(type_);
 
 			}
-			else if (type_ == 34) {
+			else if (type_ == TYPE_TM_P3_CHARASELECT) {
 				// ゲストの選択共通処理
 				Init_guestSelectCommon(type_);
 
 			}
-			else if (type_ == 35) {
+			else if (type_ == TYPE_TM_P3ENEMYINFO) {
 			}
-			else if (type_ == 36) {
+			else if (type_ == TYPE_TM_TOP) {
 				Init_tmSelectCommon(type_);
 
 			}
-			else if (type_ == 37) {
+			else if (type_ == TYPE_TM_P2) {
 				Init_eventCommon(type_);
 
 				TMData work_tmData = tmData_;
@@ -239,7 +239,7 @@ namespace form
 				}
 
 			}
-			else if (type_ == 38) {
+			else if (type_ == TYPE_TM) {
 				// 主人公エフェクトを破棄
 				apdat_.RemoveeEffect();
 
@@ -248,14 +248,14 @@ namespace form
 
 				if (kairo.common.cfg.Config.DEBUG_CMD) {
 					SetSoftLabel(
-						main.AppData.softLabels_[37],
-						main.AppData.softLabels_[17],
+						main.AppData.softLabels_[main.AppData.SOFT_DEBUG],
+						main.AppData.softLabels_[main.AppData.SOFT_HINT],
 						null, null
 						);
 				}
 
 			}
-			else if (type_ == 39) {
+			else if (type_ == TYPE_TM_BATTLESCORE) {
 				TournamentManager tmngr = TournamentManager.GetInstance();
 				TMData tmData = apdat_.tmData_[udat_.tm_[2]];
 				int winorlose = value1_;
@@ -451,7 +451,7 @@ namespace form
 				}
 
 			}
-			else if (type_ == 40) {
+			else if (type_ == TYPE_TM_RESULT) {
 				// 商品獲得のリザルト
 				TMData tmData = apdat_.tmData_[udat_.tm_[2]];
 
@@ -503,7 +503,7 @@ namespace form
 				}
 
 			}
-			else if (type_ == 41) {
+			else if (type_ == TYPE_TM_BONUS_LIST) {
 				ary1 = new java.util.Vector();
 				for (int i = 0; i < apdat_.tmBonusData_.Length; ++i) {
 					TMBonusData item = apdat_.tmBonusData_[i];
@@ -515,7 +515,7 @@ namespace form
 				}
 
 			}
-			else if (type_ == 42) {
+			else if (type_ == TYPE_TM_BONUS_ACHIVE) {
 				ary1 = new java.util.Vector();
 				for (int i = 0; i < apdat_.tmBonusData_.Length; ++i) {
 					TMBonusData item = apdat_.tmBonusData_[i];
@@ -534,29 +534,29 @@ namespace form
 				scrollValue_ = main.AppData.Clamp(select_, 0, ary1.Size() - 5);
 
 			}
-			else if (type_ == 43) {
+			else if (type_ == TYPE_VACATION_P2_CAP) {
 				GameData work = udat_.GetVacanceGameData();
 				BaseGameData wk = work.GetBaseGameData();
 			}
-			else if (type_ == 44) {
+			else if (type_ == TYPE_VACATION_P2_CAP_SELE_GAME) {
 				// ゲームの選択共通処理
 				Init_gameSelectCommon(type_);
 
 			}
-			else if (type_ == 45
-				|| type_ == 46
+			else if (type_ == TYPE_VACATION_P2_CAP_SELE_G
+				|| type_ == TYPE_VACATION_P2_CAP_SELE_GADD
 				) {
 				// ゲストの選択共通処理
 				Init_guestSelectCommon(type_);
 
 			}
-			else if (type_ == 47) {
+			else if (type_ == TYPE_VACATION_P2_CAP_FINISH) {
 				// イベント共通処理
 				Init_eventCommon(type_);
 				apdat_.PlayBgm(4);
 
 			}
-			else if (type_ == 48) {
+			else if (type_ == TYPE_VACATION_P2_CAP_FINISH_BONUS) {
 				// ゲストの選択共通処理
 				Init_guestSelectCommon(type_);
 
@@ -590,7 +590,7 @@ namespace form
 				// (2, push the second-stage screen first), or when 10 or more games have setInfo_
 				// 1.
 				if (udat_.develParam_[3] == 3) {
-					apdat_.ExecEvent(141, null, null);	// 終了済み
+					apdat_.ExecEvent(main.AppData.EVENT_LOCATIONTEST_NOTDEVEL, null, null);	// 終了済み
 					return Pop();
 				}
 				if (udat_.develParam_[3] == 2) {
@@ -606,7 +606,7 @@ namespace form
 					}
 				}
 				if (hitCnt >= 10) {
-					apdat_.ExecEvent(144, null, null);
+					apdat_.ExecEvent(main.AppData.EVENT_DEVELMACHINE_MAX, null, null);
 					return Pop();
 				}
 
@@ -624,7 +624,7 @@ namespace form
 				SetGenerationGuestAry();
 
 			}
-			else if (type_ == 50) {
+			else if (type_ == TYPE_DEVEL_NV_SELE_DEVELOPER) {
 				// ゲストの選択共通処理
 				Init_guestSelectCommon(type_);
 
@@ -652,7 +652,7 @@ namespace form
 				Init_devel();
 
 			}
-			else if (type_ == 57) {
+			else if (type_ == TYPE_DEVEL_NV_DEVELSTART) {
 				ary1 = new java.util.Vector();
 				java.util.Vector work = new java.util.Vector();
 				for (int i = 0; i < udat_.clerkList_.Size(); ++i) {

@@ -74,7 +74,7 @@ namespace form
 				} else {
 					//もし、誰もボス戦に参加できない、ということであれば、
 					//ボス戦不可能説明お知らせを出してみます
-					if(!apdat_.CheckAlreadyEvent(135)) {
+					if(!apdat_.CheckAlreadyEvent(AppData.EVENT_INIT_NEWGUEST_GAMEROOM)) {
 						// Event 135 runs at most once, and only if some active guest of charaType_
 						// 0 is not already in the game room.
 						bool enableFlag = false;
@@ -89,7 +89,7 @@ namespace form
 						}
 						
 						if(enableFlag) {
-							apdat_.ExecEvent(135, null, null);
+							apdat_.ExecEvent(AppData.EVENT_INIT_NEWGUEST_GAMEROOM, null, null);
 						}
 					}
 				}
@@ -97,17 +97,17 @@ namespace form
 			else if(type_ == TYPE_GAMEROOM2_SELE_GAME) {
 				Init_gameSelectCommon(type_);
 			}
-			else if(type_ == 77 || type_ == TYPE_GAMEROOM2_SELE_GUESTADD) {
+			else if(type_ == TYPE_GAMEROOM2_SELE_GUEST || type_ == TYPE_GAMEROOM2_SELE_GUESTADD) {
 				Init_guestSelectCommon(type_);
 			}
 			else if(type_ == TYPE_GAMEROOM2_FINISH) {
 				Init_eventCommon(type_);
 				apdat_.PlayBgm(4);
 			}
-			else if(type_ == 80) {
+			else if(type_ == TYPE_GAMEROOM2_FINISH_BONUS) {
 				Init_guestSelectCommon(type_);
 			}
-			else if(type_ == 24) {
+			else if(type_ == TYPE_INFO_GAMELIST) {
 				//各ゲームのヘルプトピックリスト作成
 				ary1 = new Vector();
 				
@@ -125,7 +125,7 @@ namespace form
 					ary2.AddElement(bgd);
 				}
 			}
-			else if(type_ == 26) {
+			else if(type_ == TYPE_INFO_ITEM) {
 				ary1 = new Vector();
 				
 				//交換可能なアイテムのみにする
@@ -139,13 +139,13 @@ namespace form
 				
 				//ひとつもない場合は何もできません説明辞書を出して終了する
 				if(ary1.Size() == 0) {
-					apdat_.ExecEvent(12, null, null);
+					apdat_.ExecEvent(AppData.EVENT_ITEM_NONE, null, null);
 					// The explanation event is queued first and then the screen leaves, so the
 					// player sees why nothing opened.
 					return Pop();
 				}
 			}
-			else if(type_ == 27) {
+			else if(type_ == TYPE_INFO_GAMEMACHINE_NEW) {
 				arys = new Vector[5];
 				for(int i=0; i<arys.Length; i++) {
 					arys[i] = new Vector();
@@ -227,7 +227,7 @@ namespace form
 					}
 				}
 			}
-			else if(type_ == 28) {
+			else if(type_ == TYPE_INFO_GAMEMACHINE_SETUP) {
 				//何番目を選択するか
 				ary1 = new Vector();
 				for(int i=0; i<udat_.gameMachineList_.Size(); i++) {
@@ -308,16 +308,16 @@ namespace form
 				value1_ = gameMachineTemp.gameDifficult_;
 				
 				//一回目の解説イベント
-				if(!apdat_.CheckAlreadyEvent(35)) {
-					apdat_.ExecEvent(35, null, null);
+				if(!apdat_.CheckAlreadyEvent(AppData.EVENT_INIT_GAME_SETUP)) {
+					apdat_.ExecEvent(AppData.EVENT_INIT_GAME_SETUP, null, null);
 				}
 			}
-			else if(type_ == 29) {
+			else if(type_ == TYPE_INFO_GAMEMACHINE_SETUP_BUNCH) {
 				workI_ = new int[WORKI_SETTING_MAX];
 				workI_[WORKI_SETTING_VALUE] = 2;
 				workI_[WORKI_SETTING_VALUE_INIT] = 2;
 			}
-			else if(type_ == 30) {
+			else if(type_ == TYPE_INFO_SPCORNER_TOP) {
 				ary1 = new Vector();
 				//その後、特定専門区を表示させる
 				for(int i=0; i<apdat_.spCornerData_.Length; i++) {
@@ -336,7 +336,7 @@ namespace form
 				data.SpCornerData.SetBuildable();
 				data.SpCornerData.SetDepartSpFloorInfo();
 			}
-			else if(type_ == 31) {
+			else if(type_ == TYPE_INFO_SPCORNER_DICTIONARY) {
 				ary1 = new Vector();
 				//その後、特定専門区を表示させる
 				for(int i=0; i<apdat_.spCornerData_.Length; i++) {
@@ -361,7 +361,7 @@ namespace form
 					page_ = ary1.IndexOf(spCornerData_);
 				}
 			}
-			else if(type_ == 32) {
+			else if(type_ == TYPE_INFO_SPCORNER_CONFIRM) {
 				ary1 = new Vector();
 				//専門区1個だけ表示させる
 				ary1.AddElement(apdat_.spCornerData_[value1_]);
@@ -375,7 +375,7 @@ namespace form
 				data.SpCornerData.SetBuildable();
 				data.SpCornerData.SetDepartSpFloorInfo();
 			}
-			else if(type_ == 33) {
+			else if(type_ == TYPE_INFO_SPCORNER_DISCOVER) {
 				ary1 = new Vector();
 				//専門区1個だけ表示させる
 				ary1.AddElement(spCornerData_);
@@ -443,7 +443,7 @@ namespace form
 			}
 			else if(type_ == TYPE_CHARA_INFO) {
 				if(charaInfoChase_ == 0) {
-					SetSoftLabel(AppData.softLabels_[0], AppData.softLabels_[3], null, null);
+					SetSoftLabel(AppData.softLabels_[AppData.SOFT_NONE], AppData.softLabels_[AppData.SOFT_MODORU], null, null);
 				}
 				
 				ary1 = new Vector();
@@ -570,9 +570,9 @@ namespace form
 			else if(type_ == TYPE_CLERK_MANAGE) {
 				Init_guestSelectCommon(type_);
 			}
-			else if(type_ == 90) {
+			else if(type_ == TYPE_CLERK_INFO) {
 				if(charaInfoChase_ == 0) {
-					SetSoftLabel(AppData.softLabels_[0], AppData.softLabels_[3], null, null);
+					SetSoftLabel(AppData.softLabels_[AppData.SOFT_NONE], AppData.softLabels_[AppData.SOFT_MODORU], null, null);
 				}
 				
 				ary2 = new Vector();
@@ -583,7 +583,7 @@ namespace form
 					}
 				}
 				
-				if(type_ == 90) {
+				if(type_ == TYPE_CLERK_INFO) {
 					data.GuestData guestData = guestData_;
 					int nowUni = guestData.uniform_;
 
@@ -616,7 +616,7 @@ namespace form
 				//コンテキストをセットしておく
 				if(type_ == TYPE_CLERK_INFO2) {
 					if(charaInfoChase_ == 0) {
-						SetSoftLabel(AppData.softLabels_[0], AppData.softLabels_[3], null, null);
+						SetSoftLabel(AppData.softLabels_[AppData.SOFT_NONE], AppData.softLabels_[AppData.SOFT_MODORU], null, null);
 					}
 				}
 				
@@ -813,15 +813,15 @@ namespace form
 				//設定しなおす 2007/08/08
 				//開発している場合
 				if(gameData.IsDevelopGameData()) {
-					SetSoftLabel(AppData.softLabels_[AppData.SOFT_RECYCLE], AppData.softLabels_[3], null, null);
+					SetSoftLabel(AppData.softLabels_[AppData.SOFT_RECYCLE], AppData.softLabels_[AppData.SOFT_MODORU], null, null);
 					//改良説明
-					if(!apdat_.CheckAlreadyEvent(172)) {
-						apdat_.ExecEvent(172, null, null);
+					if(!apdat_.CheckAlreadyEvent(AppData.EVENT_INIT_WIN_DEVELGAMEMACHINE)) {
+						apdat_.ExecEvent(AppData.EVENT_INIT_WIN_DEVELGAMEMACHINE, null, null);
 					}
 				}
 				//もし、コンテキストだったら差し替え
 				else if(isConfirm_) {
-					SetSoftLabel(AppData.softLabels_[57], AppData.softLabels_[3], null, null);
+					SetSoftLabel(AppData.softLabels_[AppData.SOFT_SPCORNER], AppData.softLabels_[AppData.SOFT_MODORU], null, null);
 				}
 			}
 			else if(type_ == TYPE_TENANT_INFO_ITEMSELECT || type_ == TYPE_TENANT_INFO_ITEMSELECT_UFO) {
@@ -869,7 +869,7 @@ namespace form
 					apdat_.ExecEvent(tagNum, gameName, null);
 				}
 			}
-			else if(type_ == 99) {
+			else if(type_ == TYPE_SHOPPING_ITEMSELECT) {
 				ary1 = new Vector();
 				
 				//商品券リストの場合
@@ -894,10 +894,10 @@ namespace form
 					// The explanation event depends on which list was empty: 10 for vouchers and
 					// 12 for consumables.
 					if(value1_ == 0) {
-						apdat_.ExecEvent(10, null, null);
+						apdat_.ExecEvent(AppData.EVENT_SHOP_NONE, null, null);
 					}
 					else if(value1_ == 1) {
-						apdat_.ExecEvent(12, null, null);
+						apdat_.ExecEvent(AppData.EVENT_ITEM_NONE, null, null);
 					}
 					// value1_ values other than 0 and 1 leave ary1 empty and reach this exit
 					// without an event.
@@ -907,7 +907,7 @@ namespace form
 				//説明文設定
 				SetHelpMsgInit(value1_);
 			}
-			else if(type_ == 100) {
+			else if(type_ == TYPE_SHOPPING_ITEMSELECT2) {
 				value2_ = 1;
 			}
 			else if(type_ == TYPE_NEWGAME) {

@@ -42,7 +42,7 @@ namespace form {
 			// and only rewritten when the text changes.
 			if (type == TYPE_TENANT_INFO_ITEMSELECT_UFO) {
 				ItemData d = (ItemData)ary1.ElementAt(select_);
-				string s = d.IsAutoStockChangeAble() ? main.AppData.softLabels_[55] : main.AppData.softLabels_[0];
+				string s = d.IsAutoStockChangeAble() ? main.AppData.softLabels_[AppData.SOFT_AUTOSTOCK] : main.AppData.softLabels_[AppData.SOFT_NONE];
 				if (!GetLeftSoftLabel().Equals(s)) {
 					SetSoftLabel(s, GetRightSoftLabel(), null, null);
 				}
@@ -118,8 +118,8 @@ namespace form {
 			if (type == TYPE_DEVEL_NV_SELE_ITEM) {
 				UpdateDevelRoadItem();
 			}
-			bool off = apdat_.IsPushSoftLabel(3);
-			bool off2 = apdat_.IsPushSoftLabel(1);
+			bool off = apdat_.IsPushSoftLabel(AppData.SOFT_MODORU);
+			bool off2 = apdat_.IsPushSoftLabel(AppData.SOFT_KETTEI);
 			// Confirm. In debug builds, key state 64 is accepted as well.
 			if (canvas_.CheckKeyPulse(0x00100000) || (Config.DEBUG_CMD && canvas_.CheckKeyState(64))) {
 				/* 決定 */
@@ -159,7 +159,7 @@ namespace form {
 						gameMachine_.SetUfoItem(item.id_);
 
 						gameMachine_.UpdateParam();
-						apdat_.ExecEvent(106, gameMachine_.GetGameData().name_ + "\t" + item.name_, null);
+						apdat_.ExecEvent(AppData.EVENT_UFOITEM_CHANGE, gameMachine_.GetGameData().name_ + "\t" + item.name_, null);
 						/* ジャックポットが取り出されていた時はリセット */
 						if (item2.id_ != item.id_) {
 							gameMachine_.yearPrize_ = 0;
@@ -180,7 +180,7 @@ namespace form {
 						int money = b.GetDataParam(0);
 						// 空欄以外かつ点数が足りない場合
 						if (cost > money) {
-							apdat_.ExecEvent(100, null, null);
+							apdat_.ExecEvent(AppData.EVENT_GAMEDEVEL_CAPACITY_OVER, null, null);
 							return;
 						}
 						Pop();
@@ -204,7 +204,7 @@ namespace form {
 				}
 				Pop();
 				return;
-			} else if (apdat_.IsPushSoftLabel(55)) {
+			} else if (apdat_.IsPushSoftLabel(AppData.SOFT_AUTOSTOCK)) {
 				// Toggles automatic restocking for the highlighted item, only when that item
 				// allows it.
 				ItemData item = (ItemData)ary1.ElementAt(select_);
@@ -569,7 +569,7 @@ namespace form {
 			}
 			if (ary1.Size() == 0) {
 				Log.Info("■SubForm.java init_gameSelectCommon() ｹﾞｰﾑを所持していません", null);
-				apdat_.ExecEvent(121, null, null);
+				apdat_.ExecEvent(AppData.EVENT_GAMEROOM_NONE_GAME, null, null);
 				Pop();
 				return;
 			}
@@ -606,7 +606,7 @@ namespace form {
 			if (scrollValue_ + size <= select_) {
 				scrollValue_ = select_ - size + 1;
 			}
-			if (type == 44) {
+			if (type == TYPE_VACATION_P2_CAP_SELE_GAME) {
 				int len1 = 2;
 				if (canvas_.CheckKeyRepeat(0x00010000)) {
 					/* ← */
@@ -621,7 +621,7 @@ namespace form {
 				/* 決定 */
 				GameData g = (GameData)ary1.ElementAt(select_);
 				BaseGameData b = g.GetBaseGameData();
-				if (type == 44) {
+				if (type == TYPE_VACATION_P2_CAP_SELE_GAME) {
 					/* アニメ再生 */
 					udat_.activityCapData_[1] = g.uid_;
 					Pop();
@@ -643,10 +643,10 @@ namespace form {
 					Pop();
 					return;
 				}
-			} else if (apdat_.IsPushSoftLabel(3)) {
+			} else if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)) {
 				Pop();
 				return;
-			} else if (apdat_.IsPushSoftLabel(21)) {
+			} else if (apdat_.IsPushSoftLabel(AppData.SOFT_INFO)) {
 				GameData g = (GameData)ary1.ElementAt(select_);
 				BaseGameData b = g.GetBaseGameData();
 				// The detail screen opens only when flag bit 16 of the game is not set.

@@ -18,7 +18,7 @@ namespace form
 		/// </summary>
 		public bool Update2()
 		{
-			if (this.type_ == 38)
+			if (this.type_ == TYPE_TM)
 			{
 				if (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyPulse(1))
 				{
@@ -92,23 +92,23 @@ namespace form
 					if (this.udat_.tm_[0] == 12 && !isWin)
 					{
 						// The first loss in phase 12 runs event 22; every later one runs event 23.
-						if (!this.apdat_.CheckAlreadyEvent(22))
+						if (!this.apdat_.CheckAlreadyEvent(AppData.EVENT_INIT_TM_LOSE1))
 						{
-							this.apdat_.ExecEvent(22, null, null);
+							this.apdat_.ExecEvent(AppData.EVENT_INIT_TM_LOSE1, null, null);
 						}
 						else
 						{
-							this.apdat_.ExecEvent(23, null, null);
+							this.apdat_.ExecEvent(AppData.EVENT_TM_LOSE1, null, null);
 						}
 					}
 					else if (this.udat_.tm_[0] == 22 && !isWin)
 					{
-						this.apdat_.ExecEvent(24, null, null);
+						this.apdat_.ExecEvent(AppData.EVENT_TM_LOSE2, null, null);
 					}
 					else if (this.udat_.tm_[0] == 25 || isOneMatch)
 					{
 						tmdata.ChangeTrophy(4);
-						this.apdat_.ExecEvent(25, string.Empty + tmdata.GetTournamentVictoryAddPopular(), null);
+						this.apdat_.ExecEvent(AppData.EVENT_TM_WIN, string.Empty + tmdata.GetTournamentVictoryAddPopular(), null);
 						this.udat_.AddPopularActBonus(tmdata.GetTournamentVictoryAddPopular());
 						// tm_[1] is read before it is incremented below, so the money prize and
 						// the prize scripts only come with the first victory of this tournament.
@@ -147,11 +147,11 @@ namespace form
 					{
 						if (result == 2)
 						{
-							this.apdat_.ExecEvent(201, null, null);
+							this.apdat_.ExecEvent(AppData.EVENT_NEWS_INITTM_WIN, null, null);
 						}
 						else
 						{
-							this.apdat_.ExecEvent(202, null, null);
+							this.apdat_.ExecEvent(AppData.EVENT_NEWS_INITTM_LOSE, null, null);
 						}
 					}
 					if (result == 2)
@@ -251,20 +251,20 @@ namespace form
 				}
 				else
 				{
-					if (this.apdat_.IsPushSoftLabel(3))
+					if (this.apdat_.IsPushSoftLabel(AppData.SOFT_MODORU))
 					{
 						// Leaving the tournament ends it, so its stage is no longer drawn.
 						this.udat_.ChangeTmState(UserData.TMSTATE_NONE);
 						return base.Pop();
 					}
-					if (this.apdat_.IsPushSoftLabel(37))
+					if (this.apdat_.IsPushSoftLabel(AppData.SOFT_DEBUG))
 					{
-						SubForm form3 = new SubForm(18);
+						SubForm form3 = new SubForm(TYPE_MATCH_MENU);
 						base.Push(form3);
 					}
-					if (this.apdat_.IsPushSoftLabel(17))
+					if (this.apdat_.IsPushSoftLabel(AppData.SOFT_HINT))
 					{
-						SubForm form4 = new SubForm(10);
+						SubForm form4 = new SubForm(TYPE_MANUAL);
 						form4.value1_ = 1;
 						base.Push(form4);
 					}
@@ -272,7 +272,7 @@ namespace form
 			}
 			else
 			{
-				if (this.type_ == 39)
+				if (this.type_ == TYPE_TM_BATTLESCORE)
 				{
 					// Holding the key runs three steps per frame. On pages before 6, value2_
 					// counts the frames held, and from the fifth frame on that count becomes the
@@ -410,7 +410,7 @@ namespace form
 						}
 					}
 				}
-				else if (this.type_ == 40)
+				else if (this.type_ == TYPE_TM_RESULT)
 				{
 					if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 					{
@@ -424,7 +424,7 @@ namespace form
 						base.Pop();
 					}
 				}
-				else if (this.type_ == 41)
+				else if (this.type_ == TYPE_TM_BONUS_LIST)
 				{
 					int visibleRows = 5;
 					// The list scrolls only when it has more than 5 rows, and the scroll position
@@ -446,12 +446,12 @@ namespace form
 					{
 						base.Pop();
 					}
-					else if (this.apdat_.IsPushSoftLabel(3))
+					else if (this.apdat_.IsPushSoftLabel(AppData.SOFT_MODORU))
 					{
 						base.Pop();
 					}
 				}
-				else if (this.type_ == 42)
+				else if (this.type_ == TYPE_TM_BONUS_ACHIVE)
 				{
 					if ((int)this.frame_ == ANIME_TMBONUS[0])
 					{
@@ -497,19 +497,19 @@ namespace form
 						}
 					}
 				}
-				else if (this.type_ == 34)
+				else if (this.type_ == TYPE_TM_P3_CHARASELECT)
 				{
 					this.Update_guestSelectCommon(this.type_);
 				}
-				else if (this.type_ == 35)
+				else if (this.type_ == TYPE_TM_P3ENEMYINFO)
 				{
 					// The enemy information closes on confirm or back.
-					if (this.canvas_.CheckKeyPulse(1048576) || this.apdat_.IsPushSoftLabel(0))
+					if (this.canvas_.CheckKeyPulse(1048576) || this.apdat_.IsPushSoftLabel(AppData.SOFT_NONE))
 					{
 						return base.Pop();
 					}
 				}
-				else if (this.type_ == 36)
+				else if (this.type_ == TYPE_TM_TOP)
 				{
 					// The list of open tournaments: up and down wrap, the 5-row window follows the
 					// cursor; confirm shows the chosen one's entry notice, the left label the bonus
@@ -534,20 +534,20 @@ namespace form
 					}
 					if (this.canvas_.CheckKeyPulse(1048576))
 					{
-						SubForm form = new SubForm(37);
+						SubForm form = new SubForm(TYPE_TM_P2);
 						form.tmData_ = (data.TMData)this.ary1.ElementAt(this.select_);
 						return base.Push(form);
 					}
-					if (this.apdat_.IsPushSoftLabel(52))
+					if (this.apdat_.IsPushSoftLabel(AppData.SOFT_BONUS))
 					{
-						return base.Push(new SubForm(41));
+						return base.Push(new SubForm(TYPE_TM_BONUS_LIST));
 					}
-					if (this.apdat_.IsPushSoftLabel(3))
+					if (this.apdat_.IsPushSoftLabel(AppData.SOFT_MODORU))
 					{
 						return base.Pop();
 					}
 				}
-				else if (this.type_ == 37)
+				else if (this.type_ == TYPE_TM_P2)
 				{
 					// The entry notice: left and right move between its two buttons; confirm on
 					// the first goes on to the choice of the entrant in its place, on the second
@@ -560,7 +560,7 @@ namespace form
 					{
 						if (this.select_ == 0)
 						{
-							SubForm form = new SubForm(34);
+							SubForm form = new SubForm(TYPE_TM_P3_CHARASELECT);
 							form.tmData_ = this.tmData_;
 							base.Pop();
 							return base.Push(form);
@@ -568,7 +568,7 @@ namespace form
 						return base.Pop();
 					}
 				}
-				else if (this.type_ == 43)
+				else if (this.type_ == TYPE_VACATION_P2_CAP)
 				{
 					// value1_ and value2_ count down, holding the arrow highlight for three frames
 					// after a left or right press.
@@ -626,11 +626,11 @@ namespace form
 						SubForm subForm = null;
 						if (this.select_ == 0)
 						{
-							subForm = new SubForm(44);
+							subForm = new SubForm(TYPE_VACATION_P2_CAP_SELE_GAME);
 						}
 						else if (this.select_ == 1)
 						{
-							subForm = new SubForm(45);
+							subForm = new SubForm(TYPE_VACATION_P2_CAP_SELE_G);
 						}
 						else if (this.select_ == 2 || this.select_ == 3)
 						{
@@ -645,7 +645,7 @@ namespace form
 								}
 								if (this.udat_.activityCapList_.Size() == 1)
 								{
-									this.apdat_.ExecEvent(120, null, null);
+									this.apdat_.ExecEvent(AppData.EVENT_GAMEROOM_NONE_2HUMAN, null, null);
 									return false;
 								}
 								ActivityData activityData = this.activityData_;
@@ -665,11 +665,11 @@ namespace form
 								}
 								if (!this.apdat_.ChPayMoney(cost))
 								{
-									this.apdat_.ExecEvent(7, null, null);
+									this.apdat_.ExecEvent(AppData.EVENT_NONE_MONEY, null, null);
 									return false;
 								}
 								this.apdat_.SubMoney(cost, 4);
-								SubForm eventForm = new SubForm(47);
+								SubForm eventForm = new SubForm(TYPE_VACATION_P2_CAP_FINISH);
 								eventForm.activityData_ = this.activityData_;
 								// The event form is pushed before this form pops, and result_ 0
 								// tells the caller that the activity started. result_ 1 means the
@@ -689,7 +689,7 @@ namespace form
 							base.Push(subForm);
 						}
 					}
-					else if (this.apdat_.IsPushSoftLabel(3))
+					else if (this.apdat_.IsPushSoftLabel(AppData.SOFT_MODORU))
 					{
 						base.Pop();
 					}
@@ -700,22 +700,22 @@ namespace form
 				}
 				else
 				{
-					if (this.type_ == 44)
+					if (this.type_ == TYPE_VACATION_P2_CAP_SELE_GAME)
 					{
 						this.Update_gameSelectCommon(this.type_);
 						return true;
 					}
-					if (this.type_ == 45 || this.type_ == 46)
+					if (this.type_ == TYPE_VACATION_P2_CAP_SELE_G || this.type_ == TYPE_VACATION_P2_CAP_SELE_GADD)
 					{
 						this.Update_guestSelectCommon(this.type_);
 						return true;
 					}
-					if (this.type_ == 47)
+					if (this.type_ == TYPE_VACATION_P2_CAP_FINISH)
 					{
 						this.Update_eventCommon(this.type_);
 						return true;
 					}
-					if (this.type_ == 48)
+					if (this.type_ == TYPE_VACATION_P2_CAP_FINISH_BONUS)
 					{
 						this.Update_guestSelectCommon(this.type_);
 						return true;
@@ -747,7 +747,7 @@ namespace form
 							{
 								if (this.select_ == 1)
 								{
-									SubForm form = new SubForm(50);
+									SubForm form = new SubForm(TYPE_DEVEL_NV_SELE_DEVELOPER);
 									return base.Push(form);
 								}
 								if (this.select_ == 0)
@@ -764,7 +764,7 @@ namespace form
 									// reaches the game's capacity.
 									if (develItemNum >= develCapacity)
 									{
-										this.apdat_.ExecEvent(18, null, null);
+										this.apdat_.ExecEvent(AppData.EVENT_GAMEDEVELOP_ITEMFULL, null, null);
 										return false;
 									}
 									SubForm itemForm = new SubForm(TYPE_DEVEL_NV_SELE_ITEM);
@@ -782,7 +782,7 @@ namespace form
 									// fewer. develNum_ is only incremented after both checks pass.
 									if (develItemCost > dataParam)
 									{
-										this.apdat_.ExecEvent(100, null, null);
+										this.apdat_.ExecEvent(AppData.EVENT_GAMEDEVEL_CAPACITY_OVER, null, null);
 										return false;
 									}
 									if (this.udat_.develBtmItemList_.Size() <= 1)
@@ -800,18 +800,18 @@ namespace form
 						}
 						else
 						{
-							if (this.apdat_.IsPushSoftLabel(3))
+							if (this.apdat_.IsPushSoftLabel(AppData.SOFT_MODORU))
 							{
 								return base.Pop();
 							}
-							if (this.apdat_.IsPushSoftLabel(19))
+							if (this.apdat_.IsPushSoftLabel(AppData.SOFT_REMOVE))
 							{
 							}
 						}
 					}
 					else
 					{
-						if (this.type_ == 50)
+						if (this.type_ == TYPE_DEVEL_NV_SELE_DEVELOPER)
 						{
 							this.Update_guestSelectCommon(this.type_);
 							return true;
@@ -934,7 +934,7 @@ namespace form
 								return base.Pop();
 							}
 						}
-						else if (this.type_ == 57)
+						else if (this.type_ == TYPE_DEVEL_NV_DEVELSTART)
 						{
 							if ((int)this.frame_ % 4 == 1)
 							{
@@ -1094,7 +1094,7 @@ namespace form
 								{
 									if (this.select_ == 0)
 									{
-										this.apdat_.ExecEvent(142, null, null);
+										this.apdat_.ExecEvent(AppData.EVENT_LOCATIONTEST_FINISH_NEXT, null, null);
 										return base.Pop();
 									}
 									if (this.select_ == 1)
@@ -1116,11 +1116,11 @@ namespace form
 									return base.Pop();
 								}
 							}
-							else if (this.apdat_.IsPushSoftLabel(3))
+							else if (this.apdat_.IsPushSoftLabel(AppData.SOFT_MODORU))
 							{
 								if (this.type_ == TYPE_DEVEL_NV_NEWGAME)
 								{
-									this.apdat_.ExecEvent(142, null, null);
+									this.apdat_.ExecEvent(AppData.EVENT_LOCATIONTEST_FINISH_NEXT, null, null);
 									return base.Pop();
 								}
 							}
@@ -1303,7 +1303,7 @@ namespace form
 										{
 											if (this.value1_ == 1)
 											{
-												this.apdat_.ExecEvent(44, null, null);
+												this.apdat_.ExecEvent(AppData.EVENT_RANKUP_ACHIEVE_ONESELF, null, null);
 											}
 											// After the rank rises, every activity in state 0
 											// whose appear rank is between 0 and the new rank is
@@ -1326,7 +1326,7 @@ namespace form
 											}
 											SubForm rankupAnimeForm = new SubForm(TYPE_AS_RANKUP_TOWN_ANIME);
 											base.Push(rankupAnimeForm);
-											this.apdat_.ExecEvent(47, null, null);
+											this.apdat_.ExecEvent(AppData.EVENT_RANKUP_AFTER_ACHIEVE_MSG, null, null);
 											// Ranks below 5 pick a per-rank event offset from
 											// EVENT_RANKUP_AFTER_ACHIEVE_AWARD1, and rank 5 uses its own event.
 											if (this.udat_.nowRank_ < 5)
@@ -1337,7 +1337,7 @@ namespace form
 											{
 												this.apdat_.ExecEvent(AppData.EVENT_RANKUP_AFTER_ACHIEVE_AWARD_LAST, this.apdat_.save_.strs[0] + "\t" + this.udat_.nowRank_, null);
 											}
-											this.udat_.OffEventFlg(131072);
+											this.udat_.OffEventFlg(UserData.EVENTFLG_RANKUP_OK);
 											base.Pop();
 										}
 										else if (this.type_ == TYPE_AS_RANKUP_TOWN)
@@ -1346,11 +1346,11 @@ namespace form
 											// shows a different event from other failures.
 											if (clearedCount == 3)
 											{
-												this.apdat_.ExecEvent(46, null, null);
+												this.apdat_.ExecEvent(AppData.EVENT_RANKUP_YET_REST1, null, null);
 											}
 											else
 											{
-												this.apdat_.ExecEvent(45, null, null);
+												this.apdat_.ExecEvent(AppData.EVENT_RANKUP_YET, null, null);
 											}
 										}
 										else if (this.type_ == TYPE_AS_RANKUP_TOWN_AUTO)
@@ -1358,7 +1358,7 @@ namespace form
 											base.Pop();
 										}
 									}
-									else if (this.apdat_.IsPushSoftLabel(3))
+									else if (this.apdat_.IsPushSoftLabel(AppData.SOFT_MODORU))
 									{
 										base.Pop();
 									}

@@ -28,7 +28,7 @@ namespace form
             // clear this flag.
             bool stateParam = true;
             string wordStr = string.Empty;
-            if (type == 44)
+            if (type == TYPE_VACATION_P2_CAP_SELE_GAME)
             {
                 // page_ starts at 0, so the title shows it one-based as "1/2" or "2/2".
                 wordStr = "选择游戏机 \0" + (page_ + 1) + "/2";
@@ -64,7 +64,7 @@ namespace form
             g.SetColor(SC_WINDOW_BLACK);
             // The header row changes with page_. Page 0 shows the name and a cost or score column,
             // and later pages show the three parameter columns with their icons.
-            if (type == 44)
+            if (type == TYPE_VACATION_P2_CAP_SELE_GAME)
             {
                 if (page_ == 0)
                 {
@@ -177,7 +177,7 @@ namespace form
                 g.SetColor(SC_WINDOW_BLACK);
                 // The parameter page of these types (page 2 in development, page 1 in the others)
                 // shows only numbers, so no name is drawn.
-                if ((page_ == 2 && type == TYPE_DEVEL_NV_SELE_GAME) || (page_ == 1 && (type == 44 || type == TYPE_GAMEROOM2_SELE_GAME)))
+                if ((page_ == 2 && type == TYPE_DEVEL_NV_SELE_GAME) || (page_ == 1 && (type == TYPE_VACATION_P2_CAP_SELE_GAME || type == TYPE_GAMEROOM2_SELE_GAME)))
                 {
                 }
                 else if ((page_ == 0) && (type == TYPE_DEVEL_NV_SELE_GAME))
@@ -194,7 +194,7 @@ namespace form
                         g.DrawString("？？？？", x + 20, y);
                 }
 
-                if (type == 44)
+                if (type == TYPE_VACATION_P2_CAP_SELE_GAME)
                 {
                     if (page_ == 0)
                     {
@@ -250,7 +250,7 @@ namespace form
 
                 g.DrawString(text, 120, basey, 2);
             }
-            else if (type == 44)
+            else if (type == TYPE_VACATION_P2_CAP_SELE_GAME)
             {
                 g.SetColor(SC_WINDOW_BLACK);
                 g.DrawString("选择要使用的游戏机\0\0\0\0", 120, basey, 2);
@@ -406,7 +406,7 @@ namespace form
             else
             {
                 // The back soft key closes the form only when confirm was not pressed this frame.
-                if (apdat_.IsPushSoftLabel(3))
+                if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU))
                 {
                     Pop();
                     return;
@@ -508,7 +508,7 @@ namespace form
             ary1 = new java.util.Vector();
 
             // Only guests with charaType_ 0 and state_ 1 are listed, in guestData_ order.
-            if (type == 46 || type == 23)
+            if (type == TYPE_VACATION_P2_CAP_SELE_GADD || type == TYPE_INFO_GUESTLIST)
             {
                 for (int i = 0; i < apdat_.guestData_.Length; i++)
                 {
@@ -556,7 +556,7 @@ namespace form
                     ary1.AddElement(guest);
                 }
             }
-            else if (type == 45 || type == 77)
+            else if (type == TYPE_VACATION_P2_CAP_SELE_G || type == TYPE_GAMEROOM2_SELE_GUEST)
             {
                 for (int i = 0; i < udat_.activityCapList_.Size(); i++)
                 {
@@ -566,7 +566,7 @@ namespace form
                     ary1.AddElement(new JInteger(guest.id_));
                 }
             }
-            else if (type == 48)
+            else if (type == TYPE_VACATION_P2_CAP_FINISH_BONUS)
             {
                 for (int i = 0; i < udat_.activityCapList_.Size(); i++)
                 {
@@ -591,7 +591,7 @@ namespace form
                 }
             }
             else if (type == TYPE_CLERK_MANAGE ||
-                type == 50)
+                type == TYPE_DEVEL_NV_SELE_DEVELOPER)
             {
                 for (int i = 0; i < apdat_.guestData_.Length; i++)
                 {
@@ -604,7 +604,7 @@ namespace form
                     }
                 }
             }
-            else if (type == 80)
+            else if (type == TYPE_GAMEROOM2_FINISH_BONUS)
             {
                 for (int i = 0; i < udat_.activityCapList_.Size(); i++)
                 {
@@ -613,14 +613,14 @@ namespace form
                 }
             }
 
-            if (type == 45 || type == 77)
+            if (type == TYPE_VACATION_P2_CAP_SELE_G || type == TYPE_GAMEROOM2_SELE_GUEST)
             {
                 // Two negative ids follow the real guests as extra entries. Because of them, the
                 // list for these types is never empty.
                 ary1.AddElement(new JInteger(-1));
                 ary1.AddElement(new JInteger(-2));
             }
-            else if (type == 46 || type == TYPE_GAMEROOM2_SELE_GUESTADD)
+            else if (type == TYPE_VACATION_P2_CAP_SELE_GADD || type == TYPE_GAMEROOM2_SELE_GUESTADD)
             {
                 // Guests already in activityCapList_ are taken out, so no one can be added twice.
                 for (int i = 0; i < udat_.activityCapList_.Size(); i++)
@@ -629,7 +629,7 @@ namespace form
                     ary1.RemoveElement(guest);
                 }
             }
-            else if (type == 34)
+            else if (type == TYPE_TM_P3_CHARASELECT)
             {
                 java.util.Vector frontList = new java.util.Vector();
                 java.util.Vector entryList = new java.util.Vector();
@@ -702,7 +702,7 @@ namespace form
                 {
                     // With no entrants, event 138 fires first. The general empty check at the end
                     // then also closes the form.
-                    apdat_.ExecEvent(138, null, null);
+                    apdat_.ExecEvent(AppData.EVENT_JOINTERM_NOTEXIST, null, null);
                 }
 
                 int entryType = tmData_.entry_type_;
@@ -711,7 +711,7 @@ namespace form
                 // An entry type of -1 fires event 75, and no restriction name is built.
                 if (entryType == -1)
                 {
-                    apdat_.ExecEvent(75, null, null);
+                    apdat_.ExecEvent(AppData.EVENT_TM_GUESTSELECT, null, null);
                 }
                 else
                 {
@@ -744,13 +744,13 @@ namespace form
 
                     // Event 136 is played the first time, and event 137 on every later visit, with
                     // the restriction name passed to both.
-                    if (!apdat_.CheckAlreadyEvent(136))
+                    if (!apdat_.CheckAlreadyEvent(AppData.EVENT_INIT_JOINTERM))
                     {
-                        apdat_.ExecEvent(136, entryName, null);
+                        apdat_.ExecEvent(AppData.EVENT_INIT_JOINTERM, entryName, null);
                     }
                     else
                     {
-                        apdat_.ExecEvent(137, entryName, null);
+                        apdat_.ExecEvent(AppData.EVENT_JOINTERM, entryName, null);
                     }
                 }
             }
@@ -794,9 +794,9 @@ namespace form
             if (ary1.Size() == 0)
             {
                 Log.Info("■SubForm.java init_gameSelectCommon() ゲストがいません", null);
-                if (type == 46 || type == TYPE_GAMEROOM2_SELE_GUESTADD)
+                if (type == TYPE_VACATION_P2_CAP_SELE_GADD || type == TYPE_GAMEROOM2_SELE_GUESTADD)
                 {
-                    apdat_.ExecEvent(15, null, null);
+                    apdat_.ExecEvent(AppData.EVENT_INVITEGUEST_NONE, null, null);
                 }
 
                 Pop();

@@ -80,11 +80,11 @@ namespace form
 					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 						SubForm subForm = null;
 						if (select_ == 0){
-							if (!apdat_.CheckAlreadyEvent(29)){ apdat_.ExecEvent(29, null, null); }
+							if (!apdat_.CheckAlreadyEvent(AppData.EVENT_INIT_WIN_GAMEROOM_GAMESELE)){ apdat_.ExecEvent(AppData.EVENT_INIT_WIN_GAMEROOM_GAMESELE, null, null); }
 							subForm = new SubForm(TYPE_GAMEROOM2_SELE_GAME);
 						}
 						else if (select_ == 1){
-							subForm = new SubForm(77);
+							subForm = new SubForm(TYPE_GAMEROOM2_SELE_GUEST);
 						}
 						/* 申し込み */
 						else if (select_ == 2 || select_ == 3){
@@ -97,11 +97,11 @@ namespace form
 									return false;
 								}
 								if (udat_.activityCapList_.Size() == 1){
-									apdat_.ExecEvent(120, null, null);
+									apdat_.ExecEvent(AppData.EVENT_GAMEROOM_NONE_2HUMAN, null, null);
 									return false;
 								}
 								if (udat_.grData_[0] == -1){
-									apdat_.ExecEvent(122, null, null);
+									apdat_.ExecEvent(AppData.EVENT_GAMEROOM_NOTSET_GAME, null, null);
 									return false;
 								}
 								/* 価格計算 */
@@ -120,7 +120,7 @@ namespace form
 								}
 								/* コスト計算 */
 								if (!udat_.ChPayHeart(cost)){
-									apdat_.ExecEvent(8, null, null);
+									apdat_.ExecEvent(AppData.EVENT_NONE_HEART, null, null);
 									return false;
 								}
 								/* 支払 */
@@ -146,7 +146,7 @@ namespace form
 							Push(subForm);
 						}
 					}
-					else if (apdat_.IsPushSoftLabel(3)){
+					else if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){
 						Pop();
 					}
 					else if (apdat_.IsPushSoftLabel(AppData.SOFT_SHUFFLE)){
@@ -156,16 +156,16 @@ namespace form
 				else if (type_ == TYPE_GAMEROOM2_SELE_GAME){
 					Update_gameSelectCommon(type_);
 				}
-				else if (type_ == TYPE_GAMEROOM2_SELE_GUESTADD || type_ == 77){
+				else if (type_ == TYPE_GAMEROOM2_SELE_GUESTADD || type_ == TYPE_GAMEROOM2_SELE_GUEST){
 					Update_guestSelectCommon(type_);
 				}
 				else if (type_ == TYPE_GAMEROOM2_FINISH ){
 					Update_eventCommon(type_);
 				}
-				else if (type_ == 80){
+				else if (type_ == TYPE_GAMEROOM2_FINISH_BONUS){
 					Update_guestSelectCommon(type_);
 				}
-				else if (type_ == 20){
+				else if (type_ == TYPE_BUILD){
 					/* タブ */
 					int size2 = buildList_.Length;
 					int oldPage = page_;
@@ -208,11 +208,11 @@ namespace form
 							return false;
 						}
 					}
-					else if (apdat_.IsPushSoftLabel(3)){	/* やめる */
+					else if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){	/* やめる */
 						return Pop();
 					}
 				}
-				else if (type_ == 21){
+				else if (type_ == TYPE_DESTRUCT_DEVELGAME){
 					if (page_ == 0){
 						/* はい、いいえ */
 						if (canvas_.CheckKeyRepeat(canvas_.B_LEFT) || canvas_.CheckKeyRepeat(canvas_.B_RIGHT)){
@@ -237,7 +237,7 @@ namespace form
 						return Pop();
 					}
 				}
-				else if (type_ == 22){
+				else if (type_ == TYPE_INFO_TOWN){
 					const int size1 = 4;
 					if (canvas_.CheckKeyRepeat(canvas_.B_LEFT)){
 						page_ = (page_-1+size1)%size1;
@@ -245,14 +245,14 @@ namespace form
 					if (canvas_.CheckKeyRepeat(canvas_.B_RIGHT)){
 						page_ = (page_+1)%size1;
 					}
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || apdat_.IsPushSoftLabel(3)){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){
 						return Pop();
 					}
 				}
-				else if (type_ == 23){
+				else if (type_ == TYPE_INFO_GUESTLIST){
 					Update_guestSelectCommon(type_);
 				}
-				else if (type_ == 24){
+				else if (type_ == TYPE_INFO_GAMELIST){
 					/* キー操作 */
 					int size1 = ary1.Size();
 					if (canvas_.CheckKeyRepeat(canvas_.B_UP)){
@@ -289,11 +289,11 @@ namespace form
 							guestData2.new_ = false;
 						}
 					}
-					else if (apdat_.IsPushSoftLabel(3)){
+					else if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){
 						Pop();
 					}
 				}						
-				else if (type_ == 25){
+				else if (type_ == TYPE_INFO_INCOME){
 					if (canvas_.CheckKeyRepeat(canvas_.B_LEFT)){
 						page_ = (page_-1+2)%2;
 					}
@@ -303,14 +303,14 @@ namespace form
 					if (canvas_.CheckKeyPulse(canvas_.B_B)){
 						return Pop();
 					}
-					else if (apdat_.IsPushSoftLabel(3)){
+					else if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){
 						return Pop();
 					}
 				}
-				else if (type_ == 26){
+				else if (type_ == TYPE_INFO_ITEM){
 					ItemData itemData = (ItemData)ary1.ElementAt(select_);
 					/* ソフトラベル変更 */
-					string s = itemData.IsAutoStockChangeAble() ? AppData.softLabels_[AppData.SOFT_AUTOSTOCK] : AppData.softLabels_[0] ;
+					string s = itemData.IsAutoStockChangeAble() ? AppData.softLabels_[AppData.SOFT_AUTOSTOCK] : AppData.softLabels_[AppData.SOFT_NONE] ;
 					if (!(GetLeftSoftLabel()).Equals(s)){
 						SetSoftLabel(s, GetRightSoftLabel(), null, null);
 					}
@@ -332,7 +332,7 @@ namespace form
 						scrollValue_ = select_-itemListLabelNum+1;
 					}
 					
-					if (apdat_.IsPushSoftLabel(3)){
+					if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){
 						udat_.RefreshNewItem();
 						Pop();
 					}
@@ -344,7 +344,7 @@ namespace form
 					}
 					
 				}
-				else if (type_ == 27){
+				else if (type_ == TYPE_INFO_GAMEMACHINE_NEW){
 					/* ゲーム種 */
 					int size2 = arys[page_].Size();
 					// Without this guard an empty page would mean a modulo by zero, which throws
@@ -388,13 +388,13 @@ namespace form
 						// Confirming on an empty page does nothing, because select_ can only be 0
 						// there.
 						if (select_ < arys[page_].Size()){
-							SubForm subForm = new SubForm(28);
+							SubForm subForm = new SubForm(TYPE_INFO_GAMEMACHINE_SETUP);
 							subForm.gameMachine_ = (GameMachine)arys[page_].ElementAt(select_);
 							Push(subForm);
 						}
 					}
 					else {
-						if (apdat_.IsPushSoftLabel(3)){	/* やめる */
+						if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){	/* やめる */
 							return Pop();
 						}
 						else if (apdat_.IsPushSoftLabel(AppData.SOFT_MOVE)){	/* きまり */
@@ -408,13 +408,13 @@ namespace form
 								apdat_.camera.ChangeState(0);
 							}
 						}
-						else if (apdat_.IsPushSoftLabel(50)){	/* おみせ */
-							SubForm subFormx = new SubForm(28);
+						else if (apdat_.IsPushSoftLabel(AppData.SOFT_SETUP)){	/* おみせ */
+							SubForm subFormx = new SubForm(TYPE_INFO_GAMEMACHINE_SETUP);
 							Push(subFormx);
 						}
 					}
 				}
-				else if (type_ == 28){
+				else if (type_ == TYPE_INFO_GAMEMACHINE_SETUP){
 					/* 選択 */
 					int size1 = ary1.Size();
 					if (size1 > 0){
@@ -467,16 +467,16 @@ namespace form
 					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 					}
 					else {
-						if (apdat_.IsPushSoftLabel(3)){	/* やめる */
+						if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){	/* やめる */
 							return Pop();
 						}
 						else if (apdat_.IsPushSoftLabel(AppData.SOFT_ALLCHANGE)){	/* きめる */
-							SubForm subFormx = new SubForm(29);
+							SubForm subFormx = new SubForm(TYPE_INFO_GAMEMACHINE_SETUP_BUNCH);
 							Push(subFormx);
 						}
 					}
 				}
-				else if (type_ == 29){
+				else if (type_ == TYPE_INFO_GAMEMACHINE_SETUP_BUNCH){
 					/* キー操作 */
 					const int size1 = 2;
 					if (canvas_.CheckKeyRepeat(canvas_.B_UP)){
@@ -512,14 +512,14 @@ namespace form
 						}
 					}
 					
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)) || apdat_.IsPushSoftLabel(1)){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)) || apdat_.IsPushSoftLabel(AppData.SOFT_KETTEI)){
 						if (select_ == 0){
 							/* 列 */
 						}
 						/* (おすすめの機械 見て) 頼む （決定）*/
 						else {
 							/* イベントを再生 */
-							apdat_.ExecEvent(124, BaseGameData.INFO_DIFFICULTSTR3[0][workI_[WORKI_SETTING_VALUE]], null);
+							apdat_.ExecEvent(AppData.EVENT_BUNCH_GMSETUP, BaseGameData.INFO_DIFFICULTSTR3[0][workI_[WORKI_SETTING_VALUE]], null);
 							for (int i = 0; i < udat_.gameMachineList_.Size(); i++){
 								GameMachine gameMachine = (GameMachine)udat_.gameMachineList_.ElementAt(i);
 								GameData gameData = gameMachine.GetGameData();
@@ -533,11 +533,11 @@ namespace form
 							return Pop();
 						}
 					}
-					else if (apdat_.IsPushSoftLabel(3)){	/* やめる */
+					else if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){	/* やめる */
 						return Pop();
 					}
 				}
-				else if (type_ == 30){
+				else if (type_ == TYPE_INFO_SPCORNER_TOP){
 					/* キー操作 */
 					int size1 = ary1.Size();
 					if (canvas_.CheckKeyRepeat(canvas_.B_UP)){
@@ -558,18 +558,18 @@ namespace form
 					
 					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 						SpCornerData spCornerData = (SpCornerData)ary1.ElementAt(select_);
-						SubForm subForm = new SubForm(31);
+						SubForm subForm = new SubForm(TYPE_INFO_SPCORNER_DICTIONARY);
 						subForm.spCornerData_ = spCornerData;
 						Push(subForm);
 					}
-					else if (apdat_.IsPushSoftLabel(3)){	/* やめる */
+					else if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){	/* やめる */
 						udat_.RefreshNew_spCornerData();
 						Pop();
 						return false;
 					}
 				}
-				else if (type_ == 31 || type_ == 32 || type_ == 33){
-					if (type_ == 33){
+				else if (type_ == TYPE_INFO_SPCORNER_DICTIONARY || type_ == TYPE_INFO_SPCORNER_CONFIRM || type_ == TYPE_INFO_SPCORNER_DISCOVER){
+					if (type_ == TYPE_INFO_SPCORNER_DISCOVER){
 						if (frame_ == 1){
 							apdat_.PlayJingle(14);
 						}
@@ -583,13 +583,13 @@ namespace form
 						page_ = (page_+1)%size1;
 					}
 					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
-						if (type_ == 31){
+						if (type_ == TYPE_INFO_SPCORNER_DICTIONARY){
 							udat_.RefreshNew_spCornerData();
 						}
 						Pop();
 					}
-					else if (apdat_.IsPushSoftLabel(3)){	/* やめる */
-						if (type_ == 31){
+					else if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){	/* やめる */
+						if (type_ == TYPE_INFO_SPCORNER_DICTIONARY){
 							udat_.RefreshNew_spCornerData();
 						}
 						Pop();
@@ -683,7 +683,7 @@ namespace form
 									return false;
 								}
 								else {
-									apdat_.ExecEvent(20, guestData_.name_, null);
+									apdat_.ExecEvent(AppData.EVENT_NOT_GUESTCHASE, guestData_.name_, null);
 									return false;
 								}
 							}
@@ -707,7 +707,7 @@ namespace form
 						}
 						return Pop();
 					}
-					else if (apdat_.IsPushSoftLabel(3)){
+					else if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){
 						return Pop();
 					}
 				}
@@ -723,11 +723,11 @@ namespace form
 				else if (type_ == TYPE_CLERK_MANAGE){
 					Update_guestSelectCommon(type_);
 				}
-				else if (type_ == 90){
+				else if (type_ == TYPE_CLERK_INFO){
 					if (dialog_ != null){
 						int dialogId = dialog_.dialogId_;
 						if (dialog_.result_ == 0){
-							if (type_ == 90){
+							if (type_ == TYPE_CLERK_INFO){
 								GuestData guestData = guestData_;
 								/* 下記Pushで色々設定 */
 								SubForm eventSubForm = apdat_.ExecEvent(AppData.EVENT_CLERKDISMISSAL_MSG00 + GameUtil.Random(4), null, null);
@@ -793,7 +793,7 @@ namespace form
 						}
 					}
 					
-					if (type_ == 90){
+					if (type_ == TYPE_CLERK_INFO){
 						/* キー操作 */
 						const int size1 = 2;
 						if (canvas_.CheckKeyRepeat(canvas_.B_UP)){
@@ -834,7 +834,7 @@ namespace form
 						// In confirm-only mode this button just closes the form.
 						if (isConfirm_){ return Pop(); }
 						
-						if (type_ == 90){
+						if (type_ == TYPE_CLERK_INFO){
 							/* 辞める */
 							if (select_ == 0){
 								/* 最後の一人は解雇不可 */
@@ -864,9 +864,9 @@ namespace form
 							Push(dialog_);
 						}
 					}
-					else if (apdat_.IsPushSoftLabel(3)){
+					else if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){
 						/* 解雇 */
-						if (type_ == 90){
+						if (type_ == TYPE_CLERK_INFO){
 							return Pop();
 						}
 						/* スキル教育 */
@@ -1033,7 +1033,7 @@ namespace form
 							Push(dialog_);
 						}
 					}
-					else if (apdat_.IsPushSoftLabel(3)){
+					else if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){
 						/* 解雇 */
 						if (type_ == TYPE_CLERK_INFO2){
 							return Pop();
@@ -1053,7 +1053,7 @@ namespace form
 							apdat_.ExecEvent(AppData.EVENT_CLERKDISMISSAL_ONLY1, null, null);
 						}
 						else if (guestData_.id_ == GuestData.GetHeroData(0).id_){
-							apdat_.ExecEvent(130, guestData_.name_, null);
+							apdat_.ExecEvent(AppData.EVENT_NOTDISMISSAL_HERO, guestData_.name_, null);
 						}
 						else {
 							/* 解雇 */
@@ -1090,7 +1090,7 @@ namespace form
 						subForm_ = null;
 						
 						/* 製作終了 */
-						if (type == 21 && result == 0 && gameData.setInfo_ == 1){
+						if (type == TYPE_DESTRUCT_DEVELGAME && result == 0 && gameData.setInfo_ == 1){
 							udat_.gameDataList_.RemoveElement(gameData);
 							// The game's machines go with it, off their squares and the store's list.
 							foreach (Mapchip[] column in apdat_.mapchip_){
@@ -1150,7 +1150,7 @@ namespace form
 							mainPanel.Show(canvas_, SetGameDataName2_onFinishMethod);
 						}
 						else if (infoType != 3 && page_ == 0 && gameMachine != null){
-							if (!apdat_.CheckAlreadyEvent(35)){ apdat_.ExecEvent(35, null, null); }
+							if (!apdat_.CheckAlreadyEvent(AppData.EVENT_INIT_GAME_SETUP)){ apdat_.ExecEvent(AppData.EVENT_INIT_GAME_SETUP, null, null); }
 							SubForm changeSubForm = new SubForm(TYPE_TENANT_SETUP_CHANGE);
 							changeSubForm.gameMachine_ = gameMachine;
 							return Push(changeSubForm);
@@ -1159,12 +1159,12 @@ namespace form
 							return Pop();
 						}
 					}
-					else if (apdat_.IsPushSoftLabel(3)){	/* やめる */
+					else if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){	/* やめる */
 						return Pop();
 					}
-					else if (apdat_.IsPushSoftLabel(18)){
+					else if (apdat_.IsPushSoftLabel(AppData.SOFT_CHANGE)){
 					}
-					else if (apdat_.IsPushSoftLabel(47)){	/* 下げる */
+					else if (apdat_.IsPushSoftLabel(AppData.SOFT_REPLACE)){	/* 下げる */
 						/* 修理中と修理完了は下げれない */
 						if (value1_ == 1 || isConfirm_){
 							return Pop();
@@ -1173,12 +1173,12 @@ namespace form
 					else if (apdat_.IsPushSoftLabel(AppData.SOFT_RECYCLE)){ /* renew */
 						// The child form is kept in subForm_ so that its result is picked up at
 						// the top of this branch on a later frame.
-						subForm_ = new SubForm(21);
+						subForm_ = new SubForm(TYPE_DESTRUCT_DEVELGAME);
 						subForm_.gameData_ = gameData;
 						return Push(subForm_);
 					}
-					else if (apdat_.IsPushSoftLabel(57)){ /* 「内装を変えよう」です */
-						Push(new SubForm(30));
+					else if (apdat_.IsPushSoftLabel(AppData.SOFT_SPCORNER)){ /* 「内装を変えよう」です */
+						Push(new SubForm(TYPE_INFO_SPCORNER_TOP));
 					}
 				}
 				else if (type_ == TYPE_TENANT_INFO_ITEMSELECT || type_ == TYPE_TENANT_INFO_ITEMSELECT_UFO){
@@ -1263,7 +1263,7 @@ namespace form
 						}
 					}
 					
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)) || apdat_.IsPushSoftLabel(1)){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)) || apdat_.IsPushSoftLabel(AppData.SOFT_KETTEI)){
 						if (select_ == 0){
 							/* 作動・難易度 */
 						}
@@ -1279,7 +1279,7 @@ namespace form
 							Pop();
 						}
 					}
-					else if (apdat_.IsPushSoftLabel(3)){	/* やめる */
+					else if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){	/* やめる */
 						/* 初期値で戻す */
 						gameMachine_.gameDifficult_ = workI_[WORKI_SETTING_VALUE_INIT];
 						return Pop();
@@ -1298,31 +1298,31 @@ namespace form
 						if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
 							/* ものを購入 */
 							if (select_ == 0){
-								SubForm shopSubForm = new SubForm(99);
+								SubForm shopSubForm = new SubForm(TYPE_SHOPPING_ITEMSELECT);
 								// value1_ sets the shop list's mode: 0 is buy and 1 is sell.
 								shopSubForm.value1_ = 0;
 								return Push(shopSubForm);
 							}
 							/* ものを売却 */
 							else if (select_ == 1){
-								SubForm shopSubForm = new SubForm(99);
+								SubForm shopSubForm = new SubForm(TYPE_SHOPPING_ITEMSELECT);
 								shopSubForm.value1_ = 1;
 								return Push(shopSubForm);
 							}
 							else if (select_ == 2){
 							}
 						}
-						else if (apdat_.IsPushSoftLabel(3)){	/* やめる */
+						else if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){	/* やめる */
 							return Pop();
 						}
 					}
 				}
-				else if (type_ == 99){
+				else if (type_ == TYPE_SHOPPING_ITEMSELECT){
 					ItemData itemData = (ItemData)ary1.ElementAt(select_);
 					// The left soft label shows the auto-stock toggle only for items that support
 					// it. It is only reset when the text differs, so it is not set again every
 					// frame.
-					string s = itemData.IsAutoStockChangeAble() ? AppData.softLabels_[AppData.SOFT_AUTOSTOCK] : AppData.softLabels_[0] ;
+					string s = itemData.IsAutoStockChangeAble() ? AppData.softLabels_[AppData.SOFT_AUTOSTOCK] : AppData.softLabels_[AppData.SOFT_NONE] ;
 					if (!(GetLeftSoftLabel()).Equals(s)){
 						SetSoftLabel(s, GetRightSoftLabel(), null, null);
 					}
@@ -1369,24 +1369,24 @@ namespace form
 						if (value1_ == 0){ /* 購入 */
 							/* お金がない */
 							if (!apdat_.ChPayMoney(itemData2.GetPrice(0))){
-								apdat_.ExecEvent(7, null, null);
+								apdat_.ExecEvent(AppData.EVENT_NONE_MONEY, null, null);
 								return false;
 							}
 							if (BitUtil.Check(itemData2.flag_, 4) && itemData2.haveNum_ > 0){
-								apdat_.ExecEvent(147, null, null);
+								apdat_.ExecEvent(AppData.EVENT_SHOP_HAVENUM_MAX, null, null);
 								return false;
 							}
 							
 							/* 既に999個以上持ってる */
 							if (itemData2.haveNum_ >= 999){
-								apdat_.ExecEvent(147, null, null);
+								apdat_.ExecEvent(AppData.EVENT_SHOP_HAVENUM_MAX, null, null);
 								return false;
 							}
 						}
 						else { /* 売却 */
 							// Selling needs at least one unit in stock.
 							if (itemData2.haveNum_ <= 0){
-								apdat_.ExecEvent(12, null, null);
+								apdat_.ExecEvent(AppData.EVENT_ITEM_NONE, null, null);
 								return false;
 							}
 						}
@@ -1397,7 +1397,7 @@ namespace form
 						}
 						/* それ以外 */
 						else {
-							SubForm shopSubForm = new SubForm(100);
+							SubForm shopSubForm = new SubForm(TYPE_SHOPPING_ITEMSELECT2);
 							shopSubForm.itemData_ = itemData2;
 							shopSubForm.value1_ = value1_;
 							Push(shopSubForm);
@@ -1405,7 +1405,7 @@ namespace form
 						
 						return true;
 					}
-					else if (apdat_.IsPushSoftLabel(3)){	/* やめる */
+					else if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){	/* やめる */
 						// Closing the shop marks every listed item as seen and not new before the
 						// new-item state is refreshed.
 						for (int i = 0; i < ary1.Size(); i++){
@@ -1423,7 +1423,7 @@ namespace form
 						}
 					}
 				}
-				else if (type_ == 100){
+				else if (type_ == TYPE_SHOPPING_ITEMSELECT2){
 					/* キー操作 */
 					int min = 0;
 					// The quantity range runs from 0 up to the owned count when selling, or up to
@@ -1451,7 +1451,7 @@ namespace form
 							if (isBuy){
 								/* お金がない */
 								if (!apdat_.ChPayMoney(sumPrice)){
-									apdat_.ExecEvent(7, null, null);
+									apdat_.ExecEvent(AppData.EVENT_NONE_MONEY, null, null);
 									return false;
 								}
 								/* 購入 */
@@ -1465,7 +1465,7 @@ namespace form
 						
 						return Pop();
 					}
-					else if (apdat_.IsPushSoftLabel(3)){	/* やめる */
+					else if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){	/* やめる */
 						return Pop();
 					}
 				}
@@ -1574,7 +1574,7 @@ namespace form
 							frame_ = 0;
 						}
 					}
-					else if (apdat_.IsPushSoftLabel(3)){
+					else if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){
 						// result_ 0 reports that new-game setup was cancelled.
 						result_ = 0;
 						return Pop();
@@ -1614,7 +1614,7 @@ namespace form
 								
 								// A newly gained corner also pushes its own info form, type 32,
 								// through apdat_.
-								SubForm subFormx = new SubForm(32);
+								SubForm subFormx = new SubForm(TYPE_INFO_SPCORNER_CONFIRM);
 								subFormx.value1_ = spCornerData.id_;
 								apdat_.Push(subFormx);
 							}
@@ -1678,8 +1678,8 @@ namespace form
 								apdat_.AddPopupMessage(6, apdat_.activityData_[getObjValue_].name_);
 							}
 							else if (getObjType_ == 6){
-								udat_.OnEventFlg(32768);
-								udat_.OnEventFlg(65536);
+								udat_.OnEventFlg(UserData.EVENTFLG_MOVETENANT);
+								udat_.OnEventFlg(UserData.EVENTFLG_MOVETENANT_NEW);
 								apdat_.AddPopupMessage(27, null);
 							}
 							
@@ -1690,7 +1690,7 @@ namespace form
 				/* その他 */
 				else {
 					// This type grants its reward on the first frame and closes with no input.
-					if (type_ == 110){ /* イベント発生時用の獲得処理 */
+					if (type_ == TYPE_GET_OBJ_WIN){ /* イベント発生時用の獲得処理 */
 						if (getObjType_ == 0){
 							apdat_.AddMoney(getObjValue_, 4);
 						}
@@ -1836,8 +1836,8 @@ namespace form
 								GuestData guestData = apdat_.guestData_[value1_];
 								GuestData guestData2 = apdat_.guestData_[value2_];
 								/* 交流イベントを再生 */
-								if (!apdat_.CheckAlreadyEvent(33)){
-									apdat_.ExecEvent(33, guestData.name_+"\t"+guestData2.name_, null);
+								if (!apdat_.CheckAlreadyEvent(AppData.EVENT_INIT_BEFRIEND)){
+									apdat_.ExecEvent(AppData.EVENT_INIT_BEFRIEND, guestData.name_+"\t"+guestData2.name_, null);
 								}
 								/* 好感度によって収入増加計算 */
 								int upMoney = 0;
@@ -1937,7 +1937,7 @@ namespace form
 						}
 						
 						/* キー入力 */
-						if (canvas_.CheckKeyPulse(canvas_.B_B) || apdat_.IsPushSoftLabel(3)){
+						if (canvas_.CheckKeyPulse(canvas_.B_B) || apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){
 							/* 最後までスライドされてる */
 							if (frame_ > 10){
 								return Pop();
@@ -1964,7 +1964,7 @@ namespace form
 						}
 						else if (saveState_ == 1){
 							bool saved = apdat_.SaveData(AppData.currentSaveSlot_);
-							InitDialog(saved ? "游戏已保存" : "保存失败", AppData.softLabels_[6]);
+							InitDialog(saved ? "游戏已保存" : "保存失败", AppData.softLabels_[AppData.SOFT_KAKUNIN]);
 							select_ = 0;
 							saveState_ = 2;
 						}
