@@ -1,6 +1,7 @@
 namespace form
 {
 	using java.lang;
+	using kairo.unity;
 	using kairo.unity.form;
 	using kairo.unity.ui;
 	using game;
@@ -22,31 +23,31 @@ namespace form
 			{
 				SoundPlayer soundPlayer = SoundPlayer.GetInstance();
 				int num2 = 16;
-				if (this.canvas_.CheckKeyRepeat(131072))
+				if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_UP))
 				{
 					// Adding num2 before the modulo keeps the index non-negative: from row 0,
 					// moving up gives (0 - 1 + 16) % 16 = 15, the last row.
 					this.select_ = (this.select_ - 1 + num2) % num2;
 				}
-				if (this.canvas_.CheckKeyRepeat(524288))
+				if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN))
 				{
 					this.select_ = (this.select_ + 1 + num2) % num2;
 				}
 				if (this.select_ == 0)
 				{
-					if (this.canvas_.CheckKeyRepeat(65536))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT))
 					{
 						// Changing pages keeps select_, which is 0 here, so the new page always
 						// opens on its selector row and its smaller row count cannot be exceeded.
 						this.state_ = (this.state_ - 1 + num) % num;
 					}
-					if (this.canvas_.CheckKeyRepeat(262144))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT))
 					{
 						this.state_ = (this.state_ + 1) % num;
 					}
 					// The confirm key on the selector row uses CheckKeyPulse rather than
 					// CheckKeyRepeat, so holding it does not keep cycling through pages.
-					if (this.canvas_.CheckKeyPulse(1048576))
+					if (this.canvas_.CheckKeyPulse(CRInput.BTN_A))
 					{
 						this.state_ = (this.state_ + 1) % num;
 					}
@@ -57,15 +58,15 @@ namespace form
 					// BONUSID, so both tables must hold the same number of entries or the index
 					// can run past BONUSID.
 					int num3 = DebugForm.BE_FRIEND_STR.Length;
-					if (this.canvas_.CheckKeyRepeat(65536))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT))
 					{
 						DebugForm.ch_beFriend = (DebugForm.ch_beFriend - 1 + num3) % num3;
 					}
-					if (this.canvas_.CheckKeyRepeat(262144))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT))
 					{
 						DebugForm.ch_beFriend = (DebugForm.ch_beFriend + 1) % num3;
 					}
-					if (this.canvas_.CheckKeyRepeat(1048576))
+					if (this.canvas_.CheckKeyRepeat(CRInput.BTN_A))
 					{
 						SubForm subForm = new SubForm(SubForm.TYPE_BEFRIEND_ACTIVITY);
 						subForm.value1_ = DebugForm.BONUSID[DebugForm.ch_beFriend][0];
@@ -85,19 +86,19 @@ namespace form
 				}
 				if (this.select_ == 4)
 				{
-					if (this.canvas_.CheckKeyRepeat(65536))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT))
 					{
 						// The item-get type wraps over 13 values; SubForm.ITEMGETTYPE_VALUE is
 						// indexed with the same value, so it needs at least 13 entries.
 						DebugForm.chW_itemGet = (DebugForm.chW_itemGet - 1 + 13) % 13;
 					}
-					if (this.canvas_.CheckKeyRepeat(262144))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT))
 					{
 						DebugForm.chW_itemGet = (DebugForm.chW_itemGet + 1 + 13) % 13;
 					}
 					// This entry pushes the sub-form without popping the menu, so several item-get
 					// screens can be queued from a single visit.
-					if (this.canvas_.CheckKeyPulse(1048576))
+					if (this.canvas_.CheckKeyPulse(CRInput.BTN_A))
 					{
 						SubForm subForm = new SubForm(SubForm.TYPE_GET_OBJ);
 						subForm.getObjType_ = DebugForm.chW_itemGet;
@@ -105,7 +106,7 @@ namespace form
 						this.apdat_.Push(subForm);
 					}
 				}
-				if (this.select_ == 5 && this.canvas_.CheckKeyRepeat(1048576))
+				if (this.select_ == 5 && this.canvas_.CheckKeyRepeat(CRInput.BTN_A))
 				{
 					SubForm subForm = new SubForm(SubForm.TYPE_GENERATION_BONUSUP);
 					subForm.value1_ = 0;
@@ -113,7 +114,7 @@ namespace form
 					this.apdat_.Push(subForm);
 					base.Pop();
 				}
-				if (this.select_ == 6 && this.canvas_.CheckKeyRepeat(1048576))
+				if (this.select_ == 6 && this.canvas_.CheckKeyRepeat(CRInput.BTN_A))
 				{
 					// Uses only the first hscData_ entry, and its game_ value indexes
 					// baseGameData_.
@@ -125,25 +126,25 @@ namespace form
 					this.apdat_.Push(subForm);
 					base.Pop();
 				}
-				if (this.select_ == 7 && this.canvas_.CheckKeyRepeat(1048576))
+				if (this.select_ == 7 && this.canvas_.CheckKeyRepeat(CRInput.BTN_A))
 				{
 					SubForm subForm = new SubForm(SubForm.TYPE_VACATION_P2_CAP_FINISH);
 					base.Push(subForm);
 					base.Pop();
 				}
-				if (this.select_ == 8 && this.canvas_.CheckKeyRepeat(1048576))
+				if (this.select_ == 8 && this.canvas_.CheckKeyRepeat(CRInput.BTN_A))
 				{
 					SubForm subForm = new SubForm(SubForm.TYPE_GENERATION_ALLINFO);
 					base.Push(subForm);
 					base.Pop();
 				}
-				if (this.select_ == 9 && this.canvas_.CheckKeyRepeat(1048576))
+				if (this.select_ == 9 && this.canvas_.CheckKeyRepeat(CRInput.BTN_A))
 				{
 					SubForm subForm = new SubForm(SubForm.TYPE_TM_RESULT);
 					base.Push(subForm);
 					base.Pop();
 				}
-				if (this.select_ == 10 && this.canvas_.CheckKeyRepeat(1048576))
+				if (this.select_ == 10 && this.canvas_.CheckKeyRepeat(CRInput.BTN_A))
 				{
 					// Takes the first game whose base data has playInfo_ == 1. If none matches,
 					// gameData_ stays null and the sub-form opens with null.
@@ -163,7 +164,7 @@ namespace form
 					base.Push(subForm);
 					base.Pop();
 				}
-				if (this.select_ == 11 && this.canvas_.CheckKeyRepeat(1048576))
+				if (this.select_ == 11 && this.canvas_.CheckKeyRepeat(CRInput.BTN_A))
 				{
 					// OpenGameElement is called before the search, so any state it changes is
 					// already in place when the list is scanned.
@@ -188,7 +189,7 @@ namespace form
 						base.Pop();
 					}
 				}
-				if (this.select_ == 12 && this.canvas_.CheckKeyRepeat(1048576))
+				if (this.select_ == 12 && this.canvas_.CheckKeyRepeat(CRInput.BTN_A))
 				{
 					SubForm subForm = new SubForm(SubForm.TYPE_TENANT_SETUP_CHANGE);
 					GameMachine gameMachine = null;
@@ -205,7 +206,7 @@ namespace form
 					base.Push(subForm);
 					base.Pop();
 				}
-				if (this.select_ == 13 && this.canvas_.CheckKeyRepeat(1048576))
+				if (this.select_ == 13 && this.canvas_.CheckKeyRepeat(CRInput.BTN_A))
 				{
 					SubForm subForm = new SubForm(SubForm.TYPE_BEFRIEND5);
 					GuestData guestData = this.apdat_.guestData_[0];
@@ -219,7 +220,7 @@ namespace form
 					base.Push(subForm);
 					base.Pop();
 				}
-				if (this.select_ == 14 && this.canvas_.CheckKeyRepeat(1048576))
+				if (this.select_ == 14 && this.canvas_.CheckKeyRepeat(CRInput.BTN_A))
 				{
 					// For every guest with charaType_ 0, adds 500 friendship points toward every
 					// other guest with charaType_ 0, skipping itself. Each pair is therefore
@@ -243,7 +244,7 @@ namespace form
 					}
 					base.Pop();
 				}
-				if (this.select_ == 15 && this.canvas_.CheckKeyRepeat(1048576))
+				if (this.select_ == 15 && this.canvas_.CheckKeyRepeat(CRInput.BTN_A))
 				{
 					SubForm subForm = new SubForm(SubForm.TYPE_DEVEL_NV_TOP);
 					base.Push(subForm);
@@ -257,42 +258,42 @@ namespace form
 			else if (this.state_ == 1)
 			{
 				int num5 = 16;
-				if (this.canvas_.CheckKeyRepeat(131072))
+				if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_UP))
 				{
 					this.select_ = (this.select_ - 1 + num5) % num5;
 				}
-				if (this.canvas_.CheckKeyRepeat(524288))
+				if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN))
 				{
 					this.select_ = (this.select_ + 1 + num5) % num5;
 				}
 				if (this.select_ == 0)
 				{
-					if (this.canvas_.CheckKeyRepeat(65536))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT))
 					{
 						this.state_ = (this.state_ - 1 + num) % num;
 					}
-					if (this.canvas_.CheckKeyRepeat(262144))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT))
 					{
 						this.state_ = (this.state_ + 1) % num;
 					}
-					if (this.canvas_.CheckKeyPulse(1048576))
+					if (this.canvas_.CheckKeyPulse(CRInput.BTN_A))
 					{
 						this.state_ = (this.state_ + 1) % num;
 					}
 				}
-				if (this.select_ == 1 && this.canvas_.CheckKeyRepeat(1048576))
+				if (this.select_ == 1 && this.canvas_.CheckKeyRepeat(CRInput.BTN_A))
 				{
 					SubForm subForm = new SubForm(SubForm.TYPE_VACATION_TOP);
 					base.Push(subForm);
 					base.Pop();
 				}
-				if (this.select_ == 2 && this.canvas_.CheckKeyRepeat(1048576))
+				if (this.select_ == 2 && this.canvas_.CheckKeyRepeat(CRInput.BTN_A))
 				{
 					SubForm subForm = new SubForm(SubForm.TYPE_MANYAPPEAHUMAN);
 					base.Push(subForm);
 					base.Pop();
 				}
-				if (this.select_ == 3 && this.canvas_.CheckKeyRepeat(1048576))
+				if (this.select_ == 3 && this.canvas_.CheckKeyRepeat(CRInput.BTN_A))
 				{
 					SubForm subForm = new SubForm(SubForm.TYPE_GETGUEST_CAP_FINISH);
 					// Guests whose first appearActGroup_ entry equals 3 are reset with
@@ -311,19 +312,19 @@ namespace form
 					base.Push(subForm);
 					base.Pop();
 				}
-				if (this.select_ == 4 && this.canvas_.CheckKeyRepeat(1048576))
+				if (this.select_ == 4 && this.canvas_.CheckKeyRepeat(CRInput.BTN_A))
 				{
 					SubForm subForm = new SubForm(SubForm.TYPE_ASSO_CHALLENGE_ANIME_NEWVER);
 					base.Push(subForm);
 					base.Pop();
 				}
-				if (this.select_ == 5 && this.canvas_.CheckKeyRepeat(1048576))
+				if (this.select_ == 5 && this.canvas_.CheckKeyRepeat(CRInput.BTN_A))
 				{
 					SubForm subForm = new SubForm(SubForm.TYPE_AS_RANKUP_TOWN);
 					base.Push(subForm);
 					base.Pop();
 				}
-				if (this.select_ == 6 && this.canvas_.CheckKeyRepeat(1048576))
+				if (this.select_ == 6 && this.canvas_.CheckKeyRepeat(CRInput.BTN_A))
 				{
 					// The rank is raised only while nowRank_ is below 5. The rank-up screen still
 					// opens when the cap is reached.
@@ -344,7 +345,7 @@ namespace form
 				if (this.select_ == 9)
 				{
 					int num7 = this.apdat_.guestData_.Length;
-					if (this.canvas_.CheckKeyRepeat(65536))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT))
 					{
 						// The guest choice is static and shared by entries 9, 13, 14 and 15 on
 						// this page, so picking a guest under one entry carries over to the
@@ -352,11 +353,11 @@ namespace form
 						// zero.
 						DebugForm.ch_guestData_ = (DebugForm.ch_guestData_ - 1 + num7) % num7;
 					}
-					if (this.canvas_.CheckKeyRepeat(262144))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT))
 					{
 						DebugForm.ch_guestData_ = (DebugForm.ch_guestData_ + 1) % num7;
 					}
-					if (this.canvas_.CheckKeyPulse(1048576))
+					if (this.canvas_.CheckKeyPulse(CRInput.BTN_A))
 					{
 						GuestData guestData7 = this.apdat_.guestData_[DebugForm.ch_guestData_];
 						SubForm subForm = new SubForm(SubForm.TYPE_BEFRIEND10);
@@ -374,19 +375,19 @@ namespace form
 						base.Pop();
 					}
 				}
-				if (this.select_ == 10 && this.canvas_.CheckKeyRepeat(1048576))
+				if (this.select_ == 10 && this.canvas_.CheckKeyRepeat(CRInput.BTN_A))
 				{
 					SubForm subForm = new SubForm(SubForm.TYPE_SHOPPING_TOP);
 					base.Push(subForm);
 					base.Pop();
 				}
-				if (this.select_ == 11 && this.canvas_.CheckKeyRepeat(1048576))
+				if (this.select_ == 11 && this.canvas_.CheckKeyRepeat(CRInput.BTN_A))
 				{
 					SubForm subForm = new SubForm(SubForm.TYPE_CLERK_MANAGE);
 					base.Push(subForm);
 					base.Pop();
 				}
-				if (this.select_ == 12 && this.canvas_.CheckKeyRepeat(1048576))
+				if (this.select_ == 12 && this.canvas_.CheckKeyRepeat(CRInput.BTN_A))
 				{
 					SubForm subForm = new SubForm(SubForm.TYPE_CLERK_INFO_RECRUIT);
 					base.Push(subForm);
@@ -395,15 +396,15 @@ namespace form
 				if (this.select_ == 13)
 				{
 					int num8 = this.apdat_.guestData_.Length;
-					if (this.canvas_.CheckKeyRepeat(65536))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT))
 					{
 						DebugForm.ch_guestData_ = (DebugForm.ch_guestData_ - 1 + num8) % num8;
 					}
-					if (this.canvas_.CheckKeyRepeat(262144))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT))
 					{
 						DebugForm.ch_guestData_ = (DebugForm.ch_guestData_ + 1) % num8;
 					}
-					if (this.canvas_.CheckKeyPulse(1048576))
+					if (this.canvas_.CheckKeyPulse(CRInput.BTN_A))
 					{
 						GuestData guestData8 = this.apdat_.guestData_[DebugForm.ch_guestData_];
 						this.apdat_.ExecuteScript(guestData8.execsScript_goodFriend1_, true, this.apdat_.save_.strs[0], null, 0, 0, -1);
@@ -413,15 +414,15 @@ namespace form
 				if (this.select_ == 14)
 				{
 					int num9 = this.apdat_.guestData_.Length;
-					if (this.canvas_.CheckKeyRepeat(65536))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT))
 					{
 						DebugForm.ch_guestData_ = (DebugForm.ch_guestData_ - 1 + num9) % num9;
 					}
-					if (this.canvas_.CheckKeyRepeat(262144))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT))
 					{
 						DebugForm.ch_guestData_ = (DebugForm.ch_guestData_ + 1) % num9;
 					}
-					if (this.canvas_.CheckKeyPulse(1048576))
+					if (this.canvas_.CheckKeyPulse(CRInput.BTN_A))
 					{
 						GuestData guestData9 = this.apdat_.guestData_[DebugForm.ch_guestData_];
 						SubForm subForm = new SubForm(SubForm.TYPE_BEFRIEND5);
@@ -438,15 +439,15 @@ namespace form
 				if (this.select_ == 15)
 				{
 					int num10 = this.apdat_.guestData_.Length;
-					if (this.canvas_.CheckKeyRepeat(65536))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT))
 					{
 						DebugForm.ch_guestData_ = (DebugForm.ch_guestData_ - 1 + num10) % num10;
 					}
-					if (this.canvas_.CheckKeyRepeat(262144))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT))
 					{
 						DebugForm.ch_guestData_ = (DebugForm.ch_guestData_ + 1) % num10;
 					}
-					if (this.canvas_.CheckKeyPulse(1048576))
+					if (this.canvas_.CheckKeyPulse(CRInput.BTN_A))
 					{
 						GuestData guestData10 = this.apdat_.guestData_[DebugForm.ch_guestData_];
 						this.apdat_.ExecuteScript(guestData10.execsScript_appear, true, this.apdat_.save_.strs[0], null, 0, 0, -1);
@@ -461,25 +462,25 @@ namespace form
 			else if (this.state_ == 2)
 			{
 				int num11 = 2;
-				if (this.canvas_.CheckKeyRepeat(131072))
+				if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_UP))
 				{
 					this.select_ = (this.select_ - 1 + num11) % num11;
 				}
-				if (this.canvas_.CheckKeyRepeat(524288))
+				if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN))
 				{
 					this.select_ = (this.select_ + 1 + num11) % num11;
 				}
 				if (this.select_ == 0)
 				{
-					if (this.canvas_.CheckKeyRepeat(65536))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT))
 					{
 						this.state_ = (this.state_ - 1 + num) % num;
 					}
-					if (this.canvas_.CheckKeyRepeat(262144))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT))
 					{
 						this.state_ = (this.state_ + 1) % num;
 					}
-					if (this.canvas_.CheckKeyPulse(1048576))
+					if (this.canvas_.CheckKeyPulse(CRInput.BTN_A))
 					{
 						this.state_ = (this.state_ + 1) % num;
 					}
@@ -489,11 +490,11 @@ namespace form
 					// Only moves the tpp_index choice; confirm on this row does nothing. An empty
 					// tpplay_stock would make the modulo divide by zero.
 					int num12 = this.udat_.tpplay_stock.Length;
-					if (this.canvas_.CheckKeyRepeat(65536))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT))
 					{
 						DebugForm.tpp_index = (DebugForm.tpp_index - 1 + num12) % num12;
 					}
-					if (this.canvas_.CheckKeyRepeat(262144))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT))
 					{
 						DebugForm.tpp_index = (DebugForm.tpp_index + 1 + num12) % num12;
 					}
@@ -507,25 +508,25 @@ namespace form
 			{
 				// Only the selector row exists here, so the modulo keeps select_ at 0.
 				int num13 = 1;
-				if (this.canvas_.CheckKeyRepeat(131072))
+				if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_UP))
 				{
 					this.select_ = (this.select_ - 1 + num13) % num13;
 				}
-				if (this.canvas_.CheckKeyRepeat(524288))
+				if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN))
 				{
 					this.select_ = (this.select_ + 1 + num13) % num13;
 				}
 				if (this.select_ == 0)
 				{
-					if (this.canvas_.CheckKeyRepeat(65536))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT))
 					{
 						this.state_ = (this.state_ - 1 + num) % num;
 					}
-					if (this.canvas_.CheckKeyRepeat(262144))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT))
 					{
 						this.state_ = (this.state_ + 1) % num;
 					}
-					if (this.canvas_.CheckKeyPulse(1048576))
+					if (this.canvas_.CheckKeyPulse(CRInput.BTN_A))
 					{
 						this.state_ = (this.state_ + 1) % num;
 					}
@@ -538,30 +539,30 @@ namespace form
 			else if (this.state_ == 4)
 			{
 				int num14 = 6;
-				if (this.canvas_.CheckKeyRepeat(131072))
+				if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_UP))
 				{
 					this.select_ = (this.select_ - 1 + num14) % num14;
 				}
-				if (this.canvas_.CheckKeyRepeat(524288))
+				if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN))
 				{
 					this.select_ = (this.select_ + 1 + num14) % num14;
 				}
 				if (this.select_ == 0)
 				{
-					if (this.canvas_.CheckKeyRepeat(65536))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT))
 					{
 						this.state_ = (this.state_ - 1 + num) % num;
 					}
-					if (this.canvas_.CheckKeyRepeat(262144))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT))
 					{
 						this.state_ = (this.state_ + 1) % num;
 					}
-					if (this.canvas_.CheckKeyPulse(1048576))
+					if (this.canvas_.CheckKeyPulse(CRInput.BTN_A))
 					{
 						this.state_ = (this.state_ + 1) % num;
 					}
 				}
-				if (this.select_ == 1 && this.canvas_.CheckKeyPulse(1048576))
+				if (this.select_ == 1 && this.canvas_.CheckKeyPulse(CRInput.BTN_A))
 				{
 					SubForm subForm = new SubForm(SubForm.TYPE_DEVEL_NV_NEWGAME);
 					// Builds a new GameData from baseGameData_[4] instead of taking one from the
@@ -576,15 +577,15 @@ namespace form
 					// to 53. The second argument is the first saved string, a tab, and the 1-based
 					// rank, for example "...\t3" when ch_rank is 2.
 					int num15 = 5;
-					if (this.canvas_.CheckKeyRepeat(65536))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT))
 					{
 						DebugForm.ch_rank = (DebugForm.ch_rank - 1 + num15) % num15;
 					}
-					if (this.canvas_.CheckKeyRepeat(262144))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT))
 					{
 						DebugForm.ch_rank = (DebugForm.ch_rank + 1) % num15;
 					}
-					if (this.canvas_.CheckKeyPulse(1048576))
+					if (this.canvas_.CheckKeyPulse(CRInput.BTN_A))
 					{
 						this.apdat_.ExecEvent(AppData.EVENT_RANKUP_AFTER_ACHIEVE_AWARD1 + DebugForm.ch_rank, this.apdat_.save_.strs[0] + "\t" + (DebugForm.ch_rank + 1), null);
 						base.Pop();
@@ -600,15 +601,15 @@ namespace form
 				{
 					// Wraps over tmData_; an empty array would make the modulo divide by zero.
 					int num16 = this.apdat_.tmData_.Length;
-					if (this.canvas_.CheckKeyRepeat(65536))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT))
 					{
 						DebugForm.ch_tmIndex = (DebugForm.ch_tmIndex - 1 + num16) % num16;
 					}
-					if (this.canvas_.CheckKeyRepeat(262144))
+					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT))
 					{
 						DebugForm.ch_tmIndex = (DebugForm.ch_tmIndex + 1) % num16;
 					}
-					if (this.canvas_.CheckKeyPulse(1048576))
+					if (this.canvas_.CheckKeyPulse(CRInput.BTN_A))
 					{
 						TMData tMData = this.apdat_.tmData_[DebugForm.ch_tmIndex];
 						this.apdat_.ExecuteScript(tMData.execsScript_prize_, true, this.apdat_.save_.strs[0], null, 0, 0, -1);

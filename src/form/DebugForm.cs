@@ -4,6 +4,8 @@ namespace form
 
     using System;
 
+    using kairo.unity;
+
     using kairo.unity.ui;
 
     using game;
@@ -20,7 +22,7 @@ namespace form
 
         public bool Update_param() {
 
-            // Number of debug pages; state_ always stays in 0..17. Each page lets the 65536/262144
+            // Number of debug pages; state_ always stays in 0..17. Each page lets the left/right
             // keys step state_ when select_ is 0.
             int num = 18;
 
@@ -34,7 +36,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(131072)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
                     // Adding num2 before the modulus keeps the result non-negative. C# % keeps the
                     // sign of the left operand, so -1 % 15 would be -1.
@@ -44,7 +46,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(524288)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
                     select_ = (select_ + 1 + num2) % num2;
 
@@ -54,7 +56,7 @@ namespace form
 
                 if (select_ == 0) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         // Page 0's row 0 pages backward with wraparound: from page 0 it goes to
                         // 17.
@@ -64,7 +66,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -72,9 +74,9 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
-                        // The 1048576 key also advances a page, just like the 262144 key.
+                        // The confirm key also advances a page, just like the right key.
                         state_ = (state_ + 1) % num;
 
                     }
@@ -85,7 +87,7 @@ namespace form
 
                 if (select_ == 1) {
 
-                    if (canvas_.CheckKeyRepeat(1048576)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.BTN_A)) {
 
                         // Changes the game form state and then closes this debug form. Returns
                         // whatever Pop returns.
@@ -101,7 +103,7 @@ namespace form
 
                 if (select_ == 2) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_bgmIndex = (ch_bgmIndex - 1 + AppData.SOUND_FILENAME[0].Length) % AppData.SOUND_FILENAME[0].Length;
 
@@ -109,7 +111,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_bgmIndex = (ch_bgmIndex + 1 + AppData.SOUND_FILENAME[0].Length) % AppData.SOUND_FILENAME[0].Length;
 
@@ -117,7 +119,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         apdat_.PlayBgm(ch_bgmIndex);
 
@@ -129,7 +131,7 @@ namespace form
 
                 if (select_ == 3) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_seIndex = (ch_seIndex - 1 + AppData.SOUND_FILENAME[1].Length) % AppData.SOUND_FILENAME[1].Length;
 
@@ -137,7 +139,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_seIndex = (ch_seIndex + 1 + AppData.SOUND_FILENAME[1].Length) % AppData.SOUND_FILENAME[1].Length;
 
@@ -145,7 +147,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         // SE ids come after all BGM ids in one numbering, so the SE list index is
                         // shifted by BGM.Length.
@@ -163,7 +165,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_bgmVolumeIndex = (ch_bgmVolumeIndex - 1 + 6) % 6;
 
@@ -171,7 +173,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_bgmVolumeIndex = (ch_bgmVolumeIndex + 1 + 6) % 6;
 
@@ -205,7 +207,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_seVolumeIndex = (ch_seVolumeIndex - 1 + 6) % 6;
 
@@ -213,7 +215,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_seVolumeIndex = (ch_seVolumeIndex + 1 + 6) % 6;
 
@@ -241,7 +243,7 @@ namespace form
 
                 if (select_ == 6) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         // Steps of 10. The value is kept at 0 or above here and at 10000 or below
                         // on the way up.
@@ -251,7 +253,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_activityPoint = AppData.ClampMax(ch_activityPoint + 10, 10000);
 
@@ -259,9 +261,9 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
-                        // Only the 1048576 key applies the amount. The arrow keys only change the
+                        // Only the confirm key applies the amount. The arrow keys only change the
                         // pending value.
                         udat_.AddActivityMeter(0, ch_activityPoint);
 
@@ -273,7 +275,7 @@ namespace form
 
                 if (select_ == 7) {
 
-                    if (canvas_.CheckKeyRepeat(65536) || canvas_.CheckKeyRepeat(262144) || canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT) || canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT) || canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         ch_goodFriend = 1;
 
@@ -313,7 +315,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         apdat_.shopSeIndex = (apdat_.shopSeIndex - 1 + num5) % num5;
 
@@ -321,7 +323,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         apdat_.shopSeIndex = (apdat_.shopSeIndex + 1 + num5) % num5;
 
@@ -339,7 +341,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_openPointMax = (ch_openPointMax - 1 + num6) % num6;
 
@@ -347,7 +349,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_openPointMax = (ch_openPointMax + 1 + num6) % num6;
 
@@ -369,7 +371,7 @@ namespace form
 
                 if (select_ == 10) {
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         udat_.AddPopularActBonus(500);
 
@@ -403,7 +405,7 @@ namespace form
 
                 if (select_ == 11) {
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         for (int l = 0; l < apdat_.guestData_.Length; l++) {
 
@@ -431,7 +433,7 @@ namespace form
 
                 if (select_ == 12) {
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         for (int m = 0; m < udat_.gameMachineList_.Size(); m++) {
 
@@ -471,7 +473,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_extend = (ch_extend - 1 + num8) % num8;
 
@@ -479,7 +481,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_extend = (ch_extend + 1 + num8) % num8;
 
@@ -487,7 +489,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         int[] array = UserData.EXTEND_DATA[ch_extend];
 
@@ -512,7 +514,7 @@ namespace form
 
                 if (select_ == 14) {
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         OpenGameElement();
 
@@ -642,7 +644,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(131072)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
                     select_ = (select_ - 1 + num14) % num14;
 
@@ -650,7 +652,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(524288)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
                     select_ = (select_ + 1 + num14) % num14;
 
@@ -668,7 +670,7 @@ namespace form
 
                 if (select_ == 0) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         state_ = (state_ - 1 + num) % num;
 
@@ -676,7 +678,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -684,7 +686,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -700,7 +702,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         human_dataId = (human_dataId - 1 + num15) % num15;
 
@@ -708,7 +710,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         human_dataId = (human_dataId + 1) % num15;
 
@@ -724,7 +726,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         human_direct = (human_direct - 1 + num16) % num16;
 
@@ -732,7 +734,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         human_direct = (human_direct + 1) % num16;
 
@@ -748,7 +750,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         human_seb = (human_seb - 1 + num17) % num17;
 
@@ -756,7 +758,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         human_seb = (human_seb + 1) % num17;
 
@@ -772,7 +774,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         human_animeIndex = (human_animeIndex - 1 + num18) % num18;
 
@@ -780,7 +782,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         human_animeIndex = (human_animeIndex + 1) % num18;
 
@@ -798,7 +800,7 @@ namespace form
 
                 if (select_ == 5) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         // Flips between 0 and 1. Either key toggles.
                         human_anime = 1 - human_anime;
@@ -807,7 +809,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         human_anime = 1 - human_anime;
 
@@ -823,7 +825,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         human_haveObjIndex = (human_haveObjIndex - 1 + num19) % num19;
 
@@ -831,7 +833,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         human_haveObjIndex = (human_haveObjIndex + 1) % num19;
 
@@ -843,7 +845,7 @@ namespace form
 
                 if (select_ == 7 && array3 != null) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         // Offset edits are limited to -100..100.
                         array3[0] = AppData.ClampMin(array3[0] - 1, -100);
@@ -852,7 +854,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         array3[0] = AppData.ClampMax(array3[0] + 1, 100);
 
@@ -864,7 +866,7 @@ namespace form
 
                 if (select_ == 8 && array3 != null) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         array3[1] = AppData.ClampMin(array3[1] - 1, -100);
 
@@ -872,7 +874,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         array3[1] = AppData.ClampMax(array3[1] + 1, 100);
 
@@ -884,7 +886,7 @@ namespace form
 
                 if (select_ == 9 && array3 != null) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         array3[0] = AppData.ClampMin(array3[0] - 1, -100);
 
@@ -892,7 +894,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         array3[0] = AppData.ClampMax(array3[0] + 1, 100);
 
@@ -904,7 +906,7 @@ namespace form
 
                 if (select_ == 10 && array3 != null) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         array3[1] = AppData.ClampMin(array3[1] - 1, -100);
 
@@ -912,7 +914,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         array3[1] = AppData.ClampMax(array3[1] + 1, 100);
 
@@ -938,7 +940,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(131072)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
                     select_ = (select_ - 1 + num20) % num20;
 
@@ -946,7 +948,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(524288)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
                     select_ = (select_ + 1 + num20) % num20;
 
@@ -956,7 +958,7 @@ namespace form
 
                 if (select_ == 0) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         state_ = (state_ - 1 + num) % num;
 
@@ -964,7 +966,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -972,7 +974,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -992,7 +994,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         kairo_direct = (kairo_direct - 1 + num21) % num21;
 
@@ -1000,7 +1002,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         kairo_direct = (kairo_direct + 1) % num21;
 
@@ -1020,7 +1022,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         kairo_charaId_ = (kairo_charaId_ - 1 + num22) % num22;
 
@@ -1028,7 +1030,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         kairo_charaId_ = (kairo_charaId_ + 1) % num22;
 
@@ -1048,7 +1050,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         kairo_animeIndex = (kairo_animeIndex - 1 + num23) % num23;
 
@@ -1056,7 +1058,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         kairo_animeIndex = (kairo_animeIndex + 1) % num23;
 
@@ -1068,7 +1070,7 @@ namespace form
 
                 if (select_ == 4) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         kairo_anime = 1 - kairo_anime;
 
@@ -1076,7 +1078,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         kairo_anime = 1 - kairo_anime;
 
@@ -1088,7 +1090,7 @@ namespace form
 
                 if (select_ == 5) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         TournamentManager.DEBUG_DISP_COLLISON = 1 - TournamentManager.DEBUG_DISP_COLLISON;
 
@@ -1096,7 +1098,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         TournamentManager.DEBUG_DISP_COLLISON = 1 - TournamentManager.DEBUG_DISP_COLLISON;
 
@@ -1116,7 +1118,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         kairo_actId_ = (kairo_actId_ - 1 + num24) % num24;
 
@@ -1124,7 +1126,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         kairo_actId_ = (kairo_actId_ + 1) % num24;
 
@@ -1142,7 +1144,7 @@ namespace form
 
                 if (select_ == 7) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         attackData.atk_range_[0]--;
 
@@ -1150,7 +1152,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         attackData.atk_range_[0]++;
 
@@ -1162,7 +1164,7 @@ namespace form
 
                 if (select_ == 8) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         attackData.atk_range_[1]--;
 
@@ -1170,7 +1172,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         attackData.atk_range_[1]++;
 
@@ -1182,7 +1184,7 @@ namespace form
 
                 if (select_ == 9) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         attackData.atk_range_[2]--;
 
@@ -1190,7 +1192,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         attackData.atk_range_[2]++;
 
@@ -1202,7 +1204,7 @@ namespace form
 
                 if (select_ == 10) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         attackData.atk_range_[3]--;
 
@@ -1210,7 +1212,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         attackData.atk_range_[3]++;
 
@@ -1248,7 +1250,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(131072)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
                     select_ = (select_ - 1 + num28) % num28;
 
@@ -1256,7 +1258,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(524288)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
                     select_ = (select_ + 1 + num28) % num28;
 
@@ -1266,7 +1268,7 @@ namespace form
 
                 if (select_ == 0) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         state_ = (state_ - 1 + num) % num;
 
@@ -1274,7 +1276,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -1282,7 +1284,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -1304,7 +1306,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(131072)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
                     select_ = (select_ - 1 + num29) % num29;
 
@@ -1312,7 +1314,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(524288)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
                     select_ = (select_ + 1 + num29) % num29;
 
@@ -1322,7 +1324,7 @@ namespace form
 
                 if (select_ == 0) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         state_ = (state_ - 1 + num) % num;
 
@@ -1330,7 +1332,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -1338,7 +1340,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -1360,7 +1362,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(131072)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
                     select_ = (select_ - 1 + num30) % num30;
 
@@ -1368,7 +1370,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(524288)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
                     select_ = (select_ + 1 + num30) % num30;
 
@@ -1378,7 +1380,7 @@ namespace form
 
                 if (select_ == 0) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         state_ = (state_ - 1 + num) % num;
 
@@ -1386,7 +1388,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -1394,7 +1396,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -1416,7 +1418,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(131072)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
                     select_ = (select_ - 1 + num31) % num31;
 
@@ -1424,7 +1426,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(524288)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
                     select_ = (select_ + 1 + num31) % num31;
 
@@ -1434,7 +1436,7 @@ namespace form
 
                 if (select_ == 0) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         state_ = (state_ - 1 + num) % num;
 
@@ -1442,7 +1444,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -1450,7 +1452,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -1462,7 +1464,7 @@ namespace form
 
                 if (select_ == 1) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         // The guest cap stays within 0..100.
                         UserData.HUMAN_MAX = AppData.ClampMin(UserData.HUMAN_MAX - 1, 0);
@@ -1471,7 +1473,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         UserData.HUMAN_MAX = AppData.ClampMax(UserData.HUMAN_MAX + 1, 100);
 
@@ -1493,7 +1495,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(131072)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
                     select_ = (select_ - 1 + num32) % num32;
 
@@ -1501,7 +1503,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(524288)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
                     select_ = (select_ + 1 + num32) % num32;
 
@@ -1511,7 +1513,7 @@ namespace form
 
                 if (select_ == 0) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         state_ = (state_ - 1 + num) % num;
 
@@ -1519,7 +1521,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -1527,7 +1529,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -1537,7 +1539,7 @@ namespace form
 
 
 
-                if (select_ == 1 && canvas_.CheckKeyRepeat(1048576)) {
+                if (select_ == 1 && canvas_.CheckKeyRepeat(CRInput.BTN_A)) {
 
                     // HUMAN_MAX 0 stops normal spawning, so only the one test customer exists.
                     UserData.HUMAN_MAX = 0;
@@ -1587,7 +1589,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         humanDataIndex = (humanDataIndex - 1 + num33) % num33;
 
@@ -1595,7 +1597,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         humanDataIndex = (humanDataIndex + 1 + num33) % num33;
 
@@ -1605,7 +1607,7 @@ namespace form
 
 
 
-                if (select_ == 9 && canvas_.CheckKeyRepeat(1048576)) {
+                if (select_ == 9 && canvas_.CheckKeyRepeat(CRInput.BTN_A)) {
 
                     if (apdat_.humans_.Size() > 0) {
 
@@ -1640,7 +1642,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(131072)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
                     select_ = (select_ - 1 + num39) % num39;
 
@@ -1648,7 +1650,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(524288)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
                     select_ = (select_ + 1 + num39) % num39;
 
@@ -1658,7 +1660,7 @@ namespace form
 
                 if (select_ == 0) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         state_ = (state_ - 1 + num) % num;
 
@@ -1666,7 +1668,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -1674,7 +1676,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -1696,7 +1698,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(131072)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
                     select_ = (select_ - 1 + num40) % num40;
 
@@ -1704,7 +1706,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(524288)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
                     select_ = (select_ + 1 + num40) % num40;
 
@@ -1714,7 +1716,7 @@ namespace form
 
                 if (select_ == 0) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         state_ = (state_ - 1 + num) % num;
 
@@ -1722,7 +1724,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -1730,7 +1732,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -1746,7 +1748,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         Human.MOVE_SPEED -= 0.1f;
 
@@ -1754,7 +1756,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         Human.MOVE_SPEED += 0.1f;
 
@@ -1776,7 +1778,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(131072)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
                     select_ = (select_ - 1 + num41) % num41;
 
@@ -1784,7 +1786,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(524288)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
                     select_ = (select_ + 1 + num41) % num41;
 
@@ -1802,7 +1804,7 @@ namespace form
 
                 if (select_ == 0) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         state_ = (state_ - 1 + num) % num;
 
@@ -1810,7 +1812,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -1818,7 +1820,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -1834,7 +1836,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_autoDoorPattern = (ch_autoDoorPattern - 1 + num42) % num42;
 
@@ -1842,7 +1844,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_autoDoorPattern = (ch_autoDoorPattern + 1 + num42) % num42;
 
@@ -1854,7 +1856,7 @@ namespace form
 
                 if (select_ == 2) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         // Door offsets are changed in place with no bounds.
                         array6[ch_autoDoorPattern][0]--;
@@ -1863,7 +1865,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         array6[ch_autoDoorPattern][0]++;
 
@@ -1875,7 +1877,7 @@ namespace form
 
                 if (select_ == 3) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         array6[ch_autoDoorPattern][1]--;
 
@@ -1883,7 +1885,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         array6[ch_autoDoorPattern][1]++;
 
@@ -1895,7 +1897,7 @@ namespace form
 
                 if (select_ == 4) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         array6[ch_autoDoorPattern][2]--;
 
@@ -1903,7 +1905,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         array6[ch_autoDoorPattern][2]++;
 
@@ -1919,7 +1921,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_autoDoorOpen = (ch_autoDoorOpen - 1 + num43) % num43;
 
@@ -1927,7 +1929,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_autoDoorOpen = (ch_autoDoorOpen + 1 + num43) % num43;
 
@@ -1957,7 +1959,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(131072)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
                     select_ = (select_ - 1 + num44) % num44;
 
@@ -1965,7 +1967,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(524288)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
                     select_ = (select_ + 1 + num44) % num44;
 
@@ -1975,7 +1977,7 @@ namespace form
 
                 if (select_ == 0) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         state_ = (state_ - 1 + num) % num;
 
@@ -1983,7 +1985,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -1991,7 +1993,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -2009,7 +2011,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         cmapchipDataIndex = (cmapchipDataIndex - 1 + num46) % num46;
 
@@ -2017,7 +2019,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         cmapchipDataIndex = (cmapchipDataIndex + 1 + num46) % num46;
 
@@ -2042,7 +2044,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_sx--;
 
@@ -2050,7 +2052,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_sx++;
 
@@ -2078,7 +2080,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_sy--;
 
@@ -2086,7 +2088,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_sy++;
 
@@ -2108,7 +2110,7 @@ namespace form
 
                 if (select_ == 4) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         // The number of test humans stays within 1..10.
                         ch_humanNum = AppData.ClampMin(ch_humanNum - 1, 1);
@@ -2117,7 +2119,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_humanNum = AppData.ClampMax(ch_humanNum + 1, 10);
 
@@ -2133,7 +2135,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_attitude = (ch_attitude - 1 + num49) % num49;
 
@@ -2141,7 +2143,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_attitude = (ch_attitude + 1 + num49) % num49;
 
@@ -2157,7 +2159,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_humanDirect = (ch_humanDirect - 1 + num50) % num50;
 
@@ -2165,7 +2167,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_humanDirect = (ch_humanDirect + 1 + num50) % num50;
 
@@ -2181,7 +2183,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_statndIndex = (ch_statndIndex - 1 + num51) % num51;
 
@@ -2189,7 +2191,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_statndIndex = (ch_statndIndex + 1 + num51) % num51;
 
@@ -2211,7 +2213,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(131072)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
                     select_ = (select_ - 1 + num52) % num52;
 
@@ -2219,7 +2221,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(524288)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
                     select_ = (select_ + 1 + num52) % num52;
 
@@ -2229,7 +2231,7 @@ namespace form
 
                 if (select_ == 0) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         state_ = (state_ - 1 + num) % num;
 
@@ -2237,7 +2239,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -2245,7 +2247,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -2257,7 +2259,7 @@ namespace form
 
                 if (select_ == 3) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         GameMachine.GAMEANIME_CHMODE = 1 - GameMachine.GAMEANIME_CHMODE;
 
@@ -2265,7 +2267,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         GameMachine.GAMEANIME_CHMODE = 1 - GameMachine.GAMEANIME_CHMODE;
 
@@ -2277,7 +2279,7 @@ namespace form
 
                 if (select_ == 4) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         GameMachine.GAMEANIME_CHVALUE1--;
 
@@ -2285,7 +2287,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         GameMachine.GAMEANIME_CHVALUE1++;
 
@@ -2297,7 +2299,7 @@ namespace form
 
                 if (select_ == 5) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         GameMachine.GAMEANIME_CHVALUE2--;
 
@@ -2305,7 +2307,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         GameMachine.GAMEANIME_CHVALUE2++;
 
@@ -2321,7 +2323,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         GameMachine.debug_playerAbilityEva = AppData.ClampMin(GameMachine.debug_playerAbilityEva - 100, 0);
 
@@ -2329,7 +2331,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         GameMachine.debug_playerAbilityEva = AppData.ClampMax(GameMachine.debug_playerAbilityEva + 100, 1000);
 
@@ -2383,7 +2385,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(131072)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
                     select_ = (select_ - 1 + num53) % num53;
 
@@ -2391,7 +2393,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(524288)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
                     select_ = (select_ + 1 + num53) % num53;
 
@@ -2422,7 +2424,7 @@ namespace form
 
                 if (select_ == 0) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         state_ = (state_ - 1 + num) % num;
 
@@ -2430,7 +2432,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -2438,7 +2440,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -2448,7 +2450,7 @@ namespace form
 
 
 
-                if (select_ == 1 && canvas_.CheckKeyPulse(1048576)) {
+                if (select_ == 1 && canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                     // Looked up again at press time before starting the animation.
                     ufoGameMachine = GetUfoGameMachine();
@@ -2467,7 +2469,7 @@ namespace form
 
                 if (select_ == 2 && array7 != null) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         // Steps of 200, kept within 0..10000.
                         array7[8] = AppData.ClampMin(array7[8] - num54, 0);
@@ -2476,7 +2478,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         array7[8] = AppData.ClampMax(array7[8] + num54, 10000);
 
@@ -2488,7 +2490,7 @@ namespace form
 
                 if (select_ == 3 && array7 != null) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         array7[9] = AppData.ClampMin(array7[9] - num54, 0);
 
@@ -2496,7 +2498,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         array7[9] = AppData.ClampMax(array7[9] + num54, 10000);
 
@@ -2514,7 +2516,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         // Slot 5 wraps within 0..15.
                         array7[5] = (array7[5] - 1 + num55) % num55;
@@ -2523,7 +2525,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         array7[5] = (array7[5] + 1 + num55) % num55;
 
@@ -2535,7 +2537,7 @@ namespace form
 
                 if (select_ == 5) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_ufo_anime = 1 - ch_ufo_anime;
 
@@ -2543,7 +2545,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_ufo_anime = 1 - ch_ufo_anime;
 
@@ -2555,7 +2557,7 @@ namespace form
 
                 if (select_ == 6) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         GameMachine.UFORESULT_AUTO = 1 - GameMachine.UFORESULT_AUTO;
 
@@ -2563,7 +2565,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         GameMachine.UFORESULT_AUTO = 1 - GameMachine.UFORESULT_AUTO;
 
@@ -2579,7 +2581,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         GameMachine.UFORESULT_ID = (GameMachine.UFORESULT_ID - 1 + num57) % num57;
 
@@ -2587,7 +2589,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         GameMachine.UFORESULT_ID = (GameMachine.UFORESULT_ID + 1 + num57) % num57;
 
@@ -2634,7 +2636,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(131072)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
                     select_ = (select_ - 1 + num58) % num58;
 
@@ -2642,7 +2644,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(524288)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
                     select_ = (select_ + 1 + num58) % num58;
 
@@ -2652,7 +2654,7 @@ namespace form
 
                 if (select_ == 0) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         state_ = (state_ - 1 + num) % num;
 
@@ -2660,7 +2662,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -2668,7 +2670,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -2686,7 +2688,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         cmapchipDataIndex = (cmapchipDataIndex - 1 + num60) % num60;
 
@@ -2694,7 +2696,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         cmapchipDataIndex = (cmapchipDataIndex + 1 + num60) % num60;
 
@@ -2714,7 +2716,7 @@ namespace form
 
                 if (select_ == 2) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_sx--;
 
@@ -2722,7 +2724,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_sx++;
 
@@ -2734,7 +2736,7 @@ namespace form
 
                 if (select_ == 3) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_sy--;
 
@@ -2742,7 +2744,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_sy++;
 
@@ -2754,7 +2756,7 @@ namespace form
 
                 if (select_ == 4) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_humanNum = AppData.ClampMin(ch_humanNum - 1, 1);
 
@@ -2762,7 +2764,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_humanNum = AppData.ClampMax(ch_humanNum + 1, 10);
 
@@ -2778,7 +2780,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_attitude = (ch_attitude - 1 + num61) % num61;
 
@@ -2786,7 +2788,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_attitude = (ch_attitude + 1 + num61) % num61;
 
@@ -2802,7 +2804,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_humanDirect = (ch_humanDirect - 1 + num62) % num62;
 
@@ -2810,7 +2812,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_humanDirect = (ch_humanDirect + 1 + num62) % num62;
 
@@ -2828,7 +2830,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_mapchipFrame = (ch_mapchipFrame - 1 + num63) % num63;
 
@@ -2836,7 +2838,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_mapchipFrame = (ch_mapchipFrame + 1 + num63) % num63;
 
@@ -2860,7 +2862,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         cdepth += -1;
 
@@ -2868,7 +2870,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         cdepth++;
 
@@ -2896,7 +2898,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_charaData = (ch_charaData - 1 + num66) % num66;
 
@@ -2904,7 +2906,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_charaData = (ch_charaData + 1 + num66) % num66;
 
@@ -2924,7 +2926,7 @@ namespace form
                     // modulus by zero.
                     if (num67 > 0) {
 
-                        if (canvas_.CheckKeyRepeat(65536)) {
+                        if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                             cdepthOptionIndex = (cdepthOptionIndex - 1 + num67) % num67;
 
@@ -2932,7 +2934,7 @@ namespace form
 
 
 
-                        if (canvas_.CheckKeyRepeat(262144)) {
+                        if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                             cdepthOptionIndex = (cdepthOptionIndex + 1 + num67) % num67;
 
@@ -2962,7 +2964,7 @@ namespace form
 
 
 
-                        if (canvas_.CheckKeyRepeat(65536)) {
+                        if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                             mapchipData2.depthOption_[ch_mapchipFrame][cdepthOptionIndex]--;
 
@@ -2970,7 +2972,7 @@ namespace form
 
 
 
-                        if (canvas_.CheckKeyRepeat(262144)) {
+                        if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                             mapchipData2.depthOption_[ch_mapchipFrame][cdepthOptionIndex]++;
 
@@ -2983,7 +2985,7 @@ namespace form
 
 
                 // This toggle works on any row of this page.
-                if (canvas_.CheckKeyRepeat(2)) {
+                if (canvas_.CheckKeyRepeat((int)Canvas.UI_Key.UI_KEY_1)) {
 
                     ch_anime = 1 - ch_anime;
 
@@ -3003,7 +3005,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(131072)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
                     select_ = (select_ - 1 + num69) % num69;
 
@@ -3011,7 +3013,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(524288)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
                     select_ = (select_ + 1 + num69) % num69;
 
@@ -3021,7 +3023,7 @@ namespace form
 
                 if (select_ == 0) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         state_ = (state_ - 1 + num) % num;
 
@@ -3029,7 +3031,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -3037,7 +3039,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -3049,7 +3051,7 @@ namespace form
 
                 if (select_ == 1) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         cposx += -1;
 
@@ -3057,7 +3059,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         cposx++;
 
@@ -3069,7 +3071,7 @@ namespace form
 
                 if (select_ == 2) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         cposy += -1;
 
@@ -3077,7 +3079,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         cposy++;
 
@@ -3093,7 +3095,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         cdepth += -1;
 
@@ -3101,7 +3103,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         cdepth++;
 
@@ -3129,7 +3131,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         cmapchipDataIndex = (cmapchipDataIndex - 1 + num72) % num72;
 
@@ -3137,7 +3139,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         cmapchipDataIndex = (cmapchipDataIndex + 1 + num72) % num72;
 
@@ -3157,7 +3159,7 @@ namespace form
 
                 if (select_ == 5) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_sx--;
 
@@ -3165,7 +3167,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_sx++;
 
@@ -3177,7 +3179,7 @@ namespace form
 
                 if (select_ == 6) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_sy--;
 
@@ -3185,7 +3187,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_sy++;
 
@@ -3207,7 +3209,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(131072)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
                     select_ = (select_ - 1 + num73) % num73;
 
@@ -3215,7 +3217,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(524288)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
                     select_ = (select_ + 1 + num73) % num73;
 
@@ -3225,7 +3227,7 @@ namespace form
 
                 if (select_ == 0) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         state_ = (state_ - 1 + num) % num;
 
@@ -3233,7 +3235,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -3241,7 +3243,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -3257,7 +3259,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         UserData.DEBUG_DISP_SELECTRATE = 1 - UserData.DEBUG_DISP_SELECTRATE;
 
@@ -3265,7 +3267,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         UserData.DEBUG_DISP_SELECTRATE = 1 - UserData.DEBUG_DISP_SELECTRATE;
 
@@ -3291,7 +3293,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         this.value_gameElement = 1 - this.value_gameElement;
 
@@ -3299,7 +3301,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         this.value_gameElement = 1 - this.value_gameElement;
 
@@ -3318,7 +3320,7 @@ namespace form
 
 
 
-                if (select_ == 3 && canvas_.CheckKeyRepeat(1048576)) {
+                if (select_ == 3 && canvas_.CheckKeyRepeat(CRInput.BTN_A)) {
 
                     apdat_.frmGame_.ChangeState(2);
 
@@ -3328,7 +3330,7 @@ namespace form
 
 
 
-                if (select_ == 4 && canvas_.CheckKeyRepeat(1048576)) {
+                if (select_ == 4 && canvas_.CheckKeyRepeat(CRInput.BTN_A)) {
 
                     TournamentManager.GetInstance().ChangeState(1);
 
@@ -3344,7 +3346,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_rtWin = (ch_rtWin - 1 + num74) % num74;
 
@@ -3352,7 +3354,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_rtWin = (ch_rtWin + 1) % num74;
 
@@ -3360,7 +3362,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         // Closes the form right after adding the window.
                         udat_.AddRTWindow(ch_rtWin, 0, 1);
@@ -3373,7 +3375,7 @@ namespace form
 
 
 
-                if (select_ == 6 && canvas_.CheckKeyRepeat(1048576)) {
+                if (select_ == 6 && canvas_.CheckKeyRepeat(CRInput.BTN_A)) {
 
                     // The hold list is rebuilt from scratch.
                     if (udat_.tHoldList_.Size() > 0) {
@@ -3426,7 +3428,7 @@ namespace form
 
 
 
-                if (select_ == 7 && canvas_.CheckKeyRepeat(1048576)) {
+                if (select_ == 7 && canvas_.CheckKeyRepeat(CRInput.BTN_A)) {
 
                     // The last guest data entry is used as the clerk.
                     udat_.AppearClerk(apdat_.guestData_[apdat_.guestData_.Length - 1], false);
@@ -3439,7 +3441,7 @@ namespace form
 
                 if (select_ == 8) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         UserData.DEBUG_BENCH = 1 - UserData.DEBUG_BENCH;
 
@@ -3447,7 +3449,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         UserData.DEBUG_BENCH = 1 - UserData.DEBUG_BENCH;
 
@@ -3459,7 +3461,7 @@ namespace form
 
                 if (select_ == 9) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         UserData.DEBUG_USEOBJ = 1 - UserData.DEBUG_USEOBJ;
 
@@ -3467,7 +3469,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         UserData.DEBUG_USEOBJ = 1 - UserData.DEBUG_USEOBJ;
 
@@ -3483,9 +3485,9 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
-                        // Direction wraps within 0..2. The 1048576 key on this row or the next
+                        // Direction wraps within 0..2. The confirm key on this row or the next
                         // applies it through form state 5.
                         UserData.ch_extension_direct = (UserData.ch_extension_direct - 1 + num76) % num76;
 
@@ -3493,7 +3495,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         UserData.ch_extension_direct = (UserData.ch_extension_direct + 1 + num76) % num76;
 
@@ -3501,7 +3503,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(1048576)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.BTN_A)) {
 
                         apdat_.frmGame_.ChangeState(5);
 
@@ -3515,7 +3517,7 @@ namespace form
 
                 if (select_ == 11) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         // Distance stays within 1..10.
                         UserData.ch_extension_dis = AppData.ClampMin(UserData.ch_extension_dis - 1, 1);
@@ -3524,7 +3526,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         UserData.ch_extension_dis = AppData.ClampMax(UserData.ch_extension_dis + 1, 10);
 
@@ -3532,7 +3534,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(1048576)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.BTN_A)) {
 
                         apdat_.frmGame_.ChangeState(5);
 
@@ -3552,7 +3554,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         udat_.mapchipFloorId_ = (udat_.mapchipFloorId_ - 1 + num77) % num77;
 
@@ -3560,7 +3562,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         udat_.mapchipFloorId_ = (udat_.mapchipFloorId_ + 1 + num77) % num77;
 
@@ -3585,7 +3587,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         // The modulus is 255, so the alpha wraps within 0..254 in steps of 5.
                         // Example: 250 + 5 = 255, and 255 % 255 = 0. Adding 255 before the modulus
@@ -3596,7 +3598,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         MapchipData.AUTODOOR_ALPHA = (MapchipData.AUTODOOR_ALPHA + 5 + aUTODOOR_ALPHA) % aUTODOOR_ALPHA;
 
@@ -3612,7 +3614,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         // Same wrap as the door alpha: 0..254 in steps of 5, and 250 + 5 wraps to
                         // 0.
@@ -3622,7 +3624,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         MapchipData.WINDOW_ALPHA = (MapchipData.WINDOW_ALPHA + 5 + wINDOW_ALPHA) % wINDOW_ALPHA;
 
@@ -3640,7 +3642,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_rival = (ch_rival - 1 + num78) % num78;
 
@@ -3648,7 +3650,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_rival = (ch_rival + 1) % num78;
 
@@ -3679,7 +3681,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(131072)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
                     select_ = (select_ - 1 + num80) % num80;
 
@@ -3687,7 +3689,7 @@ namespace form
 
 
 
-                if (canvas_.CheckKeyRepeat(524288)) {
+                if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
                     select_ = (select_ + 1 + num80) % num80;
 
@@ -3697,7 +3699,7 @@ namespace form
 
                 if (select_ == 0) {
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         state_ = (state_ - 1 + num) % num;
 
@@ -3705,7 +3707,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -3713,7 +3715,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyPulse(1048576)) {
+                    if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         state_ = (state_ + 1) % num;
 
@@ -3729,7 +3731,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         // Index wraps over the act character list.
                         TournamentManager.DEBUG_CHARACHANGE_DATA[0] = (TournamentManager.DEBUG_CHARACHANGE_DATA[0] - 1 + num81) % num81;
@@ -3738,7 +3740,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         TournamentManager.DEBUG_CHARACHANGE_DATA[0] = (TournamentManager.DEBUG_CHARACHANGE_DATA[0] + 1) % num81;
 
@@ -3754,7 +3756,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         TournamentManager.DEBUG_CHARACHANGE_DATA[1] = (TournamentManager.DEBUG_CHARACHANGE_DATA[1] - 1 + num82) % num82;
 
@@ -3762,7 +3764,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         TournamentManager.DEBUG_CHARACHANGE_DATA[1] = (TournamentManager.DEBUG_CHARACHANGE_DATA[1] + 1) % num82;
 
@@ -3778,7 +3780,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         // Action keys wrap within 0..16.
                         TournamentPlayer.ACTKEY[0] = (TournamentPlayer.ACTKEY[0] - 1 + num83) % num83;
@@ -3787,7 +3789,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         TournamentPlayer.ACTKEY[0] = (TournamentPlayer.ACTKEY[0] + 1) % num83;
 
@@ -3803,7 +3805,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         TournamentPlayer.ACTKEY[1] = (TournamentPlayer.ACTKEY[1] - 1 + num84) % num84;
 
@@ -3811,7 +3813,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         TournamentPlayer.ACTKEY[1] = (TournamentPlayer.ACTKEY[1] + 1) % num84;
 
@@ -3827,7 +3829,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         TournamentPlayer.ACTKEY[2] = (TournamentPlayer.ACTKEY[2] - 1 + num85) % num85;
 
@@ -3835,7 +3837,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         TournamentPlayer.ACTKEY[2] = (TournamentPlayer.ACTKEY[2] + 1) % num85;
 
@@ -3851,7 +3853,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         ch_posEva_dispMode = (ch_posEva_dispMode - 1 + num86) % num86;
 
@@ -3859,7 +3861,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         ch_posEva_dispMode = (ch_posEva_dispMode + 1) % num86;
 
@@ -3875,7 +3877,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         TournamentManager.operationMode = (TournamentManager.operationMode - 1 + num87) % num87;
 
@@ -3883,7 +3885,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         TournamentManager.operationMode = (TournamentManager.operationMode + 1) % num87;
 
@@ -3899,7 +3901,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(65536)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
                         // Flips between 0 and 1.
                         TournamentManager.autoGuardMode = (TournamentManager.autoGuardMode - 1 + num88) % num88;
@@ -3908,7 +3910,7 @@ namespace form
 
 
 
-                    if (canvas_.CheckKeyRepeat(262144)) {
+                    if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
                         TournamentManager.autoGuardMode = (TournamentManager.autoGuardMode + 1) % num88;
 

@@ -1447,10 +1447,10 @@ namespace form
 		{
 			int len = ary1.Size();
 			if (len > 0) {
-				if (canvas_.CheckKeyRepeat(0x00020000)) {
+				if (canvas_.CheckKeyRepeat(canvas_.B_UP)) {
 					select_ = (select_ - 1 + len) % len;
 				}
-				if (canvas_.CheckKeyRepeat(0x00080000)) {
+				if (canvas_.CheckKeyRepeat(canvas_.B_DOWN)) {
 					select_ = (select_ + 1) % len;
 				}
 				// Five rows show at a time; the scroll keeps the chosen row inside them.
@@ -1461,7 +1461,7 @@ namespace form
 					scrollValue_ = select_ - 5 + 1;
 				}
 			}
-			if (len > 0 && canvas_.CheckKeyPulse(0x00100000)) {
+			if (len > 0 && canvas_.CheckKeyPulse(canvas_.B_B)) {
 				// The chosen plan goes on to its confirmation page, which runs it.
 				SubForm form = new SubForm(TYPE_APLAN_TOP_NEWVER_P2);
 				form.activityData_ = (ActivityData)ary1.ElementAt(select_);
@@ -1550,10 +1550,10 @@ namespace form
 			}
 			else if (type == TYPE_APLAN_TOP_NEWVER_P2) {
 				// Two buttons side by side: 0 runs the plan, 1 thinks again.
-				if (canvas_.CheckKeyRepeat(0x00010000) || canvas_.CheckKeyRepeat(0x00040000)) {
+				if (canvas_.CheckKeyRepeat(canvas_.B_LEFT) || canvas_.CheckKeyRepeat(canvas_.B_RIGHT)) {
 					select_ = (select_ + 1) % 2;
 				}
-				if (canvas_.CheckKeyPulse(0x00100000)) {
+				if (canvas_.CheckKeyPulse(canvas_.B_B)) {
 					if (select_ == 0) {
 						// The plan's cost is checked before it is taken, so a shortfall shows event 7
 						// and takes nothing.

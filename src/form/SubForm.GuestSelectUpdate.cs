@@ -132,25 +132,25 @@ namespace form
                 // reached.
                 if (maxScroll > 0)
                 {
-                    if (this.canvas_.CheckKeyRepeat(131072))
+                    if (this.canvas_.CheckKeyRepeat(canvas_.B_UP))
                     {
                         // The count is added before the modulo because C# `%` keeps the sign of
                         // the dividend. For example, with 3 positions, scrolling up from 0 gives
                         // (0 - 1 + 3) % 3 = 2 instead of -1. The value always stays in 0..count-1.
                         this.scrollValue_ = (this.scrollValue_ - 1 + maxScroll) % maxScroll;
                     }
-                    if (this.canvas_.CheckKeyRepeat(524288))
+                    if (this.canvas_.CheckKeyRepeat(canvas_.B_DOWN))
                     {
                         this.scrollValue_ = (this.scrollValue_ + 1) % maxScroll;
                     }
                 }
-                if (this.canvas_.CheckKeyRepeat(65536))
+                if (this.canvas_.CheckKeyRepeat(canvas_.B_LEFT))
                 {
                     // On type 48 the left and right keys toggle `select_` between 0 and 1. They do
                     // not pick a list row here.
                     this.select_ = (this.select_ - 1 + 2) % 2;
                 }
-                if (this.canvas_.CheckKeyRepeat(262144))
+                if (this.canvas_.CheckKeyRepeat(canvas_.B_RIGHT))
                 {
                     this.select_ = (this.select_ + 1) % 2;
                 }
@@ -160,13 +160,13 @@ namespace form
                 // This path requires at least one entry. With an empty list the modulo below
                 // throws `DivideByZeroException`.
                 int count = this.ary1.Size();
-                if (this.canvas_.CheckKeyRepeat(131072))
+                if (this.canvas_.CheckKeyRepeat(canvas_.B_UP))
                 {
                     // Up and down keys wrap around the list. For example, with 6 entries, going up
                     // from 0 lands on 5.
                     this.select_ = (this.select_ - 1 + count) % count;
                 }
-                if (this.canvas_.CheckKeyRepeat(524288))
+                if (this.canvas_.CheckKeyRepeat(canvas_.B_DOWN))
                 {
                     this.select_ = (this.select_ + 1) % count;
                 }
@@ -208,18 +208,18 @@ namespace form
                 {
                     pageCount = 1;
                 }
-                if (this.canvas_.CheckKeyRepeat(65536))
+                if (this.canvas_.CheckKeyRepeat(canvas_.B_LEFT))
                 {
                     // The page count is added before the modulo, so going left from page 0 wraps
                     // to the last page.
                     this.page_ = (this.page_ - 1 + pageCount) % pageCount;
                 }
-                if (this.canvas_.CheckKeyRepeat(262144))
+                if (this.canvas_.CheckKeyRepeat(canvas_.B_RIGHT))
                 {
                     this.page_ = (this.page_ + 1) % pageCount;
                 }
             }
-            if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+            if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
             {
                 if (type == TYPE_VACATION_P2_CAP_SELE_G || type == TYPE_GAMEROOM2_SELE_GUEST)
                 {

@@ -52,22 +52,22 @@ namespace form {
 			// 9999 stands for the "decide" button below the list rather than a list row. Up from
 			// it lands on the last row, and down from it lands on the first row.
 			if (select_ == 9999) {
-				if (canvas_.CheckKeyRepeat(0x00020000)) {
+				if (canvas_.CheckKeyRepeat(canvas_.B_UP)) {
 					// up key
 					select_ = len0 - 1;
 				}
-				if (canvas_.CheckKeyRepeat(0x00080000)) {
+				if (canvas_.CheckKeyRepeat(canvas_.B_DOWN)) {
 					// down key
 					select_ = 0;
 				}
 			} else {
 				// Modular wrap: with 5 items, up from row 0 gives (0 - 1 + 5) % 5 = 4, and down
 				// from row 4 gives 0.
-				if (canvas_.CheckKeyRepeat(0x00020000)) {
+				if (canvas_.CheckKeyRepeat(canvas_.B_UP)) {
 					// up key
 					select_ = (select_ - 1 + len0) % len0;
 				}
-				if (canvas_.CheckKeyRepeat(0x00080000)) {
+				if (canvas_.CheckKeyRepeat(canvas_.B_DOWN)) {
 					// down key
 					select_ = (select_ + 1) % len0;
 				}
@@ -97,11 +97,11 @@ namespace form {
 			if (type == TYPE_DEVEL_NV_SELE_ITEM) {
 				len1 = 3;
 			}
-			if (canvas_.CheckKeyRepeat(0x00010000)) {
+			if (canvas_.CheckKeyRepeat(canvas_.B_LEFT)) {
 				// left key
 				page_ = (page_ - 1 + len1) % len1;
 			}
-			if (canvas_.CheckKeyRepeat(0x00040000)) {
+			if (canvas_.CheckKeyRepeat(canvas_.B_RIGHT)) {
 				// right key
 				page_ = (page_ + 1) % len1;
 			}
@@ -121,7 +121,7 @@ namespace form {
 			bool off = apdat_.IsPushSoftLabel(AppData.SOFT_MODORU);
 			bool off2 = apdat_.IsPushSoftLabel(AppData.SOFT_KETTEI);
 			// Confirm. In debug builds, key state 64 is accepted as well.
-			if (canvas_.CheckKeyPulse(0x00100000) || (Config.DEBUG_CMD && canvas_.CheckKeyState(64))) {
+			if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))) {
 				/* 決定 */
 				ItemData item = null;
 				// item stays null when select_ is 9999 or out of range. Branches that use item
@@ -591,11 +591,11 @@ namespace form {
 				subForm_ = null;
 			}
 			int len = ary1.Size();
-			if (canvas_.CheckKeyRepeat(0x00020000)) {
+			if (canvas_.CheckKeyRepeat(canvas_.B_UP)) {
 				/* ↑ */
 				select_ = (select_ - 1 + len) % len;
 			}
-			if (canvas_.CheckKeyRepeat(0x00080000)) {
+			if (canvas_.CheckKeyRepeat(canvas_.B_DOWN)) {
 				/* ↓ */
 				select_ = (select_ + 1) % len;
 			}
@@ -608,16 +608,16 @@ namespace form {
 			}
 			if (type == TYPE_VACATION_P2_CAP_SELE_GAME) {
 				int len1 = 2;
-				if (canvas_.CheckKeyRepeat(0x00010000)) {
+				if (canvas_.CheckKeyRepeat(canvas_.B_LEFT)) {
 					/* ← */
 					page_ = (page_ - 1 + len1) % len1;
 				}
-				if (canvas_.CheckKeyRepeat(0x00040000)) {
+				if (canvas_.CheckKeyRepeat(canvas_.B_RIGHT)) {
 					/* → */
 					page_ = (page_ + 1) % len1;
 				}
 			}
-			if (canvas_.CheckKeyPulse(0x00100000) || (Config.DEBUG_CMD && canvas_.CheckKeyState(64))) {
+			if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))) {
 				/* 決定 */
 				GameData g = (GameData)ary1.ElementAt(select_);
 				BaseGameData b = g.GetBaseGameData();

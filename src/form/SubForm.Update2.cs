@@ -20,7 +20,7 @@ namespace form
 		{
 			if (this.type_ == TYPE_TM)
 			{
-				if (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyPulse(1))
+				if (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyPulse((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_0))
 				{
 					return this.formMan_.Push(new DebugForm());
 				}
@@ -35,7 +35,7 @@ namespace form
 				// Holding the key advances the tournament up to four steps per frame; the loop
 				// stops at the step that reports completion so no step runs after the finish.
 				int stepCount = 1;
-				if (this.canvas_.CheckKeyState(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+				if (this.canvas_.CheckKeyState(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 				{
 					if (!noFastForward)
 					{
@@ -278,7 +278,7 @@ namespace form
 					// counts the frames held, and from the fifth frame on that count becomes the
 					// step count, so the speed keeps growing the longer the key is held.
 					int stepCount = 1;
-					if (this.canvas_.CheckKeyState(1048576))
+					if (this.canvas_.CheckKeyState(canvas_.B_B))
 					{
 						stepCount = 3;
 						this.value2_++;
@@ -375,7 +375,7 @@ namespace form
 									this.apdat_.PlaySe(21);
 								}
 							}
-							else if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+							else if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 							{
 								// The rewards are applied once, on the closing press: the
 								// tournament state is cleared, battle experience is given, and an
@@ -412,7 +412,7 @@ namespace form
 				}
 				else if (this.type_ == TYPE_TM_RESULT)
 				{
-					if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+					if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 					{
 						this.udat_.AddPopularActBonus((int)this.value2_);
 						this.udat_.AddActivityMeter(0, (int)this.value3_);
@@ -433,16 +433,16 @@ namespace form
 					int scrollMax = main.AppData.ClampMin(this.ary1.Size() - visibleRows + 1, 0);
 					if (scrollMax > 0)
 					{
-						if (this.canvas_.CheckKeyRepeat(131072))
+						if (this.canvas_.CheckKeyRepeat(canvas_.B_UP))
 						{
 							this.scrollValue_ = (byte)(((int)this.scrollValue_ - 1 + scrollMax) % scrollMax);
 						}
-						if (this.canvas_.CheckKeyRepeat(524288))
+						if (this.canvas_.CheckKeyRepeat(canvas_.B_DOWN))
 						{
 							this.scrollValue_ = (byte)(((int)this.scrollValue_ + 1) % scrollMax);
 						}
 					}
-					if (this.canvas_.CheckKeyPulse(1048576))
+					if (this.canvas_.CheckKeyPulse(canvas_.B_B))
 					{
 						base.Pop();
 					}
@@ -460,7 +460,7 @@ namespace form
 					// A held key first jumps to just before the sound-effect frame, so the sound
 					// still plays. The next jump goes to the animation end, and only a press after
 					// that grants the prize and marks the bonus done with state 2.
-					if (this.canvas_.CheckKeyRepeat(1048576))
+					if (this.canvas_.CheckKeyRepeat(canvas_.B_B))
 					{
 						if ((int)this.frame_ < ANIME_TMBONUS[0] - 1)
 						{
@@ -504,7 +504,7 @@ namespace form
 				else if (this.type_ == TYPE_TM_P3ENEMYINFO)
 				{
 					// The enemy information closes on confirm or back.
-					if (this.canvas_.CheckKeyPulse(1048576) || this.apdat_.IsPushSoftLabel(AppData.SOFT_NONE))
+					if (this.canvas_.CheckKeyPulse(canvas_.B_B) || this.apdat_.IsPushSoftLabel(AppData.SOFT_NONE))
 					{
 						return base.Pop();
 					}
@@ -515,11 +515,11 @@ namespace form
 					// cursor; confirm shows the chosen one's entry notice, the left label the bonus
 					// list, the right one closes.
 					int count = this.ary1.Size();
-					if (this.canvas_.CheckKeyRepeat(131072))
+					if (this.canvas_.CheckKeyRepeat(canvas_.B_UP))
 					{
 						this.select_ = (this.select_ - 1 + count) % count;
 					}
-					if (this.canvas_.CheckKeyRepeat(524288))
+					if (this.canvas_.CheckKeyRepeat(canvas_.B_DOWN))
 					{
 						this.select_ = (this.select_ + 1) % count;
 					}
@@ -532,7 +532,7 @@ namespace form
 					{
 						this.scrollValue_ = this.select_ - visibleRows + 1;
 					}
-					if (this.canvas_.CheckKeyPulse(1048576))
+					if (this.canvas_.CheckKeyPulse(canvas_.B_B))
 					{
 						SubForm form = new SubForm(TYPE_TM_P2);
 						form.tmData_ = (data.TMData)this.ary1.ElementAt(this.select_);
@@ -552,11 +552,11 @@ namespace form
 					// The entry notice: left and right move between its two buttons; confirm on
 					// the first goes on to the choice of the entrant in its place, on the second
 					// it closes.
-					if (this.canvas_.CheckKeyRepeat(65536) || this.canvas_.CheckKeyRepeat(262144))
+					if (this.canvas_.CheckKeyRepeat(canvas_.B_LEFT) || this.canvas_.CheckKeyRepeat(canvas_.B_RIGHT))
 					{
 						this.select_ = (this.select_ + 1) % 2;
 					}
-					if (this.canvas_.CheckKeyPulse(1048576))
+					if (this.canvas_.CheckKeyPulse(canvas_.B_B))
 					{
 						if (this.select_ == 0)
 						{
@@ -581,11 +581,11 @@ namespace form
 						this.value2_ -= 1;
 					}
 					int optionCount = 4;
-					if (this.canvas_.CheckKeyRepeat(131072))
+					if (this.canvas_.CheckKeyRepeat(canvas_.B_UP))
 					{
 						this.select_ = (sbyte)(((int)this.select_ - 1 + optionCount) % optionCount);
 					}
-					if (this.canvas_.CheckKeyRepeat(524288))
+					if (this.canvas_.CheckKeyRepeat(canvas_.B_DOWN))
 					{
 						this.select_ = (sbyte)(((int)this.select_ + 1) % optionCount);
 					}
@@ -598,12 +598,12 @@ namespace form
 					if (this.select_ == -1)
 					{
 						int genderCount = 3;
-						if (this.canvas_.CheckKeyRepeat(65536))
+						if (this.canvas_.CheckKeyRepeat(canvas_.B_LEFT))
 						{
 							this.udat_.activityCapData_[0] = (sbyte)(((int)this.udat_.activityCapData_[0] - 1 + genderCount) % genderCount);
 							this.value1_ = (byte)3;
 						}
-						if (this.canvas_.CheckKeyRepeat(262144) || this.canvas_.CheckKeyRepeat(1048576))
+						if (this.canvas_.CheckKeyRepeat(canvas_.B_RIGHT) || this.canvas_.CheckKeyRepeat(canvas_.B_B))
 						{
 							this.udat_.activityCapData_[0] = (sbyte)(((int)this.udat_.activityCapData_[0] + 1 + genderCount) % genderCount);
 							this.value2_ = (byte)3;
@@ -621,7 +621,7 @@ namespace form
 						this.scrollValue_ = (byte)((int)this.select_ - visibleRows + 1);
 					}
 					this.oldSelect_ = this.select_;
-					if (this.canvas_.CheckKeyPulse(1048576))
+					if (this.canvas_.CheckKeyPulse(canvas_.B_B))
 					{
 						SubForm subForm = null;
 						if (this.select_ == 0)
@@ -723,25 +723,25 @@ namespace form
 					if (this.type_ == TYPE_DEVEL_NV_TOP)
 					{
 						int optionCount = 4;
-						if (this.canvas_.CheckKeyRepeat(131072))
+						if (this.canvas_.CheckKeyRepeat(canvas_.B_UP))
 						{
 							this.select_ = (sbyte)(((int)this.select_ - 1 + optionCount) % optionCount);
 						}
-						if (this.canvas_.CheckKeyRepeat(524288))
+						if (this.canvas_.CheckKeyRepeat(canvas_.B_DOWN))
 						{
 							this.select_ = (sbyte)(((int)this.select_ + 1) % optionCount);
 						}
 						int pageCount = 2;
-						if (this.canvas_.CheckKeyRepeat(65536))
+						if (this.canvas_.CheckKeyRepeat(canvas_.B_LEFT))
 						{
 							this.page_ = (sbyte)(((int)this.page_ - 1 + pageCount) % pageCount);
 						}
-						if (this.canvas_.CheckKeyRepeat(262144))
+						if (this.canvas_.CheckKeyRepeat(canvas_.B_RIGHT))
 						{
 							this.page_ = (sbyte)(((int)this.page_ + 1) % pageCount);
 						}
 						// Only page 0 reacts to confirm; page 1 has no actions here.
-						if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+						if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 						{
 							if (this.page_ == 0)
 							{
@@ -872,7 +872,7 @@ namespace form
 									}
 								}
 							}
-							if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+							if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 							{
 								if (this.page_ == 0)
 								{
@@ -904,7 +904,7 @@ namespace form
 						else if (this.type_ == TYPE_DEVEL_NV_ANIME_ITEM)
 						{
 							int stepCount = 1;
-							if (this.canvas_.CheckKeyState(1048576))
+							if (this.canvas_.CheckKeyState(canvas_.B_B))
 							{
 								stepCount = 2;
 							}
@@ -912,7 +912,7 @@ namespace form
 							{
 								this.Update_devel();
 							}
-							if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+							if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 							{
 								// Development counts as finished only at stage 4 with the frame at
 								// or beyond the last ANIME_DEVEL entry. Confirm does nothing
@@ -929,7 +929,7 @@ namespace form
 						}
 						else if (this.type_ == TYPE_DEVEL_NV_ANIME_STUDY)
 						{
-							if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+							if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 							{
 								return base.Pop();
 							}
@@ -946,7 +946,7 @@ namespace form
 								int effectY = baseY + GameUtil.Random(rangeY);
 								this.AddEffectAnime(29, effectX, effectY, 0, 0);
 							}
-							if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+							if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 							{
 								this.apdat_.AddPopupMessage(19, null);
 								base.Pop();
@@ -971,11 +971,11 @@ namespace form
 							if (animeFinished)
 							{
 								int pageCount = 2;
-								if (this.canvas_.CheckKeyRepeat(65536))
+								if (this.canvas_.CheckKeyRepeat(canvas_.B_LEFT))
 								{
 									this.page_ = (sbyte)(((int)this.page_ - 1 + pageCount) % pageCount);
 								}
-								if (this.canvas_.CheckKeyRepeat(262144))
+								if (this.canvas_.CheckKeyRepeat(canvas_.B_RIGHT))
 								{
 									this.page_ = (sbyte)(((int)this.page_ + 1) % pageCount);
 								}
@@ -983,16 +983,16 @@ namespace form
 							if (this.type_ == TYPE_DEVEL_NV_NEWGAME)
 							{
 								int optionCount = 2;
-								if (this.canvas_.CheckKeyRepeat(131072))
+								if (this.canvas_.CheckKeyRepeat(canvas_.B_UP))
 								{
 									this.select_ = (sbyte)(((int)this.select_ - 1 + optionCount) % optionCount);
 								}
-								if (this.canvas_.CheckKeyRepeat(524288))
+								if (this.canvas_.CheckKeyRepeat(canvas_.B_DOWN))
 								{
 									this.select_ = (sbyte)(((int)this.select_ + 1) % optionCount);
 								}
 							}
-							if (this.canvas_.CheckKeyPulse(1048576))
+							if (this.canvas_.CheckKeyPulse(canvas_.B_B))
 							{
 								if (!animeFinished)
 								{
@@ -1147,7 +1147,7 @@ namespace form
 								{
 									this.apdat_.PlayJingle(7);
 								}
-								if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+								if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 								{
 									// The first press skips to frame 40, and the effect is only
 									// applied on a press at frame 40 or later. effect_[0] chooses
@@ -1219,7 +1219,7 @@ namespace form
 								{
 									this.apdat_.PlaySe(21);
 								}
-								if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+								if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 								{
 									if (this.frame_ < 40)
 									{
@@ -1243,7 +1243,7 @@ namespace form
 								{
 									if (this.type_ == TYPE_AS_RANKUP_TOWN)
 									{
-										if (this.canvas_.CheckKeyRepeat(131072))
+										if (this.canvas_.CheckKeyRepeat(canvas_.B_UP))
 										{
 											if ((int)this.select_ == 0)
 											{
@@ -1254,7 +1254,7 @@ namespace form
 												this.select_ = (sbyte)((int)this.select_ - 1);
 											}
 										}
-										if (this.canvas_.CheckKeyRepeat(524288))
+										if (this.canvas_.CheckKeyRepeat(canvas_.B_DOWN))
 										{
 											if ((int)this.select_ == 4)
 											{
@@ -1266,7 +1266,7 @@ namespace form
 											}
 										}
 									}
-									if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+									if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 									{
 										// Rows 1 to 4 show the condition of the matching rank-up
 										// term. Terms below 9 map onto the events from
@@ -1392,7 +1392,7 @@ namespace form
 										this.page_ = 2;
 										this.frame_ = 0;
 									}
-									if (this.canvas_.CheckKeyPulse(1048576) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+									if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 									{
 										// Confirm only closes the screen after the last page has
 										// reached its final frame.

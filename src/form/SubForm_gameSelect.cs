@@ -351,13 +351,13 @@ namespace form
 
             int max = ary1.Size();
 
-            if (canvas_.CheckKeyRepeat(131072))
+            if (canvas_.CheckKeyRepeat(canvas_.B_UP))
             {
                 // Adding max before the modulo wraps from 0 to the last entry and keeps the result
                 // non-negative. The list is non-empty because init pops when it is empty.
                 select_ = (select_ - 1 + max) % max;
             }
-            if (canvas_.CheckKeyRepeat(524288))
+            if (canvas_.CheckKeyRepeat(canvas_.B_DOWN))
             {
                 select_ = (select_ + 1) % max;
             }
@@ -379,18 +379,18 @@ namespace form
             // Paging wraps across two pages in both directions.
             int pmax = 2;
 
-            if (canvas_.CheckKeyRepeat(65536))
+            if (canvas_.CheckKeyRepeat(canvas_.B_LEFT))
             {
                 page_ = (page_ - 1 + pmax) % pmax;
             }
-            if (canvas_.CheckKeyRepeat(262144))
+            if (canvas_.CheckKeyRepeat(canvas_.B_RIGHT))
             {
                 page_ = (page_ + 1) % pmax;
             }
 
             // Confirm uses a pulse so one press acts only once, while the debug key works whenever
             // it is held.
-            if (canvas_.CheckKeyPulse(1048576) || (Config.DEBUG_CMD && canvas_.CheckKeyState(64)))
+            if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6)))
 			{
                 BaseGameData baseGameData = (BaseGameData)ary1.ElementAt(select_);
 

@@ -1487,7 +1487,7 @@ namespace form
 					const int lineNum = 5;
 					
 					/* 入力受付防ぎ */
-					if (canvas_.CheckKeyPulse(2) || canvas_.CheckKeyPulse(8) || canvas_.CheckKeyPulse(128) || canvas_.CheckKeyPulse(512)){
+					if (canvas_.CheckKeyPulse((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_1) || canvas_.CheckKeyPulse((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_3) || canvas_.CheckKeyPulse((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_7) || canvas_.CheckKeyPulse((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_9)){
 						return false;
 					}
 					
