@@ -121,8 +121,8 @@ namespace form
 					HscData hscData = this.apdat_.hscData_[0];
 					SubForm subForm = new SubForm(SubForm.TYPE_ASSO_CHALLENGE_BONUS);
 					subForm.hscData_ = hscData;
-					subForm.baseGameData_ = this.apdat_.baseGameData_[(int)hscData.game_];
-					subForm.value1_ = (int)hscData.rank_;
+					subForm.baseGameData_ = this.apdat_.baseGameData_[hscData.game_];
+					subForm.value1_ = hscData.rank_;
 					this.apdat_.Push(subForm);
 					base.Pop();
 				}
@@ -226,12 +226,12 @@ namespace form
 					// other guest with charaType_ 0, skipping itself. Each pair is therefore
 					// raised in both directions. With n such guests, there are n * (n - 1) calls.
 					int num4 = 0;
-					while (num4 < (int)this.apdat_.guestData_.Length)
+					while (num4 < this.apdat_.guestData_.Length)
 					{
 						GuestData guestData4 = this.apdat_.guestData_[num4];
 						if (guestData4.charaType_ == 0)
 						{
-							for (int j = 0; j < (int)this.apdat_.guestData_.Length; j++)
+							for (int j = 0; j < this.apdat_.guestData_.Length; j++)
 							{
 								GuestData guestData5 = this.apdat_.guestData_[j];
 								if (num4 != j && guestData5.charaType_ == 0)
@@ -300,7 +300,7 @@ namespace form
 					// ChangeState(0) before the sub-form receives that same group number in
 					// value1_.
 					int num6 = 3;
-					for (int i = 0; i < (int)this.apdat_.guestData_.Length; i++)
+					for (int i = 0; i < this.apdat_.guestData_.Length; i++)
 					{
 						GuestData guestData6 = this.apdat_.guestData_[i];
 						if (guestData6.appearActGroup_[0] == num6)

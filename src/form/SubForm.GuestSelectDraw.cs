@@ -368,17 +368,17 @@ public void Draw_guestSelectCommon(Graphics g,int type){
                     // 210. Contents 1 and 2 use 29 instead.
                     int w = 30+AppData.GetFig(val)*8;
                     apdat_.DrawSeb(g,n-w,y+1+2,apdat_.resCom_.seb[46],apdat_.resCom_.img[50],0);
-                    apdat_.Draw_plusValue(g , n , y+1 , (long)val , 11,4);
+                    apdat_.Draw_plusValue(g , n , y+1 , val , 11,4);
                 }else if(guestData.activityBonusContent_ == 1){
                     int w = 29+AppData.GetFig(val)*8;
                     apdat_.DrawSeb(g,n-w+6,y+6,apdat_.resCom_.seb[53],apdat_.resCom_.img[217],0);
-                    apdat_.Draw_plusValue(g , n , y+1 , (long)val , 11 , 4);
+                    apdat_.Draw_plusValue(g , n , y+1 , val , 11 , 4);
                 }else if(guestData.activityBonusContent_ == 2){
                     GameData gameData = udat_.GetVacanceGameData();
                     BaseGameData baseGameData = gameData.GetBaseGameData();
                     int w = 29+AppData.GetFig(val)*8;
                     Draw_icon(g,n-w,y-2,6,baseGameData.icon_);
-                    apdat_.Draw_plusValue(g , n , y+1 , (long)val , 11 , 4);
+                    apdat_.Draw_plusValue(g , n , y+1 , val , 11 , 4);
                 }
             }else if(type == TYPE_CLERK_MANAGE){
                 if(page_ == 0){

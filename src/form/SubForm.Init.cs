@@ -585,7 +585,7 @@ namespace form
 				}
 
 			}
-			else if (type_ == (int)TYPE_DEVEL_NV_TOP) {
+			else if (type_ == TYPE_DEVEL_NV_TOP) {
 				// Returns early with Pop() when development is finished (3), in its second stage
 				// (2, push the second-stage screen first), or when 10 or more games have setInfo_
 				// 1.
@@ -594,7 +594,7 @@ namespace form
 					return Pop();
 				}
 				if (udat_.develParam_[3] == 2) {
-					SubForm form = new SubForm((int)TYPE_DEVEL_NV_PARAMUP2);	// 第二弾演出
+					SubForm form = new SubForm(TYPE_DEVEL_NV_PARAMUP2);	// 第二弾演出
 					Push(form);
 					return Pop();	// 子画面のPUSHを含む
 				}
@@ -718,11 +718,11 @@ namespace form
 						if (i <= 3) {
 							base_value = gameData.GetParam(sta);	// 現値
 							up_value = udat_.ary_develAdd_[i];		// 上昇値
-							range = (int)BaseGameData.PARAM_MAXVALUE[sta];
+							range = BaseGameData.PARAM_MAXVALUE[sta];
 						} else if (i == 4) {
 							base_value = gsGameData.GetParam(0);
 							up_value = GetDevelParamUpValue();
-							range = (int)GuestData.PARAM_VALUE_MAX2[0];
+							range = GuestData.PARAM_VALUE_MAX2[0];
 						} else if (i <= 4 + 5 + 1) {
 							base_value = gameData.GetGenerationPopular(i - 4 - 1);
 							up_value = udat_.ary_develAdd_[i - 1];		// 上昇値
@@ -767,7 +767,7 @@ namespace form
 				}
 
 			}
-			else if (type_ == (int)TYPE_DEVEL_NV_LOCATIONTEST) {
+			else if (type_ == TYPE_DEVEL_NV_LOCATIONTEST) {
 				Init_locationTest();
 
 			}
@@ -826,12 +826,12 @@ namespace form
 				hscValue_[0] = hscValue_[2];
 				hscValue_[2] = keep_value;
 
-				Init_eventCommon((int)TYPE_ASSO_CHALLENGE_ANIME_NEWVER);
+				Init_eventCommon(TYPE_ASSO_CHALLENGE_ANIME_NEWVER);
 				apdat_.PlayBgm(4);
 
 			}
 			else if (type_ == TYPE_ASSO_CHALLENGE_BONUS) {
-				Init_eventCommon((int)TYPE_ASSO_CHALLENGE_BONUS);
+				Init_eventCommon(TYPE_ASSO_CHALLENGE_BONUS);
 
 			}
 			else if (type_ == TYPE_AS_RANKUP_TOWN

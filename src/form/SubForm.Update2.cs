@@ -58,7 +58,7 @@ namespace form
 					// Results are applied once, on the frame Update_tm reports completion. The
 					// player is the first entry of the first player list, and element 2 of that
 					// entry indexes guestData_.
-					data.TMData tmdata = this.apdat_.tmData_[(int)this.udat_.tm_[2]];
+					data.TMData tmdata = this.apdat_.tmData_[this.udat_.tm_[2]];
 					bool isOneMatch = tmdata.IsOneMatch();
 					int[] player = (int[])this.udat_.playerList_[0].ElementAt(0);
 					data.GuestData guestData = this.apdat_.guestData_[player[2]];
@@ -207,7 +207,7 @@ namespace form
 					// non-victory takes away more the further the player is above it: 15 at +100
 					// or more, 7 at +30 or more, 3 otherwise. For example, player 150 against
 					// tournament 40 gives a difference of 110, so a loss moves the level to 135.
-					int levelDiff = (int)(this.udat_.tmTotalData_[5] - tmdata.GetTMLv(0, false));
+					int levelDiff = this.udat_.tmTotalData_[5] - tmdata.GetTMLv(0, false);
 					int levelChange = 0;
 					if (result == 2)
 					{
@@ -241,7 +241,7 @@ namespace form
 					this.udat_.tmTotalData_[5] += (sbyte)levelChange;
 					// tmTotalData_[4] keeps the highest rankUp_ won so far. A lower rank never
 					// lowers it.
-					if (result == 2 && (int)tmdata.rankUp_ > (int)this.udat_.tmTotalData_[4])
+					if (result == 2 && tmdata.rankUp_ > this.udat_.tmTotalData_[4])
 					{
 						this.udat_.tmTotalData_[4] = tmdata.rankUp_;
 					}
@@ -282,7 +282,7 @@ namespace form
 					{
 						stepCount = 3;
 						this.value2_++;
-						if ((int)this.page_ < 6 && this.value2_ >= 5)
+						if (this.page_ < 6 && this.value2_ >= 5)
 						{
 							stepCount = this.value2_;
 						}
@@ -301,7 +301,7 @@ namespace form
 						}
 						// An end value of -1 means the page has no frame limit and only moves on
 						// when its own condition is met.
-						int pageEnd = (int)ANIME_TM_BATTLE_RESULT_DATA[(int)this.page_];
+						int pageEnd = ANIME_TM_BATTLE_RESULT_DATA[this.page_];
 						bool nextPage = false;
 						if (pageEnd == -1)
 						{
@@ -414,8 +414,8 @@ namespace form
 				{
 					if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 					{
-						this.udat_.AddPopularActBonus((int)this.value2_);
-						this.udat_.AddActivityMeter(0, (int)this.value3_);
+						this.udat_.AddPopularActBonus(this.value2_);
+						this.udat_.AddActivityMeter(0, this.value3_);
 						if (this.itemData_ != null)
 						{
 							this.itemData_.AddItem();
@@ -435,11 +435,11 @@ namespace form
 					{
 						if (this.canvas_.CheckKeyRepeat(canvas_.B_UP))
 						{
-							this.scrollValue_ = (byte)(((int)this.scrollValue_ - 1 + scrollMax) % scrollMax);
+							this.scrollValue_ = (byte)((this.scrollValue_ - 1 + scrollMax) % scrollMax);
 						}
 						if (this.canvas_.CheckKeyRepeat(canvas_.B_DOWN))
 						{
-							this.scrollValue_ = (byte)(((int)this.scrollValue_ + 1) % scrollMax);
+							this.scrollValue_ = (byte)((this.scrollValue_ + 1) % scrollMax);
 						}
 					}
 					if (this.canvas_.CheckKeyPulse(canvas_.B_B))
@@ -453,7 +453,7 @@ namespace form
 				}
 				else if (this.type_ == TYPE_TM_BONUS_ACHIVE)
 				{
-					if ((int)this.frame_ == ANIME_TMBONUS[0])
+					if (this.frame_ == ANIME_TMBONUS[0])
 					{
 						this.apdat_.PlaySe(21);
 					}
@@ -462,11 +462,11 @@ namespace form
 					// that grants the prize and marks the bonus done with state 2.
 					if (this.canvas_.CheckKeyRepeat(canvas_.B_B))
 					{
-						if ((int)this.frame_ < ANIME_TMBONUS[0] - 1)
+						if (this.frame_ < ANIME_TMBONUS[0] - 1)
 						{
 							this.frame_ = (byte)(ANIME_TMBONUS[0] - 1);
 						}
-						else if ((int)this.frame_ < ANIME_TMBONUS[ANIME_TMBONUS.Length - 1])
+						else if (this.frame_ < ANIME_TMBONUS[ANIME_TMBONUS.Length - 1])
 						{
 							this.frame_ = (byte)ANIME_TMBONUS[ANIME_TMBONUS.Length - 1];
 						}
@@ -479,8 +479,8 @@ namespace form
 							}
 							else if (this.tmBonusData_.prize_type_ == 1)
 							{
-								ItemData itemData = this.apdat_.itemData_[(int)this.tmBonusData_.prize_dataId_];
-								itemData.AddItem((int)this.tmBonusData_.prize_num_);
+								ItemData itemData = this.apdat_.itemData_[this.tmBonusData_.prize_dataId_];
+								itemData.AddItem(this.tmBonusData_.prize_num_);
 								// Message 24 is used for more than one item and message 23 for a
 								// single item.
 								int messageId = (this.tmBonusData_.prize_num_ > 1) ? 24 : 23;
@@ -583,13 +583,13 @@ namespace form
 					int optionCount = 4;
 					if (this.canvas_.CheckKeyRepeat(canvas_.B_UP))
 					{
-						this.select_ = (sbyte)(((int)this.select_ - 1 + optionCount) % optionCount);
+						this.select_ = (sbyte)((this.select_ - 1 + optionCount) % optionCount);
 					}
 					if (this.canvas_.CheckKeyRepeat(canvas_.B_DOWN))
 					{
-						this.select_ = (sbyte)(((int)this.select_ + 1) % optionCount);
+						this.select_ = (sbyte)((this.select_ + 1) % optionCount);
 					}
-					if ((int)this.oldSelect_ != (int)this.select_)
+					if (this.oldSelect_ != this.select_)
 					{
 						this.frame_ = (byte)Human.HUMAN_ANIME[3][0];
 					}
@@ -600,25 +600,25 @@ namespace form
 						int genderCount = 3;
 						if (this.canvas_.CheckKeyRepeat(canvas_.B_LEFT))
 						{
-							this.udat_.activityCapData_[0] = (sbyte)(((int)this.udat_.activityCapData_[0] - 1 + genderCount) % genderCount);
-							this.value1_ = (byte)3;
+							this.udat_.activityCapData_[0] = (sbyte)((this.udat_.activityCapData_[0] - 1 + genderCount) % genderCount);
+							this.value1_ = 3;
 						}
 						if (this.canvas_.CheckKeyRepeat(canvas_.B_RIGHT) || this.canvas_.CheckKeyRepeat(canvas_.B_B))
 						{
-							this.udat_.activityCapData_[0] = (sbyte)(((int)this.udat_.activityCapData_[0] + 1 + genderCount) % genderCount);
-							this.value2_ = (byte)3;
+							this.udat_.activityCapData_[0] = (sbyte)((this.udat_.activityCapData_[0] + 1 + genderCount) % genderCount);
+							this.value2_ = 3;
 						}
 					}
 					int visibleRows = 5;
 					// The scroll position is clamped so the selected row stays inside the 5-row
 					// window.
-					if ((int)this.scrollValue_ > (int)this.select_)
+					if (this.scrollValue_ > this.select_)
 					{
 						this.scrollValue_ = (byte)this.select_;
 					}
-					if ((int)this.scrollValue_ + visibleRows <= (int)this.select_)
+					if (this.scrollValue_ + visibleRows <= this.select_)
 					{
-						this.scrollValue_ = (byte)((int)this.select_ - visibleRows + 1);
+						this.scrollValue_ = (byte)(this.select_ - visibleRows + 1);
 					}
 					this.oldSelect_ = this.select_;
 					if (this.canvas_.CheckKeyPulse(canvas_.B_B))
@@ -649,7 +649,7 @@ namespace form
 									return false;
 								}
 								ActivityData activityData = this.activityData_;
-								int gender = (int)this.udat_.activityCapData_[0];
+								int gender = this.udat_.activityCapData_[0];
 								data.GameData vacanceGameData = this.udat_.GetVacanceGameData();
 								data.BaseGameData baseGameData = vacanceGameData.GetBaseGameData();
 								Vector capList = this.udat_.activityCapList_;
@@ -657,11 +657,11 @@ namespace form
 								// The cost is the activity cost plus the vacant game's join cost
 								// plus each member's join cost. The money check comes before
 								// SubMoney, so a shortfall shows event 7 and takes nothing.
-								cost += (int)(activityData.GetCost() + vacanceGameData.GetActivityJoinCost());
+								cost += activityData.GetCost() + vacanceGameData.GetActivityJoinCost();
 								for (int k = 0; k < capList.Size(); k++)
 								{
 									data.GuestData member = (data.GuestData)capList.ElementAt(k);
-									cost += (int)member.GetActivityJoinCost();
+									cost += member.GetActivityJoinCost();
 								}
 								if (!this.apdat_.ChPayMoney(cost))
 								{
@@ -725,20 +725,20 @@ namespace form
 						int optionCount = 4;
 						if (this.canvas_.CheckKeyRepeat(canvas_.B_UP))
 						{
-							this.select_ = (sbyte)(((int)this.select_ - 1 + optionCount) % optionCount);
+							this.select_ = (sbyte)((this.select_ - 1 + optionCount) % optionCount);
 						}
 						if (this.canvas_.CheckKeyRepeat(canvas_.B_DOWN))
 						{
-							this.select_ = (sbyte)(((int)this.select_ + 1) % optionCount);
+							this.select_ = (sbyte)((this.select_ + 1) % optionCount);
 						}
 						int pageCount = 2;
 						if (this.canvas_.CheckKeyRepeat(canvas_.B_LEFT))
 						{
-							this.page_ = (sbyte)(((int)this.page_ - 1 + pageCount) % pageCount);
+							this.page_ = (sbyte)((this.page_ - 1 + pageCount) % pageCount);
 						}
 						if (this.canvas_.CheckKeyRepeat(canvas_.B_RIGHT))
 						{
-							this.page_ = (sbyte)(((int)this.page_ + 1) % pageCount);
+							this.page_ = (sbyte)((this.page_ + 1) % pageCount);
 						}
 						// Only page 0 reacts to confirm; page 1 has no actions here.
 						if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
@@ -830,12 +830,12 @@ namespace form
 						{
 							if (this.page_ == 0)
 							{
-								this.Update_anime((int)this.type_);
+								this.Update_anime(this.type_);
 								if (this.animeData_[0] >= 1)
 								{
 									// Sparkle effects spawn every fourth frame across a 29 by 15
 									// area centred on x 120.
-									if ((int)this.frame_ % 4 == 1)
+									if (this.frame_ % 4 == 1)
 									{
 										int rangeX = 29;
 										int rangeY = 15;
@@ -851,7 +851,7 @@ namespace form
 										// Each ary2 entry fires once, on the frame equal to its
 										// start frame: entry 1 picks the direction, entry 2 the
 										// speed and entry 3 the wait.
-										int elapsed = (int)this.frame_ - entry[0];
+										int elapsed = this.frame_ - entry[0];
 										if (elapsed == 0)
 										{
 											int posX = 120;
@@ -917,7 +917,7 @@ namespace form
 								// Development counts as finished only at stage 4 with the frame at
 								// or beyond the last ANIME_DEVEL entry. Confirm does nothing
 								// before that.
-								bool develFinished = (int)this.devel_[0] == 4 && !((int)this.devel_[1] < ANIME_DEVEL[ANIME_DEVEL.Length - 1]);
+								bool develFinished = this.devel_[0] == 4 && !(this.devel_[1] < ANIME_DEVEL[ANIME_DEVEL.Length - 1]);
 								if (develFinished)
 								{
 									SubForm form3 = new SubForm(TYPE_DEVEL_NV_PARAMUP2);
@@ -936,7 +936,7 @@ namespace form
 						}
 						else if (this.type_ == TYPE_DEVEL_NV_DEVELSTART)
 						{
-							if ((int)this.frame_ % 4 == 1)
+							if (this.frame_ % 4 == 1)
 							{
 								int rangeX = 29;
 								int rangeY = 15;
@@ -961,9 +961,9 @@ namespace form
 							{
 								animeFinished = true;
 							}
-							if (!animeFinished && ((int)this.page_ == 0 || (int)this.page_ == 1))
+							if (!animeFinished && (this.page_ == 0 || this.page_ == 1))
 							{
-								if ((int)this.frame_ == 1)
+								if (this.frame_ == 1)
 								{
 									this.apdat_.PlaySe(21);
 								}
@@ -973,11 +973,11 @@ namespace form
 								int pageCount = 2;
 								if (this.canvas_.CheckKeyRepeat(canvas_.B_LEFT))
 								{
-									this.page_ = (sbyte)(((int)this.page_ - 1 + pageCount) % pageCount);
+									this.page_ = (sbyte)((this.page_ - 1 + pageCount) % pageCount);
 								}
 								if (this.canvas_.CheckKeyRepeat(canvas_.B_RIGHT))
 								{
-									this.page_ = (sbyte)(((int)this.page_ + 1) % pageCount);
+									this.page_ = (sbyte)((this.page_ + 1) % pageCount);
 								}
 							}
 							if (this.type_ == TYPE_DEVEL_NV_NEWGAME)
@@ -985,11 +985,11 @@ namespace form
 								int optionCount = 2;
 								if (this.canvas_.CheckKeyRepeat(canvas_.B_UP))
 								{
-									this.select_ = (sbyte)(((int)this.select_ - 1 + optionCount) % optionCount);
+									this.select_ = (sbyte)((this.select_ - 1 + optionCount) % optionCount);
 								}
 								if (this.canvas_.CheckKeyRepeat(canvas_.B_DOWN))
 								{
-									this.select_ = (sbyte)(((int)this.select_ + 1) % optionCount);
+									this.select_ = (sbyte)((this.select_ + 1) % optionCount);
 								}
 							}
 							if (this.canvas_.CheckKeyPulse(canvas_.B_B))
@@ -1045,7 +1045,7 @@ namespace form
 											// at 0.
 											for (int n = 0; n < this.udat_.ary_develAdd_.Length; n++)
 											{
-												int addValue = (int)this.udat_.ary_develAdd_[n];
+												int addValue = this.udat_.ary_develAdd_[n];
 												int paramIndex = 0;
 												if (n < 4)
 												{
@@ -1108,7 +1108,7 @@ namespace form
 								{
 									// A develParam_[3] value of 2 moves the development game to
 									// its build state before the screen closes.
-									if ((int)this.udat_.develParam_[3] == 2)
+									if (this.udat_.develParam_[3] == 2)
 									{
 										data.GameData buildGameData = data.GameData.Get_develGameData();
 										this.Proc_changeBuildState(buildGameData, buildGameData.uid_);
@@ -1185,7 +1185,7 @@ namespace form
 								{
 									// A dialog result of 0 closes this screen. Any other result
 									// dismisses the dialog and returns to the selection.
-									if ((int)this.dialog_.result_ == 0)
+									if (this.dialog_.result_ == 0)
 									{
 										return base.Pop();
 									}
@@ -1228,10 +1228,10 @@ namespace form
 									else
 									{
 										data.HscData hscData = this.hscData_;
-										data.BaseGameData hscBaseGameData = this.apdat_.baseGameData_[(int)hscData.game_];
+										data.BaseGameData hscBaseGameData = this.apdat_.baseGameData_[hscData.game_];
 										// The price increase comes from the RANKUP_ADDPRICE entry
 										// at value1_ and is added to game parameter 3.
-										int addPrice = (int)data.HscData.RANKUP_ADDPRICE[(int)this.value1_];
+										int addPrice = data.HscData.RANKUP_ADDPRICE[this.value1_];
 										hscBaseGameData.AddParam(3, addPrice);
 										base.Pop();
 									}
@@ -1245,24 +1245,24 @@ namespace form
 									{
 										if (this.canvas_.CheckKeyRepeat(canvas_.B_UP))
 										{
-											if ((int)this.select_ == 0)
+											if (this.select_ == 0)
 											{
 												this.select_ = 4;
 											}
 											else
 											{
-												this.select_ = (sbyte)((int)this.select_ - 1);
+												this.select_ = (sbyte)(this.select_ - 1);
 											}
 										}
 										if (this.canvas_.CheckKeyRepeat(canvas_.B_DOWN))
 										{
-											if ((int)this.select_ == 4)
+											if (this.select_ == 4)
 											{
 												this.select_ = 0;
 											}
 											else
 											{
-												this.select_ = (sbyte)((int)this.select_ + 1);
+												this.select_ = (sbyte)(this.select_ + 1);
 											}
 										}
 									}
@@ -1274,8 +1274,8 @@ namespace form
 										// from EVENT_RANKUP_EXPLAIN09.
 										if (this.select_ != 0)
 										{
-											data.RankUpTerm rankUpTerm = this.apdat_.rankUpTerm_[(int)((byte)this.udat_.nowRank_)];
-											int term = (int)rankUpTerm.terms_[(int)(this.select_ - 1)];
+											data.RankUpTerm rankUpTerm = this.apdat_.rankUpTerm_[(byte)this.udat_.nowRank_];
+											int term = rankUpTerm.terms_[this.select_ - 1];
 											int termEvent = (term < 9) ? (AppData.EVENT_RANKUP_EXPLAIN00 + term) : (AppData.EVENT_RANKUP_EXPLAIN09 + term - 9);
 											this.apdat_.ExecEvent(termEvent, null, null);
 											return false;
@@ -1314,9 +1314,9 @@ namespace form
 												ActivityData activity = this.apdat_.activityData_[a];
 												if (activity.state_ == 0)
 												{
-													if ((int)activity.appearRank_ >= 0)
+													if (activity.appearRank_ >= 0)
 													{
-														if ((int)activity.appearRank_ <= this.udat_.nowRank_)
+														if (activity.appearRank_ <= this.udat_.nowRank_)
 														{
 															activity.ChangeState(1);
 															this.apdat_.AddPopupMessage(6, activity.name_);
@@ -1365,13 +1365,13 @@ namespace form
 								}
 								else if (this.type_ == TYPE_AS_RANKUP_TOWN_ANIME)
 								{
-									if ((int)this.page_ == 1 && (int)this.frame_ == this.TOWNRANKUP_ANIME_ALL[1][0])
+									if (this.page_ == 1 && this.frame_ == this.TOWNRANKUP_ANIME_ALL[1][0])
 									{
 										this.apdat_.PlayJingle(7);
 									}
 									// value1_ counts up from the jingle frame on page 1 and
 									// through page 2. Otherwise value2_ is reset.
-									if (((int)this.page_ == 1 && (int)this.frame_ >= this.TOWNRANKUP_ANIME_ALL[1][0]) || (int)this.page_ == 2)
+									if ((this.page_ == 1 && this.frame_ >= this.TOWNRANKUP_ANIME_ALL[1][0]) || this.page_ == 2)
 									{
 										this.value1_++;
 									}
@@ -1381,13 +1381,13 @@ namespace form
 									}
 									if (this.page_ == 0)
 									{
-										if ((int)this.frame_ >= this.TOWNRANKUP_ANIME_ALL[0][this.TOWNRANKUP_ANIME_ALL[0].Length - 1])
+										if (this.frame_ >= this.TOWNRANKUP_ANIME_ALL[0][this.TOWNRANKUP_ANIME_ALL[0].Length - 1])
 										{
 											this.page_ = 1;
 											this.frame_ = 0;
 										}
 									}
-									else if (this.page_ == 1 && (int)this.frame_ >= this.TOWNRANKUP_ANIME_ALL[1][this.TOWNRANKUP_ANIME_ALL[1].Length - 1])
+									else if (this.page_ == 1 && this.frame_ >= this.TOWNRANKUP_ANIME_ALL[1][this.TOWNRANKUP_ANIME_ALL[1].Length - 1])
 									{
 										this.page_ = 2;
 										this.frame_ = 0;
@@ -1396,7 +1396,7 @@ namespace form
 									{
 										// Confirm only closes the screen after the last page has
 										// reached its final frame.
-										if ((int)this.page_ == 2 && (int)this.frame_ >= this.TOWNRANKUP_ANIME_ALL[2][this.TOWNRANKUP_ANIME_ALL[2].Length - 1])
+										if (this.page_ == 2 && this.frame_ >= this.TOWNRANKUP_ANIME_ALL[2][this.TOWNRANKUP_ANIME_ALL[2].Length - 1])
 										{
 											this.apdat_.PlayBgmMain();
 											return base.Pop();

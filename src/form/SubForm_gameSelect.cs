@@ -198,20 +198,20 @@ namespace form
                 {
                     if (page_ == 0)
                     {
-                        apdat_.Draw_money(g, x + 181, y + 1, (long)gameData.GetActivityJoinCost(), 11);
+                        apdat_.Draw_money(g, x + 181, y + 1, gameData.GetActivityJoinCost(), 11);
                     }
                     else if (page_ == 1)
                     {
-                        apdat_.DrawNumImage(g, 11, (long)gameData.GetParam(0), x + 64, y + 1, 0, 4);
-                        apdat_.DrawNumImage(g, 11, (long)gameData.GetParam(1), x + 122, y + 1, 0, 4);
-                        apdat_.DrawNumImage(g, 11, (long)gameData.GetParam(2), 210, y + 1, 0, 4);
+                        apdat_.DrawNumImage(g, 11, gameData.GetParam(0), x + 64, y + 1, 0, 4);
+                        apdat_.DrawNumImage(g, 11, gameData.GetParam(1), x + 122, y + 1, 0, 4);
+                        apdat_.DrawNumImage(g, 11, gameData.GetParam(2), 210, y + 1, 0, 4);
                     }
                 }
                 else if (type == TYPE_DEVEL_NV_SELE_GAME)
                 {
                     if (page_ == 0)
                     {
-                        apdat_.DrawNumImage(g, 11, (long)baseGameData.GetDataParam(0), 195, y + 1, 0, 4);
+                        apdat_.DrawNumImage(g, 11, baseGameData.GetDataParam(0), 195, y + 1, 0, 4);
                     }
                     else if (page_ == 1)
                     {
@@ -219,19 +219,19 @@ namespace form
                         int devel2 = gameData.GetDevelItemNum();
                         int develLimit = gameData.GetDevelCapacity();
                         // Shows the used and total development capacity as a fraction.
-                        apdat_.Draw_divValue(g, x - 25, y, (long)devel2, (long)develLimit, 11, 2);
-                        apdat_.DrawNumImage(g, 11, (long)baseGameData.GetDataParam(0), 195, y + 1, 0, 4);
+                        apdat_.Draw_divValue(g, x - 25, y, devel2, develLimit, 11, 2);
+                        apdat_.DrawNumImage(g, 11, baseGameData.GetDataParam(0), 195, y + 1, 0, 4);
                     }
                     else if (page_ == 2)
                     {
-                        apdat_.DrawNumImage(g, 11, (long)baseGameData.GetParam(0), x + 64, y + 1, 0, 4);
-                        apdat_.DrawNumImage(g, 11, (long)baseGameData.GetParam(1), x + 122, y + 1, 0, 4);
-                        apdat_.DrawNumImage(g, 11, (long)baseGameData.GetParam(2), 210, y + 1, 0, 4);
+                        apdat_.DrawNumImage(g, 11, baseGameData.GetParam(0), x + 64, y + 1, 0, 4);
+                        apdat_.DrawNumImage(g, 11, baseGameData.GetParam(1), x + 122, y + 1, 0, 4);
+                        apdat_.DrawNumImage(g, 11, baseGameData.GetParam(2), 210, y + 1, 0, 4);
                     }
                 }
                 else if (type == TYPE_GAMEROOM2_SELE_GAME)
                 {
-                    apdat_.DrawNumImage(g, 11, (long)baseGameData.GetDataParam(0), 205, y + 1, 0, 4);
+                    apdat_.DrawNumImage(g, 11, baseGameData.GetDataParam(0), 205, y + 1, 0, 4);
                 }
             }
 
@@ -491,7 +491,7 @@ namespace form
                 {
                     GuestData guestData = guestData_;
                     // Shows the guest's favour for each base game, indexed by the game's id_.
-                    apdat_.DrawNumImage(g, 11, (long)guestData.gameFavor_[baseGameData.id_], 210, y + 1, 0, 4);
+                    apdat_.DrawNumImage(g, 11, guestData.gameFavor_[baseGameData.id_], 210, y + 1, 0, 4);
                 }
             }
 
