@@ -3255,7 +3255,7 @@ namespace form
 
                 if (select_ == 1) {
 
-                    int dEBUG_DISP_SELECTRATE = UserData.DEBUG_DISP_SELECTRATE;
+                    int oldSelectRate = UserData.DEBUG_DISP_SELECTRATE;
 
 
 
@@ -3277,7 +3277,7 @@ namespace form
 
                     // The update request is raised only when the display turns on, not when it
                     // turns off.
-                    if (dEBUG_DISP_SELECTRATE != UserData.DEBUG_DISP_SELECTRATE && UserData.DEBUG_DISP_SELECTRATE == 1) {
+                    if (oldSelectRate != UserData.DEBUG_DISP_SELECTRATE && UserData.DEBUG_DISP_SELECTRATE == 1) {
 
                         UserData.DEBUG_DISP_SELECTRATE_UPDATE = 1;
 
@@ -3583,7 +3583,7 @@ namespace form
 
                 if (select_ == 13) {
 
-                    int aUTODOOR_ALPHA = 255;
+                    int alphaRange = 255;
 
 
 
@@ -3592,7 +3592,7 @@ namespace form
                         // The modulus is 255, so the alpha wraps within 0..254 in steps of 5.
                         // Example: 250 + 5 = 255, and 255 % 255 = 0. Adding 255 before the modulus
                         // keeps the down step non-negative: 0 - 5 + 255 = 250.
-                        MapchipData.AUTODOOR_ALPHA = (MapchipData.AUTODOOR_ALPHA - 5 + aUTODOOR_ALPHA) % aUTODOOR_ALPHA;
+                        MapchipData.AUTODOOR_ALPHA = (MapchipData.AUTODOOR_ALPHA - 5 + alphaRange) % alphaRange;
 
                     }
 
@@ -3600,7 +3600,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
-                        MapchipData.AUTODOOR_ALPHA = (MapchipData.AUTODOOR_ALPHA + 5 + aUTODOOR_ALPHA) % aUTODOOR_ALPHA;
+                        MapchipData.AUTODOOR_ALPHA = (MapchipData.AUTODOOR_ALPHA + 5 + alphaRange) % alphaRange;
 
                     }
 
@@ -3610,7 +3610,7 @@ namespace form
 
                 if (select_ == 14) {
 
-                    int wINDOW_ALPHA = 255;
+                    int alphaRange = 255;
 
 
 
@@ -3618,7 +3618,7 @@ namespace form
 
                         // Same wrap as the door alpha: 0..254 in steps of 5, and 250 + 5 wraps to
                         // 0.
-                        MapchipData.WINDOW_ALPHA = (MapchipData.WINDOW_ALPHA - 5 + wINDOW_ALPHA) % wINDOW_ALPHA;
+                        MapchipData.WINDOW_ALPHA = (MapchipData.WINDOW_ALPHA - 5 + alphaRange) % alphaRange;
 
                     }
 
@@ -3626,7 +3626,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
-                        MapchipData.WINDOW_ALPHA = (MapchipData.WINDOW_ALPHA + 5 + wINDOW_ALPHA) % wINDOW_ALPHA;
+                        MapchipData.WINDOW_ALPHA = (MapchipData.WINDOW_ALPHA + 5 + alphaRange) % alphaRange;
 
                     }
 
