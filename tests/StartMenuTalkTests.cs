@@ -4,7 +4,7 @@ using Xunit;
 
 namespace tests
 {
-	/// <summary>J0 start, J1 menus and J2 talks and dialogs, run as the host runs them.</summary>
+	/// <summary>The start, the menus, and talks and dialogs, run as the host runs them.</summary>
 	public class StartMenuTalkTests
 	{
 		/// <summary>Runs the host's steps: a key name held for a frame, or N empty frames.</summary>

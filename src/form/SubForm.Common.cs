@@ -823,7 +823,7 @@ namespace form
 			apdat_.Draw_star(g, x, y, num, max, anchor);
 		}
 
-		// ---- Panel set-up (game logic, filled by later issues) ----
+		// ---- Panel set-up ----
 
 		public void CreateBuldList()
 		{
@@ -1226,7 +1226,7 @@ namespace form
 		}
 
 
-		// ---- Panel updates (game logic, filled by later issues) ----
+		// ---- Panel updates ----
 
 		public void AddEffectAnime(int effectId, int x, int y, int value1, int value2)
 		{
@@ -2051,7 +2051,7 @@ namespace form
 		}
 
 
-		// ---- Panel drawing (game scenes, filled by later issues) ----
+		// ---- Panel drawing ----
 
 		/// <summary>
 		/// The tournament's backdrop behind a panel. Nothing is drawn while no tournament is under

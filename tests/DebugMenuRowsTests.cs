@@ -4,8 +4,8 @@ using kairo.unity.ui;
 
 namespace tests
 {
-	/// <summary>The debug menu's rows (J22) that extend the store, max the games, bring in people and run the UFO catcher.</summary>
-	public class J22RowsTests
+	/// <summary>The debug menu's rows that extend the store, max the games, bring in people and run the UFO catcher.</summary>
+	public class DebugMenuRowsTests
 	{
 		private static void Keys(main.AppMain app, params string[] keys)
 		{

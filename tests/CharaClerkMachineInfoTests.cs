@@ -3,8 +3,8 @@ using static tests.StartMenuTalkTests;
 
 namespace tests
 {
-	/// <summary>Character info (J16), clerks (J17) and machine info (J18), started from the host's start.</summary>
-	public class J16J17J18Tests
+	/// <summary>Character info, clerks and machine info, started from the host's start.</summary>
+	public class CharaClerkMachineInfoTests
 	{
 		const string NEW_GAME = "5 DOWN A 3 A 3 UP A 70";
 		const string INFO_MENU = " A 3 UP 1 UP 1 A 3";

@@ -4,8 +4,8 @@ using static tests.StartMenuTalkTests;
 
 namespace tests
 {
-	/// <summary>J8 tournament and J20 getting things, run as the host runs them.</summary>
-	public class J8J20Tests
+	/// <summary>The tournament and getting things, run as the host runs them.</summary>
+	public class TournamentRewardTests
 	{
 		/// <summary>A new game whose act menu offers the tournaments (its first row).</summary>
 		private static main.AppMain TournamentGame()

@@ -6,8 +6,8 @@ using static tests.StartMenuTalkTests;
 
 namespace tests
 {
-	/// <summary>J10 game development: the location test after a development and the complete panel, as the host runs them.</summary>
-	public class J10LocationTests : System.IDisposable
+	/// <summary>Game development: the location test after a development and the complete panel, as the host runs them.</summary>
+	public class LocationTestPanelTests : System.IDisposable
 	{
 		/// <summary>The store's games and development these tests leave are not handed to the next test.</summary>
 		public void Dispose()

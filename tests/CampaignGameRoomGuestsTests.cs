@@ -7,8 +7,8 @@ using static tests.StartMenuTalkTests;
 
 namespace tests
 {
-	/// <summary>J9 vacation campaign, J14 game room and J15 guests arriving, as the host runs them.</summary>
-	public class J9J14J15Tests : System.IDisposable
+	/// <summary>The vacation campaign, the game room and guests arriving, as the host runs them.</summary>
+	public class CampaignGameRoomGuestsTests : System.IDisposable
 	{
 		/// <summary>The game these tests build is taken away again: UserData outlives a test.</summary>
 		public void Dispose()

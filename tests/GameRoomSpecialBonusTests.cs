@@ -7,8 +7,8 @@ using static tests.StartMenuTalkTests;
 
 namespace tests
 {
-	/// <summary>J14 game room: the special bonus page of its finish (79, page 1).</summary>
-	public class J14SpBonusTests : System.IDisposable
+	/// <summary>The game room: the special bonus page of its finish (79, page 1).</summary>
+	public class GameRoomSpecialBonusTests : System.IDisposable
 	{
 		public void Dispose()
 		{

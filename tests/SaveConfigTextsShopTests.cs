@@ -5,8 +5,8 @@ using kairo.unity.ui;
 
 namespace tests
 {
-	/// <summary>Save and load (J3), config (J4), texts and reports (J5), shopping (J19).</summary>
-	public class J3J4J5J19Tests
+	/// <summary>Save and load, config, texts and reports, shopping.</summary>
+	public class SaveConfigTextsShopTests
 	{
 		private static main.AppMain Start()
 		{

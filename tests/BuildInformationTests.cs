@@ -7,8 +7,8 @@ using kairo.unity.ui;
 
 namespace tests
 {
-	/// <summary>J6 build and J7 information, through the panels as the program runs them.</summary>
-	public class J6J7Tests
+	/// <summary>Building and information, through the panels as the program runs them.</summary>
+	public class BuildInformationTests
 	{
 		private static readonly int A = Canvas.KeyOf("A"), B = Canvas.KeyOf("B"), RIGHT = Canvas.KeyOf("RIGHT"), DOWN = Canvas.KeyOf("DOWN");
 
@@ -70,7 +70,7 @@ namespace tests
 		}
 
 		[Fact]
-		public void J6BuyAMachineFromTheBuildListAndPlaceIt()
+		public void BuyAMachineFromTheBuildListAndPlaceIt()
 		{
 			var app = NewGameAtBuildList();
 			Assert.True(Drew(app, "建设 1/2"));
@@ -93,7 +93,7 @@ namespace tests
 		}
 
 		[Fact]
-		public void J6BuildingNeedsTheMoneyAndAFreeSquare()
+		public void BuildingNeedsTheMoneyAndAFreeSquare()
 		{
 			var app = NewGameAtBuildList();
 			// No free square: the store says so and nothing is bought.
@@ -118,7 +118,7 @@ namespace tests
 		}
 
 		[Fact]
-		public void J6DestructGivesTheGenrePointsBackOnYesOnly()
+		public void DestructGivesTheGenrePointsBackOnYesOnly()
 		{
 			var app = Start();
 			GameData game = BaseGameData.GetGame(2);
@@ -141,7 +141,7 @@ namespace tests
 		}
 
 		[Fact]
-		public void J7TownFromTheInfoMenuPagesToTheIncome()
+		public void TownFromTheInfoMenuPagesToTheIncome()
 		{
 			var app = NewGameAtBuildList();
 			app.apdat_.AddMoney(1234, UserData.RECORD_ID_SHOP);
@@ -157,7 +157,7 @@ namespace tests
 		}
 
 		[Fact]
-		public void J7GameListPagesThroughTheGamesAndCloses()
+		public void GameListPagesThroughTheGamesAndCloses()
 		{
 			var app = Start();
 			var panel = new SubForm(SubForm.TYPE_INFO_GAMELIST);
@@ -170,7 +170,7 @@ namespace tests
 		}
 
 		[Fact]
-		public void J7IncomeShowsTheMonthAndTheYearByKind()
+		public void IncomeShowsTheMonthAndTheYearByKind()
 		{
 			var app = Start();
 			app.apdat_.AddMoney(500, UserData.RECORD_ID_SHOP);
@@ -187,7 +187,7 @@ namespace tests
 		}
 
 		[Fact]
-		public void J7MachineListOpensTheSetupWhichSetsOneMachineThenAll()
+		public void MachineListOpensTheSetupWhichSetsOneMachineThenAll()
 		{
 			var app = Start();
 			MakeFloor(app, 1, 2);
@@ -213,7 +213,7 @@ namespace tests
 		}
 
 		[Fact]
-		public void J7MachineListsNameAPayoutMachinesSettingInPayoutWords()
+		public void MachineListsNameAPayoutMachinesSettingInPayoutWords()
 		{
 			var app = Start();
 			MakeFloor(app, 1, 1);
@@ -227,7 +227,7 @@ namespace tests
 		}
 
 		[Fact]
-		public void J7ItemListTogglesTheAutoStockAndIsSeenOnBack()
+		public void ItemListTogglesTheAutoStockAndIsSeenOnBack()
 		{
 			var app = Start();
 			ItemData drink = app.apdat_.itemData_.First(d => d.IsAutoStockChangeAble());
@@ -246,7 +246,7 @@ namespace tests
 		}
 
 		[Fact]
-		public void J7CornerDictionaryClosesAndTheCornersAreNoLongerNew()
+		public void CornerDictionaryClosesAndTheCornersAreNoLongerNew()
 		{
 			var app = Start();
 			SpCornerData corner = app.apdat_.spCornerData_[0];

@@ -4,8 +4,8 @@ using kairo.unity.ui;
 
 namespace tests
 {
-	/// <summary>The debug menu (J22) and the town rank-up (J13).</summary>
-	public class J13J22Tests
+	/// <summary>The debug menu and the town rank-up.</summary>
+	public class DebugMenuRankUpTests
 	{
 		private static main.AppMain Start()
 		{

@@ -6,8 +6,8 @@ using static tests.StartMenuTalkTests;
 
 namespace tests
 {
-	/// <summary>J10 game development and J11 activity plan, from the act menu as the host runs them.</summary>
-	public class J10J11Tests : System.IDisposable
+	/// <summary>Game development and the activity plan, from the act menu as the host runs them.</summary>
+	public class DevelopmentActivityPlanTests : System.IDisposable
 	{
 		/// <summary>The store's games and development these tests leave are not handed to the next test.</summary>
 		public void Dispose()

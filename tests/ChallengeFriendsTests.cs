@@ -7,8 +7,8 @@ using static tests.StartMenuTalkTests;
 
 namespace tests
 {
-	/// <summary>J12 association (high-score) challenge and J21 friends and generations.</summary>
-	public class J12J21Tests
+	/// <summary>The association (high-score) challenge, and friends and generations.</summary>
+	public class ChallengeFriendsTests
 	{
 		/// <summary>Runs the steps as the host does: a key name for one frame, a number for that many empty frames.</summary>
 		static void Keys(main.AppMain app, string steps)
