@@ -233,7 +233,7 @@ namespace form
                         instance.SetMute(1, apdat_.sysSave_.ints[4] == 0);
 
                         // Plays a sample sound after each change so the new SE level can be heard.
-                        instance.Play(apdat_.resSound_.sound[20]);
+                        instance.Play(apdat_.resSound_.sound[AppData.RESSOUND_SND_06DECIDE]);
 
                     }
 

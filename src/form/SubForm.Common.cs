@@ -1042,7 +1042,7 @@ namespace form
 			animeData_ = new int[ANIME_MAX];
 			page_ = 0;
 			frame_ = 0;
-			apdat_.PlayBgm(4);
+			apdat_.PlayBgm(AppData.RESSOUND_SND_BGM_EVENT1);
 		}
 
 		public int GetDevelParamUpValue()

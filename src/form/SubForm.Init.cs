@@ -156,7 +156,7 @@ namespace form
 
 			}
 			else if (type_ == TYPE_CLEARPOINT) {
-				apdat_.PlayBgm(6);
+				apdat_.PlayBgm(main.AppData.RESSOUND_SND_BGM_TITLE);
 				clearPoint_highScore = apdat_.GetHighScore();
 				clearPoint_highScore_disp = clearPoint_highScore;
 				udat_.SetClearPoint();
@@ -553,7 +553,7 @@ namespace form
 			else if (type_ == TYPE_VACATION_P2_CAP_FINISH) {
 				// イベント共通処理
 				Init_eventCommon(type_);
-				apdat_.PlayBgm(4);
+				apdat_.PlayBgm(main.AppData.RESSOUND_SND_BGM_EVENT1);
 
 			}
 			else if (type_ == TYPE_VACATION_P2_CAP_FINISH_BONUS) {
@@ -827,7 +827,7 @@ namespace form
 				hscValue_[2] = keep_value;
 
 				Init_eventCommon(TYPE_ASSO_CHALLENGE_ANIME_NEWVER);
-				apdat_.PlayBgm(4);
+				apdat_.PlayBgm(main.AppData.RESSOUND_SND_BGM_EVENT1);
 
 			}
 			else if (type_ == TYPE_ASSO_CHALLENGE_BONUS) {

@@ -102,7 +102,7 @@ namespace form
 			}
 			else if(type_ == TYPE_GAMEROOM2_FINISH) {
 				Init_eventCommon(type_);
-				apdat_.PlayBgm(4);
+				apdat_.PlayBgm(AppData.RESSOUND_SND_BGM_EVENT1);
 			}
 			else if(type_ == TYPE_GAMEROOM2_FINISH_BONUS) {
 				Init_guestSelectCommon(type_);

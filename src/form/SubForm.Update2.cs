@@ -347,7 +347,7 @@ namespace form
 						{
 							if (this.frame_ == 1)
 							{
-								this.apdat_.PlaySe(24);
+								this.apdat_.PlaySe(AppData.RESSOUND_SND_SE_KIRAN2);
 							}
 						}
 						else if (this.page_ == 7 && this.frame_ % 3 == 0)
@@ -372,7 +372,7 @@ namespace form
 								if (this.page_ == 9)
 								{
 									this.AddEffectAnime(36, 150, 186, 0, 0);
-									this.apdat_.PlaySe(21);
+									this.apdat_.PlaySe(AppData.RESSOUND_SND_SE_KIRAN1);
 								}
 							}
 							else if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
@@ -455,7 +455,7 @@ namespace form
 				{
 					if (this.frame_ == ANIME_TMBONUS[0])
 					{
-						this.apdat_.PlaySe(21);
+						this.apdat_.PlaySe(AppData.RESSOUND_SND_SE_KIRAN1);
 					}
 					// A held key first jumps to just before the sound-effect frame, so the sound
 					// still plays. The next jump goes to the animation end, and only a press after
@@ -867,7 +867,7 @@ namespace form
 											{
 												this.AddEffectVStop(25, posX, posY, 0, 28, 1 - speed, wait);
 											}
-											this.apdat_.PlaySe(24);
+											this.apdat_.PlaySe(AppData.RESSOUND_SND_SE_KIRAN2);
 										}
 									}
 								}
@@ -965,7 +965,7 @@ namespace form
 							{
 								if (this.frame_ == 1)
 								{
-									this.apdat_.PlaySe(21);
+									this.apdat_.PlaySe(AppData.RESSOUND_SND_SE_KIRAN1);
 								}
 							}
 							if (animeFinished)
@@ -1145,7 +1145,7 @@ namespace form
 							{
 								if (this.frame_ == 1)
 								{
-									this.apdat_.PlayJingle(7);
+									this.apdat_.PlayJingle(AppData.RESSOUND_SND_SE_YOROKOBI);
 								}
 								if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 								{
@@ -1217,7 +1217,7 @@ namespace form
 							{
 								if (this.frame_ == 41)
 								{
-									this.apdat_.PlaySe(21);
+									this.apdat_.PlaySe(AppData.RESSOUND_SND_SE_KIRAN1);
 								}
 								if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
 								{
@@ -1367,7 +1367,7 @@ namespace form
 								{
 									if (this.page_ == 1 && this.frame_ == this.TOWNRANKUP_ANIME_ALL[1][0])
 									{
-										this.apdat_.PlayJingle(7);
+										this.apdat_.PlayJingle(AppData.RESSOUND_SND_SE_YOROKOBI);
 									}
 									// value1_ counts up from the jingle frame on page 1 and
 									// through page 2. Otherwise value2_ is reset.

@@ -571,7 +571,7 @@ namespace form
 				else if (type_ == TYPE_INFO_SPCORNER_DICTIONARY || type_ == TYPE_INFO_SPCORNER_CONFIRM || type_ == TYPE_INFO_SPCORNER_DISCOVER){
 					if (type_ == TYPE_INFO_SPCORNER_DISCOVER){
 						if (frame_ == 1){
-							apdat_.PlayJingle(14);
+							apdat_.PlayJingle(AppData.RESSOUND_SND_SE_MEDALGAME);
 						}
 					}
 					
@@ -597,7 +597,7 @@ namespace form
 				}
 				else if (type_ == TYPE_MANYAPPEAHUMAN){
 					if (frame_ == 1){
-						apdat_.PlayJingle(8);
+						apdat_.PlayJingle(AppData.RESSOUND_SND_SE_YOROKOBI_SHORT);
 					}
 					/* キー操作 */
 					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
@@ -620,7 +620,7 @@ namespace form
 						// The jingle is tied to one specific animation state. With the loop above,
 						// it can be checked twice in one frame.
 						if (animeData_[0] == 0 && animeData_[1] == 1){
-							apdat_.PlayJingle(8);
+							apdat_.PlayJingle(AppData.RESSOUND_SND_SE_YOROKOBI_SHORT);
 						}
 						if (Update_anime(type_)){
 							/* キー操作 */
@@ -1582,7 +1582,7 @@ namespace form
 				}
 				else if (type_ == TYPE_GET_OBJ || type_ == TYPE_GET_OBJ_TOGATHER){
 					if (frame_ == 1){
-						apdat_.PlayJingle(8);
+						apdat_.PlayJingle(AppData.RESSOUND_SND_SE_YOROKOBI_SHORT);
 					}
 					
 					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
@@ -1712,16 +1712,16 @@ namespace form
 					else if (type_ == TYPE_BEFRIEND_ACTIVITY){
 						if (frame_ == 1){
 							if (page_ == 1){
-								apdat_.PlayJingle(8);
+								apdat_.PlayJingle(AppData.RESSOUND_SND_SE_YOROKOBI_SHORT);
 							}
 							else if (page_ == 3){
-								apdat_.PlaySe(21);
+								apdat_.PlaySe(AppData.RESSOUND_SND_SE_KIRAN1);
 							}
 							else if (page_ == 4){
-								apdat_.PlaySe(21);
+								apdat_.PlaySe(AppData.RESSOUND_SND_SE_KIRAN1);
 							}
 							else if (page_ == 5){
-								apdat_.PlaySe(21);
+								apdat_.PlaySe(AppData.RESSOUND_SND_SE_KIRAN1);
 							}
 						}
 						
@@ -1860,7 +1860,7 @@ namespace form
 					}
 					else if (type_ == TYPE_BEFRIEND5 || type_ == TYPE_BEFRIEND10){
 						if (frame_ == 1){
-							apdat_.PlayJingle(8);
+							apdat_.PlayJingle(AppData.RESSOUND_SND_SE_YOROKOBI_SHORT);
 						}
 						
 						/* キー入力 */
@@ -1875,7 +1875,7 @@ namespace form
 					}
 					else if (type_ == TYPE_GENERATION_BONUSUP){
 						if (page_ == 1 && frame_ == 41){
-							apdat_.PlaySe(21);	/* キラキラ */
+							apdat_.PlaySe(AppData.RESSOUND_SND_SE_KIRAN1);	/* キラキラ */
 						}
 						
 						/* キー入力 */
@@ -1933,7 +1933,7 @@ namespace form
 					}
 					else if (type_ == TYPE_REPORT){
 						if (frame_ == 1){
-							apdat_.PlaySe(15);
+							apdat_.PlaySe(AppData.RESSOUND_SND_SE_VIDEOGAME);
 						}
 						
 						/* キー入力 */
