@@ -18,20 +18,20 @@ namespace form
 		{
 			// Page count for the selector row; every page wraps state_ modulo this value, so
 			// adding a page means raising it here.
-			int num = 5;
+			int pageNum = 5;
 			if (this.state_ == 0)
 			{
 				SoundPlayer soundPlayer = SoundPlayer.GetInstance();
-				int num2 = 16;
+				int rowNum = 16;
 				if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_UP))
 				{
-					// Adding num2 before the modulo keeps the index non-negative: from row 0,
+					// Adding rowNum before the modulo keeps the index non-negative: from row 0,
 					// moving up gives (0 - 1 + 16) % 16 = 15, the last row.
-					this.select_ = (this.select_ - 1 + num2) % num2;
+					this.select_ = (this.select_ - 1 + rowNum) % rowNum;
 				}
 				if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN))
 				{
-					this.select_ = (this.select_ + 1 + num2) % num2;
+					this.select_ = (this.select_ + 1 + rowNum) % rowNum;
 				}
 				if (this.select_ == 0)
 				{
@@ -39,17 +39,17 @@ namespace form
 					{
 						// Changing pages keeps select_, which is 0 here, so the new page always
 						// opens on its selector row and its smaller row count cannot be exceeded.
-						this.state_ = (this.state_ - 1 + num) % num;
+						this.state_ = (this.state_ - 1 + pageNum) % pageNum;
 					}
 					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT))
 					{
-						this.state_ = (this.state_ + 1) % num;
+						this.state_ = (this.state_ + 1) % pageNum;
 					}
 					// The confirm key on the selector row uses CheckKeyPulse rather than
 					// CheckKeyRepeat, so holding it does not keep cycling through pages.
 					if (this.canvas_.CheckKeyPulse(CRInput.BTN_A))
 					{
-						this.state_ = (this.state_ + 1) % num;
+						this.state_ = (this.state_ + 1) % pageNum;
 					}
 				}
 				if (this.select_ == 1)
@@ -257,28 +257,28 @@ namespace form
 			}
 			else if (this.state_ == 1)
 			{
-				int num5 = 16;
+				int rowNum = 16;
 				if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_UP))
 				{
-					this.select_ = (this.select_ - 1 + num5) % num5;
+					this.select_ = (this.select_ - 1 + rowNum) % rowNum;
 				}
 				if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN))
 				{
-					this.select_ = (this.select_ + 1 + num5) % num5;
+					this.select_ = (this.select_ + 1 + rowNum) % rowNum;
 				}
 				if (this.select_ == 0)
 				{
 					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT))
 					{
-						this.state_ = (this.state_ - 1 + num) % num;
+						this.state_ = (this.state_ - 1 + pageNum) % pageNum;
 					}
 					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT))
 					{
-						this.state_ = (this.state_ + 1) % num;
+						this.state_ = (this.state_ + 1) % pageNum;
 					}
 					if (this.canvas_.CheckKeyPulse(CRInput.BTN_A))
 					{
-						this.state_ = (this.state_ + 1) % num;
+						this.state_ = (this.state_ + 1) % pageNum;
 					}
 				}
 				if (this.select_ == 1 && this.canvas_.CheckKeyRepeat(CRInput.BTN_A))
@@ -461,28 +461,28 @@ namespace form
 			}
 			else if (this.state_ == 2)
 			{
-				int num11 = 2;
+				int rowNum = 2;
 				if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_UP))
 				{
-					this.select_ = (this.select_ - 1 + num11) % num11;
+					this.select_ = (this.select_ - 1 + rowNum) % rowNum;
 				}
 				if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN))
 				{
-					this.select_ = (this.select_ + 1 + num11) % num11;
+					this.select_ = (this.select_ + 1 + rowNum) % rowNum;
 				}
 				if (this.select_ == 0)
 				{
 					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT))
 					{
-						this.state_ = (this.state_ - 1 + num) % num;
+						this.state_ = (this.state_ - 1 + pageNum) % pageNum;
 					}
 					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT))
 					{
-						this.state_ = (this.state_ + 1) % num;
+						this.state_ = (this.state_ + 1) % pageNum;
 					}
 					if (this.canvas_.CheckKeyPulse(CRInput.BTN_A))
 					{
-						this.state_ = (this.state_ + 1) % num;
+						this.state_ = (this.state_ + 1) % pageNum;
 					}
 				}
 				if (this.select_ == 1)
@@ -507,28 +507,28 @@ namespace form
 			else if (this.state_ == 3)
 			{
 				// Only the selector row exists here, so the modulo keeps select_ at 0.
-				int num13 = 1;
+				int rowNum = 1;
 				if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_UP))
 				{
-					this.select_ = (this.select_ - 1 + num13) % num13;
+					this.select_ = (this.select_ - 1 + rowNum) % rowNum;
 				}
 				if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN))
 				{
-					this.select_ = (this.select_ + 1 + num13) % num13;
+					this.select_ = (this.select_ + 1 + rowNum) % rowNum;
 				}
 				if (this.select_ == 0)
 				{
 					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT))
 					{
-						this.state_ = (this.state_ - 1 + num) % num;
+						this.state_ = (this.state_ - 1 + pageNum) % pageNum;
 					}
 					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT))
 					{
-						this.state_ = (this.state_ + 1) % num;
+						this.state_ = (this.state_ + 1) % pageNum;
 					}
 					if (this.canvas_.CheckKeyPulse(CRInput.BTN_A))
 					{
-						this.state_ = (this.state_ + 1) % num;
+						this.state_ = (this.state_ + 1) % pageNum;
 					}
 				}
 				if (this.apdat_.IsPushSoftLabel(AppData.SOFT_MODORU))
@@ -538,28 +538,28 @@ namespace form
 			}
 			else if (this.state_ == 4)
 			{
-				int num14 = 6;
+				int rowNum = 6;
 				if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_UP))
 				{
-					this.select_ = (this.select_ - 1 + num14) % num14;
+					this.select_ = (this.select_ - 1 + rowNum) % rowNum;
 				}
 				if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN))
 				{
-					this.select_ = (this.select_ + 1 + num14) % num14;
+					this.select_ = (this.select_ + 1 + rowNum) % rowNum;
 				}
 				if (this.select_ == 0)
 				{
 					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT))
 					{
-						this.state_ = (this.state_ - 1 + num) % num;
+						this.state_ = (this.state_ - 1 + pageNum) % pageNum;
 					}
 					if (this.canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT))
 					{
-						this.state_ = (this.state_ + 1) % num;
+						this.state_ = (this.state_ + 1) % pageNum;
 					}
 					if (this.canvas_.CheckKeyPulse(CRInput.BTN_A))
 					{
-						this.state_ = (this.state_ + 1) % num;
+						this.state_ = (this.state_ + 1) % pageNum;
 					}
 				}
 				if (this.select_ == 1 && this.canvas_.CheckKeyPulse(CRInput.BTN_A))

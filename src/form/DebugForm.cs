@@ -24,7 +24,7 @@ namespace form
 
             // Number of debug pages; state_ always stays in 0..17. Each page lets the left/right
             // keys step state_ when select_ is 0.
-            int num = 18;
+            int pageNum = 18;
 
 
 
@@ -32,15 +32,15 @@ namespace form
 
                 SoundPlayer instance = SoundPlayer.GetInstance();
 
-                int num2 = 15;
+                int rowNum = 15;
 
 
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
-                    // Adding num2 before the modulus keeps the result non-negative. C# % keeps the
+                    // Adding rowNum before the modulus keeps the result non-negative. C# % keeps the
                     // sign of the left operand, so -1 % 15 would be -1.
-                    select_ = (select_ - 1 + num2) % num2;
+                    select_ = (select_ - 1 + rowNum) % rowNum;
 
                 }
 
@@ -48,7 +48,7 @@ namespace form
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
-                    select_ = (select_ + 1 + num2) % num2;
+                    select_ = (select_ + 1 + rowNum) % rowNum;
 
                 }
 
@@ -60,7 +60,7 @@ namespace form
 
                         // Page 0's row 0 pages backward with wraparound: from page 0 it goes to
                         // 17.
-                        state_ = (state_ - 1 + num) % num;
+                        state_ = (state_ - 1 + pageNum) % pageNum;
 
                     }
 
@@ -68,7 +68,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -77,7 +77,7 @@ namespace form
                     if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
                         // The confirm key also advances a page, just like the right key.
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -161,7 +161,7 @@ namespace form
 
                 if (select_ == 4) {
 
-                    int num3 = ch_bgmVolumeIndex;
+                    int oldValue = ch_bgmVolumeIndex;
 
 
 
@@ -181,7 +181,7 @@ namespace form
 
 
 
-                    if (num3 != ch_bgmVolumeIndex) {
+                    if (oldValue != ch_bgmVolumeIndex) {
 
                         // The chosen volume is written into sysSave_ slot 3 first, and the player
                         // is then set from that slot. The saved value and the live volume
@@ -203,7 +203,7 @@ namespace form
 
                 if (select_ == 5) {
 
-                    int num4 = ch_seVolumeIndex;
+                    int oldValue = ch_seVolumeIndex;
 
 
 
@@ -223,7 +223,7 @@ namespace form
 
 
 
-                    if (num4 != ch_seVolumeIndex) {
+                    if (oldValue != ch_seVolumeIndex) {
 
                         // Same as the BGM volume, but uses sysSave_ slot 4 and player channel 1.
                         apdat_.sysSave_.ints[4] = ch_seVolumeIndex;
@@ -337,7 +337,7 @@ namespace form
 
                     int num6 = 2;
 
-                    int num7 = ch_openPointMax;
+                    int oldValue = ch_openPointMax;
 
 
 
@@ -359,7 +359,7 @@ namespace form
 
                     // OpenGamePoint runs only when the value actually changed. Holding a key
                     // therefore does not call it again on frames with no step.
-                    if (num7 != ch_openPointMax) {
+                    if (oldValue != ch_openPointMax) {
 
                         OpenGamePoint();
 
@@ -640,13 +640,13 @@ namespace form
 
             } else if (state_ == 1) {
 
-                int num14 = 11;
+                int rowNum = 11;
 
 
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
-                    select_ = (select_ - 1 + num14) % num14;
+                    select_ = (select_ - 1 + rowNum) % rowNum;
 
                 }
 
@@ -654,7 +654,7 @@ namespace form
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
-                    select_ = (select_ + 1 + num14) % num14;
+                    select_ = (select_ + 1 + rowNum) % rowNum;
 
                 }
 
@@ -672,7 +672,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
-                        state_ = (state_ - 1 + num) % num;
+                        state_ = (state_ - 1 + pageNum) % pageNum;
 
                     }
 
@@ -680,7 +680,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -688,7 +688,7 @@ namespace form
 
                     if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -936,13 +936,13 @@ namespace form
                 // frame take effect on the next call.
                 ActData actData = ActData.GetActData(kairo_charaId_, kairo_actId_);
 
-                int num20 = 11;
+                int rowNum = 11;
 
 
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
-                    select_ = (select_ - 1 + num20) % num20;
+                    select_ = (select_ - 1 + rowNum) % rowNum;
 
                 }
 
@@ -950,7 +950,7 @@ namespace form
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
-                    select_ = (select_ + 1 + num20) % num20;
+                    select_ = (select_ + 1 + rowNum) % rowNum;
 
                 }
 
@@ -960,7 +960,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
-                        state_ = (state_ - 1 + num) % num;
+                        state_ = (state_ - 1 + pageNum) % pageNum;
 
                     }
 
@@ -968,7 +968,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -976,7 +976,7 @@ namespace form
 
                     if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -1246,13 +1246,13 @@ namespace form
 
                 int[] array4 = new int[2] { num26, num27 };
 
-                int num28 = 10;
+                int rowNum = 10;
 
 
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
-                    select_ = (select_ - 1 + num28) % num28;
+                    select_ = (select_ - 1 + rowNum) % rowNum;
 
                 }
 
@@ -1260,7 +1260,7 @@ namespace form
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
-                    select_ = (select_ + 1 + num28) % num28;
+                    select_ = (select_ + 1 + rowNum) % rowNum;
 
                 }
 
@@ -1270,7 +1270,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
-                        state_ = (state_ - 1 + num) % num;
+                        state_ = (state_ - 1 + pageNum) % pageNum;
 
                     }
 
@@ -1278,7 +1278,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -1286,7 +1286,7 @@ namespace form
 
                     if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -1302,13 +1302,13 @@ namespace form
 
             } else if (state_ == 4) {
 
-                int num29 = 4;
+                int rowNum = 4;
 
 
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
-                    select_ = (select_ - 1 + num29) % num29;
+                    select_ = (select_ - 1 + rowNum) % rowNum;
 
                 }
 
@@ -1316,7 +1316,7 @@ namespace form
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
-                    select_ = (select_ + 1 + num29) % num29;
+                    select_ = (select_ + 1 + rowNum) % rowNum;
 
                 }
 
@@ -1326,7 +1326,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
-                        state_ = (state_ - 1 + num) % num;
+                        state_ = (state_ - 1 + pageNum) % pageNum;
 
                     }
 
@@ -1334,7 +1334,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -1342,7 +1342,7 @@ namespace form
 
                     if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -1358,13 +1358,13 @@ namespace form
 
             } else if (state_ == 5) {
 
-                int num30 = 4;
+                int rowNum = 4;
 
 
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
-                    select_ = (select_ - 1 + num30) % num30;
+                    select_ = (select_ - 1 + rowNum) % rowNum;
 
                 }
 
@@ -1372,7 +1372,7 @@ namespace form
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
-                    select_ = (select_ + 1 + num30) % num30;
+                    select_ = (select_ + 1 + rowNum) % rowNum;
 
                 }
 
@@ -1382,7 +1382,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
-                        state_ = (state_ - 1 + num) % num;
+                        state_ = (state_ - 1 + pageNum) % pageNum;
 
                     }
 
@@ -1390,7 +1390,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -1398,7 +1398,7 @@ namespace form
 
                     if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -1414,13 +1414,13 @@ namespace form
 
             } else if (state_ == 6) {
 
-                int num31 = 11;
+                int rowNum = 11;
 
 
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
-                    select_ = (select_ - 1 + num31) % num31;
+                    select_ = (select_ - 1 + rowNum) % rowNum;
 
                 }
 
@@ -1428,7 +1428,7 @@ namespace form
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
-                    select_ = (select_ + 1 + num31) % num31;
+                    select_ = (select_ + 1 + rowNum) % rowNum;
 
                 }
 
@@ -1438,7 +1438,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
-                        state_ = (state_ - 1 + num) % num;
+                        state_ = (state_ - 1 + pageNum) % pageNum;
 
                     }
 
@@ -1446,7 +1446,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -1454,7 +1454,7 @@ namespace form
 
                     if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -1491,13 +1491,13 @@ namespace form
 
             } else if (state_ == 7) {
 
-                int num32 = 10;
+                int rowNum = 10;
 
 
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
-                    select_ = (select_ - 1 + num32) % num32;
+                    select_ = (select_ - 1 + rowNum) % rowNum;
 
                 }
 
@@ -1505,7 +1505,7 @@ namespace form
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
-                    select_ = (select_ + 1 + num32) % num32;
+                    select_ = (select_ + 1 + rowNum) % rowNum;
 
                 }
 
@@ -1515,7 +1515,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
-                        state_ = (state_ - 1 + num) % num;
+                        state_ = (state_ - 1 + pageNum) % pageNum;
 
                     }
 
@@ -1523,7 +1523,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -1531,7 +1531,7 @@ namespace form
 
                     if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -1638,13 +1638,13 @@ namespace form
 
                 UserData.dispHuman_.UpdateEffect();
 
-                int num39 = 3;
+                int rowNum = 3;
 
 
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
-                    select_ = (select_ - 1 + num39) % num39;
+                    select_ = (select_ - 1 + rowNum) % rowNum;
 
                 }
 
@@ -1652,7 +1652,7 @@ namespace form
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
-                    select_ = (select_ + 1 + num39) % num39;
+                    select_ = (select_ + 1 + rowNum) % rowNum;
 
                 }
 
@@ -1662,7 +1662,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
-                        state_ = (state_ - 1 + num) % num;
+                        state_ = (state_ - 1 + pageNum) % pageNum;
 
                     }
 
@@ -1670,7 +1670,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -1678,7 +1678,7 @@ namespace form
 
                     if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -1694,13 +1694,13 @@ namespace form
 
             } else if (state_ == 9) {
 
-                int num40 = 2;
+                int rowNum = 2;
 
 
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
-                    select_ = (select_ - 1 + num40) % num40;
+                    select_ = (select_ - 1 + rowNum) % rowNum;
 
                 }
 
@@ -1708,7 +1708,7 @@ namespace form
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
-                    select_ = (select_ + 1 + num40) % num40;
+                    select_ = (select_ + 1 + rowNum) % rowNum;
 
                 }
 
@@ -1718,7 +1718,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
-                        state_ = (state_ - 1 + num) % num;
+                        state_ = (state_ - 1 + pageNum) % pageNum;
 
                     }
 
@@ -1726,7 +1726,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -1734,7 +1734,7 @@ namespace form
 
                     if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -1774,13 +1774,13 @@ namespace form
 
             } else if (state_ == 10) {
 
-                int num41 = 6;
+                int rowNum = 6;
 
 
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
-                    select_ = (select_ - 1 + num41) % num41;
+                    select_ = (select_ - 1 + rowNum) % rowNum;
 
                 }
 
@@ -1788,7 +1788,7 @@ namespace form
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
-                    select_ = (select_ + 1 + num41) % num41;
+                    select_ = (select_ + 1 + rowNum) % rowNum;
 
                 }
 
@@ -1806,7 +1806,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
-                        state_ = (state_ - 1 + num) % num;
+                        state_ = (state_ - 1 + pageNum) % pageNum;
 
                     }
 
@@ -1814,7 +1814,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -1822,7 +1822,7 @@ namespace form
 
                     if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -1955,13 +1955,13 @@ namespace form
 
                 int[] sprite2 = seb.GetSprite(1, 0);
 
-                int num44 = 8;
+                int rowNum = 8;
 
 
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
-                    select_ = (select_ - 1 + num44) % num44;
+                    select_ = (select_ - 1 + rowNum) % rowNum;
 
                 }
 
@@ -1969,7 +1969,7 @@ namespace form
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
-                    select_ = (select_ + 1 + num44) % num44;
+                    select_ = (select_ + 1 + rowNum) % rowNum;
 
                 }
 
@@ -1979,7 +1979,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
-                        state_ = (state_ - 1 + num) % num;
+                        state_ = (state_ - 1 + pageNum) % pageNum;
 
                     }
 
@@ -1987,7 +1987,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -1995,7 +1995,7 @@ namespace form
 
                     if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -2005,7 +2005,7 @@ namespace form
 
                 if (select_ == 1) {
 
-                    int num45 = cmapchipDataIndex;
+                    int oldValue = cmapchipDataIndex;
 
                     int num46 = apdat_.mapchipData_.Length;
 
@@ -2028,7 +2028,7 @@ namespace form
 
 
                     // The mapchip preview reloads only when the index actually changed.
-                    if (num45 != cmapchipDataIndex) {
+                    if (oldValue != cmapchipDataIndex) {
 
                         UpdateMapchipData(cmapchipDataIndex, cmapchipDataFrame);
 
@@ -2040,7 +2040,7 @@ namespace form
 
                 if (select_ == 2) {
 
-                    int num47 = ch_sx;
+                    int oldValue = ch_sx;
 
 
 
@@ -2060,7 +2060,7 @@ namespace form
 
 
 
-                    if (num47 != ch_sx) {
+                    if (oldValue != ch_sx) {
 
                         // The offset goes into the current frame's entry. The derived offset
                         // positions are then rebuilt so drawing uses the new value.
@@ -2076,7 +2076,7 @@ namespace form
 
                 if (select_ == 3) {
 
-                    int num48 = ch_sy;
+                    int oldValue = ch_sy;
 
 
 
@@ -2096,7 +2096,7 @@ namespace form
 
 
 
-                    if (num48 != ch_sy) {
+                    if (oldValue != ch_sy) {
 
                         mapchipData.offPos_[cmapchipDataFrame][1] = ch_sy;
 
@@ -2209,13 +2209,13 @@ namespace form
 
             } else if (state_ == 12) {
 
-                int num52 = 10;
+                int rowNum = 10;
 
 
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
-                    select_ = (select_ - 1 + num52) % num52;
+                    select_ = (select_ - 1 + rowNum) % rowNum;
 
                 }
 
@@ -2223,7 +2223,7 @@ namespace form
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
-                    select_ = (select_ + 1 + num52) % num52;
+                    select_ = (select_ + 1 + rowNum) % rowNum;
 
                 }
 
@@ -2233,7 +2233,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
-                        state_ = (state_ - 1 + num) % num;
+                        state_ = (state_ - 1 + pageNum) % pageNum;
 
                     }
 
@@ -2241,7 +2241,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -2249,7 +2249,7 @@ namespace form
 
                     if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -2381,13 +2381,13 @@ namespace form
 
             } else if (state_ == 13) {
 
-                int num53 = 8;
+                int rowNum = 8;
 
 
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
-                    select_ = (select_ - 1 + num53) % num53;
+                    select_ = (select_ - 1 + rowNum) % rowNum;
 
                 }
 
@@ -2395,7 +2395,7 @@ namespace form
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
-                    select_ = (select_ + 1 + num53) % num53;
+                    select_ = (select_ + 1 + rowNum) % rowNum;
 
                 }
 
@@ -2426,7 +2426,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
-                        state_ = (state_ - 1 + num) % num;
+                        state_ = (state_ - 1 + pageNum) % pageNum;
 
                     }
 
@@ -2434,7 +2434,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -2442,7 +2442,7 @@ namespace form
 
                     if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -2632,13 +2632,13 @@ namespace form
 
                 int[] sprite4 = seb2.GetSprite(1, 0);
 
-                int num58 = 12;
+                int rowNum = 12;
 
 
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
-                    select_ = (select_ - 1 + num58) % num58;
+                    select_ = (select_ - 1 + rowNum) % rowNum;
 
                 }
 
@@ -2646,7 +2646,7 @@ namespace form
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
-                    select_ = (select_ + 1 + num58) % num58;
+                    select_ = (select_ + 1 + rowNum) % rowNum;
 
                 }
 
@@ -2656,7 +2656,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
-                        state_ = (state_ - 1 + num) % num;
+                        state_ = (state_ - 1 + pageNum) % pageNum;
 
                     }
 
@@ -2664,7 +2664,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -2672,7 +2672,7 @@ namespace form
 
                     if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -2682,7 +2682,7 @@ namespace form
 
                 if (select_ == 1) {
 
-                    int num59 = cmapchipDataIndex;
+                    int oldValue = cmapchipDataIndex;
 
                     int num60 = apdat_.mapchipData_.Length;
 
@@ -2704,7 +2704,7 @@ namespace form
 
 
 
-                    if (num59 != cmapchipDataIndex) {
+                    if (oldValue != cmapchipDataIndex) {
 
                         UpdateMapchipData(cmapchipDataIndex, ch_mapchipFrame);
 
@@ -2826,7 +2826,7 @@ namespace form
 
                     int num63 = 4;
 
-                    int num64 = ch_mapchipFrame;
+                    int oldValue = ch_mapchipFrame;
 
 
 
@@ -2846,7 +2846,7 @@ namespace form
 
 
 
-                    if (num64 != ch_mapchipFrame) {
+                    if (oldValue != ch_mapchipFrame) {
 
                         UpdateMapchipData(cmapchipDataIndex, ch_mapchipFrame);
 
@@ -2858,7 +2858,7 @@ namespace form
 
                 if (select_ == 8) {
 
-                    int num65 = cdepth;
+                    int oldValue = cdepth;
 
 
 
@@ -2878,7 +2878,7 @@ namespace form
 
 
 
-                    if (num65 != cdepth) {
+                    if (oldValue != cdepth) {
 
                         mapchipData2 = apdat_.mapchipData_[cmapchipDataIndex];
 
@@ -3001,13 +3001,13 @@ namespace form
 
             } else if (state_ == 15) {
 
-                int num69 = 7;
+                int rowNum = 7;
 
 
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
-                    select_ = (select_ - 1 + num69) % num69;
+                    select_ = (select_ - 1 + rowNum) % rowNum;
 
                 }
 
@@ -3015,7 +3015,7 @@ namespace form
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
-                    select_ = (select_ + 1 + num69) % num69;
+                    select_ = (select_ + 1 + rowNum) % rowNum;
 
                 }
 
@@ -3025,7 +3025,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
-                        state_ = (state_ - 1 + num) % num;
+                        state_ = (state_ - 1 + pageNum) % pageNum;
 
                     }
 
@@ -3033,7 +3033,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -3041,7 +3041,7 @@ namespace form
 
                     if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -3091,7 +3091,7 @@ namespace form
 
                 if (select_ == 3) {
 
-                    int num70 = cdepth;
+                    int oldValue = cdepth;
 
 
 
@@ -3111,7 +3111,7 @@ namespace form
 
 
 
-                    if (num70 != cdepth) {
+                    if (oldValue != cdepth) {
 
                         MapchipData mapchipData3 = apdat_.mapchipData_[cmapchipDataIndex];
 
@@ -3125,7 +3125,7 @@ namespace form
 
                 if (select_ == 4) {
 
-                    int num71 = cmapchipDataIndex;
+                    int oldValue = cmapchipDataIndex;
 
                     int num72 = apdat_.mapchipData_.Length;
 
@@ -3147,7 +3147,7 @@ namespace form
 
 
 
-                    if (num71 != cmapchipDataIndex) {
+                    if (oldValue != cmapchipDataIndex) {
 
                         UpdateMapchipData(cmapchipDataIndex, cmapchipDataFrame);
 
@@ -3205,13 +3205,13 @@ namespace form
 
             } else if (state_ == 16) {
 
-                int num73 = 16;
+                int rowNum = 16;
 
 
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
-                    select_ = (select_ - 1 + num73) % num73;
+                    select_ = (select_ - 1 + rowNum) % rowNum;
 
                 }
 
@@ -3219,7 +3219,7 @@ namespace form
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
-                    select_ = (select_ + 1 + num73) % num73;
+                    select_ = (select_ + 1 + rowNum) % rowNum;
 
                 }
 
@@ -3229,7 +3229,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
-                        state_ = (state_ - 1 + num) % num;
+                        state_ = (state_ - 1 + pageNum) % pageNum;
 
                     }
 
@@ -3237,7 +3237,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -3245,7 +3245,7 @@ namespace form
 
                     if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -3638,7 +3638,7 @@ namespace form
 
                     int num78 = 2;
 
-                    int num79 = ch_rival;
+                    int oldValue = ch_rival;
 
 
 
@@ -3659,7 +3659,7 @@ namespace form
 
 
                     // OpenGameElement_rival runs on every change, in both directions.
-                    if (num79 != ch_rival) {
+                    if (oldValue != ch_rival) {
 
                         OpenGameElement_rival();
 
@@ -3677,13 +3677,13 @@ namespace form
 
             } else if (state_ == 17) {
 
-                int num80 = 10;
+                int rowNum = 10;
 
 
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_UP)) {
 
-                    select_ = (select_ - 1 + num80) % num80;
+                    select_ = (select_ - 1 + rowNum) % rowNum;
 
                 }
 
@@ -3691,7 +3691,7 @@ namespace form
 
                 if (canvas_.CheckKeyRepeat(CRInput.ARROW_DOWN)) {
 
-                    select_ = (select_ + 1 + num80) % num80;
+                    select_ = (select_ + 1 + rowNum) % rowNum;
 
                 }
 
@@ -3701,7 +3701,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_LEFT)) {
 
-                        state_ = (state_ - 1 + num) % num;
+                        state_ = (state_ - 1 + pageNum) % pageNum;
 
                     }
 
@@ -3709,7 +3709,7 @@ namespace form
 
                     if (canvas_.CheckKeyRepeat(CRInput.ARROW_RIGHT)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
@@ -3717,7 +3717,7 @@ namespace form
 
                     if (canvas_.CheckKeyPulse(CRInput.BTN_A)) {
 
-                        state_ = (state_ + 1) % num;
+                        state_ = (state_ + 1) % pageNum;
 
                     }
 
