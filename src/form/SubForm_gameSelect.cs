@@ -445,11 +445,11 @@ namespace form
                 //ゲスト情報
                 GuestData guestData = guestData_;
                 g.SetColor(SC_WINDOW_BLACK);
-                string text2 = guestData.name_ + "最喜欢的类型\0\0\0\0\0";
-                int w = 18 + g.GetFont(null).StringWidth(text2);
+                string heading = guestData.name_ + "最喜欢的类型\0\0\0\0\0";
+                int w = 18 + g.GetFont(null).StringWidth(heading);
                 Draw_icon(g, (120 - w / 2), basey - 2, 24, guestData.id_);
                 g.SetColor(SC_WINDOW_BLACK);
-                g.DrawString(text2, 120 - w / 2 + 18, basey);
+                g.DrawString(heading, 120 - w / 2 + 18, basey);
 
             }
 
