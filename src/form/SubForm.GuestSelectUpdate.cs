@@ -1,5 +1,6 @@
 using kairo.unity;
 using kairo.unity.form;
+using kairo.unity.ui;
 using kairo.unity.util;
 using main;
 using form;
@@ -219,7 +220,7 @@ namespace form
                     this.page_ = (this.page_ + 1) % pageCount;
                 }
             }
-            if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+            if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6)))
             {
                 if (type == TYPE_VACATION_P2_CAP_SELE_G || type == TYPE_GAMEROOM2_SELE_GUEST)
                 {

@@ -2,6 +2,7 @@ using System;
 using java.util;
 using kairo.unity;
 using kairo.unity.form;
+using kairo.unity.ui;
 using main;
 using kfw.panel;
 using game;
@@ -20,7 +21,7 @@ namespace form
 		{
 			if (this.type_ == TYPE_TM)
 			{
-				if (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyPulse((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_0))
+				if (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyPulse((int)Canvas.UI_Key.UI_KEY_0))
 				{
 					return this.formMan_.Push(new DebugForm());
 				}
@@ -35,7 +36,7 @@ namespace form
 				// Holding the key advances the tournament up to four steps per frame; the loop
 				// stops at the step that reports completion so no step runs after the finish.
 				int stepCount = 1;
-				if (this.canvas_.CheckKeyState(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+				if (this.canvas_.CheckKeyState(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6)))
 				{
 					if (!noFastForward)
 					{
@@ -375,7 +376,7 @@ namespace form
 									this.apdat_.PlaySe(AppData.RESSOUND_SND_SE_KIRAN1);
 								}
 							}
-							else if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+							else if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6)))
 							{
 								// The rewards are applied once, on the closing press: the
 								// tournament state is cleared, battle experience is given, and an
@@ -412,7 +413,7 @@ namespace form
 				}
 				else if (this.type_ == TYPE_TM_RESULT)
 				{
-					if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+					if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6)))
 					{
 						this.udat_.AddPopularActBonus(this.value2_);
 						this.udat_.AddActivityMeter(0, this.value3_);
@@ -741,7 +742,7 @@ namespace form
 							this.page_ = (sbyte)((this.page_ + 1) % pageCount);
 						}
 						// Only page 0 reacts to confirm; page 1 has no actions here.
-						if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+						if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6)))
 						{
 							if (this.page_ == 0)
 							{
@@ -872,7 +873,7 @@ namespace form
 									}
 								}
 							}
-							if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+							if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6)))
 							{
 								if (this.page_ == 0)
 								{
@@ -912,7 +913,7 @@ namespace form
 							{
 								this.Update_devel();
 							}
-							if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+							if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6)))
 							{
 								// Development counts as finished only at stage 4 with the frame at
 								// or beyond the last ANIME_DEVEL entry. Confirm does nothing
@@ -929,7 +930,7 @@ namespace form
 						}
 						else if (this.type_ == TYPE_DEVEL_NV_ANIME_STUDY)
 						{
-							if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+							if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6)))
 							{
 								return base.Pop();
 							}
@@ -946,7 +947,7 @@ namespace form
 								int effectY = baseY + GameUtil.Random(rangeY);
 								this.AddEffectAnime(29, effectX, effectY, 0, 0);
 							}
-							if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+							if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6)))
 							{
 								this.apdat_.AddPopupMessage(19, null);
 								base.Pop();
@@ -1147,7 +1148,7 @@ namespace form
 								{
 									this.apdat_.PlayJingle(AppData.RESSOUND_SND_SE_YOROKOBI);
 								}
-								if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+								if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6)))
 								{
 									// The first press skips to frame 40, and the effect is only
 									// applied on a press at frame 40 or later. effect_[0] chooses
@@ -1219,7 +1220,7 @@ namespace form
 								{
 									this.apdat_.PlaySe(AppData.RESSOUND_SND_SE_KIRAN1);
 								}
-								if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+								if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6)))
 								{
 									if (this.frame_ < 40)
 									{
@@ -1266,7 +1267,7 @@ namespace form
 											}
 										}
 									}
-									if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+									if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6)))
 									{
 										// Rows 1 to 4 show the condition of the matching rank-up
 										// term. Terms below 9 map onto the events from
@@ -1392,7 +1393,7 @@ namespace form
 										this.page_ = 2;
 										this.frame_ = 0;
 									}
-									if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)))
+									if (this.canvas_.CheckKeyPulse(canvas_.B_B) || (kairo.common.cfg.Config.DEBUG_CMD && this.canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6)))
 									{
 										// Confirm only closes the screen after the last page has
 										// reached its final frame.

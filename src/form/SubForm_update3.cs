@@ -10,6 +10,7 @@ using surface;
 
 using java.util;
 using kairo.unity.form;
+using kairo.unity.ui;
 using kairo.unity.util;
 
 using game;
@@ -77,7 +78,7 @@ namespace form
 					// compares against this frame's final row.
 					oldSelect_ = select_;
 					
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))){
 						SubForm subForm = null;
 						if (select_ == 0){
 							if (!apdat_.CheckAlreadyEvent(AppData.EVENT_INIT_WIN_GAMEROOM_GAMESELE)){ apdat_.ExecEvent(AppData.EVENT_INIT_WIN_GAMEROOM_GAMESELE, null, null); }
@@ -197,7 +198,7 @@ namespace form
 					if (scrollValue_+itemListLabelNum <= select_){
 						scrollValue_ = select_-itemListLabelNum+1;
 					}
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))){
 						// A machine in stock is set for nothing; else its price must be paid.
 						if (select_ < size1){
 							GameData gameData = (GameData)list.ElementAt(select_);
@@ -282,7 +283,7 @@ namespace form
 					if (canvas_.CheckKeyRepeat(canvas_.B_RIGHT)){
 						page_ = (page_+1)%size2;
 					}
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))){
 						GuestData guestData = (GuestData)ary1.ElementAt(select_);
 						for (int i = 0; i < ary1.Size(); i++){
 							GuestData guestData2 = (GuestData)ary1.ElementAt(i);
@@ -384,7 +385,7 @@ namespace form
 					}
 					
 					/* 入力処理 */
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))){
 						// Confirming on an empty page does nothing, because select_ can only be 0
 						// there.
 						if (select_ < arys[page_].Size()){
@@ -464,7 +465,7 @@ namespace form
 					oldSelect_ = select_;
 					
 					/* 入力処理 */
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))){
 					}
 					else {
 						if (apdat_.IsPushSoftLabel(AppData.SOFT_MODORU)){	/* やめる */
@@ -512,7 +513,7 @@ namespace form
 						}
 					}
 					
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)) || apdat_.IsPushSoftLabel(AppData.SOFT_KETTEI)){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6)) || apdat_.IsPushSoftLabel(AppData.SOFT_KETTEI)){
 						if (select_ == 0){
 							/* 列 */
 						}
@@ -556,7 +557,7 @@ namespace form
 						scrollValue_ = select_-itemListLabelNum+1;
 					}
 					
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))){
 						SpCornerData spCornerData = (SpCornerData)ary1.ElementAt(select_);
 						SubForm subForm = new SubForm(TYPE_INFO_SPCORNER_DICTIONARY);
 						subForm.spCornerData_ = spCornerData;
@@ -582,7 +583,7 @@ namespace form
 					if (canvas_.CheckKeyRepeat(canvas_.B_RIGHT)){
 						page_ = (page_+1)%size1;
 					}
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))){
 						if (type_ == TYPE_INFO_SPCORNER_DICTIONARY){
 							udat_.RefreshNew_spCornerData();
 						}
@@ -600,7 +601,7 @@ namespace form
 						apdat_.PlayJingle(AppData.RESSOUND_SND_SE_YOROKOBI_SHORT);
 					}
 					/* キー操作 */
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))){
 						if (frame_ >= MANYHUMAN_ANIME[MANYHUMAN_ANIME.Length-1]){
 							GuestData guestData = (GuestData)ary1.ElementAt(0);
 							guestData.ChangeState(1);
@@ -624,7 +625,7 @@ namespace form
 						}
 						if (Update_anime(type_)){
 							/* キー操作 */
-							if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
+							if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))){
 								// Every guest in the list is switched to state 1 together when the
 								// pop-up is dismissed.
 								for (int j = 0; j < ary1.Size(); j++){
@@ -655,7 +656,7 @@ namespace form
 					}
 					old_page_ = page_;
 					
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))){
 						if (page_ == -1 || page_ == 0 || page_ == 1 || page_ == 2 || page_ == 3){
 							/* 行動 */
 							if (page_ == -1 || page_ == 0){
@@ -830,7 +831,7 @@ namespace form
 						}
 					}
 					
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))){
 						// In confirm-only mode this button just closes the form.
 						if (isConfirm_){ return Pop(); }
 						
@@ -990,7 +991,7 @@ namespace form
 					old_page_ = scrollValue_;
 					
 					
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))){
 						if (type_ == TYPE_CLERK_INFO2){
 							if (scrollValue_ == 0){
 								if (isConfirm_){ return Pop(); }
@@ -1133,7 +1134,7 @@ namespace form
 						}
 					}
 					
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))){
 						// In confirm-only mode this button just closes the form.
 						if (isConfirm_){ return Pop(); }
 						
@@ -1200,7 +1201,7 @@ namespace form
 					}
 					
 					/* キー操作 */
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))){
 						// The first press skips the animation. Parameters are added only on page 1
 						// once Update_effValue reports the comparison as finished.
 						if (page_ == 0){
@@ -1263,7 +1264,7 @@ namespace form
 						}
 					}
 					
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6)) || apdat_.IsPushSoftLabel(AppData.SOFT_KETTEI)){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6)) || apdat_.IsPushSoftLabel(AppData.SOFT_KETTEI)){
 						if (select_ == 0){
 							/* 作動・難易度 */
 						}
@@ -1295,7 +1296,7 @@ namespace form
 							select_ = (select_+1)%size1;
 						}
 						
-						if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
+						if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))){
 							/* ものを購入 */
 							if (select_ == 0){
 								SubForm shopSubForm = new SubForm(TYPE_SHOPPING_ITEMSELECT);
@@ -1355,7 +1356,7 @@ namespace form
 						scrollValue_ = select_-itemListLabelNum+1;
 					}
 					
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))){
 						/* 料理説明状態だったら戻す */
 						if (shopMode_helpMsgCnt > 0){
 							shopMode_helpMsgCnt = 0;
@@ -1487,7 +1488,7 @@ namespace form
 					const int lineNum = 5;
 					
 					/* 入力受付防ぎ */
-					if (canvas_.CheckKeyPulse((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_1) || canvas_.CheckKeyPulse((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_3) || canvas_.CheckKeyPulse((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_7) || canvas_.CheckKeyPulse((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_9)){
+					if (canvas_.CheckKeyPulse((int)Canvas.UI_Key.UI_KEY_1) || canvas_.CheckKeyPulse((int)Canvas.UI_Key.UI_KEY_3) || canvas_.CheckKeyPulse((int)Canvas.UI_Key.UI_KEY_7) || canvas_.CheckKeyPulse((int)Canvas.UI_Key.UI_KEY_9)){
 						return false;
 					}
 					
@@ -1585,7 +1586,7 @@ namespace form
 						apdat_.PlayJingle(AppData.RESSOUND_SND_SE_YOROKOBI_SHORT);
 					}
 					
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))){
 						// The first press skips the pop-up animation to frame 40. A press at frame
 						// 40 or later grants the reward and closes.
 						if (frame_ < 40){
@@ -1631,7 +1632,7 @@ namespace form
 						apdat_.PlayJingle(pcmid);
 					}
 
-					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
+					if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))){
 						if (frame_ < 40){
 							frame_ = 40;
 						}
@@ -1731,7 +1732,7 @@ namespace form
 						}
 						
 						/* キー入力 */
-						if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
+						if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))){
 							if (page_ == 0){
 								// On page 0 the first press stops the animation (state 999). The
 								// next press moves to page 1.
@@ -1864,7 +1865,7 @@ namespace form
 						}
 						
 						/* キー入力 */
-						if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
+						if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))){
 							if (frame_ < 40){
 								frame_ = 40;
 							}
@@ -1879,7 +1880,7 @@ namespace form
 						}
 						
 						/* キー入力 */
-						if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
+						if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))){
 							if (page_ == 0){
 								if (frame_ < 40){
 									frame_ = 40;
@@ -1923,7 +1924,7 @@ namespace form
 							page_ = (page_+1)%size1;
 						}
 
-						if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)kairo.unity.ui.Canvas.UI_Key.UI_KEY_6))){
+						if (canvas_.CheckKeyPulse(canvas_.B_B) || (Config.DEBUG_CMD && canvas_.CheckKeyState((int)Canvas.UI_Key.UI_KEY_6))){
 							Pop();
 						}
 					}
